@@ -1,0 +1,34 @@
+using System;
+using Evrenia.FrameworkDAL.CommonEntities;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.FrameworkDAL.CustomCode.ReportDesign;
+using Evrenia.FrameworkDAL.DTO.Criteria;
+using Evrenia.FrameworkDAL.DTO.Event;
+using Evrenia.FrameworkDAL.DTO.Report;
+using Evrenia.FrameworkDAL.GenericClassDAL;
+using Evrenia.PayrollDAL.CustomCode.AppraisalExecution;
+
+namespace Evrenia.PayrollDAL.CustomeCode.CasteCategory
+{
+    public class CasteCategoryDAL : ICasteCategoryDAL
+    {
+        /// <summary>
+        /// Only returns the DELETE text and does not execute it. The id is an int, so the quoted
+        /// value always holds digits.
+        /// </summary>
+        public string DeleteCasteCategoryDetails(Int32 CasteCategoryId)
+        {
+            try
+            {
+                string query = " DELETE FROM MCASTECATEGORYDETAIL WHERE CASTECATEGORYID= '" + CasteCategoryId.ToString() + "'";
+                return query;
+
+            }
+            catch (Exception Exc)
+            {
+                throw Exc;
+            }
+        }
+    }
+}

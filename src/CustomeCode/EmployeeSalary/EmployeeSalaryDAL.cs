@@ -1,0 +1,52 @@
+using Evrenia.FrameworkDAL.CustomCode.Exceptions;
+using Evrenia.FrameworkDAL.IDAL;
+using Evrenia.FrameworkDAL.DTO.Login;
+using Evrenia.FrameworkDAL.Class;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Util;
+using Evrenia.FrameworkDAL.DTO.Event;
+using System;
+using Evrenia.PayrollDAL.DTO.EmployeeSalary;
+using Evrenia.Util.Helpers;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+
+namespace Evrenia.PayrollDAL.CustomeCode.EmployeeSalary
+{
+    #region EmployeeSalaryDAL
+
+    /// <summary>
+    /// This class removes an employee's salary records.
+    /// </summary>
+    public class EmployeeSalaryDAL : IEmployeeSalaryDAL
+    {
+        /// <summary>
+        /// Every salary row for the employee is deleted and committed in its own transaction. The
+        /// method returns true even when there were no rows.
+        /// </summary>
+        public Boolean DeleteEmployeeSalaryOnEmployee(int EmployeeId, LoginDTO LoginDTO)
+        {
+            IGenericLazyLoadingFrameDAL aGenericLazyLoadingFrameDAL = null;
+            try
+            {
+                aGenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO,false,false);
+                string sql = "DELETE FROM MEMPLOYEESALARY WHERE EMPLOYEEID=" + EmployeeId.ToString();
+                aGenericLazyLoadingFrameDAL.ExceuteUpdateQuery(sql, LoginDTO);
+                aGenericLazyLoadingFrameDAL.Commit();
+                return true;
+            }
+            catch (Exception aException)
+            {
+                // The rollback is skipped if the framework object was never built.
+                if (aGenericLazyLoadingFrameDAL != null)
+                    aGenericLazyLoadingFrameDAL.Rollback();
+                throw aException;
+            }
+            finally
+            {
+                aGenericLazyLoadingFrameDAL = null;
+            }
+        }
+    }
+
+    #endregion EmployeeSalaryDAL
+}

@@ -1,0 +1,9 @@
+namespace Evrenia.PayrollDAL.DTO.AdditionDeductionDetail
+{
+    /// <summary>
+    /// Has no members. An instance carries no data.
+    /// </summary>
+    public class AdditionDeductionDetailPicklistDTO
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Evrenia.PayrollDAL.Query
+{
+    public partial class MonthlyAttendanceQueryBuilder
+    {
+        public MonthlyAttendanceQueryBuilder()
+        {
+
+        }
+    }
+}
