@@ -6,14 +6,8 @@ using Evrenia.AdminDAL.Poco;
 using Evrenia.FrameworkDAL.Poco.Gcm;
 using Evrenia.MMDAL.Poco;
 using Evrenia.FrameworkDAL.Poco;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.ListClasses.Process;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.DALFactory;
-using Evrenia.FrameworkDAL.GetControlValue;
-using Evrenia.FrameworkDAL.ErrorHandling;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.ListClasses;
 using Evrenia.FrameworkDAL.CustomCode;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.ListClasses.Arguments;
 namespace Evrenia.PayrollDAL.Poco
 {
 	#region Periodic

@@ -2,10 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Microsoft.Extensions.ObjectPool;
 using Evrenia.PayrollDAL.Poco; 
-using Evrenia.FrameworkDAL.Poco.AddonFields;
-using Evrenia.FrameworkDAL.DALFactory;
-using Evrenia.FrameworkDAL.GetControlValue;
-using Evrenia.FrameworkDAL.ErrorHandling;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 namespace Evrenia.PayrollDAL.Poco
 {

@@ -4,14 +4,8 @@ using System.Collections.Generic;
 using Microsoft.Extensions.ObjectPool;
 using Evrenia.PayrollDAL.Poco; 
 using Evrenia.AdminDAL.Poco;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.ListClasses.Process;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.DALFactory;
-using Evrenia.FrameworkDAL.GetControlValue;
-using Evrenia.FrameworkDAL.ErrorHandling;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.ListClasses;
 using Evrenia.FrameworkDAL.CustomCode;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.ListClasses.Arguments;
 namespace Evrenia.PayrollDAL.Poco
 {
 	#region Perq

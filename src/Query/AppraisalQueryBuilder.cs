@@ -1,9 +1,6 @@
 using System.Linq;
 using Evrenia.FrameworkDAL;
 using System.Xml.Schema;
-using Evrenia.AccountsDAL.Query;
-using Evrenia.CRMDAL.Transactions;
-using Evrenia.CRMDAL.Forms;
 
 namespace Evrenia.PayrollDAL.Query
 {

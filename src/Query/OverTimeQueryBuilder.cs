@@ -1,8 +1,6 @@
 using System.Data.Common;
 using System.Linq;
 using Microsoft.Extensions.ObjectPool;
-using Evrenia.Utilities;
-using Evrenia.ERP.Connect;
 namespace Evrenia.PayrollDAL.Query
 {
     public class OverTimeQueryBuilder

@@ -1,8 +1,4 @@
 using System.Linq;
-using Evrenia.FrameworkDAL.Query;
-using Evrenia.ATF.Foundation;
-using Evrenia.ATF.FoundationDTO;
-using Evrenia.UNc.Framework.DataAccess;
 
 namespace Evrenia.PayrollDAL.Query
 {

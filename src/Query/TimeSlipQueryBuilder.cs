@@ -1,11 +1,7 @@
 using System;
 using System.Linq;
-using Evrenia.Common;
-using Evrenia.Query;
 using Evrenia.PayrollDAL.Query; 
 using Evrenia.PayrollDAL;
-using Evrenia.PayrollDAL.QueryExpression;
-using Evrenia.Common.ORQLSessionFactory; 
 
 namespace Evrenia.PayrollDAL.Query
 {

@@ -1,8 +1,5 @@
 using System; 
 using System.Linq;
-using Evrenia.ERP.Core;
-using Evrenia.Framework.DataAccessLayer;
-using Evrenia.Framework.ExceptionHandling;
 namespace Evrenia.PayrollDAL.Query
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Collections.Generic;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;

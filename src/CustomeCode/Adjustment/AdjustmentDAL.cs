@@ -4,20 +4,12 @@ using System.Linq;
 using Evrenia.PayrollDAL.DTO.Adjustment;
 using Evrenia.PayrollDAL.DTO.Employee;
 using Evrenia.PayrollDAL.DTO.Leave;
-using Evrenia.PayrollDAL.DTO.Shift;
-using Evrenia.FrameworkDAL.DTO.Reason;
-using Evrenia.FrameworkDAL.DTO.Common;
-using Evrenia.FrameworkDAL.DTO.User;
-using Evrenia.FrameworkDAL.DTO.Department;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Microsoft.Practices.EnterpriseLibrary.Data;
-using Evrenia.FrameworkDAL.DTO.ValueList;
-using Evrenia.PayrollDAL.DTO.AddOnField;
 using AdjustmentDTO = Evrenia.PayrollDAL.DTO.Adjustment.AdjustmentDTO;
 
 

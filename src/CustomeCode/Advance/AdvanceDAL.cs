@@ -2,7 +2,6 @@ using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Event;
 using System.Collections.Generic;
-using Evrenia.FrameworkDAL.DTO.Common.UserCriteria;
 using System;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using Evrenia.PayrollDAL.DTO.Advance;
@@ -12,7 +11,6 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.PayrollDAL.Poco.Reporting;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
-using Evrenia.PayrollDAL.DTO.Payroll;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Advance
 {

@@ -5,8 +5,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
 
     using System;
     using System.Collections.Generic;
-
     using Evrenia.FrameworkDAL.GenericClassDAL;
+
     using Evrenia.FrameworkDAL.DTO.Login;
     using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
     using Evrenia.FrameworkDAL.DTO.Criteria;
@@ -14,7 +14,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
 
     using Evrenia.PayrollDAL.DTO.Applicant;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-    using Evrenia.FrameworkDAL.DTO.DBObject;
     using Evrenia.PayrollDAL.Query;
     using System.Collections;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;

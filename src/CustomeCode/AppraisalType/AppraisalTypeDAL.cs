@@ -2,19 +2,14 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Evrenia.FrameworkDAL.GenericClassDAL;
-using Evrenia.PayrollDAL.DTO.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.FrameworkDAL.DTO.Admin.DataDefinition;
-using Evrenia.FrameworkDAL.DTO.PagingDTO;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.PayrollDAL.DTO.RecruitmentPlan;
 using Evrenia.PayrollDAL.DTO.Measure;
 using Evrenia.PayrollDAL.DTO.AppraisalType;
-using Evrenia.PayrollDAL.DTO.PaycompDTO;
 
 namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
 {

@@ -1,13 +1,9 @@
 using System;
-using Evrenia.FrameworkDAL.CommonEntities;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.ReportDesign;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.FrameworkDAL.DTO.Report;
 using Evrenia.FrameworkDAL.GenericClassDAL;
-using Evrenia.PayrollDAL.CustomCode.AppraisalExecution;
 
 namespace Evrenia.PayrollDAL.CustomeCode.CasteCategory
 {

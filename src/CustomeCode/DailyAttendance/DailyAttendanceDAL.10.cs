@@ -6,20 +6,11 @@ using System.Web;
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 {
     using NHibernate;
-    using Evrenia.PayrollDAL.CustomeCode.DailyAttendance.IDailyAttendanceDAL;
-    using Evrenia.PayrollDAL.DatabaseAdapter;
-    using Evrenia.FrameworkDAL.CustomCode.ConnectionPool;
     using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
     using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
-    using Evrenia.FrameworkDAL.CustomCode.Transactions;
-    using Evrenia.FrameworkDAL.DatabaseAdapter.TransactionAdapter;
-    using Evrenia.FrameworkDAL.DatabaseManager.DatabaseSession;
     using Evrenia.FrameworkDAL.DTO;
     using Evrenia.FrameworkDAL.DTO.Event;
     using Evrenia.FrameworkDAL.DTO.Login;
-    using Evrenia.FrameworkDAL.DTO.Stock;
-    using Evrenia.FrameworkDAL.DTO.Transaction;
-    using Evrenia.FrameworkDAL.CustomCode.Common;
     using Evrenia.PayrollDAL.DTO.DailyAttendance;
     using System.Linq;
     using Evrenia.PayrollDAL.CustomeCode.DailyAttendance;
@@ -27,8 +18,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
     using Evrenia.FrameworkDAL.CustomCode.GenericClass;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
     using Evrenia.FrameworkDAL.GenericClassDAL;
-    using Evrenia.FrameworkDAL.CustomCode.Criteria;
-     using Evrenia.FrameworkDAL.DAO.Mapping;
    
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 
@@ -39,7 +28,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 
 
-    public partial class DailyAttendanceDAL :     IDailyAttendanceDAL.IDailyAttendanceDAL
+    public partial class DailyAttendanceDAL :     IDailyAttendanceDAL
     {
 
 

@@ -5,7 +5,6 @@ using System.Linq;
 
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.DTO.Criteria.Nodes;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 using Evrenia.FrameworkDAL.GenericClassDAL;
@@ -14,7 +13,6 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
-using Evrenia.FrameworkDAL.DTO.Security;
 
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 {
@@ -112,7 +110,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 {
                     Fields = "";
                 }
-                GenericNhibernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, noTransaction: false, hardFlush: false);
+                GenericNhibernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, IsSaveLog: false, IsArchivalRequired: false);
 
 
 

@@ -4,31 +4,15 @@ using System.Linq;
 using System.Collections.Generic;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.DTO;
-using Evrenia.FrameworkDAL.DTO.Attribute;
-using Evrenia.FrameworkDAL.DTO.Sort;
-using Evrenia.FrameworkDAL.DTO.Mapping;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.DTO.Report;
-using Evrenia.FrameworkDAL.DTO.Attachment;
-using Evrenia.FrameworkDAL.DTO.WorkFlow;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.DTO.Template;
-using Evrenia.FrameworkDAL.DTO.DelegateApproval;
-using Evrenia.FrameworkDAL.DTO.SiteList;
-using Evrenia.FrameworkDAL.DTO.Preference;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.GenericClassDAL;
-using Evrenia.FrameworkDAL.GenericClassDAL.POJO;
-using Evrenia.FrameworkDAL.SpecificClassDAL;
 
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
-using Evrenia.PayrollDAL.DTO.DailyAttendance.POJO;
-using Evrenia.PayrollDAL.DTO.DailyAttendanceProcessing;
-using Evrenia.PayrollDAL.DTO.DailyAttendanceProcessing.POJO;
 
-using Evrenia.AccountsDAL.DTO.ChartOfAccount;
 
 
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance

@@ -17,7 +17,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
     /// Data access for daily attendance. Each call opens its own session and commits or rolls back
     /// before returning.
     /// </summary>
-    public class DailyAttendanceDAL : IDailyAttendanceDAL
+    public partial class DailyAttendanceDAL : IDailyAttendanceDAL
     {
 
         #region Load

@@ -9,32 +9,16 @@ using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.Poco;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.CustomCode.ExceptionHandler;
-using Evrenia.FrameworkDAL.CustomCode.Language;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.Criteria.CommonCriteria;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
-using Evrenia.FrameworkDAL.DTO.CustomerManagement;
-using Evrenia.FrameworkDAL.Poco.CustomerManagement;
-using Evrenia.FrameworkDAL.CustomCode.ExcelUpload;
 using Evrenia.FrameworkDAL.DTO.Alfresco;
-using Evrenia.FrameworkDAL.CustomCode.AlfrescoDB;
-using Evrenia.FrameworkDAL.CustomCode.EmailProject;
 using Evrenia.PayrollDAL.DTO.MonthlyAttendance;
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.LogisticsDAL.CustomCode.CommonFunction;
-using Evrenia.LogisticsDAL.CustomCode.ResourceAllocation;
-using Evrenia.FrameworkDAL.CustomCode.JsonHelper;
 using Evrenia.PayrollDAL.DTO.PayPeriod;
-using Evrenia.FrameworkDAL.DTO.ImportExport;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.SecurityActions;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate.CustomCriteria;
-using Evrenia.PayrollDAL.DAL.Leave;
-using Evrenia.PayrollDAL.DTO.Payroll;
-using Evrenia.LogisticsDAL.CustomCode.Master;
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 {
     public partial class DailyAttendanceDAL : IDailyAttendanceDAL

@@ -11,7 +11,7 @@ using Evrenia.PayrollDAL.DTO.DailyAttendance;
 
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 {
-    public class DailyAttendanceDAL : IDailyAttendanceDAL
+    public partial class DailyAttendanceDAL : IDailyAttendanceDAL
     {
         public string ApplyEmployeePendingTimeSheet(string Hql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {

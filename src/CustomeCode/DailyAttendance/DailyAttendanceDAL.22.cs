@@ -3,24 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.ADMINDAL.DTO.GCM;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.CustomCode.ExceptionHandling;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.DTO.Payroll;
 using Evrenia.FrameworkDAL.DTO;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
-using Evrenia.ADMINDAL.CustomCode.GCM;
-using Evrenia.FrameworkDAL.DTO.Generic;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.ADMINDAL.CustomCode.BranchLocation;
-using Evrenia.ADMINDAL.DTO.BranchLocation;
-using Evrenia.ADMINDAL.RepositoryDAL.BranchLocation;
-using Evrenia.ADMINDAL.DTO.User;
-using Evrenia.MMDAL.DTO.Enroute.Customer;
-using Evrenia.PayrollDAL.DTO.Branch;
-using Evrenia.MMDAL.DTO.Head;
-using Evrenia.PayrollDAL.DTO.Branch.Location;
 using Evrenia.PayrollDAL.DTO.PayProcess;
 
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance

@@ -11,14 +11,13 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using System.Data;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Dapper;
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 {
     /// <summary>
     /// Data access for the attendance-exceptions dashboard. Every query joins daily attendance
     /// (alias a) with employee (alias b), so criteria can target columns on either alias.
     /// </summary>
-    public class DailyAttendanceDAL : IDailyAttendanceDAL
+    public partial class DailyAttendanceDAL : IDailyAttendanceDAL
     {
         /// <summary>
         /// Builds and runs the dashboard query chosen by the "type" and "dtotype" criteria and

@@ -7,17 +7,10 @@ using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL;
 using Evrenia.FrameworkDAL.DTO;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.DTO.User;
-using Evrenia.FrameworkDAL.DTO.BusinessLogic;
-using Evrenia.FrameworkDAL.DTO.QueryScript;
-using Evrenia.FrameworkDAL.DTO.Menu;
-using Evrenia.FrameworkDAL.DTO.Dimensions;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
-using Evrenia.FrameworkDAL.DTO.Master;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.DTO.BackgroundProcessType;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 

@@ -1,37 +1,22 @@
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.PayrollDAL.CustomeCode.AppraisalExecution;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.CustomDTO.Search.Common;
-using Evrenia.FrameworkDAL.DTO.Report;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.CommonEntities;
-using Evrenia.PayrollDAL.JsonConvertes.Payroll;
-using Spire.Doc;
-using Spire.Doc.Documents;
-using Spire.Doc.Tables;
 
 using System.Web;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using System.Data.SqlClient;
-using Oracle.ManagedDataAccess.Client;
-using MySql.Data.MySqlClient;
-using Evrenia.ERP.Utils.Config;
-using Evrenia.ERP.Utils.Logging;
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
-using Evrenia.PayrollDAL.Payroll;
 using Evrenia.FrameworkDAL.DTO.AutoNumber;
 
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using System.Dynamic;
 using Evrenia.FrameworkDAL.DTO;
-using Evrenia.FrameworkDAL.DTO.Reports;
-using Evrenia.PayrollDAL.DTO.Payroll;
 
 
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance

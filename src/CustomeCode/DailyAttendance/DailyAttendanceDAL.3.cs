@@ -5,33 +5,19 @@ using System.Collections.Generic;
 using System.Data;
 
 
-using Evrenia.FrameworkDAL.DTO.Configuration;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Event;
 using Evrenia.FrameworkDAL.DTO.Event;
 
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.DAO.GenericDAO;
 using Evrenia.FrameworkDAL.GenericClassDAL;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Numbering;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
-using Evrenia.FrameworkDAL.DTO.Dashboard;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Approval;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Common;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Permission;
 
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Navigation;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.WorkFlow;
 
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
-using Evrenia.PayrollDAL.CustomeCode.CustomDTO;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Migration;
-using Evrenia.PayrollDAL.DTO.PayrollProcessing;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Migration.SQL;
 
 using NHibernate;
 using NHibernate.Util;

@@ -2,27 +2,17 @@ using System;
 using System.Data.SqlClient;
 
 using Evrenia.FrameworkDAL;
-using Evrenia.FrameworkDAL.DataFramework;
-using Evrenia.FrameworkDAL.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.DTO.Page;
-using Evrenia.FrameworkDAL.DTO.Message;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.DTO.Privileges;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.CustomCode.ValidationHelper;
-using Evrenia.FrameworkDAL.CustomCode.SMSHelper;
 
 using System.Runtime.Serialization.Json;
 
 using System.Xml.Serialization;
 
-using RemotingInterfaceLib;
-
-using Evrenia.FrameWork.ExceptionManagement;
 
 
-using Evrenia.MMDAL.CommonCode;
+
 
 using System.Transactions;
 

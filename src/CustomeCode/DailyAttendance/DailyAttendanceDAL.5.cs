@@ -3,26 +3,18 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Evrenia.FrameworkDAL;
-using Oracle.DataAccess.Client;
-using Oracle.DataAccess.Types;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Ado;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.CustomCode.IdGenerator;
 using Evrenia.FrameworkDAL.DTO.Event;
 
 
 
-using Evrenia.PayrollDAL.DTO.Personnel;
-using Evrenia.PayrollDAL.DTO.Authentication;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using System.Transactions;
-using Evrenia.PayrollDAL.DTO.Payroll;
 
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.DTO.General;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 

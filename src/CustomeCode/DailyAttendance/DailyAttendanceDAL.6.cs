@@ -1,11 +1,6 @@
 using System;
-using Evrenia.FrameworkDAL.BaseDAL;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.DataContextFuctionality;
-using Evrenia.FrameworkDAL.CustomCode.Logging.LoggingData;
-using Evrenia.FrameworkDAL.CustomCode.Logging.Result;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.PayrollDAL.CustomeCode.ESI;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 {

@@ -7,7 +7,6 @@ using Evrenia.FrameworkDAL.CustomCode.ErrorHandling;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.GenericMethods;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;

@@ -11,25 +11,14 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.DTO.Event;
 using System.Data.SqlClient;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Session;
-using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.MessageManager;
-using Spire.Pdf;
-using Spire.Pdf.Graphics;
-using Spire.Pdf.Fields;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using NHibernate;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Reports;
 using NHibernate.Transform;
-using Evrenia.FrameworkDAL.DTO.File;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using System.Globalization;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.FormulaEngine;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.FrameworkFileTypes;
 using System.Net.NetworkInformation;
 using System.Data.Common;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.GenericDAL;
 
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Query.OrderByEnums;
 
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 {

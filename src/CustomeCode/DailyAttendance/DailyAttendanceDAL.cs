@@ -5,11 +5,7 @@ using System.Linq.Expressions;
 using System.Data.SqlClient;
 
 using Evrenia.FrameworkDAL;
-using Evrenia.FrameworkDAL.DTO.WorkFlow.TxnScreen;
-using Evrenia.FrameworkDAL.CustomCode.ExceptionHandling;
 using System.Data.Common;
-using Evrenia.FrameworkDAL.CustomCode.MessageTranslation;
-using Evrenia.FrameworkBLL;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling;
@@ -19,41 +15,21 @@ using Evrenia.FrameworkDAL.CustomCode;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Interceptor;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate.DynamicQueryLanguage;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate.Transformer.Sql;
-using Evrenia.FrameworkDAL.CustomCode.Log4NetLogger;
 
 using Evrenia.FrameworkDAL.DTO;
-using Evrenia.FrameworkDAL.DTO.Capabilities.Activity;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.DTO.Reports.CommonReport;
-using Evrenia.FrameworkDAL.DTO.Reports.ObjectDesigner;
-using Evrenia.FrameworkDAL.DTO.Sessions; using Evrenia.FrameworkDAL.DTO.Util.Logging;
-using Evrenia.FrameworkDAL.DTO.Util.Querying;
-using Evrenia.FrameworkDAL.DTO.Vo;
-
-using Evrenia.FrameworkDAL.ExceptionHandling;
-
 using Evrenia.FrameworkDAL.GenericClassDAL;
-using Evrenia.FrameworkDAL.Primitive;
-using Evrenia.FrameworkDAL.Util;
-using Evrenia.FrameworkDAL.Util.KeyGeneration;
 
-using Evrenia.FrameworkDAL.Util.Querying;
-using Evrenia.FrameworkDAL.Util.Reports;
-using Evrenia.FrameworkDAL.Util.SequenceGenerator;
+
+
 using Evrenia.MMDAL;
 using Evrenia.LogisticsDAL;
 using Evrenia.AccountsDAL;
-using Evrenia.FrameworkDAL.Constants;
 
-using Evrenia.FrameworkBLL.CustomCode;
 using System.Net.Mail;
-using Evrenia.FrameworkDAL.CustomCode.SendMail;
 using System.Data.OleDb;
 using System.Security.Cryptography;
 using Evrenia.PayrollDAL.DTO.DailyAttendance;

@@ -11,7 +11,6 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using System.Data.Common;
-using Evrenia.Framework.Logger;
 
 
 

@@ -18,10 +18,7 @@ using System.Collections;
 
 
 using Evrenia.PayrollDAL.DTO.Employee;
-using Evrenia.PayrollDAL.DataModel.Employee;
 
-using Evrenia.PayrollDAL.CriteriaMapper.Employee;
-using Evrenia.FrameworkDAL.DTO.DBObject;
 
 
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.PayrollDAL.DTO.Employee;
-using Evrenia.PayrollBLL.DTO.Employee;
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
@@ -418,7 +417,7 @@ and mmhead.partybranchid=partybranch.partybranchid
                     {
                         // The OU id list is rebuilt as plain integers before it is substituted
                         // into the SQL.
-                        Ouids = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[counter].FieldValue));
+                        Ouids = ToIdListSkippingEmpty(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[counter].FieldValue));
                     }
                 }
                 generic = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
@@ -508,7 +507,7 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
         /// entries are dropped, and any non-integer entry throws FormatException. Null or
         /// whitespace input is returned as it is.
         /// </summary>
-        private static string ToIdList(string Value)
+        private static string ToIdListSkippingEmpty(string Value)
         {
             if (string.IsNullOrWhiteSpace(Value))
             {

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.PayrollDAL.DTO.Employee;
-using Evrenia.FrameworkDAL.CustomCode.Common;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {

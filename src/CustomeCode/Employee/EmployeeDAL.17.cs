@@ -2,8 +2,6 @@ using System;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.ExceptionHandling;
-using Evrenia.FrameworkDAL.Utilities;
 //Custom Code
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {

@@ -1,21 +1,16 @@
 using System;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.QueryBuilder;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using System.Collections.Generic;
 using System.Data;
-using Evrenia.FrameworkDAL.DAO.Framework.GenericClass.Interface;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.PayrollDAL.DTO.AllowancesOrDeducations;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.FrameworkDAL.CustomCode.CommonDTO;
 using System.Linq;
 using Evrenia.PayrollDAL.DTO.Employee;
-using Evrenia.PayrollDAL.DTO.EmployeeEmployment;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {

@@ -1,49 +1,26 @@
 using Evrenia.FrameworkDAL;
-using Evrenia.FrameworkDAL.CustomCode.CustomValidation;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.SQLScripts.HqlScript;
-using Evrenia.FrameworkDAL.CustomCode.SQLScripts.MapperScripts.BasicScripts;
-using Evrenia.FrameworkDAL.CustomCode.SQLScripts.MapperScripts.CriteriaScripts;
 using Evrenia.FrameworkDAL.DTO;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.DTO.Criteria.SubDTO;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.DTO.Web;
-using Evrenia.FrameworkDAL.Entities;
-using Evrenia.FrameworkDAL.Resource;
-using Evrenia.GenericClass;
-using Evrenia.PayrollDAL.FM.FMReport;
 using Evrenia.PayrollDAL.DTO;
-using Evrenia.PayrollDAL.DTO.DemandRequest;
 using Evrenia.PayrollDAL.DTO.Employee;
-using Evrenia.PayrollDAL.DTO.EmployeeDeleteReport;
-using Evrenia.PayrollDAL.DTO.EmployeeStrengthSummary;
-using Evrenia.PayrollDAL.DTO.Hr.EmployeeReport;
-using Evrenia.PayrollDAL.DTO.LOP;
-using Evrenia.PayrollDAL.DTO.PayStructure;
 using Evrenia.PayrollDAL.DTO.PayProcess;
-using Evrenia.PayrollDAL.DTO.TransferOrder;
-using Evrenia.PayrollDAL.Entities;
-using Evrenia.PayrollDAL.Entities.NonMapped;
-using Evrenia.PayrollDAL.Resource;
-using Evrenia.PayrollDAL.Util;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
-using Evrenia.PayrollDAL.DTO.Reports.Employee;
-using Evrenia.PayrollDAL.DTO.Reports;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {
-    public class EmployeeDAL : IEmployeeDAL
+    public partial class EmployeeDAL : IEmployeeDAL
     {
         /// <summary>
         /// Maps filter field names to the aliases of the headcount SQL, where a is the employee and
@@ -629,21 +606,6 @@ FROM   tpayprocess a
             {
                 CommonFunctionFrameDAL = null;
             }
-        }
-
-        private static string ToIdList(string Value)
-        {
-            // Null, empty or whitespace input is returned unchanged, so an unset filter stays ""
-            // and the callers' empty checks still work.
-            if (string.IsNullOrWhiteSpace(Value))
-            {
-                return Value;
-            }
-            // Each comma-separated token is parsed as a long and re-rendered in invariant culture,
-            // so only plain integers reach the IN (...) lists spliced into the SQL; a token like
-            // "12a" or an empty token from "1,,2" throws FormatException. Example: " 7, 012 ,3"
-            // becomes "7,12,3".
-            return string.Join(",", Value.Split(',').Select(Id => long.Parse(Id.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture)));
         }
        
     }

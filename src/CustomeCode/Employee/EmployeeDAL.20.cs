@@ -3,32 +3,13 @@ using System.Collections.Generic;
 using System.Text;
 using System.Collections;
 using Evrenia.PayrollDAL.DTO.Employee;
-using Evrenia.PayrollDAL.DTO.Miscellaneous;
-using Evrenia.PayrollDAL.CustomeCode.Miscellaneous;
-using Evrenia.PayrollDAL.DTO.JV;
-using Evrenia.PayrollDAL.DTO.Procss;
-using Evrenia.PayrollDAL.CustomeCode.JV;
-using Evrenia.PayrollDAL.DTO.Payroll;
-using Evrenia.PayrollDAL.CustomeCode.Exceptions;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Monitor;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.PayrollDAL.DTO.Payroll.Workers;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.FrameworkDAL.DTO.File;
 using Evrenia.FrameworkDAL.DTO;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.CustomCode.Cache;
-using Evrenia.FrameworkDAL.DTO.MonitorData;
-using Evrenia.FrameworkDAL.DTO.LogicSetting;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.DataBaseHelper;
-using Evrenia.FrameworkDAL.DTO.DPAN;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.BusinessDataObject;
-using Evrenia.FrameworkDAL.CustomCode.Activator;
-using Evrenia.FrameworkDAL.CustomCode.MTransaction;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.OSharp;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Evrenia.PayrollDAL.DataAccessInterface;
 using Evrenia.PayrollDAL.DTO;
 using Evrenia.PayrollDAL.DTO.Employee;
 using Evrenia.FrameworkDAL.CustomCode;
@@ -14,11 +13,8 @@ using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 using Evrenia.PayrollDAL.DTO.PayPeriod;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.DTO.API;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.LogisticsDAL.DTO.StockDistribution;
-using Evrenia.PayrollDAL.DTO.BreakUpDetailsGeneration;
 
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee

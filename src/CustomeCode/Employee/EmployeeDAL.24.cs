@@ -2,33 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Evrenia.PayrollDAL;
-using Evrenia.FrameworkDAL.DTO.Metadata;
-using Evrenia.PayrollDAL.Transaction.Employee.DTO;
-using Evrenia.FrameworkDAL.DTO.HelperDTO;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.MetadataHandling;
-using Evrenia.PayrollDAL.Transaction.Employee;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkBLL.RuntimeFormLayout.DTO;
-using Evrenia.FrameworkDAL.TransactionDAL;
 using Evrenia.FrameworkDAL;
 using NHibernate.Criterion;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.DTO.PageConfig;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.PayrollDAL.DTO.Employee;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.FrameworkDAL.CustomCode.MasterConfiguration;
-using Evrenia.PayrollDAL.CustomCode.Employee;
-using Evrenia.FrameworkBLL.Master.Employee.DTO;
-using Evrenia.PayrollDAL.Employee.DTO;
-using Evrenia.PayrollDAL.DTO.Payroll;
-using Evrenia.FrameworkBLL.RuleManagement.DTO;
-using Evrenia.PayrollDAL.Transaction.Core;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {
@@ -390,12 +375,12 @@ WHERE  1 = 1
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldName.ToLower() == "OUId".ToLower())
                         {
-                            ouid = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue));
+                            ouid = ToNumericIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue));
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldName.ToLower() == "EmployeeId".ToLower())
                         {
-                            employeeid = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue));
-                            // Ids pass through ToIdList first, so only numeric values reach the IN
+                            employeeid = ToNumericIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue));
+                            // Ids pass through ToNumericIdList first, so only numeric values reach the IN
                             // list.
                             filter = filter + " and  a.employeeid in(" + employeeid + ")";
                         }
@@ -487,24 +472,6 @@ Exec (@ssql )
                 _ICommonFunctionFrameDAL = null;
                 _IGenericNHibernateFrameDAO = null;
             }
-        }
-
-        /// <summary>
-        /// Keeps only the comma-separated parts that parse as long and re-joins them. For example,
-        /// "12, x,7" gives "12,7". A null input gives an empty string.
-        /// </summary>
-        private static string ToIdList(string Value)
-        {
-            List<string> Ids = new List<string>();
-            foreach (string Part in (Value ?? "").Split(','))
-            {
-                long Id;
-                if (long.TryParse(Part.Trim(), out Id))
-                {
-                    Ids.Add(Id.ToString());
-                }
-            }
-            return string.Join(",", Ids);
         }
     }
 }

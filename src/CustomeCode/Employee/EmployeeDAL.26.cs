@@ -8,7 +8,6 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.FrameworkDAL.DTO.UniGenericData;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {

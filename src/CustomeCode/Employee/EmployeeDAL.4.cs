@@ -1,5 +1,4 @@
 using System;
-using Evrenia.FrameworkBLL.FileUplaod.Alfresco;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;

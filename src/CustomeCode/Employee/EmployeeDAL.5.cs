@@ -3,20 +3,14 @@ using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.LazyLoading;
-using Evrenia.FrameworkDAL.CustomCode.Session;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.PayrollDAL.DTO.Employee;
-using Evrenia.Common.Service.BLL.Reporting.ObjectReporting.ObjectReporting;
-using Evrenia.FrameworkDAL.DTO.DBObject;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkBLL.FileUplaod.Alfresco;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using System.ServiceModel.Web;
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {
     public partial class EmployeeDAL : IEmployeeDAL

@@ -1,30 +1,18 @@
 #region NameSpaces
 
-using Evrenia.PayrollDAL.CustomCode.Employee;
-using Evrenia.PayrollDAL.FrameworkCode;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.DTO.Common;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.DTO.Events;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Ado;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
-using Evrenia.PayrollDAL.FrameworkCode.AttendanceManagement;
-using Evrenia.PayrollDAL.FrameworkCode.MonthlyPayRunManagement;
-using Evrenia.PayrollDAL.CustomCode.LeaveManagement;
-using Evrenia.FrameworkDAL.CustomCode.Entity;
 using Evrenia.PayrollDAL.DTO.Statutory;
-using Evrenia.FrameworkDAL.DTO.Common.Attribute;
-using Evrenia.FrameworkBLL.CustomCode.DTO;
-using Evrenia.FrameworkBLL.CustomCode.Mapper;
 #endregion
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee

@@ -11,8 +11,6 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.PayrollDAL.DTO.Employee;
 using Evrenia.AdminDAL.DTO.OrganizationUnit;
 using Evrenia.FrameworkDAL.GenericClassDAL;
-using Evrenia.AdminDAL.DTO.UserGroup;
-using Evrenia.FrameworkDAL.DTO.Grid;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {
@@ -168,23 +166,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 CommonFunctionFrameDAL = null;
             }
         }
-        /// <summary>
-        /// Returns null or empty input unchanged. Otherwise each comma-separated piece is trimmed
-        /// and parsed as a 64-bit integer, so " 12, 7" becomes "12,7". Any piece that is not a
-        /// whole number, including an empty one from "12,,7", throws before the list is placed into
-        /// SQL.
-        /// </summary>
-        private static string ToIdList(string Ids)
-        {
-            if (string.IsNullOrEmpty(Ids))
-            {
-                return Ids;
-            }
-            // Numbers are written with the invariant culture so no regional separator can end up
-            // inside the id list.
-            return string.Join(",", Ids.Split(',').Select(s => Convert.ToInt64(s.Trim()).ToString(System.Globalization.CultureInfo.InvariantCulture)));
-        }
-
         /// <summary>
         /// The criteria are appended to the end of the given SQL, so callers must call this before
         /// adding GROUP BY or UNION text. With null criteria the SQL is returned unchanged.

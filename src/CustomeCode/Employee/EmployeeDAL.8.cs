@@ -1,24 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Evrenia.AdminDAL.DTO.User;
-using Evrenia.DevAdminDAL.DTO.Language;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.DTO.Notification;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.ValueSystem;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Indirect;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.RulesExecution;
-using Evrenia.FrameworkDAL.DTO.AttachmentConfiguration;
 using Evrenia.FrameworkDAL.DTO;
-using Evrenia.FrameworkDAL.DTO.Customelog;
-using Evrenia.FrameworkDAL.DTO.Common;
-using Evrenia.FrameworkDAL.EnumClasses;
 using Evrenia.PayrollDAL.DTO.Employee;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
@@ -174,9 +164,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 				// Today, Yesterday and Week.
 				if (OUID != "")
 				{
-					// Only numeric ids reach the SQL text, because ToNumericIdList rebuilds the
+					// Only numeric ids reach the SQL text, because ToNumericIdListOrNull rebuilds the
 					// list from parsed longs.
-					qryString = qryString.Replace(":replacefields", "and a.WORKOUID in(" + ToNumericIdList(OUID) + ")");
+					qryString = qryString.Replace(":replacefields", "and a.WORKOUID in(" + ToNumericIdListOrNull(OUID) + ")");
 				}
 				else
 				{
@@ -333,7 +323,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 				// applies to every period row at once.
 				if (OUID != "")
 				{
-					qryString = qryString.Replace(":replacefields", "and a.WORKOUID in(" + ToNumericIdList(OUID) + ")");
+					qryString = qryString.Replace(":replacefields", "and a.WORKOUID in(" + ToNumericIdListOrNull(OUID) + ")");
 				}
 				else
 				{
@@ -464,7 +454,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 				// this query.
 				if (OUID != "")
 				{
-					qryString = qryString.Replace(":replacefields", "and b.WORKOUID in(" + ToNumericIdList(OUID) + ")");
+					qryString = qryString.Replace(":replacefields", "and b.WORKOUID in(" + ToNumericIdListOrNull(OUID) + ")");
 				}
 				else
 				{
@@ -582,7 +572,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 				qryString = ObjCommonFunctionFrameDAL.ChangedByNamedParam(qryString, namedParameters, valueParameters);
 				if (OUID != "")
 				{
-					qryString = qryString.Replace(":replacefields", "and b.WORKOUID in(" + ToNumericIdList(OUID) + ")");
+					qryString = qryString.Replace(":replacefields", "and b.WORKOUID in(" + ToNumericIdListOrNull(OUID) + ")");
 				}
 				else
 				{
@@ -608,7 +598,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 		/// around each entry is trimmed, and entries that do not parse are dropped. For example, "
 		/// 12, x,7" becomes "12,7".
 		/// </summary>
-		private static string ToNumericIdList(string ids)
+		private static string ToNumericIdListOrNull(string ids)
 		{
 			List<string> validIds = new List<string>();
 			if (!string.IsNullOrEmpty(ids))

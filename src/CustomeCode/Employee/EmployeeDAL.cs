@@ -6,7 +6,6 @@ using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Factory;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Event;
@@ -16,7 +15,7 @@ using Evrenia.PayrollDAL.DTO.Employee;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {
-    public class EmployeeDAL : IEmployeeDAL
+    public partial class EmployeeDAL : IEmployeeDAL
     {
 
         /// <summary>
@@ -340,23 +339,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
         private static object[] EscapeLiteralValues(object[] Values)
         {
             return Values.Select(Value => Value is string ? (object)((string)Value).Replace("'", "''") : Value).ToArray();
-        }
-
-        /// <summary>
-        /// Reduces a comma-separated id list to the entries that parse as long, so only digits
-        /// reach the IN clause built from it. For example " 3, 7,x" becomes "3,7".
-        /// </summary>
-        private static string ToNumericIdList(string IdList)
-        {
-            // A null or empty list yields an empty string, which the caller reads as "no filter".
-            if (string.IsNullOrEmpty(IdList))
-            {
-                return "";
-            }
-            long ParsedId;
-            // If no entry parses, the result is also empty, so the caller drops that filter rather
-            // than building an empty IN list.
-            return string.Join(",", IdList.Split(',').Select(Id => Id.Trim()).Where(Id => long.TryParse(Id, out ParsedId)));
         }
 
         /// <summary>

@@ -1,13 +1,8 @@
-using Evrenia.FrameworkDAL.CustomCode.Exceptions;
-using Evrenia.FrameworkDAL.IDAL;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.Class;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Util;
 using Evrenia.FrameworkDAL.DTO.Event;
 using System;
 using Evrenia.PayrollDAL.DTO.EmployeeQualification;
-using Evrenia.Util.Helpers;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 
 namespace Evrenia.PayrollDAL.CustomeCode.EmployeeQualification

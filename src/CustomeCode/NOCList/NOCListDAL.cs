@@ -1,11 +1,7 @@
 using System;
 using System.Data.SqlClient;
-using FrameworkDAL;
-using FrameworkBLL.Utilities;
 using Evrenia.FrameworkDAL;
 using Evrenia.PayrollDAL;
-using FrameworkBLL;
-using Evrenia.FrameworkBLL;
 
 namespace Evrenia.PayrollDAL.CustomeCode.NOCList
 {

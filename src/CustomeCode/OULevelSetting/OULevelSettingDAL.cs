@@ -9,9 +9,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.PayrollDAL.DTO.OULevelSetting;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.PayrollDAL.DTO.PaySlip;
 using Evrenia.PayrollDAL.DTO.Employee;
-using Evrenia.PayrollDAL.DTO.Payroll;
 using Evrenia.AdminDAL.DTO.OrganizationUnit;
 
 #endregion

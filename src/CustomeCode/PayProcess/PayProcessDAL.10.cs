@@ -9,58 +9,20 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
     #endregion
 
     #region FrameWorkNameSpaces
-    using Evrenia.FrameworkDAL.CustomCode.Communication;
-    using Evrenia.FrameworkDAL.CustomCode.Communication.EmailCommunication;
-    using Evrenia.FrameworkDAL.CustomCode.Communication.SMSCommunication;
-    using Evrenia.FrameworkDAL.CustomCode.Communication.TelegramCommunication;
-    using Evrenia.FrameworkDAL.CustomCode.DataConversion;
-    using Evrenia.FrameworkDAL.CustomCode.Document;
-    using Evrenia.FrameworkDAL.CustomCode.Document.DocumentStorage;
-    using Evrenia.FrameworkDAL.CustomCode.Document.WebServiceCommunication;
     using Evrenia.FrameworkDAL.CustomCode.ErrorHandling;
     using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
     using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
-    using Evrenia.FrameworkDAL.CustomCode.FilterUtilities.AccessFilter;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-    using Evrenia.FrameworkDAL.CustomCode.GenericClass.Connection.ADO;
-    using Evrenia.FrameworkDAL.CustomCode.GenericClass.Confirgutation;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-    using Evrenia.FrameworkDAL.CustomCode.ResourceBundle;
-    using Evrenia.FrameworkDAL.CustomCode.ResourceBundle.jsonReader;
-    using Evrenia.FrameworkDAL.CustomCode.RuleEngine;
-    using Evrenia.FrameworkDAL.CustomCode.RuleEngine.Json;
-    using Evrenia.FrameworkDAL.CustomCode.RuleEngine.RuleExecution;
-    using Evrenia.FrameworkDAL.CustomCode.RuleEngine.RuleValidation;
-    using Evrenia.FrameworkDAL.CustomCode.SecurityEngine;
-    using Evrenia.FrameworkDAL.CustomCode.SecurityEngine.Symmetric;
-    using Evrenia.FrameworkDAL.CustomCode.TotalAlert;
-    using Evrenia.FrameworkDAL.CustomCode.WorkFlowDataTransferEngine;
-    using Evrenia.FrameworkDAL.CustomCode.WorkFlowEngine;
-    using Evrenia.FrameworkDAL.CustomCode.WorkFlowEngine.Localization;
-    using Evrenia.FrameworkDAL.CustomCode.WorkflowSubscriber;
-    using Evrenia.FrameworkDAL.DTO.Attachmen;
     using Evrenia.FrameworkDAL.DTO.Criteria;
     using Evrenia.FrameworkDAL.DTO.Login;
-    using Evrenia.FrameworkDAL.DTO.Record;
-    using Evrenia.FrameworkDAL.DTO.Reports;
-    using Evrenia.FrameworkDAL.DTO.RuleEngine;
-    using Evrenia.FrameworkDAL.DTO.RuleEngine.Json;
-    using Evrenia.FrameworkDAL.DTO.WorkflowSubscriber;
-    using Evrenia.FrameworkDAL.Enumeration.CustomEnumeration;
     #endregion
 
     #region CommonDALNamespaces
-    using Evrenia.AdminDAL.AdminCommon;
-    using Evrenia.AdminDAL.CustomeCode.Security;
-    using Evrenia.AdminDAL.DTO.Admin;
-    using Evrenia.DevadminDAL.DevadminCommon;
-    using Evrenia.DevadminDAL.CustomeCode.FormDeveloper;
-    using Evrenia.DevadminDAL.DTO.Devadmin;
     #endregion
 
     #region ModuleNameSpaces
-    using Evrenia.AccountsDAL.DTO;
     using Evrenia.MMDAL.DTO;
     #endregion
     #endregion

@@ -3,18 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.FrameworkDataConstants;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.FrameworkDAL.DTO.Search;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.StoreProc;
 using Evrenia.PayrollDAL.DTO.PayProcess;
-using Evrenia.FrameworkDAL.DTO.Framework;
 using Evrenia.PayrollDAL.CustomeCode.PayProcess;
 
 namespace Evrenia.PayrollDAL.CustomeCode.PayProcess

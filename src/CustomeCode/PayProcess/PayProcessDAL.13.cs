@@ -6,24 +6,13 @@ using System.Globalization;
 using Evrenia.FrameworkDAL;
 using Evrenia.FrameworkDAL.DTO;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.CustomCode.DTO;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.FrameworkDAL.DTO.SQL.ResponseDTO;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.SaveAudit;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.IDSequenceGeneration;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.NoSql;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Validation;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.CustomizablePopup;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.GenericLog;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.FormSaveAudit;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.DefaultGridView;
 
 using Evrenia.PayrollDAL.DTO.PayProcess;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Exceptions;
 
 
 namespace Evrenia.PayrollDAL.CustomeCode.PayProcess

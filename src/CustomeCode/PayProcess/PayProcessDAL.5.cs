@@ -10,7 +10,6 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Address;
-using Evrenia.FrameworkDAL.DTO.DBObject;
 
 //Project References
 using Evrenia.PayrollDAL.DTO.DailyAttendance;

@@ -3,16 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.PayrollDAL.DTO.PayrollEmployee;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.DTO.Hierarchy;
-using Evrenia.FrameworkDAL.DTO.Report;
 using Evrenia.PayrollDAL.DTO.PayProcess;
-using Evrenia.FrameworkDAL.DTO.Report.Criteria.Code;
 
 #endregion
 

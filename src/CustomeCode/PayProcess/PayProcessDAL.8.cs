@@ -6,26 +6,12 @@ using System.Collections.Generic;
 
 using Evrenia.FrameworkDAL;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Interface;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.CustomCode.SysDataAccess;
-using Evrenia.FrameworkDAL.CustomCode.SysDataValidation;
-using Evrenia.FrameworkDAL.CustomCode.Configuration;
-using Evrenia.ControlManager.AppException;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
-using Evrenia.FrameworkDAL.CustomCode.GlobalResources;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.PayrollDAL.Administration;
-using Evrenia.PayrollDAL.DTO.PayArrears;
-using Evrenia.PayrollDAL.DAOFactory;
-using Evrenia.FrameworkDAL.CustomCode.QueryCriteria.Criteria;
-using Evrenia.PayrollDAL.CustomDAO.Interface;
-using Evrenia.PayrollDAL.CustomDAO.NHibernateDAO;
-using Evrenia.PayrollDAL.DTO.Pay;
 using Evrenia.PayrollDAL.DTO.PayProcess;
-using Evrenia.FrameworkDAL.CustomCode.Preference.SystemSettings;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling;
 
 #endregion Using Directives

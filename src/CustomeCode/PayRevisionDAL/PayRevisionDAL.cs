@@ -2,35 +2,21 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Evrenia.CustomAction.Payroll.DAL;
 using Evrenia.FrameworkDAL;
 using Evrenia.FrameworkDAL.CustomCode;
-using Evrenia.FrameworkDAL.CustomCode.AsyncCustomCode;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Sql;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Bulk;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
-using Evrenia.FrameworkDAL.CustomCode.CompareObject;
-using Evrenia.FrameworkDAL.CustomCode.Crypto;
-using Evrenia.FrameworkDAL.CustomCode.MessageHandling;
 using Evrenia.FrameworkDAL.Criteria.CommonCriteria;
 using Evrenia.FrameworkDAL.GenericClassDAL;
-using Evrenia.CustomAction;
 using Evrenia.PayrollDAL.Poco;
 using Evrenia.PayrollDAL.DTO;
-using Evrenia.PayrollDAL.CommonDAL.MyNhibernateFactory;
-using Evrenia.PayrollDAL.PayProcessMVCDAL.DAL;
 using Evrenia.FrameworkDAL.DTO;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.PayrollDAL.DTO.PayRevision;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.CustomCode.Utility;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.FrameworkDAL.ProgrammingManager;
-using Evrenia.PayrollDAL.CommonDAL.PayRevisionDAL;
-using Evrenia.PayrollDAL.CustomeCode.PaycalculationDAL;
 
 namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
 {

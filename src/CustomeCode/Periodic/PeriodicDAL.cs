@@ -3,22 +3,18 @@ using System.Collections.Generic;
 using System.Linq;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
-using Evrenia.PayrollDAL.CustomeCode.Common;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.PayrollDAL.DTO.Periodic;
 using System.Linq.Expressions;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.FilterClass;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.PayrollDAL.DTO.Arrear;
 using Evrenia.PayrollDAL.Poco;
 using Evrenia.PayrollDAL.DTO.Employee;
 using Evrenia.PayrollDAL.DTO.Employee;
 using Evrenia.AdminDAL.DTO.Period;
-using Evrenia.PayrollDAL.DTO.SalaryPay;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Periodic
 {

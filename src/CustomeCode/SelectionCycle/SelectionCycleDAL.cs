@@ -2,54 +2,15 @@ using System;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkBLL.LoginBLL;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.SimpleTypes;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.DTO.DataGateway;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 
 using System.Net.Mail;
 
 
-using Evrenia.PayrollDAL.DAL.TAPPLICANT;
-using Evrenia.PayrollDAL.BLL.TOOSHEADER;
-using Evrenia.PayrollDAL.DTO.MROLE;
-using Evrenia.PayrollDAL.BLL.MROLE;
-using Evrenia.PayrollDAL.DAL.MROLE;
-using Evrenia.PayrollDAL.DAL.TSELECTION;
-using Evrenia.PayrollDAL.DTO.TOOSHEADER;
-using Evrenia.PayrollDAL.BLL.TEMPLOYEEROLE;
-using Evrenia.PayrollDAL.DTO.TEMPLOYEEROLE;
-using Evrenia.PayrollDAL.DTO.DOCUMENTS;
-using Evrenia.PayrollDAL.DTO.TMWORKTYPEDETAIL;
-using Evrenia.PayrollDAL.DAL.TEMPLOYEEROLE;
-using Evrenia.PayrollDAL.DTO.EMPLOYEE;
-using Evrenia.PayrollDAL.DAL.MEMPLOYEE;
-using Evrenia.PayrollDAL.BLL.DOCUMENTS;
-using Evrenia.PayrollDAL.DTO.TWORKTICKETACTION;
-using Evrenia.PayrollDAL.DTO.CODEPREFIX;
-using Evrenia.PayrollDAL.BLL.CODEPREFIX;
-using Evrenia.PayrollDAL.DAL.CODEPREFIX;
-using Evrenia.PayrollDAL.BLL.EMPLOYEE;
-using Evrenia.PayrollDAL.BLL.TMWORKTYPEDETAIL;
-using Evrenia.PayrollDAL.DAL.TOOSHEADER;
-using Evrenia.PayrollDAL.BLL.SELECTION;
-using Evrenia.PayrollDAL.DAL.TWORKTICKER;
-using Evrenia.PayrollDAL.BLL.TACTIONDETAIL;
 using Evrenia.PayrollDAL.DTO;
-using Evrenia.PayrollDAL.BLL.APPLICANT;
-using Evrenia.PayrollDAL.DAL.TWORKTICKET;
-using Evrenia.PayrollDAL.BLL;
-using Evrenia.PayrollDAL.DTO.TTASK;
-using Evrenia.PayrollDAL.BLL.TTASK;
-using Evrenia.PayrollDAL.DAL.TTASK;
-using Evrenia.PayrollDAL.DAL.TOOSDETAIL;
-using Evrenia.PayrollDAL.DTO.WORKTYPE;
-using Evrenia.PayrollDAL.BLL.TOOSDETAIL;
-using Evrenia.PayrollDAL.DAL.TEMPLOYEERATING;
-using Evrenia.PayrollDAL.BLL.TWORKTICKETACTIONEVENT;
 
 
 

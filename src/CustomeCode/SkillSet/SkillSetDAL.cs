@@ -1,18 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Evrenia.AdminDAL.CustomCode.AppBase;
-using Evrenia.FrameworkDAL.CustomCode.Common;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.DTO.Audit;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.FrameworkDAL.DTO.ExceptionHandling;
-using Evrenia.FrameworkDAL.DTO.ExceptionLog;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.DTO.User;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.DTO.PickList;
 using Evrenia.PayrollDAL.DTO.Skill;
 namespace Evrenia.PayrollDAL.CustomeCode.SkillSet
 {

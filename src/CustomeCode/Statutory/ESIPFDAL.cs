@@ -7,21 +7,13 @@ using Evrenia;
 using Evrenia.FrameworkDAL.DTO;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Linq;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
-using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.CommonException;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.DALEntityCode;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.CustomCode.MetaData;
 
 using Evrenia.PayrollDAL.DTO;
-using Evrenia.PayrollDAL.CustomCode.Payrolltransaction;
-using Evrenia.PayrollDAL.CustomCode;
-using Evrenia.PayrollDAL.CustomCode.Statutory;
-using Evrenia.PayrollDAL.CustomCode.Reports;
 namespace Evrenia.PayrollDAL.CustomeCode.Statutory
 {
     public class ESIPFDAL : IESIPFDAL

@@ -7,22 +7,14 @@ using Evrenia.PayrollDAL;
 using Evrenia.PayrollDAL.CustomeCode.TAppraisal;
 using Evrenia.PayrollDAL.DTO.TAppraisal;
 using Evrenia.FrameworkDAL;
-using Evrenia.FrameworkDAL.DTO.ApplicationConfiguration;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.DTO.WorkFlow;
 using Evrenia.FrameworkDAL.GenericClassDAL;
-using Evrenia.FrameworkDAL.CustomCode.ApplicationConfig;
-using Evrenia.FrameworkDAL.CustomCode.AutoMail;
-using Evrenia.FrameworkDAL.CustomCode.DataBaseTransaction;
-using Evrenia.FrameworkDAL.CustomCode.DataBaseTranslation;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.CustomCode.MessageManager;
-using Evrenia.FrameworkDAL.CustomCode.WorkFlow;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 #endregion
 

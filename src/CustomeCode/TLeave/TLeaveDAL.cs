@@ -4,13 +4,8 @@ using System.Collections;
 using System.Linq;
 
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.DTO.Report;
-using Evrenia.PayrollDAL.DTO.Report;
-using Evrenia.FrameworkDAL.DTO.GenericReport;
-using Evrenia.FrameworkDAL.DTO.Newgrid;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Event;
-using Evrenia.PayrollDAL.BO.Leave;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using Evrenia.PayrollDAL.DTO;
 using Evrenia.PayrollDAL.DTO.Leave;

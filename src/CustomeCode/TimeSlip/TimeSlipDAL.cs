@@ -11,14 +11,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.TimeSlip
     using Evrenia.FrameworkDAL.DTO.Login;
     using Evrenia.PayrollDAL.Poco;
     using Evrenia.FrameworkDAL.DTO.Criteria;
-    using Evrenia.FrameworkDAL.CustomCode.GenericClass.ObjectMapping;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
     using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
     using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
     using Evrenia.PayrollDAL.DTO.TimeSlip;
     
-    using Evrenia.FrameworkDAL.CustomCode.GenericClass.TypeConvertor;
 
     public class TimeSlipDAL : ITimeSlipDAL
     {

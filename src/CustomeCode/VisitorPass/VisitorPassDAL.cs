@@ -10,16 +10,11 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.Poco;
 using Evrenia.FrameworkDAL.DTO;
-using Evrenia.FrameworkDAL.Converter;
 using Evrenia.FrameworkDAL.DTO.Criteria;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction.CriteriaType;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.PayrollDAL.CustomeCode.VisitorPass;
 using Evrenia.PayrollDAL.DTO.Punch;
-using Evrenia.PayrollDAL.DTO.Assignment;
-using Evrenia.FrameworkBLL;
-using Evrenia.FrameworkBLL.FileUplaod.Alfresco;
 
 
 namespace Evrenia.PayrollDAL.CustomeCode.VisitorPass
@@ -516,11 +511,11 @@ and visitorpass.visitortypeid=vt.gcmid
                 else
                 {
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassReportDTO> CountList = new List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassReportDTO>();
-                    Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassReportDTO Count = new Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassReportDTO();
+                    Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassReportDTO CountRow = new Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassReportDTO();
                     // The count is taken with the same filters applied to the count query.
                     int AppealApplicationDTOCount = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO, true);
-                    Count.NumberOfRecords = AppealApplicationDTOCount;
-                    CountList.Add(Count);
+                    CountRow.NumberOfRecords = AppealApplicationDTOCount;
+                    CountList.Add(CountRow);
                     return CountList;
                 }
 
@@ -1654,10 +1649,10 @@ TPUNCH A
                 else
                 {
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO> CountList = new List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO>();
-                    Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO Count = new Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO();
+                    Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO CountRow = new Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO();
                     int AppealApplicationDTOCount = 0;
-                    Count.NumberOfRecords = AppealApplicationDTOCount;
-                    CountList.Add(Count);
+                    CountRow.NumberOfRecords = AppealApplicationDTOCount;
+                    CountList.Add(CountRow);
                     return CountList;
                 }
 
@@ -1810,10 +1805,10 @@ TPUNCH A
                 else
                 {
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassChecklistReportDTO> CountList = new List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassChecklistReportDTO>();
-                    Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassChecklistReportDTO Count = new Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassChecklistReportDTO();
+                    Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassChecklistReportDTO CountRow = new Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassChecklistReportDTO();
                     int VisitorPassChecklistReportDTOCount = 0;
-                    Count.NumberOfRecords = VisitorPassChecklistReportDTOCount;
-                    CountList.Add(Count);
+                    CountRow.NumberOfRecords = VisitorPassChecklistReportDTOCount;
+                    CountList.Add(CountRow);
                     return CountList;
                 }
 

@@ -3,12 +3,8 @@ using System.Linq;
 using System.Collections.Generic;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.Mapping;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.ApplyCriteria;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.CriteriaControlDetails;
-using Evrenia.FrameworkDAL.UnitOfWork;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 
 using Evrenia.PayrollDAL.DTO.WageRule;

@@ -1,10 +1,7 @@
 using System;
-using Evrenia.FrameworkDAL.DTO.Remarks;
 using Evrenia.FrameworkDAL.GenericClassDAL;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.Mapping;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
-using Evrenia.FrameworkDAL.UnitOfWork;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 

@@ -5,11 +5,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.Mapping;
-using Evrenia.FrameworkDAL.UnitOfWork;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.ApplyCriteria;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.CriteriaControlDetails;
 using Evrenia.PayrollDAL.DTO.WorkLoad;
 
 

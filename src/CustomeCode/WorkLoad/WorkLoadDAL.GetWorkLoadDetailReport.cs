@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.ApplyCriteria;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.CriteriaControlDetails;
 
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.Mapping;
-using Evrenia.FrameworkDAL.UnitOfWork;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 
 using Evrenia.PayrollDAL.DTO.WorkLoad;

@@ -4,8 +4,6 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
-using Evrenia.FrameworkDAL.Mapping;
-using Evrenia.FrameworkDAL.UnitOfWork;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.PayrollDAL.DTO.WorkLoad;
 

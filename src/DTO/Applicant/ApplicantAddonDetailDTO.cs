@@ -1,6 +1,3 @@
-using Evrenia.AdminDAL.DTO.Base;
-using Evrenia.AdminDAL.DTO.Admin;
-using Evrenia.MMDAL.DTO.MM;
 
 namespace Evrenia.PayrollDAL.DTO.Applicant
 {

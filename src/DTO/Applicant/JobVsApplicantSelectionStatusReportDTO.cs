@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Evrenia.AdminDAL.DTO.Admin;
-using Evrenia.AdminDAL.DTO.Base;
 using Evrenia.DevadminDAL.DTO.Base;
 
 namespace Evrenia.PayrollDAL.DTO.Applicant

@@ -1,6 +1,5 @@
 using System;
 using System.Data.Common;
-using Evrenia.DevadminDAL.Common;
 using Evrenia.DevadminDAL.DTO.Base;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Evrenia.DevadminDAL.DTO.Base;
-using Evrenia.DevadminDAL.Model;
 namespace Evrenia.PayrollDAL.DTO.DailyAttendance
 {
     /// <summary>

@@ -1,9 +1,5 @@
 using System;
 using Evrenia.AdminDAL;
-using Evrenia.AdminDAL.DTO.Admin;
-using Evrenia.FrameworkBLL;
-using Evrenia.MMDAL.DTO.Domain;
-using Evrenia.MMDAL.DTO.Logistics;
 
 namespace Evrenia.PayrollDAL.DTO.Employee
 {

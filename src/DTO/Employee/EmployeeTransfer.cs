@@ -1,6 +1,5 @@
 using Evrenia.DevadminDAL.DTO.Base;
 using System;
-using Evrenia.DevadminDAL.DTO.FieldsValidation;
 using System.Collections.Generic;
 
 namespace Evrenia.PayrollDAL.DTO.Employee

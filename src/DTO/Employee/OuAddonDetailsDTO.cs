@@ -1,4 +1,3 @@
-using Evrenia.DevadminDAL.DAC;
 using Evrenia.DevadminDAL.DTO.Base;
 namespace Evrenia.PayrollDAL.DTO.Employee
 {

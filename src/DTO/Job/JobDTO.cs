@@ -2,14 +2,7 @@ namespace Evrenia.PayrollDAL.DTO.Job
 {
     using System;
     using System.Collections.Generic;
-    using Evrenia.DAL.DTO.Admin.Party;
     using Evrenia.PayrollDAL.DTO.Applicant;
-    using Evrenia.PayrollDAL.DTO.DesignationLevel;
-    using Evrenia.PayrollDAL.DTO.Experiance;
-    using Evrenia.PayrollDAL.DTO.JobFunction;
-    using Evrenia.PayrollDAL.DTO.SelectionCycleType;
-    using Evrenia.PayrollDAL.DTO.SelectionProcess;
-    using Evrenia.PayrollDAL.DTO.SkillSet;
 
     /// <summary>
     /// Програм   : JobDTO

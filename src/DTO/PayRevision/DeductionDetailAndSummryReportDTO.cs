@@ -1,6 +1,5 @@
 #region Namespace
 using Evrenia.DevadminDAL.DTO.Base;
-using Evrenia.DevadminDAL.Models.Base;
 
 #endregion
 namespace Evrenia.PayrollDAL.DTO.PayRevision

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Evrenia.FrameworkDAL.Base.DTO;
 
 using Evrenia.FrameworkDAL.DTO.Alfresco;
 

@@ -1,5 +1,4 @@
 using System;
-using Evrenia.ERP.DAL;
 using Evrenia.DevadminDAL.DTO.Base;
 using Evrenia.PayrollDAL.DTO;
 

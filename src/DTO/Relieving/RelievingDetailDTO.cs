@@ -1,5 +1,4 @@
 using System;
-using Evrenia.DevadminDAL.DTO.Serialization;
 using Evrenia.DevadminDAL.DTO.Base;
 
 namespace Evrenia.PayrollDAL.DTO.Relieving

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Evrenia.ERP.DAL;
 using Evrenia.DevadminDAL.DTO.Base;
 using Evrenia.PayrollDAL.DTO;
 

@@ -1,4 +1,3 @@
-using Evrenia.ERP.DAL;
 using Evrenia.DevadminDAL.DTO.Base;
 using Evrenia.PayrollDAL.DTO;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Jallario.DevadminDAL.DTO.Enum;
-using Evrenia.DevadminDAL.DTO.Registration;
 using Evrenia.FrameworkDAL.CustomCode.Validation;
 using Evrenia.FrameworkDAL.DALUtilities;
 using Evrenia.FrameworkDAL.Poco.Base;

@@ -1,6 +1,5 @@
 using System;
 using Jallario.DevadminDAL.DTO.Enum;
-using Evrenia.DevadminDAL.DTO.Registration;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.Validation;
 using Evrenia.FrameworkDAL.DALUtilities;

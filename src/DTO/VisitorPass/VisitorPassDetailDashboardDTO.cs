@@ -1,6 +1,5 @@
 using System;
 using Evrenia.DevadminDAL.DTO.Base;
-using Evrenia.FrameworkDAL.DTO.AttendanceCapture;
 
 namespace Evrenia.PayrollDAL.DTO.VisitorPass
 {

@@ -1,0 +1,7 @@
+// Stand-in for the maker's Evrenia.FrameworkDAL assembly, which is not here: the types and members
+// that the payroll DAL uses from namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate, written from their callers.
+namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
+{
+    public class GenericNhibernateLazyLoadingFrameDAL { }
+    public class GenericNhibernateFrameDAL { }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the maker's Evrenia.FrameworkDAL assembly, which is not here: the types and members
+// that the payroll DAL uses from namespace Evrenia.FrameworkDAL.DTO.Address, written from their callers.
+namespace Evrenia.FrameworkDAL.DTO.Address
+{
+    public class AddressDTO { }
+    public class ContactDTO { }
+}

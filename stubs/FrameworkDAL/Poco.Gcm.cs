@@ -1,0 +1,6 @@
+// Stand-in for the maker's Evrenia.FrameworkDAL assembly, which is not here: the types and members
+// that the payroll DAL uses from namespace Evrenia.FrameworkDAL.Poco.Gcm, written from their callers.
+namespace Evrenia.FrameworkDAL.Poco.Gcm
+{
+    public class Gcm { }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the maker's Evrenia.MMDAL assembly, which is not here: the types and members
+// that the payroll DAL uses from namespace Evrenia.MMDAL.Poco, written from their callers.
+namespace Evrenia.MMDAL.Poco
+{
+    public class Item { }
+    public class ItemCategory { }
+    public class ItemSubCategory { }
+    public class MMDetail { }
+    public class MMHead { }
+    public class Machine { }
+    public class SKU { }
+    public class Process { }
+    public class Store { }
+    public class Shift { }
+}
