@@ -8,6 +8,7 @@ using Evrenia.MMDAL.Poco;
 using Evrenia.AccountsDAL.Poco;
 using Evrenia.FrameworkDAL.Poco.User;
 using Evrenia.CostingDAL.Poco;
+using Evrenia.FrameworkDAL.Poco.AddonFields;
 using Evrenia.FrameworkDAL.Poco.Address;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 

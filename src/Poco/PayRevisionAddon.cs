@@ -3,6 +3,7 @@ namespace Evrenia.PayrollDAL.Poco
     using System.Collections.Generic;
     using System.Collections;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
+    using Evrenia.FrameworkDAL.Poco.AddonFields;
     
     /// <summary>
     /// Addon row whose extra fields come from the JSON text in FeAddon and are read through a

@@ -3,6 +3,7 @@ namespace Evrenia.PayrollDAL.Poco
     using System.Collections.Generic;
     using System.Collections;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
+    using Evrenia.FrameworkDAL.Poco.AddonFields;
     
     /// <summary>
     /// Addon row that keeps its extra fields as JSON text in FeAddon and exposes them through a

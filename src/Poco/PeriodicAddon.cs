@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Microsoft.Extensions.ObjectPool;
 using Evrenia.PayrollDAL.Poco; 
+using Evrenia.FrameworkDAL.Poco.AddonFields;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 namespace Evrenia.PayrollDAL.Poco
 {

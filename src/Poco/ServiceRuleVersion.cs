@@ -6,6 +6,7 @@ using Evrenia.FrameworkDAL.Poco.User;
 using Evrenia.AdminDAL.Poco;
 using Evrenia.FrameworkDAL.Poco.Gcm;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
+using Evrenia.FrameworkDAL.Poco.AddonFields;
 
 namespace Evrenia.PayrollDAL.Poco
 {

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
+using Evrenia.FrameworkDAL.Poco.AddonFields;
 
 namespace Evrenia.PayrollDAL.Poco
 {

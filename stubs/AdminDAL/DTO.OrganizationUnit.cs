@@ -2,5 +2,10 @@
 // that the payroll DAL uses from namespace Evrenia.AdminDAL.DTO.OrganizationUnit, written from their callers.
 namespace Evrenia.AdminDAL.DTO.OrganizationUnit
 {
-    public class OrganizationUnitDTO { }
+    public class OrganizationUnitDTO
+    {
+        public int OrganizationUnitId { get; set; }
+        public string OrganizationUnitCode { get; set; }
+        public string OrganizationUnitName { get; set; }
+    }
 }

@@ -1,7 +1,284 @@
-// Stand-in for the maker's Evrenia.FrameworkDAL assembly, which is not here: the types and members
-// that the payroll DAL uses from namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate, written from their callers.
+// Stand-in for the maker's Evrenia.FrameworkDAL assembly, which is not here: the generic data access that the
+// payroll DAL runs its HQL and SQL through, on NHibernate and PostgreSQL. A DAL object holds one session and
+// its transaction from its first call to Commit, Rollback or CloseConnection, so #tables made by one call are
+// seen by the next. SQL is written for SQL Server and goes through the stand-in in stubs/SqlServer.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Evrenia.FrameworkDAL.Config.Nhibernate;
+using Evrenia.FrameworkDAL.Criteria.CommonCriteria;
+using Evrenia.FrameworkDAL.DTO.AutoNumber;
+using Evrenia.FrameworkDAL.GenericClassDAL;
+using Evrenia.FrameworkDAL.DTO.Event;
+using Evrenia.FrameworkDAL.DTO.Login;
+using Evrenia.Stubs.SqlServer;
+using NHibernate;
+using NHibernate.Criterion;
+
 namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 {
-    public class GenericNhibernateLazyLoadingFrameDAL { }
-    public class GenericNhibernateFrameDAL { }
+    public class GenericNhibernateFrameDAL : IGenericFrameDAL
+    {
+        private ISession session;
+        private ITransaction transaction;
+
+        public GenericNhibernateFrameDAL()
+        {
+        }
+
+        protected ISession Session
+        {
+            get
+            {
+                if (session == null)
+                    session = NhibernateConfig.SessionFactory.OpenSession();
+                if (transaction == null || !transaction.IsActive)
+                    transaction = session.BeginTransaction();
+                return session;
+            }
+        }
+
+        public void Commit()
+        {
+            try
+            {
+                if (transaction != null && transaction.IsActive)
+                {
+                    session.Flush();
+                    transaction.Commit();
+                }
+            }
+            finally
+            {
+                CloseConnection();
+            }
+        }
+
+        public void Rollback()
+        {
+            try
+            {
+                if (transaction != null && transaction.IsActive)
+                    transaction.Rollback();
+            }
+            finally
+            {
+                CloseConnection();
+            }
+        }
+
+        public void CloseConnection()
+        {
+            transaction?.Dispose();
+            transaction = null;
+            session?.Dispose();
+            session = null;
+        }
+
+        // ---- HQL over the Poco classes ----
+
+        private IQuery Hql(string Hql, int FirstNumber, int MaxResult)
+        {
+            IQuery query = Session.CreateQuery(Hql);
+            if (FirstNumber > 0)
+                query.SetFirstResult(FirstNumber);
+            if (MaxResult > 0)
+                query.SetMaxResults(MaxResult);
+            return query;
+        }
+
+        public List<T> GetDistinctFieldsFromEachTableQuery<T>(string Hql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
+        {
+            IQuery query = this.Hql(Hql, FirstNumber, MaxResult);
+            string[] aliases = query.ReturnAliases;
+            return query.List().Cast<object>().Select(row => RowMapper.To<T>(row, aliases)).ToList();
+        }
+
+        public List<T> GetDistinctFieldsFromEachTableFutureLoadQuery<T>(string Hql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
+        {
+            return GetDistinctFieldsFromEachTableQuery<T>(Hql, LoginDTO, FirstNumber, MaxResult, EventLogDTO);
+        }
+
+        public List<T> GetGenericCriteriaLoadQuery<T>(string Hql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
+        {
+            return GetDistinctFieldsFromEachTableQuery<T>(Hql, LoginDTO, FirstNumber, MaxResult, EventLogDTO);
+        }
+
+        public int ExceuteUpdateHqlQuery(string Hql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
+        {
+            return Session.CreateQuery(Hql).ExecuteUpdate();
+        }
+
+        // IsCountQuery: the text already counts; otherwise its rows are counted.
+        public int TotalCount(string Hql, LoginDTO LoginDTO, bool IsCountQuery = false)
+        {
+            IList rows = Session.CreateQuery(Hql).List();
+            return IsCountQuery || (rows.Count == 1 && Hql.TrimStart().StartsWith("select count", StringComparison.OrdinalIgnoreCase))
+                ? Convert.ToInt32(rows.Count == 0 ? 0 : rows[0]) : rows.Count;
+        }
+
+        public T Get<T>(object Id, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
+        {
+            return Session.Get<T>(Id);
+        }
+
+        public IList<T> GetCondition<T>(string PropertyName, object Value, OperationType OperationType, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1)
+        {
+            ICriterion condition;
+            switch (OperationType)
+            {
+                case OperationType.NotEqual: condition = Restrictions.Not(Restrictions.Eq(PropertyName, Value)); break;
+                case OperationType.LessThan: condition = Restrictions.Lt(PropertyName, Value); break;
+                case OperationType.LessThanEqual: condition = Restrictions.Le(PropertyName, Value); break;
+                case OperationType.GreaterThan: condition = Restrictions.Gt(PropertyName, Value); break;
+                case OperationType.GreaterThanEqual: condition = Restrictions.Ge(PropertyName, Value); break;
+                case OperationType.Like: condition = Restrictions.Like(PropertyName, Convert.ToString(Value), MatchMode.Anywhere); break;
+                default: condition = Restrictions.Eq(PropertyName, Value); break;
+            }
+            ICriteria criteria = Session.CreateCriteria(typeof(T)).Add(condition);
+            if (FirstNumber > 0)
+                criteria.SetFirstResult(FirstNumber);
+            if (MaxResult > 0)
+                criteria.SetMaxResults(MaxResult);
+            return criteria.List<T>();
+        }
+
+        public IList<T> LoadAllRecordsFromTable<T>(LoginDTO LoginDTO)
+        {
+            return Session.CreateCriteria(typeof(T)).List<T>();
+        }
+
+        public void Delete<T>(object Id, LoginDTO LoginDTO)
+        {
+            object entity = Session.Get<T>(Id);
+            if (entity != null)
+                Session.Delete(entity);
+        }
+
+        // Hands out Count numbers in a row for the code, from one counter a code (table AUTONUMBER).
+        public AutoNumberDTO GetNumber(int Count, string Code, LoginDTO LoginDTO)
+        {
+            var command = Session.Connection.CreateCommand();
+            transaction.Enlist(command);
+            command.CommandText = "insert into AUTONUMBER (CODE, LASTNUMBER) values (@code, @count)"
+                + " on conflict (CODE) do update set LASTNUMBER = AUTONUMBER.LASTNUMBER + @count returning LASTNUMBER";
+            foreach (var (name, value) in new (string, object)[] { ("code", Code), ("count", (long)Count) })
+            {
+                var parameter = command.CreateParameter();
+                parameter.ParameterName = name;
+                parameter.Value = value;
+                command.Parameters.Add(parameter);
+            }
+            long last = Convert.ToInt64(command.ExecuteScalar());
+            return new AutoNumberDTO { StartNumber = (int)(last - Count + 1), EndNumber = (int)last };
+        }
+
+        // ---- SQL in SQL Server's dialect ----
+
+        private SqlResult Run(string Sql)
+        {
+            ISession current = Session;
+            return SqlServerStandIn.Run(() =>
+            {
+                var command = current.Connection.CreateCommand();
+                transaction.Enlist(command);
+                return command;
+            }, Sql);
+        }
+
+        private static IEnumerable<DataRow> Page(SqlResult result, int FirstNumber, int MaxResult)
+        {
+            IEnumerable<DataRow> rows = result.Table == null ? Enumerable.Empty<DataRow>() : result.Table.Rows.Cast<DataRow>();
+            if (FirstNumber > 0)
+                rows = rows.Skip(FirstNumber);
+            if (MaxResult > 0)
+                rows = rows.Take(MaxResult);
+            return rows;
+        }
+
+        public List<T> ExceuteSelectQuery<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
+        {
+            return Page(Run(Sql), FirstNumber, MaxResult).Select(RowMapper.To<T>).ToList();
+        }
+
+        // Rows without a type: a row of one column is its value, a wider one an object[].
+        public IList ExceuteSelectQuery(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
+        {
+            return Page(Run(Sql), FirstNumber, MaxResult)
+                .Select(row => row.ItemArray.Length == 1 ? RowMapper.Value(row[0]) : row.ItemArray.Select(RowMapper.Value).ToArray())
+                .ToList();
+        }
+
+        public List<T> ExceuteSelectQuerySameSession<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
+        {
+            return ExceuteSelectQuery<T>(Sql, LoginDTO, FirstNumber, MaxResult, EventLogDTO);
+        }
+
+        public IList ExceuteSelectQuerySameSession(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
+        {
+            return ExceuteSelectQuery(Sql, LoginDTO, FirstNumber, MaxResult, EventLogDTO);
+        }
+
+        public List<T> ExceuteSelectQueryEnum<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
+        {
+            return ExceuteSelectQuery<T>(Sql, LoginDTO, FirstNumber, MaxResult, EventLogDTO);
+        }
+
+        public List<T> ExceuteSelectQuerySameSessionEnum<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
+        {
+            return ExceuteSelectQuery<T>(Sql, LoginDTO, FirstNumber, MaxResult, EventLogDTO);
+        }
+
+        public List<T> ExceuteSelectQueryNew<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, bool IsSql = true)
+        {
+            return ExceuteSelectQuery<T>(Sql, LoginDTO, FirstNumber, MaxResult);
+        }
+
+        // The workflow engine's tables stand in the same database (see stubs/Activiti).
+        public List<T> ExceuteSelectQueryForActiviti<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
+        {
+            return ExceuteSelectQuery<T>(Sql, LoginDTO, FirstNumber, MaxResult, EventLogDTO);
+        }
+
+        public int ExceuteQuery(string Sql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
+        {
+            return Run(Sql).RowsAffected;
+        }
+
+        public int ExceuteUpdateQuery(string Sql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
+        {
+            return Run(Sql).RowsAffected;
+        }
+
+        public int TotalCountSql(string Query, LoginDTO LoginDTO, bool IsCountQuery = false, bool clearParameters = false, bool IgnoreArchival = false)
+        {
+            SqlResult result = Run(Query);
+            if (result.Table == null)
+                return 0;
+            // The rows are counted unless the text is a count already.
+            if (IsCountQuery || Regex.IsMatch(Query, @"^\s*select\s+count\s*\(", RegexOptions.IgnoreCase))
+                return result.Table.Rows.Count == 0 ? 0 : Convert.ToInt32(RowMapper.Value(result.Table.Rows[0][0]) ?? 0);
+            return result.Table.Rows.Count;
+        }
+
+        public int TotalCountSqlNew(string Query, LoginDTO LoginDTO, bool IsCountQuery, bool SameSession = false)
+        {
+            return TotalCountSql(Query, LoginDTO, IsCountQuery);
+        }
+
+        public int TotalCountSqlSameSession(string Query, LoginDTO LoginDTO, bool IsCountQuery)
+        {
+            return TotalCountSql(Query, LoginDTO, IsCountQuery);
+        }
+    }
+
+    public class GenericNhibernateLazyLoadingFrameDAL : GenericNhibernateFrameDAL, IGenericLazyLoadingFrameDAL
+    {
+        public GenericNhibernateLazyLoadingFrameDAL(LoginDTO LoginDTO, bool IsSaveLog = false, bool IsArchivalRequired = false)
+        {
+        }
+    }
 }

@@ -3,4 +3,11 @@
 namespace Evrenia.FrameworkDAL.DTO.Alfresco
 {
     public class AlfrescoUpdateDTO { }
+
+    // One document attached to an object (see CustomCode.AlfrescoDB).
+    public class AlfrescoAttachmentDTO
+    {
+        public string ObjectId { get; set; }
+        public string FileName { get; set; }
+    }
 }

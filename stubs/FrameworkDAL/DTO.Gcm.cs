@@ -2,5 +2,16 @@
 // that the payroll DAL uses from namespace Evrenia.FrameworkDAL.DTO.Gcm, written from their callers.
 namespace Evrenia.FrameworkDAL.DTO.Gcm
 {
-    public class GcmPicklistDTO { }
+    public class GcmDTO
+    {
+        public string GcmCode { get; set; }
+        public string GcmName { get; set; }
+    }
+
+    public class GcmPicklistDTO
+    {
+        public int Id { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
 }

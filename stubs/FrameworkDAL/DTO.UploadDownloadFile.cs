@@ -2,5 +2,10 @@
 // that the payroll DAL uses from namespace Evrenia.FrameworkDAL.DTO.UploadDownloadFile, written from their callers.
 namespace Evrenia.FrameworkDAL.DTO.UploadDownloadFile
 {
-    public class FileDownloadDTO { }
+    // One stored document of an object, as the document store lists it (FileListWithMetaData).
+    public class FileDownloadDTO
+    {
+        public string FileId { get; set; }
+        public string FileName { get; set; }
+    }
 }

@@ -2,5 +2,10 @@
 // that the payroll DAL uses from namespace Evrenia.FrameworkDAL.Poco.City, written from their callers.
 namespace Evrenia.FrameworkDAL.Poco.City
 {
-    public class City { }
+    public class City
+    {
+        public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Name { get; set; }
+    }
 }

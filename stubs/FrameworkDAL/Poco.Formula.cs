@@ -2,5 +2,12 @@
 // that the payroll DAL uses from namespace Evrenia.FrameworkDAL.Poco.Formula, written from their callers.
 namespace Evrenia.FrameworkDAL.Poco.Formula
 {
-    public class Formula { }
+    public class Formula
+    {
+        public virtual int Id { get; set; }
+        public virtual byte FormulaType { get; set; }
+        public virtual byte DataType { get; set; }
+        public virtual string Expression { get; set; }
+        public virtual string FunctionName { get; set; }
+    }
 }

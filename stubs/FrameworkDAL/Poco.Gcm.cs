@@ -2,5 +2,11 @@
 // that the payroll DAL uses from namespace Evrenia.FrameworkDAL.Poco.Gcm, written from their callers.
 namespace Evrenia.FrameworkDAL.Poco.Gcm
 {
-    public class Gcm { }
+    public class Gcm
+    {
+        public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Name { get; set; }
+        public virtual string Remarks { get; set; }
+    }
 }

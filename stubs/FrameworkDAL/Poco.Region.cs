@@ -2,5 +2,10 @@
 // that the payroll DAL uses from namespace Evrenia.FrameworkDAL.Poco.Region, written from their callers.
 namespace Evrenia.FrameworkDAL.Poco.Region
 {
-    public class Region { }
+    public class Region
+    {
+        public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Name { get; set; }
+    }
 }

@@ -5,11 +5,25 @@ namespace Evrenia.MMDAL.Poco
     public class Item { }
     public class ItemCategory { }
     public class ItemSubCategory { }
-    public class MMDetail { }
-    public class MMHead { }
+    public class MMDetail
+    {
+        public virtual int Id { get; set; }
+        public virtual MMHead Document { get; set; }
+    }
+    public class MMHead
+    {
+        public virtual int Id { get; set; }
+        public virtual Evrenia.AccountsDAL.Poco.Party Party { get; set; }
+        public virtual Evrenia.AccountsDAL.Poco.PartyBranch PartyBranch { get; set; }
+    }
     public class Machine { }
     public class SKU { }
     public class Process { }
     public class Store { }
-    public class Shift { }
+    public class Shift
+    {
+        public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Description { get; set; }
+    }
 }

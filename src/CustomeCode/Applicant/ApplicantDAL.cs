@@ -14,6 +14,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
 
     using Evrenia.PayrollDAL.DTO.Applicant;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+    using Evrenia.FrameworkDAL.DTO.DBObject;
     using Evrenia.PayrollDAL.Query;
     using System.Collections;
     using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;

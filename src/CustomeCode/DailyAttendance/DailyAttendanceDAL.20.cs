@@ -14,6 +14,7 @@ using Evrenia.FrameworkDAL.Criteria.CommonCriteria;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 using Evrenia.FrameworkDAL.DTO.Alfresco;
+using Evrenia.FrameworkDAL.CustomCode.AlfrescoDB;
 using Evrenia.PayrollDAL.DTO.MonthlyAttendance;
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;

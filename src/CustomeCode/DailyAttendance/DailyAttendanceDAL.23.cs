@@ -10,6 +10,7 @@ using System.Dynamic;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
+using ExceptionHandlers = Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 using System.Data;
 namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 {

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 
 using Evrenia.FrameworkDAL;
 using System.Data.Common;
+using Evrenia.FrameworkBLL;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling;

@@ -18,6 +18,7 @@ using System.Collections;
 
 
 using Evrenia.PayrollDAL.DTO.Employee;
+using Evrenia.FrameworkDAL.DTO.DBObject;
 
 
 

@@ -4,8 +4,10 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.DTO.Criteria;
+using Evrenia.FrameworkDAL.DTO.ServerConfig;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
 using Evrenia.PayrollDAL.CustomeCode.Employee;
+using Evrenia.FrameworkDAL.Connection;
 using Evrenia.PayrollDAL.DTO.Employee;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 

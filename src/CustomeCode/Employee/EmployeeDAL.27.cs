@@ -9,6 +9,7 @@ using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.FrameworkDAL.CustomCode.StringPoolClass;
 using Evrenia.PayrollDAL.DTO.Employee;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee

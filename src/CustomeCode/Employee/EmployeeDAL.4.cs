@@ -1,4 +1,5 @@
 using System;
+using Evrenia.FrameworkBLL.FileUplaod.Alfresco;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;

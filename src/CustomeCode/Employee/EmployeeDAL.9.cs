@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Linq;
+using Evrenia.FrameworkDAL.Config.Nhibernate;
 using Evrenia.FrameworkDAL.DTO.Login;
 using NHibernate;
 using Evrenia.FrameworkDAL.DTO;

@@ -11,6 +11,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.Poco.User;
 using Evrenia.FrameworkDAL.DTO.Gcm;
 using Evrenia.FrameworkDAL.DTO.UploadDownloadFile;
+using Evrenia.FrameworkBLL.FileUplaod.Alfresco;
 using Evrenia.PayrollDAL.DTO.Employee;
 using Evrenia.AdminDAL.Poco;
 using Evrenia.FrameworkDAL.Poco.Gcm;

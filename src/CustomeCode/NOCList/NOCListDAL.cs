@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using Evrenia.FrameworkDAL;
 using Evrenia.PayrollDAL;
+using Evrenia.FrameworkBLL;
 
 namespace Evrenia.PayrollDAL.CustomeCode.NOCList
 {

@@ -16,6 +16,7 @@ using Evrenia.PayrollDAL.DTO.Objective;
 using System.Linq.Expressions;
 using System.Text;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
+using StringPoolClass = Evrenia.FrameworkDAL.CustomCode.StringPoolClass;
 using System.Globalization;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Objective

@@ -10,6 +10,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Address;
+using Evrenia.FrameworkDAL.DTO.DBObject;
 
 //Project References
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
@@ -375,7 +376,7 @@ order by payprocessreport.Employee.SortOrder";
                 #region Payconfigurationdetail
                 string selectcolumns = "";
                 string actualselectcolumns = "";
-                PayConfiguration PayConfiguration = GenericLazyFrameDAL.Get<PayConfiguration>(payconfigid, LoginDTO);
+                Poco.PayConfiguration PayConfiguration = GenericLazyFrameDAL.Get<Poco.PayConfiguration>(payconfigid, LoginDTO);
                 selectcolumns = "SUM(case payconfigurationdetail.Fieldcode \r\n";
                 actualselectcolumns = "case payconfigurationdetail.ACTUALFIELDNAME \r\n";
                 // Builds a CASE over the detail field code that picks the add-on column for each

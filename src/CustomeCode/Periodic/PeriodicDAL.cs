@@ -239,7 +239,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                 // the query session below is opened, so the flag read is not tied to the later
                 // work.
                 IGenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
-                PayConfiguration PayConfiguration = IGenericLazyLoadingFrameDAL.Get<PayConfiguration>(payconfigurationid, LoginDTO);
+                Poco.PayConfiguration PayConfiguration = IGenericLazyLoadingFrameDAL.Get<Poco.PayConfiguration>(payconfigurationid, LoginDTO);
                 int IsPartialProcessRequired = PayConfiguration.IsPartialProcessRequired;
                 IGenericLazyLoadingFrameDAL.Commit();
 

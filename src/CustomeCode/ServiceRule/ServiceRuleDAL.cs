@@ -14,7 +14,10 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.FrameworkDAL.DTO.Login;
+using Evrenia.FrameworkDAL.DTO.DBObject;
 using Evrenia.PayrollDAL.DTO.ServiceRule;
+using Evrenia.FrameworkDAL.CustomCode.DBLevelSetting;
+using Evrenia.FrameworkDAL.DTO.DBLevelSetting;
 
 namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
 {

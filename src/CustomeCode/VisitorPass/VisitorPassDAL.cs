@@ -15,6 +15,8 @@ using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.DTO.Event;
 using Evrenia.PayrollDAL.CustomeCode.VisitorPass;
 using Evrenia.PayrollDAL.DTO.Punch;
+using Evrenia.FrameworkBLL;
+using Evrenia.FrameworkBLL.FileUplaod.Alfresco;
 
 
 namespace Evrenia.PayrollDAL.CustomeCode.VisitorPass

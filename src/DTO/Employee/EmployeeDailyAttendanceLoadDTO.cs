@@ -1,5 +1,6 @@
 using System;
 using Evrenia.AdminDAL;
+using Evrenia.FrameworkBLL;
 
 namespace Evrenia.PayrollDAL.DTO.Employee
 {

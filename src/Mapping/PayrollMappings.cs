@@ -1,0 +1,47 @@
+using NHibernate.Mapping.ByCode.Conformist;
+using Evrenia.PayrollDAL.Poco;
+
+namespace Evrenia.PayrollDAL.Mapping
+{
+    // The NHibernate mapping of the Poco classes is by convention (Evrenia.FrameworkDAL.Config.Nhibernate.
+    // PocoMapping); these classes hold the exceptions that the given SQL shows. Each maps only what
+    // differs; the conventions map the rest. Columns the SQL needs beyond the mapping: Payroll.schema.sql.
+
+    // emp.EMPLOYEESTATUS (criteria "EmployerStatus" -> emp.EMPLOYEESTATUS), emp.REPORTINGTOEMPLOYEEID
+    public class EmployeeMapping : ClassMapping<Employee>
+    {
+        public EmployeeMapping()
+        {
+            Property(x => x.EmployerStatus, m => m.Column("EMPLOYEESTATUS"));
+            ManyToOne(x => x.ReportInttoEmployee, m => m.Column("REPORTINGTOEMPLOYEEID"));
+        }
+    }
+
+    // TTDSCHALLAN ch, TTDSCHALLANDETAIL: a master class on transaction tables
+    public class TDSChallanMapping : ClassMapping<TDSChallan>
+    {
+        public TDSChallanMapping() { Table("TTDSCHALLAN"); }
+    }
+
+    public class TDSChallanDetailMapping : ClassMapping<TDSChallanDetail>
+    {
+        public TDSChallanDetailMapping() { Table("TTDSCHALLANDETAIL"); }
+    }
+
+    // TADDITIONDEDUCTIONDETAIL
+    public class AdditionDeductionDetailMapping : ClassMapping<AdditionDeductionDetail>
+    {
+        public AdditionDeductionDetailMapping() { Table("TADDITIONDEDUCTIONDETAIL"); }
+    }
+
+    // TPUNCH, TVISITORPUNCH: punches are transactions
+    public class PunchMapping : ClassMapping<Punch>
+    {
+        public PunchMapping() { Table("TPUNCH"); }
+    }
+
+    public class VisitorPunchMapping : ClassMapping<VisitorPunch>
+    {
+        public VisitorPunchMapping() { Table("TVISITORPUNCH"); }
+    }
+}

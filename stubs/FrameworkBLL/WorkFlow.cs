@@ -1,0 +1,57 @@
+// Stand-in for the maker's Evrenia.FrameworkBLL assembly, which is not here: the types and members
+// that the payroll DAL uses from namespace Evrenia.FrameworkBLL.WorkFlow, written from their callers.
+// The workflow engine's stand-in is described in FrameworkDAL/CustomCode.ActivitiWorkflow.cs: a
+// decision is recorded in ACT_HI_COMMENT, in its own transaction, as the engine would.
+using System;
+using System.Collections.Generic;
+using Evrenia.FrameworkDAL.Config.Nhibernate;
+using Evrenia.FrameworkDAL.DTO.ActivitiWorkflow;
+using Evrenia.FrameworkDAL.DTO.Login;
+using NHibernate;
+
+namespace Evrenia.FrameworkBLL.WorkFlow
+{
+    public interface IWorkFlowBLL
+    {
+        void ApproveEntity(List<StatusChangeOfEntityDTO> StatusChangeOfEntityDTOs, LoginDTO LoginDTO);
+        void RejectEntity(List<StatusChangeOfEntityDTO> StatusChangeOfEntityDTOs, LoginDTO LoginDTO);
+    }
+
+    public class WorkFlowBLL : IWorkFlowBLL
+    {
+        public void ApproveEntity(List<StatusChangeOfEntityDTO> StatusChangeOfEntityDTOs, LoginDTO LoginDTO)
+        {
+            Decide(StatusChangeOfEntityDTOs, "Approved", LoginDTO);
+        }
+
+        public void RejectEntity(List<StatusChangeOfEntityDTO> StatusChangeOfEntityDTOs, LoginDTO LoginDTO)
+        {
+            Decide(StatusChangeOfEntityDTOs, "Rejected", LoginDTO);
+        }
+
+        // The deciding user is the login's, written as "<database>..<user code>" like the engine's assignees.
+        private static void Decide(List<StatusChangeOfEntityDTO> Entities, string Action, LoginDTO LoginDTO)
+        {
+            using (ISession session = NhibernateConfig.SessionFactory.OpenSession())
+            using (ITransaction transaction = session.BeginTransaction())
+            {
+                object userCode = session.CreateSQLQuery("select USERCODE from MUSER where USERID = :id")
+                    .SetParameter("id", LoginDTO.UserId).UniqueResult();
+                string user = LoginDTO.DatabaseName + ".." + Convert.ToString(userCode);
+                foreach (StatusChangeOfEntityDTO entity in Entities)
+                {
+                    session.CreateSQLQuery(
+                            "insert into ACT_HI_COMMENT (TYPE_, TIME_, USER_ID_, PROC_INST_ID_, ACTION_, MESSAGE_) " +
+                            "values ('comment', :time, :user, :id, :action, :message)")
+                        .SetParameter("time", DateTime.Now)
+                        .SetParameter("user", user)
+                        .SetParameter("id", entity.ProcessInstanceId)
+                        .SetParameter("action", Action)
+                        .SetParameter("message", entity.Remarks ?? "", NHibernateUtil.String)
+                        .ExecuteUpdate();
+                }
+                transaction.Commit();
+            }
+        }
+    }
+}

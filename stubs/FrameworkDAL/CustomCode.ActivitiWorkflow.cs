@@ -1,0 +1,46 @@
+// Stand-in for the maker's Evrenia.FrameworkDAL assembly, which is not here: the types and members
+// that the payroll DAL uses from namespace Evrenia.FrameworkDAL.CustomCode.ActivitiWorkflow, written from their callers.
+// The workflow engine (Activiti) is stood in for by its history tables in the database, which the
+// payroll DAL's SQL reads as well: ACT_HI_VARINST (PROC_INST_ID_, NAME_, TEXT_) holds each process
+// instance's variables, ACT_HI_COMMENT (ID_ generated, TYPE_, TIME_, USER_ID_, PROC_INST_ID_, ACTION_,
+// MESSAGE_) the decisions taken on it. An instance is pending until an Approved or Rejected
+// decision is recorded (Evrenia.FrameworkBLL.WorkFlow).
+using System;
+using System.Collections.Generic;
+using Evrenia.FrameworkDAL.Config.Nhibernate;
+using Evrenia.FrameworkDAL.DTO.ActivitiWorkflow;
+using Evrenia.FrameworkDAL.DTO.Login;
+using NHibernate;
+
+namespace Evrenia.FrameworkDAL.CustomCode.ActivitiWorkflow
+{
+    public interface IActivitiWorkflowDAL
+    {
+        ProcessInstanceDetailsResponseDTO GetProcessInstanceForSpecificId(string ProcessInstanceId, LoginDTO LoginDTO);
+    }
+
+    public class ActivitiWorkflowDAL : IActivitiWorkflowDAL
+    {
+        public ProcessInstanceDetailsResponseDTO GetProcessInstanceForSpecificId(string ProcessInstanceId, LoginDTO LoginDTO)
+        {
+            var response = new ProcessInstanceDetailsResponseDTO();
+            using (ISession session = NhibernateConfig.SessionFactory.OpenSession())
+            {
+                long decided = Convert.ToInt64(session.CreateSQLQuery(
+                        "select count(*) from ACT_HI_COMMENT where PROC_INST_ID_ = :id and ACTION_ in ('Approved', 'Rejected')")
+                    .SetParameter("id", ProcessInstanceId).UniqueResult());
+                if (decided > 0)
+                    return response;
+
+                IList<object[]> rows = session.CreateSQLQuery("select NAME_, TEXT_ from ACT_HI_VARINST where PROC_INST_ID_ = :id")
+                    .SetParameter("id", ProcessInstanceId).List<object[]>();
+                if (rows.Count == 0)
+                    return response;
+                response.variables = new List<ProcessInstanceVariableDTO>();
+                foreach (object[] row in rows)
+                    response.variables.Add(new ProcessInstanceVariableDTO { variableName = Convert.ToString(row[0]), variableValue = row[1] });
+            }
+            return response;
+        }
+    }
+}

@@ -1,0 +1,74 @@
+// Stand-in for the maker's Evrenia.FrameworkDAL assembly, which is not here: the types and members
+// that the payroll DAL uses from namespace Evrenia.FrameworkDAL.CustomCode.AlfrescoDB, written from their callers.
+// The document store (Alfresco) is stood in for by a local folder: PAYROLL_DOCUMENTS, else
+// <temp>/payroll-documents, holding <client>/<entity>/<object>/<file name>. A document's id is that
+// relative path.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Evrenia.FrameworkDAL.DTO.Alfresco;
+using Evrenia.FrameworkDAL.DTO.Login;
+
+namespace Evrenia.FrameworkDAL.CustomCode.AlfrescoDB
+{
+    public interface IAlfrescodbDAL
+    {
+        List<AlfrescoAttachmentDTO> AttachmentInDB(int ObjectId, int EntityId, int ClientId, LoginDTO LoginDTO);
+    }
+
+    public class AlfrescodbDAL : IAlfrescodbDAL
+    {
+        // The documents attached to one object of an entity, or to all its objects when ObjectId is -1.
+        public List<AlfrescoAttachmentDTO> AttachmentInDB(int ObjectId, int EntityId, int ClientId, LoginDTO LoginDTO)
+        {
+            var result = new List<AlfrescoAttachmentDTO>();
+            string entityFolder = DocumentFolder.Path(ClientId, EntityId);
+            if (!Directory.Exists(entityFolder))
+                return result;
+            foreach (string objectFolder in Directory.GetDirectories(entityFolder))
+            {
+                string objectId = System.IO.Path.GetFileName(objectFolder);
+                if (ObjectId != -1 && objectId != ObjectId.ToString())
+                    continue;
+                foreach (string file in Directory.GetFiles(objectFolder))
+                    result.Add(new AlfrescoAttachmentDTO { ObjectId = objectId, FileName = System.IO.Path.GetFileName(file) });
+            }
+            return result;
+        }
+    }
+
+    internal static class DocumentFolder
+    {
+        public static string Root
+        {
+            get
+            {
+                string root = Environment.GetEnvironmentVariable("PAYROLL_DOCUMENTS");
+                return string.IsNullOrEmpty(root) ? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "payroll-documents") : root;
+            }
+        }
+
+        public static string Path(long ClientId, long EntityId)
+        {
+            return System.IO.Path.Combine(Root, ClientId.ToString(), EntityId.ToString());
+        }
+
+        public static string Path(long ClientId, long EntityId, long ObjectId)
+        {
+            return System.IO.Path.Combine(Path(ClientId, EntityId), ObjectId.ToString());
+        }
+
+        public static string Id(long ClientId, long EntityId, long ObjectId, string FileName)
+        {
+            return ClientId + "/" + EntityId + "/" + ObjectId + "/" + FileName;
+        }
+
+        // The full path of a document id; null for an id that leaves the folder.
+        public static string FullPath(string Id)
+        {
+            string root = System.IO.Path.GetFullPath(Root);
+            string full = System.IO.Path.GetFullPath(System.IO.Path.Combine(root, Id));
+            return full.StartsWith(root + System.IO.Path.DirectorySeparatorChar, StringComparison.Ordinal) ? full : null;
+        }
+    }
+}

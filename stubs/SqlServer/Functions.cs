@@ -1,0 +1,108 @@
+// Stand-in for SQL Server: the PostgreSQL functions and operators that stand for SQL Server's built-ins
+// (created by SqlServerStandIn.InstallFunctions; tsql_* are helpers the rewrite calls).
+namespace Evrenia.Stubs.SqlServer
+{
+    internal static class Functions
+    {
+        public static readonly string[] Names =
+        {
+            "isnull", "iif", "getdate", "newid", "dateadd", "datediff", "datepart", "datename", "year", "month", "day", "eomonth",
+            "len", "charindex", "replicate", "space", "quotename", "stuff", "left", "right", "round", "object_id"
+        };
+
+        public const string Sql = @"
+CREATE OR REPLACE FUNCTION tsql_part(p text) RETURNS text LANGUAGE sql IMMUTABLE AS $f$
+SELECT CASE lower(p) WHEN 'yy' THEN 'year' WHEN 'yyyy' THEN 'year' WHEN 'qq' THEN 'quarter' WHEN 'q' THEN 'quarter'
+ WHEN 'mm' THEN 'month' WHEN 'm' THEN 'month' WHEN 'dy' THEN 'dayofyear' WHEN 'y' THEN 'dayofyear' WHEN 'dd' THEN 'day' WHEN 'd' THEN 'day'
+ WHEN 'wk' THEN 'week' WHEN 'ww' THEN 'week' WHEN 'dw' THEN 'weekday' WHEN 'w' THEN 'weekday' WHEN 'hh' THEN 'hour'
+ WHEN 'mi' THEN 'minute' WHEN 'n' THEN 'minute' WHEN 'ss' THEN 'second' WHEN 's' THEN 'second' WHEN 'ms' THEN 'millisecond'
+ ELSE lower(p) END $f$;
+CREATE OR REPLACE FUNCTION isnull(anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
+CREATE OR REPLACE FUNCTION iif(boolean, anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $1 THEN $2 ELSE $3 END';
+CREATE OR REPLACE FUNCTION getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT statement_timestamp()::timestamp';
+CREATE OR REPLACE FUNCTION newid() RETURNS uuid LANGUAGE sql VOLATILE AS 'SELECT gen_random_uuid()';
+CREATE OR REPLACE FUNCTION tsql_todate(s text, style integer) RETURNS timestamp LANGUAGE sql STABLE AS $f$
+SELECT CASE WHEN style IN (3, 4, 5, 103, 104, 105) THEN to_timestamp(s, 'DD MM YYYY HH24 MI SS')::timestamp
+ WHEN style IN (1, 10, 101, 110) THEN to_timestamp(s, 'MM DD YYYY HH24 MI SS')::timestamp
+ ELSE s::timestamp END $f$;
+CREATE OR REPLACE FUNCTION tsql_todate(d timestamp, style integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT d';
+CREATE OR REPLACE FUNCTION tsql_str(d timestamp, style integer) RETURNS text LANGUAGE sql STABLE AS $f$
+SELECT CASE style
+ WHEN 1 THEN to_char(d, 'MM/DD/YY') WHEN 101 THEN to_char(d, 'MM/DD/YYYY') WHEN 2 THEN to_char(d, 'YY.MM.DD') WHEN 102 THEN to_char(d, 'YYYY.MM.DD')
+ WHEN 3 THEN to_char(d, 'DD/MM/YY') WHEN 103 THEN to_char(d, 'DD/MM/YYYY') WHEN 4 THEN to_char(d, 'DD.MM.YY') WHEN 104 THEN to_char(d, 'DD.MM.YYYY')
+ WHEN 5 THEN to_char(d, 'DD-MM-YY') WHEN 105 THEN to_char(d, 'DD-MM-YYYY') WHEN 6 THEN to_char(d, 'DD Mon YY') WHEN 106 THEN to_char(d, 'DD Mon YYYY')
+ WHEN 7 THEN to_char(d, 'Mon DD, YY') WHEN 107 THEN to_char(d, 'Mon DD, YYYY') WHEN 10 THEN to_char(d, 'MM-DD-YY') WHEN 110 THEN to_char(d, 'MM-DD-YYYY')
+ WHEN 11 THEN to_char(d, 'YY/MM/DD') WHEN 111 THEN to_char(d, 'YYYY/MM/DD') WHEN 12 THEN to_char(d, 'YYMMDD') WHEN 112 THEN to_char(d, 'YYYYMMDD')
+ WHEN 8 THEN to_char(d, 'HH24:MI:SS') WHEN 108 THEN to_char(d, 'HH24:MI:SS') WHEN 24 THEN to_char(d, 'HH24:MI:SS')
+ WHEN 13 THEN to_char(d, 'DD Mon YYYY HH24:MI:SS:MS') WHEN 113 THEN to_char(d, 'DD Mon YYYY HH24:MI:SS:MS')
+ WHEN 14 THEN to_char(d, 'HH24:MI:SS:MS') WHEN 114 THEN to_char(d, 'HH24:MI:SS:MS') WHEN 20 THEN to_char(d, 'YYYY-MM-DD HH24:MI:SS')
+ WHEN 120 THEN to_char(d, 'YYYY-MM-DD HH24:MI:SS') WHEN 21 THEN to_char(d, 'YYYY-MM-DD HH24:MI:SS.MS') WHEN 121 THEN to_char(d, 'YYYY-MM-DD HH24:MI:SS.MS')
+ WHEN 23 THEN to_char(d, 'YYYY-MM-DD') WHEN 126 THEN to_char(d, 'YYYY-MM-DD""T""HH24:MI:SS.MS')
+ ELSE to_char(d, 'Mon ') || lpad(to_char(d, 'FMDD'), 2) || to_char(d, ' YYYY ') || lpad(to_char(d, 'FMHH12'), 2) || to_char(d, ':MIAM') END $f$;
+CREATE OR REPLACE FUNCTION tsql_str(d date, style integer) RETURNS text LANGUAGE sql STABLE AS
+ 'SELECT CASE WHEN style IN (0, 100) THEN to_char(d, ''YYYY-MM-DD'') ELSE tsql_str(d::timestamp, style) END';
+CREATE OR REPLACE FUNCTION tsql_str(s text, style integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT s';
+CREATE OR REPLACE FUNCTION tsql_str(v anyelement, style integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT v::text';
+CREATE OR REPLACE FUNCTION tsql_int(v numeric) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT trunc(v)';
+CREATE OR REPLACE FUNCTION tsql_int(v double precision) RETURNS double precision LANGUAGE sql IMMUTABLE AS 'SELECT trunc(v)';
+CREATE OR REPLACE FUNCTION tsql_int(v text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT v';
+CREATE OR REPLACE FUNCTION dateadd(p text, n double precision, d timestamp) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $f$
+SELECT CASE tsql_part(p) WHEN 'year' THEN d + make_interval(years => trunc(n)::int) WHEN 'quarter' THEN d + make_interval(months => 3 * trunc(n)::int)
+ WHEN 'month' THEN d + make_interval(months => trunc(n)::int) WHEN 'week' THEN d + make_interval(weeks => trunc(n)::int)
+ WHEN 'hour' THEN d + make_interval(hours => trunc(n)::int) WHEN 'minute' THEN d + make_interval(mins => trunc(n)::int)
+ WHEN 'second' THEN d + make_interval(secs => trunc(n)) WHEN 'millisecond' THEN d + trunc(n) * interval '1 millisecond'
+ ELSE d + make_interval(days => trunc(n)::int) END $f$;
+CREATE OR REPLACE FUNCTION dateadd(p text, n double precision, d date) RETURNS date LANGUAGE sql IMMUTABLE AS 'SELECT dateadd(p, n, d::timestamp)::date';
+CREATE OR REPLACE FUNCTION dateadd(p text, n double precision, d text) RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT dateadd(p, n, d::timestamp)';
+CREATE OR REPLACE FUNCTION datediff(p text, s timestamp, e timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS $f$
+SELECT (CASE tsql_part(p) WHEN 'year' THEN extract(year FROM e) - extract(year FROM s)
+ WHEN 'quarter' THEN (extract(year FROM e) * 4 + extract(quarter FROM e)) - (extract(year FROM s) * 4 + extract(quarter FROM s))
+ WHEN 'month' THEN (extract(year FROM e) * 12 + extract(month FROM e)) - (extract(year FROM s) * 12 + extract(month FROM s))
+ WHEN 'week' THEN ((e::date - extract(dow FROM e)::int) - (s::date - extract(dow FROM s)::int)) / 7
+ WHEN 'hour' THEN extract(epoch FROM date_trunc('hour', e) - date_trunc('hour', s)) / 3600
+ WHEN 'minute' THEN extract(epoch FROM date_trunc('minute', e) - date_trunc('minute', s)) / 60
+ WHEN 'second' THEN extract(epoch FROM date_trunc('second', e) - date_trunc('second', s))
+ WHEN 'millisecond' THEN extract(epoch FROM date_trunc('milliseconds', e) - date_trunc('milliseconds', s)) * 1000
+ ELSE e::date - s::date END)::integer $f$;
+CREATE OR REPLACE FUNCTION datepart(p text, d timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS $f$
+SELECT (CASE tsql_part(p) WHEN 'year' THEN extract(year FROM d) WHEN 'quarter' THEN extract(quarter FROM d) WHEN 'month' THEN extract(month FROM d)
+ WHEN 'dayofyear' THEN extract(doy FROM d) WHEN 'weekday' THEN extract(dow FROM d) + 1
+ WHEN 'week' THEN (extract(doy FROM d)::int - 1 + extract(dow FROM date_trunc('year', d))::int) / 7 + 1
+ WHEN 'hour' THEN extract(hour FROM d) WHEN 'minute' THEN extract(minute FROM d) WHEN 'second' THEN trunc(extract(second FROM d))
+ WHEN 'millisecond' THEN trunc(extract(milliseconds FROM d)) % 1000 ELSE extract(day FROM d) END)::integer $f$;
+CREATE OR REPLACE FUNCTION datename(p text, d timestamp) RETURNS text LANGUAGE sql IMMUTABLE AS $f$
+SELECT CASE tsql_part(p) WHEN 'month' THEN to_char(d, 'FMMonth') WHEN 'weekday' THEN to_char(d, 'FMDay') ELSE datepart(p, d)::text END $f$;
+CREATE OR REPLACE FUNCTION year(d timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT extract(year FROM d)::integer';
+CREATE OR REPLACE FUNCTION month(d timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT extract(month FROM d)::integer';
+CREATE OR REPLACE FUNCTION day(d timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT extract(day FROM d)::integer';
+CREATE OR REPLACE FUNCTION eomonth(d timestamp, months integer DEFAULT 0) RETURNS date LANGUAGE sql IMMUTABLE AS
+ 'SELECT (date_trunc(''month'', d) + make_interval(months => months + 1) - interval ''1 day'')::date';
+CREATE OR REPLACE FUNCTION len(v anyelement) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT length(rtrim(v::text))';
+CREATE OR REPLACE FUNCTION len(v text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT length(rtrim(v))';
+CREATE OR REPLACE FUNCTION charindex(f text, s text, start integer DEFAULT 1) RETURNS integer LANGUAGE sql IMMUTABLE AS
+ 'SELECT CASE WHEN strpos(substr(s, greatest(start, 1)), f) = 0 THEN 0 ELSE strpos(substr(s, greatest(start, 1)), f) + greatest(start, 1) - 1 END';
+CREATE OR REPLACE FUNCTION replicate(s text, n integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT repeat(s, n)';
+CREATE OR REPLACE FUNCTION space(n integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT repeat('' '', n)';
+CREATE OR REPLACE FUNCTION quotename(s text, q text DEFAULT '[') RETURNS text LANGUAGE sql IMMUTABLE AS $f$
+SELECT CASE WHEN q IN ('[', ']') THEN '[' || replace(s, ']', ']]') || ']' ELSE q || replace(s, q, q || q) || q END $f$;
+CREATE OR REPLACE FUNCTION stuff(s text, start integer, n integer, r text) RETURNS text LANGUAGE sql IMMUTABLE AS
+ 'SELECT CASE WHEN start < 1 OR start > length(s) THEN NULL ELSE overlay(s PLACING r FROM start FOR n) END';
+CREATE OR REPLACE FUNCTION left(v anynonarray, n integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT pg_catalog.left(v::text, n)';
+CREATE OR REPLACE FUNCTION right(v anynonarray, n integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT pg_catalog.right(v::text, n)';
+CREATE OR REPLACE FUNCTION round(v double precision, n integer) RETURNS double precision LANGUAGE sql IMMUTABLE AS 'SELECT round(v::numeric, n)::double precision';
+CREATE OR REPLACE FUNCTION object_id(name text, kind text DEFAULT NULL) RETURNS integer LANGUAGE sql STABLE AS $f$
+SELECT CASE WHEN n LIKE '#%' THEN to_regclass('pg_temp.' || quote_ident(n)) ELSE to_regclass(quote_ident(n)) END::oid::integer
+FROM (SELECT lower(regexp_replace(regexp_replace(name, '^.*\.', ''), '[\[\]]', '', 'g')) AS n) x $f$;
+CREATE OR REPLACE FUNCTION tsql_plus(a text, b text) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS 'SELECT a || b';
+CREATE OR REPLACE FUNCTION tsql_plus(a text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT a';
+DO $d$ BEGIN
+ IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprleft = 'text'::regtype AND oprright = 'text'::regtype) THEN
+  CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = tsql_plus);
+ END IF;
+ IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprleft = 0 AND oprright = 'text'::regtype) THEN
+  CREATE OPERATOR + (RIGHTARG = text, FUNCTION = tsql_plus);
+ END IF;
+END $d$;
+";
+    }
+}
