@@ -17,6 +17,28 @@ namespace Evrenia.PayrollDAL.Mapping
         }
     }
 
+    // MEMPLOYEEVERSION holds a version of the MEMPLOYEE row under the same column names
+    public class EmployeeVersionMapping : ClassMapping<EmployeeVersion>
+    {
+        public EmployeeVersionMapping()
+        {
+            Property(x => x.Code, m => m.Column("EMPLOYEECODE"));
+            Property(x => x.Name, m => m.Column("EMPLOYEENAME"));
+            Property(x => x.EmployerStatus, m => m.Column("EMPLOYEESTATUS"));
+            ManyToOne(x => x.ReportInttoEmployee, m => m.Column("REPORTINGTOEMPLOYEEID"));
+        }
+    }
+
+    // advancerepay.REPAYMENTID, advancerepay.NOOFINSTALLMENTSREPAID AS AdvanceRepaymentBalanceInstallment
+    public class AdvanceRepaymentMapping : ClassMapping<AdvanceRepayment>
+    {
+        public AdvanceRepaymentMapping()
+        {
+            Id(x => x.Id, m => m.Column("REPAYMENTID"));
+            Property(x => x.BalanceInstallment, m => m.Column("NOOFINSTALLMENTSREPAID"));
+        }
+    }
+
     // TTDSCHALLAN ch, TTDSCHALLANDETAIL: a master class on transaction tables
     public class TDSChallanMapping : ClassMapping<TDSChallan>
     {

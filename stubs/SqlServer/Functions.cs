@@ -93,6 +93,7 @@ CREATE OR REPLACE FUNCTION round(v double precision, n integer) RETURNS double p
 CREATE OR REPLACE FUNCTION object_id(name text, kind text DEFAULT NULL) RETURNS integer LANGUAGE sql STABLE AS $f$
 SELECT CASE WHEN n LIKE '#%' THEN to_regclass('pg_temp.' || quote_ident(n)) ELSE to_regclass(quote_ident(n)) END::oid::integer
 FROM (SELECT lower(regexp_replace(regexp_replace(name, '^.*\.', ''), '[\[\]]', '', 'g')) AS n) x $f$;
+CREATE OR REPLACE FUNCTION tsql_mod(a double precision, b double precision) RETURNS double precision LANGUAGE sql IMMUTABLE STRICT AS 'SELECT a - trunc(a / b) * b';
 CREATE OR REPLACE FUNCTION tsql_plus(a text, b text) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS 'SELECT a || b';
 CREATE OR REPLACE FUNCTION tsql_plus(a text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT a';
 DO $d$ BEGIN
@@ -101,6 +102,9 @@ DO $d$ BEGIN
  END IF;
  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprleft = 0 AND oprright = 'text'::regtype) THEN
   CREATE OPERATOR + (RIGHTARG = text, FUNCTION = tsql_plus);
+ END IF;
+ IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '%' AND oprleft = 'float8'::regtype AND oprright = 'float8'::regtype) THEN
+  CREATE OPERATOR % (LEFTARG = double precision, RIGHTARG = double precision, FUNCTION = tsql_mod);
  END IF;
 END $d$;
 ";

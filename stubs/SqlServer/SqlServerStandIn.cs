@@ -61,18 +61,18 @@ namespace Evrenia.Stubs.SqlServer
         static readonly string[] Starters = { "SELECT", "INSERT", "UPDATE", "DELETE", "MERGE", "CREATE", "ALTER", "DROP", "TRUNCATE", "DECLARE", "SET", "IF",
             "ELSE", "WHILE", "BEGIN", "END", "EXEC", "EXECUTE", "OPEN", "FETCH", "CLOSE", "DEALLOCATE", "PRINT", "RETURN", "BREAK", "CONTINUE" };
 
-        // Where the statement that begins with first (at from - 1) ends: at ";" or where the next statement begins.
-        static int End(List<Tok> t, int from, Tok first)
+        // Where the statement that begins at start ends: at ";" or where the next statement begins.
+        static int End(List<Tok> t, int start)
         {
             int depth = 0, cases = 0;
-            bool select = first != null && first.Is("INSERT"), set = first != null && first.Is("UPDATE"), dml = first != null && first.Is("WITH");
-            for (int k = from; k < t.Count; k++)
+            bool select = t[start].Is("INSERT"), set = t[start].Is("UPDATE"), dml = t[start].Is("WITH");
+            for (int k = start; k < t.Count; k++)
             {
                 var x = t[k];
                 if (x.IsOp("(")) depth++;
                 else if (x.IsOp(")")) depth--;
                 else if (depth == 0 && x.IsOp(";")) return k;
-                if (depth > 0 || x.Kind != TokKind.Word || (k > 0 && (t[k - 1].IsOp(".") || t[k - 1].Is("AS")))) continue;
+                if (k == start || depth > 0 || x.Kind != TokKind.Word || t[k - 1].IsOp(".") || t[k - 1].Is("AS")) continue;
                 if (x.Is("CASE")) cases++;
                 else if (x.Is("END") && cases > 0) cases--;
                 else if (cases > 0 || !x.Is(Starters)) continue;
@@ -100,7 +100,7 @@ namespace Evrenia.Stubs.SqlServer
         // The statement at i (tokens from i + skip to its end).
         static Node Take(List<Tok> t, ref int i, string kind, int skip)
         {
-            int end = End(t, i + 1, t[i]);
+            int end = End(t, i);
             var node = new Node { Kind = kind, Toks = t.GetRange(i + skip, end - i - skip) };
             i = end;
             return node;

@@ -1,0 +1,35 @@
+using System;
+using Evrenia.FrameworkDAL.Config.Nhibernate;
+using Npgsql;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    // The rows a test writes for itself, straight into the database the DAL works on (PAYROLL_DB).
+    internal static class Db
+    {
+        public static int Exec(string Sql, params (string Name, object Value)[] Parameters)
+        {
+            return Run(Sql, Parameters, command => command.ExecuteNonQuery());
+        }
+
+        public static object Scalar(string Sql, params (string Name, object Value)[] Parameters)
+        {
+            return Run(Sql, Parameters, command => command.ExecuteScalar());
+        }
+
+        // Builds the session factory first, so that the schema stands before a test writes rows.
+        private static T Run<T>(string Sql, (string Name, object Value)[] Parameters, Func<NpgsqlCommand, T> Use)
+        {
+            _ = NhibernateConfig.SessionFactory;
+            using var connection = new NpgsqlConnection(NhibernateConfig.ConnectionString);
+            connection.Open();
+            using var command = new NpgsqlCommand(Sql, connection);
+            foreach (var (name, value) in Parameters)
+                command.Parameters.AddWithValue(name, value ?? DBNull.Value);
+            return Use(command);
+        }
+    }
+}
