@@ -1,7 +1,8 @@
 // Stand-in for the maker's Evrenia.FrameworkDAL assembly, which is not here: the generic data access that the
-// payroll DAL runs its HQL and SQL through, on NHibernate and PostgreSQL. A DAL object holds one session and
-// its transaction from its first call to Commit, Rollback or CloseConnection, so #tables made by one call are
-// seen by the next. SQL is written for SQL Server and goes through the stand-in in stubs/SqlServer.
+// payroll DAL runs its HQL and SQL through, on NHibernate and PostgreSQL. A lazy-loading DAL object holds one
+// session and its transaction from its first call to Commit, Rollback or CloseConnection, so #tables made by one
+// call are seen by the next; the plain one commits each call. SQL is written for SQL Server and goes through
+// the stand-in in stubs/SqlServer.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -78,6 +79,27 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
             session = null;
         }
 
+        // The lazy-loading DAL keeps its session until Commit, Rollback or CloseConnection; this one commits
+        // each call on its own session.
+        protected virtual bool KeepsSession => false;
+
+        private T Work<T>(Func<T> Body)
+        {
+            if (KeepsSession)
+                return Body();
+            try
+            {
+                T result = Body();
+                Commit();
+                return result;
+            }
+            catch
+            {
+                Rollback();
+                throw;
+            }
+        }
+
         // ---- HQL over the Poco classes ----
 
         private IQuery Hql(string Hql, int FirstNumber, int MaxResult)
@@ -92,9 +114,12 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public List<T> GetDistinctFieldsFromEachTableQuery<T>(string Hql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
         {
-            IQuery query = this.Hql(Hql, FirstNumber, MaxResult);
-            string[] aliases = query.ReturnAliases;
-            return query.List().Cast<object>().Select(row => RowMapper.To<T>(row, aliases)).ToList();
+            return Work(() =>
+            {
+                IQuery query = this.Hql(Hql, FirstNumber, MaxResult);
+                string[] aliases = query.ReturnAliases;
+                return query.List().Cast<object>().Select(row => RowMapper.To<T>(row, aliases)).ToList();
+            });
         }
 
         public List<T> GetDistinctFieldsFromEachTableFutureLoadQuery<T>(string Hql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
@@ -109,71 +134,93 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public int ExceuteUpdateHqlQuery(string Hql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
         {
-            return Session.CreateQuery(Hql).ExecuteUpdate();
+            return Work(() =>
+            {
+                return Session.CreateQuery(Hql).ExecuteUpdate();
+            });
         }
 
         // IsCountQuery: the text already counts; otherwise its rows are counted.
         public int TotalCount(string Hql, LoginDTO LoginDTO, bool IsCountQuery = false)
         {
-            IList rows = Session.CreateQuery(Hql).List();
-            return IsCountQuery || (rows.Count == 1 && Hql.TrimStart().StartsWith("select count", StringComparison.OrdinalIgnoreCase))
-                ? Convert.ToInt32(rows.Count == 0 ? 0 : rows[0]) : rows.Count;
+            return Work(() =>
+            {
+                IList rows = Session.CreateQuery(Hql).List();
+                return IsCountQuery || (rows.Count == 1 && Hql.TrimStart().StartsWith("select count", StringComparison.OrdinalIgnoreCase))
+                    ? Convert.ToInt32(rows.Count == 0 ? 0 : rows[0]) : rows.Count;
+            });
         }
 
         public T Get<T>(object Id, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
         {
-            return Session.Get<T>(Id);
+            return Work(() =>
+            {
+                return Session.Get<T>(Id);
+            });
         }
 
         public IList<T> GetCondition<T>(string PropertyName, object Value, OperationType OperationType, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1)
         {
-            ICriterion condition;
-            switch (OperationType)
+            return Work(() =>
             {
-                case OperationType.NotEqual: condition = Restrictions.Not(Restrictions.Eq(PropertyName, Value)); break;
-                case OperationType.LessThan: condition = Restrictions.Lt(PropertyName, Value); break;
-                case OperationType.LessThanEqual: condition = Restrictions.Le(PropertyName, Value); break;
-                case OperationType.GreaterThan: condition = Restrictions.Gt(PropertyName, Value); break;
-                case OperationType.GreaterThanEqual: condition = Restrictions.Ge(PropertyName, Value); break;
-                case OperationType.Like: condition = Restrictions.Like(PropertyName, Convert.ToString(Value), MatchMode.Anywhere); break;
-                default: condition = Restrictions.Eq(PropertyName, Value); break;
-            }
-            ICriteria criteria = Session.CreateCriteria(typeof(T)).Add(condition);
-            if (FirstNumber > 0)
-                criteria.SetFirstResult(FirstNumber);
-            if (MaxResult > 0)
-                criteria.SetMaxResults(MaxResult);
-            return criteria.List<T>();
+                ICriterion condition;
+                switch (OperationType)
+                {
+                    case OperationType.NotEqual: condition = Restrictions.Not(Restrictions.Eq(PropertyName, Value)); break;
+                    case OperationType.LessThan: condition = Restrictions.Lt(PropertyName, Value); break;
+                    case OperationType.LessThanEqual: condition = Restrictions.Le(PropertyName, Value); break;
+                    case OperationType.GreaterThan: condition = Restrictions.Gt(PropertyName, Value); break;
+                    case OperationType.GreaterThanEqual: condition = Restrictions.Ge(PropertyName, Value); break;
+                    case OperationType.Like: condition = Restrictions.Like(PropertyName, Convert.ToString(Value), MatchMode.Anywhere); break;
+                    default: condition = Restrictions.Eq(PropertyName, Value); break;
+                }
+                ICriteria criteria = Session.CreateCriteria(typeof(T)).Add(condition);
+                if (FirstNumber > 0)
+                    criteria.SetFirstResult(FirstNumber);
+                if (MaxResult > 0)
+                    criteria.SetMaxResults(MaxResult);
+                return criteria.List<T>();
+            });
         }
 
         public IList<T> LoadAllRecordsFromTable<T>(LoginDTO LoginDTO)
         {
-            return Session.CreateCriteria(typeof(T)).List<T>();
+            return Work(() =>
+            {
+                return Session.CreateCriteria(typeof(T)).List<T>();
+            });
         }
 
         public void Delete<T>(object Id, LoginDTO LoginDTO)
         {
-            object entity = Session.Get<T>(Id);
-            if (entity != null)
-                Session.Delete(entity);
+            Work(() =>
+            {
+                object entity = Session.Get<T>(Id);
+                if (entity != null)
+                    Session.Delete(entity);
+                return 0;
+            });
         }
 
         // Hands out Count numbers in a row for the code, from one counter a code (table AUTONUMBER).
         public AutoNumberDTO GetNumber(int Count, string Code, LoginDTO LoginDTO)
         {
-            var command = Session.Connection.CreateCommand();
-            transaction.Enlist(command);
-            command.CommandText = "insert into AUTONUMBER (CODE, LASTNUMBER) values (@code, @count)"
-                + " on conflict (CODE) do update set LASTNUMBER = AUTONUMBER.LASTNUMBER + @count returning LASTNUMBER";
-            foreach (var (name, value) in new (string, object)[] { ("code", Code), ("count", (long)Count) })
+            return Work(() =>
             {
-                var parameter = command.CreateParameter();
-                parameter.ParameterName = name;
-                parameter.Value = value;
-                command.Parameters.Add(parameter);
-            }
-            long last = Convert.ToInt64(command.ExecuteScalar());
-            return new AutoNumberDTO { StartNumber = (int)(last - Count + 1), EndNumber = (int)last };
+                var command = Session.Connection.CreateCommand();
+                transaction.Enlist(command);
+                command.CommandText = "insert into AUTONUMBER (CODE, LASTNUMBER) values (@code, @count)"
+                    + " on conflict (CODE) do update set LASTNUMBER = AUTONUMBER.LASTNUMBER + @count returning LASTNUMBER";
+                foreach (var (name, value) in new (string, object)[] { ("code", Code), ("count", (long)Count) })
+                {
+                    var parameter = command.CreateParameter();
+                    parameter.ParameterName = name;
+                    parameter.Value = value;
+                    command.Parameters.Add(parameter);
+                }
+                long last = Convert.ToInt64(command.ExecuteScalar());
+                return new AutoNumberDTO { StartNumber = (int)(last - Count + 1), EndNumber = (int)last };
+            });
         }
 
         // ---- SQL in SQL Server's dialect ----
@@ -201,15 +248,21 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public List<T> ExceuteSelectQuery<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
         {
-            return Page(Run(Sql), FirstNumber, MaxResult).Select(RowMapper.To<T>).ToList();
+            return Work(() =>
+            {
+                return Page(Run(Sql), FirstNumber, MaxResult).Select(RowMapper.To<T>).ToList();
+            });
         }
 
         // Rows without a type: a row of one column is its value, a wider one an object[].
         public IList ExceuteSelectQuery(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
         {
-            return Page(Run(Sql), FirstNumber, MaxResult)
-                .Select(row => row.ItemArray.Length == 1 ? RowMapper.Value(row[0]) : row.ItemArray.Select(RowMapper.Value).ToArray())
-                .ToList();
+            return Work(() =>
+            {
+                return Page(Run(Sql), FirstNumber, MaxResult)
+                    .Select(row => row.ItemArray.Length == 1 ? RowMapper.Value(row[0]) : row.ItemArray.Select(RowMapper.Value).ToArray())
+                    .ToList();
+            });
         }
 
         public List<T> ExceuteSelectQuerySameSession<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
@@ -245,23 +298,32 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public int ExceuteQuery(string Sql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
         {
-            return Run(Sql).RowsAffected;
+            return Work(() =>
+            {
+                return Run(Sql).RowsAffected;
+            });
         }
 
         public int ExceuteUpdateQuery(string Sql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
         {
-            return Run(Sql).RowsAffected;
+            return Work(() =>
+            {
+                return Run(Sql).RowsAffected;
+            });
         }
 
         public int TotalCountSql(string Query, LoginDTO LoginDTO, bool IsCountQuery = false, bool clearParameters = false, bool IgnoreArchival = false)
         {
-            SqlResult result = Run(Query);
-            if (result.Table == null)
-                return 0;
-            // The rows are counted unless the text is a count already.
-            if (IsCountQuery || Regex.IsMatch(Query, @"^\s*select\s+count\s*\(", RegexOptions.IgnoreCase))
-                return result.Table.Rows.Count == 0 ? 0 : Convert.ToInt32(RowMapper.Value(result.Table.Rows[0][0]) ?? 0);
-            return result.Table.Rows.Count;
+            return Work(() =>
+            {
+                SqlResult result = Run(Query);
+                if (result.Table == null)
+                    return 0;
+                // The rows are counted unless the text is a count already.
+                if (IsCountQuery || Regex.IsMatch(Query, @"^\s*select\s+count\s*\(", RegexOptions.IgnoreCase))
+                    return result.Table.Rows.Count == 0 ? 0 : Convert.ToInt32(RowMapper.Value(result.Table.Rows[0][0]) ?? 0);
+                return result.Table.Rows.Count;
+            });
         }
 
         public int TotalCountSqlNew(string Query, LoginDTO LoginDTO, bool IsCountQuery, bool SameSession = false)
@@ -280,5 +342,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         public GenericNhibernateLazyLoadingFrameDAL(LoginDTO LoginDTO, bool IsSaveLog = false, bool IsArchivalRequired = false)
         {
         }
+
+        protected override bool KeepsSession => true;
     }
 }

@@ -394,7 +394,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Advance
                     LoanandAdvanceReportDTO TempLoanandAdvanceReportDTO = new LoanandAdvanceReportDTO();
 
 
-                    int NumberOfRecords = 0;
+                    int NumberOfRecords = GenericFrameDAL.TotalCountSqlSameSession(Hql, LoginDTO, false);
                     TempLoanandAdvanceReportDTO.NumberOfRecords = NumberOfRecords;
                     TempLoanandAdvanceList.Add(TempLoanandAdvanceReportDTO);
                     GenericFrameDAL.Commit();
