@@ -134,10 +134,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public int ExceuteUpdateHqlQuery(string Hql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
         {
-            return Work(() =>
-            {
-                return Session.CreateQuery(Hql).ExecuteUpdate();
-            });
+            return Work(() => Session.CreateQuery(Hql).ExecuteUpdate());
         }
 
         // IsCountQuery: the text already counts; otherwise its rows are counted.
@@ -153,10 +150,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public T Get<T>(object Id, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
         {
-            return Work(() =>
-            {
-                return Session.Get<T>(Id);
-            });
+            return Work(() => Session.Get<T>(Id));
         }
 
         public IList<T> GetCondition<T>(string PropertyName, object Value, OperationType OperationType, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1)
@@ -185,10 +179,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public IList<T> LoadAllRecordsFromTable<T>(LoginDTO LoginDTO)
         {
-            return Work(() =>
-            {
-                return Session.CreateCriteria(typeof(T)).List<T>();
-            });
+            return Work(() => Session.CreateCriteria(typeof(T)).List<T>());
         }
 
         public void Delete<T>(object Id, LoginDTO LoginDTO)
@@ -248,10 +239,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public List<T> ExceuteSelectQuery<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
         {
-            return Work(() =>
-            {
-                return Page(Run(Sql), FirstNumber, MaxResult).Select(RowMapper.To<T>).ToList();
-            });
+            return Work(() => Page(Run(Sql), FirstNumber, MaxResult).Select(RowMapper.To<T>).ToList());
         }
 
         // Rows without a type: a row of one column is its value, a wider one an object[].
@@ -298,18 +286,12 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public int ExceuteQuery(string Sql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
         {
-            return Work(() =>
-            {
-                return Run(Sql).RowsAffected;
-            });
+            return Work(() => Run(Sql).RowsAffected);
         }
 
         public int ExceuteUpdateQuery(string Sql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
         {
-            return Work(() =>
-            {
-                return Run(Sql).RowsAffected;
-            });
+            return Work(() => Run(Sql).RowsAffected);
         }
 
         public int TotalCountSql(string Query, LoginDTO LoginDTO, bool IsCountQuery = false, bool clearParameters = false, bool IgnoreArchival = false)
