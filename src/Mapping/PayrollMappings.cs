@@ -66,4 +66,40 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public VisitorPunchMapping() { Table("TVISITORPUNCH"); }
     }
+
+    // p.PAYPRODUCTIONNUMBER, p.PAYPRODUCTIONDATE
+    public class PayProductionMapping : ClassMapping<PayProduction>
+    {
+        public PayProductionMapping()
+        {
+            Property(x => x.Number, m => m.Column("PAYPRODUCTIONNUMBER"));
+            Property(x => x.Date, m => m.Column("PAYPRODUCTIONDATE"));
+        }
+    }
+
+    // a.ALTERNATEEMAILID, a.AADHAARNUMBER of TAPPLICANT
+    public class ApplicantMapping : ClassMapping<Applicant>
+    {
+        public ApplicantMapping()
+        {
+            Property(x => x.AlternameMailId, m => m.Column("ALTERNATEEMAILID"));
+            Property(x => x.AadharNumber, m => m.Column("AADHAARNUMBER"));
+        }
+    }
+
+    // b.JOBNUMBER, b.JOBDATE, j.EMPLOYMENTTYPE, j.EXPERIENCE, b.DESIGNATIONLEVEL =f.GCMID, j.BENEFITS ...
+    public class JobMapping : ClassMapping<Job>
+    {
+        public JobMapping()
+        {
+            Property(x => x.Number, m => m.Column("JOBNUMBER"));
+            Property(x => x.Date, m => m.Column("JOBDATE"));
+            Property(x => x.Benifits, m => m.Column("BENEFITS"));
+            ManyToOne(x => x.EmployementType, m => m.Column("EMPLOYMENTTYPE"));
+            ManyToOne(x => x.Experiance, m => m.Column("EXPERIENCE"));
+            ManyToOne(x => x.DesignationLevel, m => m.Column("DESIGNATIONLEVEL"));
+            ManyToOne(x => x.JobFunction, m => m.Column("JOBFUNCTION"));
+            ManyToOne(x => x.EducationLevel, m => m.Column("EDUCATIONLEVEL"));
+        }
+    }
 }
