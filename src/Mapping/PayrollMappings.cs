@@ -102,4 +102,10 @@ namespace Evrenia.PayrollDAL.Mapping
             ManyToOne(x => x.EducationLevel, m => m.Column("EDUCATIONLEVEL"));
         }
     }
+
+    // b.WAGERULEVERSION as RuleVersion, a.WAGERULEVERSION AS WageRuleVersionOVersion
+    public class WageRuleVersionMapping : ClassMapping<WageRuleVersion>
+    {
+        public WageRuleVersionMapping() { Property(x => x.OVersion, m => m.Column("WAGERULEVERSION")); }
+    }
 }

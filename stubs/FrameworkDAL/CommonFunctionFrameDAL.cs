@@ -151,7 +151,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
             return JsonConvert.DeserializeObject<T>(Json);
         }
 
-        // Copies the properties of the same name (any case); a DTO's XId takes the Id of the Poco's X.
+        // Copies the properties of the same name (any case) or named with the Poco's class in front (PayRevisionEffectiveFrom);
+        // a DTO's XId takes the Id of the Poco's X.
         public T GenericConversionPocoToDTo<T>(object Poco) where T : new()
         {
             T dto = new T();
@@ -160,7 +161,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
             PropertyInfo[] source = Poco.GetType().GetProperties();
             foreach (PropertyInfo target in typeof(T).GetProperties().Where(p => p.CanWrite))
             {
-                PropertyInfo from = source.FirstOrDefault(p => string.Equals(p.Name, target.Name, StringComparison.OrdinalIgnoreCase));
+                PropertyInfo from = source.FirstOrDefault(p => string.Equals(p.Name, target.Name, StringComparison.OrdinalIgnoreCase))
+                    ?? source.FirstOrDefault(p => string.Equals(NHibernate.NHibernateUtil.GetClass(Poco).Name + p.Name, target.Name, StringComparison.OrdinalIgnoreCase));
                 object value = null;
                 if (from != null)
                     value = from.GetValue(Poco);

@@ -34,8 +34,13 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             get
             {
+                // Entities are read, never saved by dirty checking (this DAL has no save call): a NULL column read as 0
+                // would otherwise write the row back over SQL run in between.
                 if (session == null)
+                {
                     session = NhibernateConfig.SessionFactory.OpenSession();
+                    session.DefaultReadOnly = true;
+                }
                 if (transaction == null || !transaction.IsActive)
                     transaction = session.BeginTransaction();
                 return session;

@@ -37,7 +37,9 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         private static bool IsBean(Type type)
         {
-            return type.IsClass && type != typeof(string) && !type.IsArray;
+            // A DTO may be a struct (ApplicantPicklistDTO): a value type of the product's own assemblies.
+            return (type.IsClass && type != typeof(string) && !type.IsArray)
+                || (type.IsValueType && !type.IsEnum && type.Assembly.GetName().Name.StartsWith("Evrenia"));
         }
 
         private static object Fill(Type type, string[] names, object[] values)

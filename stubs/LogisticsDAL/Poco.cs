@@ -3,5 +3,5 @@
 namespace Evrenia.LogisticsDAL.Poco
 {
     public class Driver { }
-    public class Vehicle { }
+    public class Vehicle { public virtual int Id { get; set; } }
 }

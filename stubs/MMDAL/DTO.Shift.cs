@@ -2,5 +2,9 @@
 // that the payroll DAL uses from namespace Evrenia.MMDAL.DTO.Shift, written from their callers.
 namespace Evrenia.MMDAL.DTO.Shift
 {
-    public class ShiftPicklistDTO { }
+    public class ShiftPicklistDTO
+    {
+        public int Id { get; set; }
+        public string Description { get; set; }
+    }
 }

@@ -2,7 +2,7 @@
 // that the payroll DAL uses from namespace Evrenia.MMDAL.Poco, written from their callers.
 namespace Evrenia.MMDAL.Poco
 {
-    public class Item { }
+    public class Item { public virtual int Id { get; set; } }
     public class ItemCategory { }
     public class ItemSubCategory { }
     public class MMDetail
@@ -19,7 +19,7 @@ namespace Evrenia.MMDAL.Poco
     public class Machine { }
     public class SKU { }
     public class Process { }
-    public class Store { }
+    public class Store { public virtual int Id { get; set; } }
     public class Shift
     {
         public virtual int Id { get; set; }

@@ -256,7 +256,7 @@ and b.type = 0
                     List<AdvanceRepaymentReportDTO> TaskList = new List<AdvanceRepaymentReportDTO>();
                     AdvanceRepaymentReportDTO Task = new AdvanceRepaymentReportDTO();
 
-                    int NumberOfRecords = 0;
+                    int NumberOfRecords = GNFB.TotalCountSql(Sql, LoginDTO);
                     Task.NumberOfRecords = NumberOfRecords;
                     TaskList.Add(Task);
                     return TaskList;

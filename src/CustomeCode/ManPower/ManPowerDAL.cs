@@ -281,7 +281,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
 
                     ContractvsPostingReportDTO ContractvsPostingReportDTO = new ContractvsPostingReportDTO();
 
-                    int TotalCount = 0;
+                    int TotalCount = GenericNhibernateLazyLoadingFrameDAL.TotalCountSql(StrQuery, LoginDTO);
 
                     ContractvsPostingReportDTO.NumberOfRecords = TotalCount;
 

@@ -72,6 +72,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                 string OUIds = "";
                 if (CriteriaDTO != null)
                 {
+                    if (CriteriaDTO.SectionCriteriaList.Count == 0)
+                    {
+                        throw new NotFoundException(ExceptionMessages.UNID0173);
+                    }
                     // Only the first criteria section is searched for ouid.
                     for (int j = 0; j < CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList.Count; j++)
                     {
@@ -81,11 +85,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
 
                         }
 
-                    }
-                    // This check runs after the first section has already been indexed above.
-                    if (CriteriaDTO.SectionCriteriaList.Count == 0)
-                    {
-                        throw new NotFoundException(ExceptionMessages.UNID0173);
                     }
                 }
                 else

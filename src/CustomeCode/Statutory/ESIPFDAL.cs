@@ -58,7 +58,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.Statutory
                     }
                 }
                 FrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
-                if (!Count)
                 {
                     // With type 0, the query returns contribution amounts, percentages and the
                     // chosen pay period names. The outer apply joins the names of all chosen
@@ -203,7 +202,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Statutory
                 {
                     List<DTO.Statutory.ESIPFDTO> objCountDTO = new List<DTO.Statutory.ESIPFDTO>();
                     DTO.Statutory.ESIPFDTO ESIDTO = new DTO.Statutory.ESIPFDTO();
-                    int CountRecord = 0;
+                    int CountRecord = FrameDAL.TotalCountSql(Hql, LoginDTO, false);
 
                     ESIDTO.NumberOfRecords = CountRecord;
 
@@ -317,7 +316,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.Statutory
                 }
                 FrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
 
-                if (!Count)
                 {
                     // With type 0, the monthly form is built. Sums are capped at 15000 for DLI and
                     // pension wages and at 1250 for the pension-fund employer share. ERShare is
@@ -493,7 +491,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Statutory
                 {
                     List<DTO.Statutory.ESIPFDTO> objCountDTO = new List<DTO.Statutory.ESIPFDTO>();
                     DTO.Statutory.ESIPFDTO ESIDTO = new DTO.Statutory.ESIPFDTO();
-                    int CountRecord = 0;
+                    int CountRecord = FrameDAL.TotalCountSql(Hql, LoginDTO, false);
 
                     ESIDTO.NumberOfRecords = CountRecord;
 
@@ -1013,7 +1011,7 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
                 {
                     List<DTO.Statutory.FORM12BAReportDTO> objCountDTO = new List<DTO.Statutory.FORM12BAReportDTO>();
                     DTO.Statutory.FORM12BAReportDTO FORM12BAReportDTO = new DTO.Statutory.FORM12BAReportDTO();
-                    int CountRecord = FrameDAL.TotalCountSql(Hql, LoginDTO, true);
+                    int CountRecord = FrameDAL.TotalCountSql(Hql, LoginDTO, false);
                     FORM12BAReportDTO.NumberOfRecords = CountRecord;
                     objCountDTO.Add(FORM12BAReportDTO);
                     FrameDAL.Commit();

@@ -15,7 +15,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.WageGroup
     {
         /// <summary>
         /// Crew wage addendum report, limited to wage-rule versions in effect now and to the user's
-        /// work OU. When Count is true it returns a single DTO instead of rows.
+        /// work OU. When Count is true it returns a single DTO holding the number of rows.
         /// </summary>
         public List<CREWAddendumReportDTO> GetCREWAddendumReport(Int32 FirstNumber, Int32 MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
         {
@@ -128,10 +128,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.WageGroup
                 }
                 else
                 {
-                    // This branch builds a single DTO whose NumberOfRecords is 0.
                     List<CREWAddendumReportDTO> lstResult = new List<CREWAddendumReportDTO>();
                     CREWAddendumReportDTO CREWAddendumReportDTO = new CREWAddendumReportDTO();
-                    Int32 intCount = 0;
+                    Int32 intCount = GenericLazyLoadingFrameDAL.TotalCountSql(Hql, LoginDTO, false);
                     CREWAddendumReportDTO.NumberOfRecords = intCount;
                     lstResult.Add(CREWAddendumReportDTO);
 

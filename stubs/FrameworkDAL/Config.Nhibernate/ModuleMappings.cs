@@ -50,4 +50,17 @@ namespace Evrenia.FrameworkDAL.Config.Nhibernate
     {
         public ShiftMapping() { Property(x => x.Description, m => m.Column("SHIFTDESCRIPTION")); }
     }
+
+    // madd.addressline1 .. c.ADDRESSLINE3 of MADDRESS
+    public class AddressMapping : ClassMapping<Evrenia.FrameworkDAL.Poco.Address.Address>
+    {
+        public AddressMapping()
+        {
+            Property(x => x.Line1, m => m.Column("ADDRESSLINE1"));
+            Property(x => x.Line2, m => m.Column("ADDRESSLINE2"));
+            Property(x => x.Line3, m => m.Column("ADDRESSLINE3"));
+            Property(x => x.Line4, m => m.Column("ADDRESSLINE4"));
+            Property(x => x.Line5, m => m.Column("ADDRESSLINE5"));
+        }
+    }
 }

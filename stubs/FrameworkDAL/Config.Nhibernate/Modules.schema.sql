@@ -4,3 +4,105 @@ alter table mcodedefine add column if not exists categorycode text;
 alter table mcodedefine add column if not exists categoryname text;
 alter table mcodedefine add column if not exists entityid integer;
 alter table mgcm add column if not exists gcmtypeid integer;
+-- The applicant and selection SQL: addresses, reasons, selection processes (work types, their steps), tasks, actions, add-on fields.
+alter table maddress add column if not exists stateid integer;
+alter table maddress add column if not exists locationid integer;
+create table if not exists mstate (stateid integer primary key, statecode text, statename text);
+alter table mlocation add column if not exists locationcode text;
+alter table mlocation add column if not exists locationname text;
+alter table mreason add column if not exists reasoncode text;
+alter table mreason add column if not exists reasonname text;
+alter table mworktype add column if not exists worktypecode text;
+alter table mworktype add column if not exists worktypename text;
+alter table mactivity add column if not exists activityname text;
+create table if not exists mworktypedetail (worktypedetailid serial primary key, worktypeid integer, slno smallint, description text,
+    stageid integer, stepid integer, activityid integer, employeeid integer);
+create table if not exists ttask (taskid serial primary key, tasknumber text, taskname text, worktypedetailid integer, objecttypeid integer,
+    objectid integer, assignedtoemployeeid integer, dueon timestamp, plannedhours numeric, taskstatus smallint);
+create table if not exists taction (actionid serial primary key, personid integer, transactiondate timestamp, remarks text);
+create table if not exists tactiondetail (actiondetailid serial primary key, actionid integer, worktypedetailid integer, objecttypeid integer,
+    objectid integer, actiontype smallint, selectionstatus smallint, successstatus integer, quantity numeric, duration numeric, remarks text);
+create table if not exists maddonfields (addonfieldsid serial primary key, entityid integer, fieldname text);
+-- The periodic entries' order lines (TMMDETAIL/TMMHEAD, party branch, item category) and accounting periods.
+alter table tmmdetail add column if not exists itemid integer;
+alter table tmmhead add column if not exists documentnumber text;
+alter table tmmhead add column if not exists documentdate timestamp;
+alter table mpartybranch add column if not exists partybranchcode text;
+alter table mpartybranch add column if not exists partybranchname text;
+alter table mitem add column if not exists categoryid integer;
+alter table mperiod add column if not exists periodcode text;
+alter table mperiod add column if not exists periodname text;
+alter table mperiod add column if not exists fromdate timestamp;
+alter table mperiod add column if not exists todate timestamp;
+alter table mshift add column if not exists fulldayminutes smallint, add column if not exists departmentid integer;
+-- Visitor passes: the visitor's photo, vehicles, gate locations.
+alter table mcontact add column if not exists thumbnail text;
+alter table mvehicle add column if not exists vehiclenumber text;
+alter table mpartybranchlocation add column if not exists partybranchlocationcode text, add column if not exists partybranchlocationname text;
+alter table minstrument add column if not exists instrumentname text;
+-- Receipts linked to a gate entry (GateEntryDAL.UpdateDocument).
+alter table tmmhead add column if not exists gateentryid integer;
+alter table tmmhead add column if not exists materialreceiptstatus smallint;
+-- Contracts (TMMHEAD/TMMDETAIL lines with their party, branch, item, SKU, allocation) and postings against them.
+alter table tmmhead add column if not exists ouid integer;
+alter table tmmhead add column if not exists documentstatus smallint;
+alter table tmmdetail add column if not exists slno smallint, add column if not exists skuid integer,
+    add column if not exists allocationid integer, add column if not exists transactionactualquantity numeric,
+    add column if not exists rate numeric, add column if not exists ratefc numeric, add column if not exists transactioncurrencyid integer,
+    add column if not exists itemnetvalue numeric, add column if not exists remarks text, add column if not exists applicablefrom timestamp,
+    add column if not exists applicableto timestamp, add column if not exists processedtill timestamp, add column if not exists nextdate timestamp,
+    add column if not exists billingtype smallint, add column if not exists frequency smallint, add column if not exists pricetype smallint,
+    add column if not exists pricefixtype smallint, add column if not exists preposttype smallint, add column if not exists partialperiod smallint,
+    add column if not exists billvaluedetail text;
+alter table mparty add column if not exists partyshortname text;
+alter table mpartybranch add column if not exists partybranchshortname text;
+alter table mitem add column if not exists itemcode text, add column if not exists itemname text, add column if not exists itemdescription text;
+alter table msku add column if not exists skucode text, add column if not exists skuname text;
+alter table mallocation add column if not exists allocationname text, add column if not exists allocationshortname text;
+create table if not exists tpostingposition (postingpositionid serial primary key);
+alter table tpostingposition add column if not exists mmdetailid integer, add column if not exists employeeid integer,
+    add column if not exists planfromdate timestamp, add column if not exists plantodate timestamp, add column if not exists fromdate timestamp,
+    add column if not exists todate timestamp, add column if not exists postingstatus smallint, add column if not exists postingtypeid integer;
+-- Appraisal, objective and OU level setting SQL: LOVs and their scores, companies, user groups, sub-periods, formulas, accounts, business transactions.
+alter table mlov add column if not exists lovcode text;
+alter table mlov add column if not exists lovname text;
+alter table mlov add column if not exists score double precision;
+alter table mlov add column if not exists lovtypeid integer;
+alter table mlovtype add column if not exists lovtypecode text;
+alter table mlovtype add column if not exists lovtypename text;
+alter table mlovtype add column if not exists scorerequired smallint;
+alter table morganizationunit add column if not exists status smallint;
+alter table morganizationunit add column if not exists divisionid integer;
+alter table morganizationunit add column if not exists branchid integer;
+create table if not exists mcompany (companyid serial primary key, companycode text, companyname text);
+create table if not exists musergroup (usergroupid serial primary key, usergroupcode text, usergroupname text);
+alter table mcontact add column if not exists name text;
+create table if not exists mgbperioddetail (gbperioddetailid serial primary key, subperiodname text, subperiodfromdate timestamp, subperiodtodate timestamp);
+alter table ttask add column if not exists taskdescription text;
+alter table mformula add column if not exists formulacode text;
+alter table mformula add column if not exists formulaname text;
+alter table mbiztransaction add column if not exists biztransactioncode text;
+alter table mbiztransaction add column if not exists biztransactionname text;
+alter table maccount add column if not exists accountcode text;
+alter table maccount add column if not exists accountname text;
+-- The crew wage addendum: unit display names and logos, address GSTIN, currency symbol.
+alter table morganizationunit add column if not exists displayname text, add column if not exists oulogo1 text, add column if not exists oulogo2 text;
+alter table maddress add column if not exists gstin text;
+alter table mcurrency add column if not exists currencysymbol text;
+-- Relieving, policy and payslip issue SQL: department heads, bank IFSC, formula printing names, vouchers, activities' policy flags, city classes.
+alter table mdepartment add column if not exists departmentheadid integer;
+alter table mbankbranch add column if not exists ifsc text;
+alter table mformula add column if not exists printingname text;
+alter table tvoucher add column if not exists vouchernumber text, add column if not exists voucherdate timestamp,
+    add column if not exists voucherreferencenumber text, add column if not exists voucherreferencedate timestamp;
+alter table mactivity add column if not exists activitycode text, add column if not exists iscityclass smallint,
+    add column if not exists isgrade smallint, add column if not exists isdistance smallint, add column if not exists istravel smallint,
+    add column if not exists ismode smallint, add column if not exists isvehicletype smallint;
+alter table mcity add column if not exists cityclassid integer;
+-- The statutory returns: units' short names, order, calendar and address; users' rights to units; calendars' holidays.
+alter table morganizationunit add column if not exists organizationunitshortname text, add column if not exists sortorder integer,
+    add column if not exists calendarid integer, add column if not exists defaultaddressid integer;
+create table if not exists museraccessrights (useraccessrightsid serial primary key, userid integer, ouid integer);
+alter table mcalendar add column if not exists calendarcode text, add column if not exists calendarname text;
+create table if not exists mcalendardetail (calendardetailid serial primary key, calendarid integer, detaildate timestamp,
+    particulars text, detailtype smallint);

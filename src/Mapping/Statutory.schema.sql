@@ -1,0 +1,17 @@
+-- The statutory returns' tables (no Poco class holds them): provident fund (TPF, TPFDETAIL) and employee
+-- state insurance (TESI, TESIDETAIL), one head a unit, pay period and pay configuration, one detail an employee.
+create table if not exists tpf (pfid serial primary key, ouid integer, payperiodid integer, payconfigurationid integer,
+    biztransactiontypeid integer);
+create table if not exists tpfdetail (pfdetailid serial primary key, pfid integer, employeeid integer, wages numeric,
+    grosswages numeric, pensionwages numeric, dliwages numeric, employeeactualpercentage numeric, employeractualpercentage numeric,
+    employeestatutorypercentage numeric, fpfemployeractualpercentage numeric, dliactualpercentage numeric, employeeamount numeric,
+    employeramount numeric, fpfemployeramount numeric, dliamount numeric, lopdays numeric, voluntarysharepercent numeric,
+    voluntaryshareamount numeric, refund numeric);
+create table if not exists tesi (esiid serial primary key, ouid integer, payperiodid integer, payconfigurationid integer);
+create table if not exists tesidetail (esidetailid serial primary key, esiid integer, employeeid integer, wages numeric,
+    employeeactualpercentage numeric, employeractualpercentage numeric, employeeamount numeric, employeramount numeric);
+-- dimdate: the date dimension, one row a day (date, day of month, day and month names, year).
+create or replace view dimdate as
+    select d::timestamp as date, extract(day from d)::integer as dayofmonth, to_char(d, 'FMDay') as dayname,
+           to_char(d, 'FMMonth') as monthname, extract(year from d)::integer as year
+    from generate_series(date '1900-01-01', date '2099-12-31', interval '1 day') d;

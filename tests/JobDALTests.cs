@@ -1,0 +1,36 @@
+using System.Linq;
+using Evrenia.PayrollDAL.CustomeCode.Job;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class JobDALTests
+    {
+        // Period 34000: an open welder's job and a closed fitter's job of the maintenance department.
+        public JobDALTests()
+        {
+            Db.Exec(@"delete from TJOB where JOBID between 34000 and 35999;
+                delete from MPERIOD where PERIODID between 34000 and 35999;
+                delete from MEMPLOYEE where EMPLOYEEID between 34000 and 35999;
+                delete from MDEPARTMENT where DEPARTMENTID between 34000 and 35999;
+                insert into MPERIOD (PERIODID) values (34000);
+                insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (34000, 'MNT', 'Maintenance');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME) values (34010, 'E34010', 'Indu Rao');
+                insert into TJOB (JOBID, JOBNUMBER, TITLE, DESCRIPTION, DEPARTMENTID, REPORTINGTOEMPLOYEEID, PERIODID, JOBSTATUS, STATUS) values
+                    (34000, 'JOB-34000', 'Welder', 'Arc welding', 34000, 34010, 34000, 1, 1),
+                    (34001, 'JOB-34001', 'Fitter', 'Pipe fitting', 34000, 34010, 34000, 3, 1);");
+        }
+
+        [Fact]
+        public void PickListGivesTheWorkPeriodsJobsMatchingTheSearchAndStatus()
+        {
+            var dal = new JobDAL();
+            var login = Caller.Login();
+            login.WorkPeriodId = 34000;
+            Assert.Equal(new[] { "JOB-34000", "JOB-34001" }, dal.GetSelectListJob(Caller.Criteria(("ToSearch", "Maint")), login).Select(j => j.JobNumber).OrderBy(n => n));
+            var open = dal.GetSelectListJob(Caller.Criteria(("ToSearch", "Indu"), ("JobStatus", "1,2")), login).Single();
+            Assert.Equal(("Welder", "Maintenance", "Indu Rao"), (open.JobTitle, open.DepartmentName, open.ReportingToEmployeeName));
+            Assert.Equal("Fitter", dal.GetSelectListJob(Caller.Criteria(("JobId", 34001)), login).Single().JobTitle);
+        }
+    }
+}

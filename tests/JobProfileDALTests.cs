@@ -1,0 +1,29 @@
+using System.Linq;
+using Evrenia.PayrollDAL.CustomeCode.JobProfile;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class JobProfileDALTests
+    {
+        public JobProfileDALTests()
+        {
+            Db.Exec(@"delete from MJOBPROFILEDETAIL where JOBPROFILEDETAILID between 34000 and 35999;
+                delete from MJOBPROFILE where JOBPROFILEID between 34000 and 35999;
+                insert into MJOBPROFILE (JOBPROFILEID, JOBPROFILENAME, JOBPROFILETYPE) values (34000, 'JB Welder profile', 1), (34001, 'JB Fitter profile', 2);
+                insert into MJOBPROFILEDETAIL (JOBPROFILEDETAILID, JOBPROFILEID, PARTICULARS, KRAID) values
+                    (34000, 34000, 'JB reads drawings', 34000), (34001, 34001, 'JB reads gauges', 34001);");
+        }
+
+        [Fact]
+        public void PickListsFilterProfilesAndTheirLinesByTypeAndText()
+        {
+            var dal = new JobProfileDAL();
+            Assert.Equal(new[] { 34001 }, dal.GetSelectListJobProfile(Caller.Criteria(("JobProfileNumber", "JB "), ("JobProfileType", 2)), Caller.Login()).Select(p => p.Id));
+
+            var lines = dal.GetSelectListJobProfileDetail(Caller.Criteria(("Particulars", "JB reads"), ("JobProfileType", 1)), Caller.Login());
+            Assert.Equal(new[] { (34000, "JB reads drawings") }, lines.Select(l => (l.Id, l.Particulars)));
+            Assert.Equal(new[] { 34001 }, dal.GetSelectListJobProfileDetail(Caller.Criteria(("KRAId", 34001)), Caller.Login()).Select(l => l.Id));
+        }
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using Evrenia.PayrollDAL.CustomeCode.ManPower;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class ManPowerDALTests
+    {
+        private readonly ManPowerDAL dal = new ManPowerDAL();
+
+        // Contract 34000 of unit 34001 asks for 8 guards at site A (Chennai) from 2026 on (a 2025 line has ended); two are
+        // posted (a man and a woman), a third posting was cancelled and ended.
+        public ManPowerDALTests()
+        {
+            Db.Exec(@"delete from MMANPOWERDETAIL where MANPOWERDETAILID between 34000 and 35999;
+                delete from TPOSTINGPOSITION where POSTINGPOSITIONID between 34000 and 35999;
+                delete from TMMDETAIL where DOCUMENTDETAILID between 34000 and 35999;
+                delete from TMMHEAD where DOCUMENTID between 34000 and 35999;
+                delete from MEMPLOYEE where EMPLOYEEID between 34000 and 35999;
+                delete from MPARTYBRANCH where PARTYBRANCHID between 34000 and 35999;
+                delete from MPARTY where PARTYID between 34000 and 35999;
+                delete from MITEM where ITEMID between 34000 and 35999;
+                delete from MSKU where SKUID between 34000 and 35999;
+                delete from MCURRENCY where CURRENCYID between 34000 and 35999;
+                delete from MALLOCATION where ALLOCATIONID between 34000 and 35999;
+                delete from MLOCATION where LOCATIONID between 34000 and 35999;
+                insert into MMANPOWERDETAIL (MANPOWERDETAILID, MANPOWERID, SLNO) values (34000, 34000, 1), (34001, 34000, 2), (34002, 34001, 1);
+                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (34000, 'ACME', 'Acme Security');
+                insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID, PARTYBRANCHCODE, PARTYBRANCHNAME) values (34000, 34000, 'N', 'Acme North');
+                insert into MITEM (ITEMID, ITEMCODE, ITEMNAME) values (34000, 'GUARD', 'Guard');
+                insert into MSKU (SKUID, SKUCODE, SKUNAME) values (34000, 'GD8', 'Guard 8h');
+                insert into MCURRENCY (CURRENCYID, CURRENCYCODE) values (34000, 'INR');
+                insert into MALLOCATION (ALLOCATIONID, ALLOCATIONNAME) values (34000, 'Site A');
+                insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (34000, 'MAA', 'Chennai');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, SEX) values (34010, 'E34010', 0), (34011, 'E34011', 1), (34012, 'E34012', 0);
+                insert into TMMHEAD (DOCUMENTID, OUID, DOCUMENTNUMBER, DOCUMENTDATE, PARTYID, PARTYBRANCHID) values (34000, 34001, 'CON-34000', '2025-01-01', 34000, 34000);
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID, SLNO, ITEMID, SKUID, ALLOCATIONID, TRANSACTIONACTUALQUANTITY, RATE, TRANSACTIONCURRENCYID, APPLICABLEFROM, APPLICABLETO) values
+                    (34000, 34000, 1, 34000, 34000, 34000, 8, 100, 34000, '2026-01-01', '2099-12-31'),
+                    (34001, 34000, 2, 34000, 34000, 34000, 2, 100, 34000, '2025-01-01', '2025-12-31');
+                insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, PLANFROMDATE, PLANTODATE, FROMDATE, TODATE, POSTINGSTATUS) values
+                    (34000, 34000, 34010, '2026-01-01', '2026-12-31', '2026-01-01', '2099-12-31', 0),
+                    (34001, 34000, 34011, '2026-01-01', '2026-12-31', '2026-01-01', '2099-12-31', 1),
+                    (34002, 34000, 34012, '2026-01-01', '2026-12-31', '2026-01-01', '2026-01-15', 2);");
+        }
+
+        private static long Epoch(int Year, int Month, int Day)
+        {
+            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        }
+
+        private static Evrenia.FrameworkDAL.DTO.Criteria.CriteriaDTO January(params (string, object)[] More)
+        {
+            return Caller.Criteria(new (string, object)[] { ("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 1, 31)), ("OUId", 34001) }.Concat(More).ToArray());
+        }
+
+        [Fact]
+        public void DeleteManPowerDetailDeletesOnlyThatManPowersLines()
+        {
+            Assert.True(dal.DeleteManPowerDetail(34000, Caller.Login()));
+            Assert.Equal(1L, Db.Scalar("select count(*) from MMANPOWERDETAIL where MANPOWERDETAILID between 34000 and 35999"));
+        }
+
+        [Fact]
+        public void ContractVsPostingSetsTheRelieversAndPostedAgainstEachLineInForce()
+        {
+            var row = dal.GetContractvsPostingReport(0, -1, -1, January(), Caller.Login()).Single();
+            Assert.Equal(("CON-34000", "Acme North", "Guard"), (row.DocumentNumber, row.PartyBranchName, row.ItemName));
+            Assert.Equal((8m, 2m, 2, 8m), (row.Quantity, row.Relivers, row.Posted, row.Shortage));
+            Assert.Equal(1, dal.GetContractvsPostingReport(0, -1, -1, January(), Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(
+                () => dal.GetContractvsPostingReport(0, -1, -1, Caller.Criteria(("OUId", 34001)), Caller.Login()));
+        }
+
+        [Fact]
+        public void ContractRegisterListsTheLinesInForceWithThePartOfThePeriodTheyCover()
+        {
+            var row = dal.GetContractDetailRegister(-1, -1, January(), Caller.Login()).Single();
+            Assert.Equal(("CON-34000", "INR", "Site A", "Guard 8h"), (row.DocumentNumber, row.Currency, row.AllocationName, row.SKUName));
+            Assert.Equal((new DateTime(2026, 1, 1), new DateTime(2026, 1, 31)), (row.PeriodFrom, row.PeriodTo));
+            Assert.Equal(1, dal.GetContractDetailRegister(-1, -1, January(), Caller.Login(), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void PostingStatusSummarisesTheCurrentPostingsByLocation()
+        {
+            var row = dal.GetPostingDetailSummaryStatusReport(1, 0, -1, -1, January(), Caller.Login()).Single();
+            Assert.Equal(("Chennai", 1, 1, 2, 1, 1), (row.Name, row.Type, row.NoofRoles, row.NoofEmployeesPosted, row.NoofMalePosted, row.NoofFemalePosted));
+        }
+    }
+}

@@ -1,0 +1,164 @@
+using System;
+using System.Linq;
+using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
+using Evrenia.FrameworkDAL.DTO.Criteria;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.PayrollDAL.CustomeCode.OverTime;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class OverTimeDALTests
+    {
+        private readonly OverTimeDAL dal = new OverTimeDAL();
+
+        // One unit; Ravi (OT) has overtime on 3 May, Sita (comp-off) on 10 May and attendance with 300 OT minutes on 3 May.
+        public OverTimeDALTests()
+        {
+            Db.Exec(@"delete from TOVERTIMEDETAILADDON where OVERTIMEDETAILADDONID between 40000 and 40599;
+                delete from TOVERTIMEDETAIL where OVERTIMEDETAILID between 40000 and 40599;
+                delete from TOVERTIME where OVERTIMEID between 40000 and 40599;
+                delete from TDAILYATTENDANCE where DAILYATTENDANCEID between 40000 and 40599;
+                delete from MEMPLOYEE where EMPLOYEEID between 40000 and 40599;
+                delete from MPAYPERIOD where PAYPERIODID between 40000 and 40599;
+                delete from MPERIOD where PERIODID between 40000 and 40599;
+                delete from MSHIFT where SHIFTID between 40000 and 40599;
+                delete from MWORKTYPE where WORKTYPEID between 40000 and 40599;
+                delete from MGCM where GCMID between 40000 and 40599;
+                delete from MDEPARTMENT where DEPARTMENTID between 40000 and 40599;
+                delete from MBIZTRANSACTIONTYPE where BIZTRANSACTIONTYPEID between 40000 and 40599;
+                delete from MORGANIZATIONUNIT where OUID between 40000 and 40599;
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (40001, 'OTU', 'Overtime unit');
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONTYPENAME) values (40001, 'OT', 'Overtime');
+                insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (40001, 'PRD', 'Production');
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (40001, 'OPR', 'Operator'), (40002, 'REG', 'Regular');
+                insert into MWORKTYPE (WORKTYPEID, WORKTYPENAME) values (40002, 'Regular');
+                insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION, FULLDAYMINUTES) values (40001, 'GEN', 'General', 480);
+                insert into MPERIOD (PERIODID, FROMDATE, TODATE) values (40001, '2026-04-01', '2027-03-31');
+                insert into MPAYPERIOD (PAYPERIODID, PERIODID, PAYPERIODNAME, FROMDATE, TODATE) values (40001, 40001, 'May 2026', '2026-05-01', '2026-05-31');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, DESIGNATIONID, SHIFTID, WORKTYPEID, WORKOUID, OTTYPE, SORTORDER) values
+                    (40001, 'OT01', 'Ravi Kumar', 40001, 40001, 40001, 40002, 40001, 1, 2),
+                    (40002, 'OT02', 'Sita Devi', 40001, 40001, 40001, 40002, 40001, 2, 1);
+                insert into TOVERTIME (OVERTIMEID, BIZTRANSACTIONTYPEID, OUID, OVERTIMENUMBER, OVERTIMEDATE, FORTHEDATE, REMARKS) values
+                    (40001, 40001, 40001, 'OT-40001', '2026-05-04', '2026-05-03', 'Dispatch'),
+                    (40002, 40001, 40001, 'OT-40002', '2026-05-11', '2026-05-10', 'Audit');
+                insert into TOVERTIMEDETAIL (OVERTIMEDETAILID, OVERTIMEID, SLNO, EMPLOYEEID, FROMTIME, TOTIME, DURATION, FACTOR, FACTORHRS, ACTUALOTHOURS) values
+                    (40001, 40001, 1, 40001, 1080, 1215, 135, 2, 270, 135),
+                    (40002, 40002, 1, 40002, 1020, 1080, 60, 1, 60, 60);
+                insert into TOVERTIMEDETAILADDON (OVERTIMEDETAILADDONID, OVERTIMEDETAILID, FEADDON) values (40001, 40001, '{}');
+                insert into TDAILYATTENDANCE (DAILYATTENDANCEID, ATTENDANCEDATE, EMPLOYEEID, SHIFTID, WORKTYPEID, OUID, INTIME, OUTTIME, OTHOURS, OTFACTORHOURS) values
+                    (40001, '2026-05-03', 40001, 40001, 40002, 40001, 540, 1215, 135, 270),
+                    (40002, '2026-05-03', 40002, 40001, 40002, 40001, 540, 1140, 300, 600);");
+        }
+
+        private static long Epoch(int Year, int Month, int Day)
+        {
+            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        }
+
+        private static void Run(string Sql)
+        {
+            new GenericNhibernateFrameDAL().ExceuteUpdateQuery(Sql, Caller.Login(40001));
+        }
+
+        private static object Count(string Table, string Where)
+        {
+            return Db.Scalar("select count(*) from " + Table + " where " + Where);
+        }
+
+        [Fact]
+        public void DeleteOverTimeDetailsRemovesDetailsAndAddonsButKeepsTheHeader()
+        {
+            Run(dal.DeleteOverTimeDetails(40001));
+            Assert.Equal(0L, Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID = 40001"));
+            Assert.Equal(0L, Count("TOVERTIMEDETAIL", "OVERTIMEID = 40001"));
+            Assert.Equal(1L, Count("TOVERTIME", "OVERTIMEID = 40001"));
+            Assert.Equal(1L, Count("TOVERTIMEDETAIL", "OVERTIMEID = 40002"));
+        }
+
+        [Fact]
+        public void DeleteOverTimeDetailRemovesTheWholeOverTime()
+        {
+            Run(dal.DeleteOverTimeDetail(40001));
+            Assert.Equal(0L, Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID = 40001"));
+            Assert.Equal(0L, Count("TOVERTIME", "OVERTIMEID = 40001"));
+            Assert.Equal(1L, Count("TOVERTIME", "OVERTIMEID = 40002"));
+        }
+
+        [Fact]
+        public void OverTimeReportShowsMinutesAsTimeAndCountsItsRows()
+        {
+            var criteria = Caller.Criteria(("OUId", 40001));
+            var rows = dal.GetOverTimeReport(-1, -1, criteria, Caller.Login(40001)).OrderBy(r => r.OverTimeOverTimeNumber).ToList();
+            Assert.Equal(new[] { "OT-40001", "OT-40002" }, rows.Select(r => r.OverTimeOverTimeNumber));
+            Assert.Equal(("02:15", "04:30", "18:00", "20:15"), (rows[0].OverTimeCalDuration, rows[0].OverTimeCalFactorHrs, rows[0].CallFromTime, rows[0].CallToTime));
+            Assert.Equal(("Production", "Operator", "General"), (rows[0].DepartmentName, rows[0].DesignationName, rows[0].ShiftDescription));
+            Assert.Equal(2, dal.GetOverTimeReport(-1, -1, criteria, Caller.Login(40001), true).Single().NumberOfRecords);
+            Assert.Throws<NotFoundException>(() => dal.GetOverTimeReport(-1, -1, new CriteriaDTO(), Caller.Login(40001)));
+        }
+
+        [Fact]
+        public void OverTimeAnalysisCriteriaBoundThePeriodAndPickTheEmployee()
+        {
+            var firstWeek = Caller.Criteria(("OUId", 40001), ("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 7)));
+            Assert.Equal(new[] { "OT-40001" }, dal.GetOverTimeReport(-1, -1, firstWeek, Caller.Login(40001)).Select(r => r.OverTimeOverTimeNumber));
+            var sita = Caller.Criteria(("OUId", 40001), ("EmployeeId", 40002), ("DepartmentId", 40001), ("ShiftId", 40001));
+            Assert.Equal(new[] { "OT-40002" }, dal.GetOverTimeReport(-1, -1, sita, Caller.Login(40001)).Select(r => r.OverTimeOverTimeNumber));
+        }
+
+        [Fact]
+        public void OverTimeDailyReportSpreadsMinutesOverTheDaysOfThePayPeriod()
+        {
+            var criteria = Caller.Criteria(("PayPeriodId", 40001), ("OUId", "40001"));
+            var rows = dal.GetOverTimeDailyReport(-1, -1, criteria, Caller.Login(40001));
+            Assert.Equal(new[] { "OT01", "OT02" }, rows.Select(r => r.EmployeeCode));
+            Assert.Equal((135m, 0m, "02:15", "Sunday"), (rows[0].DATE3, rows[0].DATE10, rows[0].DateTime3, rows[0].DayOfDate3));
+            Assert.Equal(60m, rows[1].DATE10);
+            Assert.Equal(2, dal.GetOverTimeDailyReport(-1, -1, criteria, Caller.Login(40001), true).Single().NumberOfRecords);
+            Assert.Throws<NotFoundException>(() => dal.GetOverTimeDailyReport(-1, -1, null, Caller.Login(40001)));
+        }
+
+        [Fact]
+        public void OverTimeDetailDailyReportSumsDurationAndFactorHoursPerPayPeriod()
+        {
+            var criteria = Caller.Criteria(("OUId", "40001"), ("EmployeeId", 40001));
+            var row = dal.GetOverTimeDetailDailyReport(-1, -1, criteria, Caller.Login(40001)).Single();
+            Assert.Equal(("May 2026", 135m, 270m), (row.PayPeriodName, row.DATE3, row.FactorDATE3));
+            Assert.Equal(1, dal.GetOverTimeDetailDailyReport(-1, -1, criteria, Caller.Login(40001), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void LoadOvertimeRecordsListsTheUnitsEmployeesWithTheDaysShift()
+        {
+            var rows = dal.LoadOvertimeRecords(Caller.Criteria(("ForTheDate", Epoch(2026, 5, 3)), ("WorkOU.Id", 40001)), Caller.Login(40001));
+            Assert.Equal(new[] { "OT02", "OT01" }, rows.Select(r => r.EmployeeCode));
+            Assert.Equal(("General", "Regular"), (rows[0].ShiftDescription, rows[0].WorkTypeName));
+
+            var noAttendance = dal.LoadOvertimeRecords(Caller.Criteria(("ForTheDate", Epoch(2026, 5, 4)), ("WorkOU.Id", 40001)), Caller.Login(40001));
+            Assert.All(noAttendance, r => Assert.Equal((-1, "None"), (r.ShiftId, r.ShiftDescription)));
+        }
+
+        [Fact]
+        public void SelectListOverTimeSearchesNumberOrEmployeeWithinTheDates()
+        {
+            var byName = dal.GetSelectListOverTime(-1, -1, Caller.Criteria(("BizTransactionType.Id", 40001),
+                ("OverTimeNumber", "sita"), ("EmployeeCode", "sita"), ("EmployeeName", "sita")), Caller.Login(40001));
+            Assert.Equal(new[] { "OT-40002" }, byName.Select(o => o.OverTimeNumber));
+
+            var inRange = dal.GetSelectListOverTime(-1, -1, Caller.Criteria(("BizTransactionType.Id", 40001), ("OverTimeNumber", "OT-4"),
+                ("OverTimeFromDate", Epoch(2026, 5, 1)), ("OverTimeToDate", Epoch(2026, 5, 5))), Caller.Login(40001));
+            Assert.Equal(new[] { "OT-40001" }, inRange.Select(o => o.OverTimeNumber));
+        }
+
+        [Fact]
+        public void LoadDailyAttendanceDataToOverTimeOffersOnlyAttendanceWithoutOverTime()
+        {
+            var day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 3)), ("PeriodToDate", Epoch(2026, 5, 3)));
+            var row = dal.LoadDailyAttendanceDataToOverTime(-1, -1, day, Caller.Login(40001)).Single();
+            Assert.Equal((40002, 300, 600, 2.00m, 0.5m), (row.EmployeeId, row.OTHours, row.TotalDuration, row.FactorPercent, row.CompOffDays));
+
+            var twoDays = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 3)), ("PeriodToDate", Epoch(2026, 5, 4)));
+            Assert.Throws<MethodNotAllowedException>(() => dal.LoadDailyAttendanceDataToOverTime(-1, -1, twoDays, Caller.Login(40001)));
+        }
+    }
+}

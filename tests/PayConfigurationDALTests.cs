@@ -1,0 +1,50 @@
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.PayrollDAL.CustomeCode.PayConfiguration;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class PayConfigurationDALTests
+    {
+        private readonly PayConfigurationDAL dal = new PayConfigurationDAL();
+
+        public PayConfigurationDALTests()
+        {
+            Db.Exec(@"delete from MPAYCONFIGURATIONADDON where PAYCONFIGURATIONADDONID between 32000 and 33999;
+                delete from MPAYCONFIGURATIONDETAIL where PAYCONFIGURATIONDETAILID between 32000 and 33999;
+                delete from MPAYCONFIGURATION where PAYCONFIGURATIONID between 32000 and 33999;
+                insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE) values (32000, 'PC1'), (32001, 'PC2');
+                insert into MPAYCONFIGURATIONDETAIL (PAYCONFIGURATIONDETAILID, PAYCONFIGURATIONID, SLNO) values (32000, 32000, 1), (32001, 32000, 2), (32002, 32001, 1);
+                insert into MPAYCONFIGURATIONADDON (PAYCONFIGURATIONADDONID, PAYCONFIGURATIONID) values (32000, 32000), (32001, 32001);");
+        }
+
+        private static void Run(string Sql)
+        {
+            var frame = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
+            frame.ExceuteUpdateQuery(Sql, Caller.Login());
+            frame.Commit();
+        }
+
+        private static string Left()
+        {
+            return (string)Db.Scalar(@"select concat_ws(' ',
+                (select string_agg(PAYCONFIGURATIONID::text, ',' order by PAYCONFIGURATIONID) from MPAYCONFIGURATION where PAYCONFIGURATIONID between 32000 and 33999),
+                (select string_agg(PAYCONFIGURATIONID::text, ',' order by PAYCONFIGURATIONID) from MPAYCONFIGURATIONDETAIL where PAYCONFIGURATIONDETAILID between 32000 and 33999),
+                (select string_agg(PAYCONFIGURATIONID::text, ',' order by PAYCONFIGURATIONID) from MPAYCONFIGURATIONADDON where PAYCONFIGURATIONADDONID between 32000 and 33999))");
+        }
+
+        [Fact]
+        public void DeletePayConfigurationDetailsKeepsTheHeader()
+        {
+            Run(dal.DeletePayConfigurationDetails(32000));
+            Assert.Equal("32000,32001 32001 32001", Left());
+        }
+
+        [Fact]
+        public void DeletePayConfigurationDetailRemovesTheHeaderToo()
+        {
+            Run(dal.DeletePayConfigurationDetail(32000));
+            Assert.Equal("32001 32001 32001", Left());
+        }
+    }
+}

@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL;
+using Evrenia.PayrollDAL.DTO.PayRevision;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class PayRevisionDALTests
+    {
+        private readonly PayRevisionDAL dal = new PayRevisionDAL();
+
+        // Unit 42101; employee 42130 has revisions 42150 (from April 2025, still open) and 42151 (from April 2026, with
+        // an add-on); employee 42131 a fixed revision 42152. Pay process 42170 of period 42120 (May 2025) rests on 42150.
+        public PayRevisionDALTests()
+        {
+            Db.Exec(@"delete from TPAYPROCESSADDON where PAYPROCESSADDONID between 42000 and 43999;
+                delete from TPAYPROCESS where PAYPROCESSID between 42000 and 43999;
+                delete from TPAYREVISIONADDON where PAYREVISIONADDONID between 42000 and 43999 or PAYREVISIONID between 42000 and 43999;
+                delete from TPAYREVISION where PAYREVISIONID between 42000 and 43999;
+                delete from TADDITIONDEDUCTIONDETAIL where ADDITIONDEDUCTIONDETAILID between 42000 and 43999;
+                delete from MADDITIONDEDUCTION where ADDITIONDEDUCTIONID between 42000 and 43999;
+                delete from TPFDETAIL where PFDETAILID between 42000 and 43999;
+                delete from TPF where PFID between 42000 and 43999;
+                delete from MADDRESS where ADDRESSID between 42000 and 43999;
+                delete from MBIZTRANSACTIONTYPE where BIZTRANSACTIONTYPEID between 42000 and 43999;
+                delete from MEMPLOYEE where EMPLOYEEID between 42000 and 43999;
+                delete from MGCM where GCMID between 42000 and 43999;
+                delete from MPAYCONFIGURATION where PAYCONFIGURATIONID between 42000 and 43999;
+                delete from MPAYPERIOD where PAYPERIODID between 42000 and 43999;
+                delete from MORGANIZATIONUNIT where OUID between 42000 and 43999;
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (42101, 'JRP', 'JR plant');
+                insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE, PAYCONFIGURATIONNAME) values (42110, 'STAFF', 'Staff');
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE) values (42120, 'MAY25', 'May 2025', '2025-05-01', '2025-05-31');
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (42125, 'GEN', 'General');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, PAYCONFIGURATIONID, FATHERNAME, PFNUMBER, ISPFAPPLICABLE,
+                    BASICON, EMPLOYEESTATUS, STAFFTYPEID, WORKTYPEID, EMPLOYEETYPEID) values
+                    (42130, 'J130', 'Meera Nair', 42101, 42110, 'Ravi Nair', 'PF-130', 0, 0, 0, 42125, 42125, 42125),
+                    (42131, 'J131', 'Kiran Bose', 42101, 42110, 'Amit Bose', 'PF-131', 1, 0, 0, 42125, 42125, 42125);
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONCLASSID) values (42140, 'REV', -1399999962);
+                insert into TPAYREVISION (PAYREVISIONID, BIZTRANSACTIONTYPEID, PAYREVISIONNUMBER, REVISIONDATE, APPLICABLE, EMPLOYEEID, OUID,
+                    PAYCONFIGURATIONID, EFFECTIVEFROM, EFFECTIVETO, NATURE, STATUS, CREATEDON) values
+                    (42150, 42140, 'PR-150', '2025-03-20', 5, 42130, 42101, 42110, '2025-04-01', '9999-12-31', 0, 1, '2025-03-20'),
+                    (42151, 42140, 'PR-151', '2026-03-20', 5, 42130, 42101, 42110, '2026-04-01', '9999-12-31', 0, 1, '2026-03-20'),
+                    (42152, 42140, 'PR-152', '2026-01-02', 5, 42131, 42101, 42110, '2026-01-01', '9999-12-31', 1, 1, '2026-01-02');
+                insert into TPAYREVISIONADDON (PAYREVISIONADDONID, PAYREVISIONID, GETADDON) values (42160, 42151, '{""Basic"":5000}');
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, PAYREVISIONID) values (42170, 42130, 42120, 42101, 42150);
+                insert into TPF (PFID, OUID, PAYPERIODID, BIZTRANSACTIONTYPEID) values (42180, 42101, 42120, 42140);
+                insert into TPFDETAIL (PFDETAILID, PFID, EMPLOYEEID, WAGES, GROSSWAGES, EMPLOYEEAMOUNT, EMPLOYERAMOUNT, FPFEMPLOYERAMOUNT) values
+                    (42181, 42180, 42130, 15000, 18000, 1800, 1800, 1250), (42182, 42180, 42131, 9000, 9000, 1080, 1080, 750);
+                insert into MADDRESS (ADDRESSID, OBJECTTYPEID, OBJECTID, ADDRESSLINE1, ZIPCODE) values (42185, -1899999977, 42101, '1 Mill Road', '600001');
+                insert into MADDITIONDEDUCTION (ADDITIONDEDUCTIONID, DISPLAYCODE, DISPLAYNAME) values (42190, '12', 'Canteen');
+                insert into TADDITIONDEDUCTIONDETAIL (ADDITIONDEDUCTIONDETAILID, OUID, EMPLOYEEID, PAYPERIODID, FIELDCODE, AMOUNT, PROCESSEDAMOUNT, REFERENCE) values
+                    (42191, 42101, 42130, 42120, '12', 500, 300, 'R1'), (42192, 42101, 42131, 42120, '12', 200, 200, 'R2');");
+        }
+
+        private static readonly DateTime April2026 = new DateTime(2026, 4, 1);
+
+        private static PayRevisionDTO Revision(int Id, DateTime EffectiveFrom, DateTime RevisionDate) => new PayRevisionDTO
+        {
+            PayRevisionId = Id, PayRevisionApplicable = 5, EmployeeId = 42130, PayConfigurationId = 42110, OUId = 42101,
+            PayRevisionNature = 0, PayRevisionEffectiveFrom = EffectiveFrom, PayRevisionRevisionDate = RevisionDate
+        };
+
+        private static object EffectiveTo(int Id) => Db.Scalar("select EFFECTIVETO from TPAYREVISION where PAYREVISIONID = " + Id);
+
+        private static long Epoch(int Year, int Month, int Day) => new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+
+        [Fact]
+        public void GetPayRevisionGivesTheEmployeesLatestRevisionWithItsAddons()
+        {
+            var lazy = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login(42101));
+            var revisions = dal.GetPayRevision("Employee", 42130, 0, Caller.Login(42101), lazy);
+            lazy.Commit();
+            Assert.Equal(new[] { 42151 }, revisions.Select(r => r.PayRevisionId));
+            Assert.Equal("{\"Basic\":5000}", revisions[0].PayRevisionAddon.Single().FeAddon);
+        }
+
+        [Fact]
+        public void DeletePayRevisionDetailsRemovesTheAddons()
+        {
+            new GenericNhibernateFrameDAL().ExceuteQuery(dal.DeletePayRevisionDetails(42151), Caller.Login(42101));
+            Assert.Equal(0L, Db.Scalar("select count(*) from TPAYREVISIONADDON where PAYREVISIONID = 42151"));
+        }
+
+        [Fact]
+        public void UpdatePreviousRevisionClosesThePreviousOneAndRefusesTheSameStart()
+        {
+            Assert.Equal(42151, dal.UpdatePreviousRevision(Revision(42151, April2026, new DateTime(2026, 3, 20)), Caller.Login(42101)));
+            Assert.Equal(new DateTime(2026, 3, 31), EffectiveTo(42150));
+            Assert.Equal((short)4, Db.Scalar("select STATUS from TPAYREVISION where PAYREVISIONID = 42150"));
+
+            Assert.Throws<MethodNotAllowedException>(() => dal.UpdatePreviousRevision(Revision(42199, new DateTime(2026, 4, 1), new DateTime(2026, 3, 20)), Caller.Login(42101)));
+        }
+
+        [Fact]
+        public void UpdatePreviousRevisionNewClosesOnEditAndOnDeleteAndRefusesOtherTypes()
+        {
+            dal.UpdatePreviousRevisionNew(0, Revision(42151, April2026, new DateTime(2026, 3, 20)), Caller.Login(42101));
+            Assert.Equal(new DateTime(2026, 3, 31), EffectiveTo(42150));
+
+            Db.Exec("update TPAYREVISION set EFFECTIVETO = '2026-03-31' where PAYREVISIONID = 42150");
+            dal.UpdatePreviousRevisionNew(1, Revision(42151, new DateTime(2026, 2, 1), new DateTime(2026, 1, 20)), Caller.Login(42101));
+            Assert.Equal(new DateTime(2026, 1, 31), EffectiveTo(42150));
+
+            Assert.Throws<MethodNotAllowedException>(() => dal.UpdatePreviousRevisionNew(2, Revision(42151, April2026, April2026), Caller.Login(42101)));
+        }
+
+        [Fact]
+        public void GetPayRevisionMultipleFiltersByEffectiveFrom()
+        {
+            var revisions = dal.GetPayRevisionMultiple(Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1))), Caller.Login(42101));
+            Assert.Equal(new[] { 42151, 42152 }, revisions.Select(r => r.Id).Where(id => id >= 42000 && id <= 43999).OrderBy(id => id));
+        }
+
+        [Fact]
+        public void GetForm3AReportListsAndCountsThePFMembersOfTheUnit()
+        {
+            var rows = dal.GetForm3AReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2025, 5, 1))), Caller.Login(42101));
+            Assert.Equal(new[] { "J130" }, rows.Select(r => r.EmployeeCode));
+            Assert.Equal((18000m, 550m, "1 Mill Road"), (rows[0].EarnedBasic, rows[0].EPFAmount, rows[0].AddressLine1));
+            Assert.Equal(1, dal.GetForm3AReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2025, 5, 1))), Caller.Login(42101), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void ArrearCalculationCheckGivesTheLaterRevisionsOnlyForAnEarlierStart()
+        {
+            var earlier = dal.ArrearCalculationCheck(new List<PayRevisionDTO> { Revision(42199, new DateTime(2026, 1, 1), new DateTime(2026, 1, 1)) }, Caller.Login(42101));
+            Assert.Equal(new[] { 42150, 42151 }, earlier.Select(r => r.PayRevisionId));
+            Assert.Empty(dal.ArrearCalculationCheck(new List<PayRevisionDTO> { Revision(42199, new DateTime(2026, 6, 1), new DateTime(2026, 6, 1)) }, Caller.Login(42101)));
+        }
+
+        [Fact]
+        public void PayRevisionPickListsMatchTheTextAndTheNature()
+        {
+            var normal = dal.PayRevisionSelectListEmployee(Caller.Criteria(("BizTransactionTypeId", 42140), ("EmployeeName", "meera")), Caller.Login(42101));
+            Assert.Equal(new[] { "PR-150", "PR-151" }, normal.Select(r => r.PayRevisionPayRevisionNumber));
+
+            var fixedOnes = dal.PayRevisionSelectListFixedEmployee(Caller.Criteria(("BizTransactionTypeId", 42140), ("PayRevisionPayRevisionNumber", "PR-")), Caller.Login(42101));
+            Assert.Equal(new[] { ("PR-152", "Staff") }, fixedOnes.Select(r => (r.PayRevisionPayRevisionNumber, r.PayConfigurationName)));
+        }
+
+        [Fact]
+        public void CheckPayRevisionDeleteKeepsAPaidRevisionAndRemovesTheLatestReopeningThePreviousOne()
+        {
+            Db.Exec("update TPAYREVISION set EFFECTIVETO = '2026-03-31' where PAYREVISIONID = 42150");
+            Assert.Equal(1, dal.CheckPayRevisionDelete(42150, Caller.Login(42101)));
+            Assert.Equal(1L, Db.Scalar("select count(*) from TPAYREVISION where PAYREVISIONID = 42150"));
+
+            Assert.Equal(0, dal.CheckPayRevisionDelete(42151, Caller.Login(42101)));
+            Assert.Equal(0L, Db.Scalar("select count(*) from TPAYREVISION where PAYREVISIONID = 42151"));
+            Assert.Equal(0L, Db.Scalar("select count(*) from TPAYREVISIONADDON where PAYREVISIONID = 42151"));
+            Assert.Equal(new DateTime(9999, 12, 31), EffectiveTo(42150));
+        }
+
+        [Fact]
+        public void DeductionReportGivesDetailAndSummaryAndFiltersTheDifferences()
+        {
+            var detail = dal.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101)), Caller.Login(42101));
+            Assert.Equal(new[] { ("J130", 200m), ("J131", 0m) }, detail.Select(r => (r.EmployeeCode, r.DifferenceValue)));
+            Assert.Equal("Canteen", detail[0].DeductionName);
+
+            var differing = dal.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101), ("DifferenceValue", 1)), Caller.Login(42101));
+            Assert.Equal(new[] { "J130" }, differing.Select(r => r.EmployeeCode));
+
+            var summary = dal.GetDeductionDetailAndSummaryReport(1, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101)), Caller.Login(42101)).Single();
+            Assert.Equal((700m, 500m), (summary.DeductionAmount, summary.ActualDeductionAmount));
+
+            Assert.Throws<NotFoundException>(() => dal.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("OUId", 42101)), Caller.Login(42101)));
+        }
+    }
+}

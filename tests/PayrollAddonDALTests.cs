@@ -1,0 +1,47 @@
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.PayrollDAL.CustomeCode.PayrollAddon;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class PayrollAddonDALTests
+    {
+        private readonly PayrollAddonDAL dal = new PayrollAddonDAL();
+
+        public PayrollAddonDALTests()
+        {
+            Db.Exec(@"delete from MPAYROLLADDONADDON where PAYROLLADDONADDONID between 32000 and 33999;
+                delete from MPAYROLLADDON where PAYROLLADDONID between 32000 and 33999;
+                insert into MPAYROLLADDON (PAYROLLADDONID, REVISION) values (32000, 'R1'), (32001, 'R2');
+                insert into MPAYROLLADDONADDON (PAYROLLADDONADDONID, PAYROLLADDONID) values (32000, 32000), (32001, 32000), (32002, 32001);");
+        }
+
+        private static void Run(string Sql)
+        {
+            var frame = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
+            frame.ExceuteUpdateQuery(Sql, Caller.Login());
+            frame.Commit();
+        }
+
+        private static string Left()
+        {
+            return (string)Db.Scalar(@"select concat_ws(' ',
+                (select string_agg(PAYROLLADDONID::text, ',' order by PAYROLLADDONID) from MPAYROLLADDON where PAYROLLADDONID between 32000 and 33999),
+                (select string_agg(PAYROLLADDONID::text, ',' order by PAYROLLADDONID) from MPAYROLLADDONADDON where PAYROLLADDONADDONID between 32000 and 33999))");
+        }
+
+        [Fact]
+        public void DeletePayrollAddonKeepsTheHeader()
+        {
+            Run(dal.DeletePayrollAddon(32000));
+            Assert.Equal("32000,32001 32001", Left());
+        }
+
+        [Fact]
+        public void DeletePayrollAddonDetailRemovesTheHeaderToo()
+        {
+            Run(dal.DeletePayrollAddonDetail(32000));
+            Assert.Equal("32001 32001", Left());
+        }
+    }
+}

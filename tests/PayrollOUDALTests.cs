@@ -1,0 +1,47 @@
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.PayrollDAL.CustomeCode.PayrollOU;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class PayrollOUDALTests
+    {
+        private readonly PayrollOUDAL dal = new PayrollOUDAL();
+
+        public PayrollOUDALTests()
+        {
+            Db.Exec(@"delete from MPAYROLLOUADDON where PAYROLLOUADDONID between 32000 and 33999;
+                delete from MPAYROLLOU where PAYROLLOUID between 32000 and 33999;
+                insert into MPAYROLLOU (PAYROLLOUID, REVISION) values (32000, 'R1'), (32001, 'R2');
+                insert into MPAYROLLOUADDON (PAYROLLOUADDONID, PAYROLLOUID) values (32000, 32000), (32001, 32000), (32002, 32001);");
+        }
+
+        private static void Run(string Sql)
+        {
+            var frame = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
+            frame.ExceuteUpdateQuery(Sql, Caller.Login());
+            frame.Commit();
+        }
+
+        private static string Left()
+        {
+            return (string)Db.Scalar(@"select concat_ws(' ',
+                (select string_agg(PAYROLLOUID::text, ',' order by PAYROLLOUID) from MPAYROLLOU where PAYROLLOUID between 32000 and 33999),
+                (select string_agg(PAYROLLOUID::text, ',' order by PAYROLLOUID) from MPAYROLLOUADDON where PAYROLLOUADDONID between 32000 and 33999))");
+        }
+
+        [Fact]
+        public void DeletePayrollOUKeepsTheHeader()
+        {
+            Run(dal.DeletePayrollOU(32000));
+            Assert.Equal("32000,32001 32001", Left());
+        }
+
+        [Fact]
+        public void DeletePayrollOUDetailRemovesTheHeaderToo()
+        {
+            Run(dal.DeletePayrollOUDetail(32000));
+            Assert.Equal("32001 32001", Left());
+        }
+    }
+}

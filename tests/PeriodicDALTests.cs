@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.PayrollDAL.CustomeCode.Periodic;
+using Evrenia.PayrollDAL.DTO.Periodic;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class PeriodicDALTests
+    {
+        private readonly PeriodicDAL dal = new PeriodicDAL();
+
+        // One unit, two pay configurations (42010 partial process, 42011 not), two employees on 42010,
+        // entries 42040/42041 in period 42020 and 42042 in period 42021; 42040 has two add-ons.
+        public PeriodicDALTests()
+        {
+            Db.Exec(@"delete from TPERIODICADDON where PERIODICADDONID between 42000 and 43999 or PERIODICID between 42000 and 43999;
+                delete from TPERIODIC where PERIODICID between 42000 and 43999;
+                delete from MEMPLOYEE where EMPLOYEEID between 42000 and 43999;
+                delete from MPAYCONFIGURATION where PAYCONFIGURATIONID between 42000 and 43999;
+                delete from MPAYPERIOD where PAYPERIODID between 42000 and 43999;
+                delete from MPERIOD where PERIODID between 42000 and 43999;
+                delete from MORGANIZATIONUNIT where OUID between 42000 and 43999;
+                delete from TMMDETAIL where DOCUMENTDETAILID between 42000 and 43999;
+                delete from TMMHEAD where DOCUMENTID between 42000 and 43999;
+                delete from MPARTY where PARTYID between 42000 and 43999;
+                delete from MPARTYBRANCH where PARTYBRANCHID between 42000 and 43999;
+                delete from MITEM where ITEMID between 42000 and 43999;
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (42001, 'JRU', 'JR unit');
+                insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE, PAYCONFIGURATIONNAME, ISPARTIALPROCESSREQUIRED) values
+                    (42010, 'STAFF', 'Staff', 1), (42011, 'CREW', 'Crew', 0);
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE) values
+                    (42020, 'JAN26', 'January 2026', '2026-01-01', '2026-01-31'), (42021, 'FEB26', 'February 2026', '2026-02-01', '2026-02-28');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, PAYCONFIGURATIONID, SORTINGEMPLOYEE) values
+                    (42030, 'J030', 'Zara Khan', 42001, 42010, 2), (42031, 'J031', 'Arun Das', 42001, 42010, 1);
+                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (42070, 'CUST', 'Customer');
+                insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID, PARTYBRANCHCODE, PARTYBRANCHNAME) values (42071, 42070, 'CHN', 'Chennai');
+                insert into MITEM (ITEMID, CATEGORYID) values (42072, 7);
+                insert into TMMHEAD (DOCUMENTID, PARTYID, PARTYBRANCHID, DOCUMENTNUMBER, DOCUMENTDATE) values (42073, 42070, 42071, 'SO-1', '2026-01-05');
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID, ITEMID) values (42074, 42073, 42072);
+                insert into TPERIODIC (PERIODICID, PAYPERIODID, APPLICABLE, OUID, EMPLOYEEID, PAYCONFIGURATIONID, MMDETAILID) values
+                    (42040, 42020, 5, 42001, 42030, 42010, 42074), (42041, 42020, 5, 42001, 42031, 42010, null), (42042, 42021, 5, 42001, 42030, 42010, null);
+                insert into TPERIODICADDON (PERIODICADDONID, PERIODICID, GETADDON) values
+                    (42050, 42040, '{""Basic"":100}'), (42051, 42040, '{""Basic"":200}'), (42052, 42041, '{""Basic"":300}');
+                insert into MPERIOD (PERIODID, PERIODCODE, PERIODNAME, FROMDATE, TODATE) values
+                    (42060, 'FY26', '2026-27', '2026-04-01', '2027-03-31'), (42061, 'FY25', '2025-26', '2025-04-01', '2026-03-31');");
+        }
+
+        private static void Run(string Sql) => new GenericNhibernateFrameDAL().ExceuteQuery(Sql, Caller.Login(42001));
+
+        private static long Count(string Sql) => Convert.ToInt64(Db.Scalar(Sql));
+
+        private static long Epoch(int Year, int Month, int Day) => new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+
+        [Fact]
+        public void DeletePeriodicRemovesOnlyTheAddons()
+        {
+            Run(dal.DeletePeriodic(42040));
+            Assert.Equal(0, Count("select count(*) from TPERIODICADDON where PERIODICID = 42040"));
+            Assert.Equal(1, Count("select count(*) from TPERIODIC where PERIODICID = 42040"));
+        }
+
+        [Fact]
+        public void DeletePeriodicDetailRemovesTheAddonsAndTheEntry()
+        {
+            Run(dal.DeletePeriodicDetail(42040));
+            Assert.Equal(0, Count("select count(*) from TPERIODICADDON where PERIODICID = 42040"));
+            Assert.Equal(0, Count("select count(*) from TPERIODIC where PERIODICID = 42040"));
+            Assert.Equal(2, Count("select count(*) from TPERIODIC where PERIODICID between 42000 and 43999"));
+        }
+
+        [Fact]
+        public void PeriodicRowDeleteRemovesTheAddonsAndTheEntry()
+        {
+            Run(dal.PeriodicRowDelete(42041, Caller.Login(42001)));
+            Assert.Equal(0, Count("select count(*) from TPERIODIC where PERIODICID = 42041"));
+            Assert.Equal(2, Count("select count(*) from TPERIODICADDON where PERIODICID between 42000 and 43999"));
+        }
+
+        [Fact]
+        public void BulkDeleteTPeriodicRemovesThePeriodOfTheConfigurationAndRefusesAnEmptyList()
+        {
+            Run(dal.BulkDeleteTPeriodic(new List<PeriodicDTO> { new PeriodicDTO { PayPeriodId = 42020, PayConfigurationId = 42010 } }));
+            Assert.Equal(42042, Convert.ToInt32(Db.Scalar("select string_agg(PERIODICID::text, ',') from TPERIODIC where PERIODICID between 42000 and 43999")));
+            Assert.Equal(0, Count("select count(*) from TPERIODICADDON where PERIODICID between 42000 and 43999"));
+
+            Assert.Throws<NotFoundException>(() => dal.BulkDeleteTPeriodic(new List<PeriodicDTO>()));
+        }
+
+        [Fact]
+        public void GetPeriodicDetailsListsAndCountsThePeriodsEntriesOfTheConfiguration()
+        {
+            var criteria = Caller.Criteria(("PayConfiguration.Id", 42010), ("OUId", 42001));
+            var rows = dal.GetPeriodicDetails(42020, -1, -1, criteria, Caller.Login(42001));
+            Assert.Equal(new[] { (42041, 42031), (42040, 42030) }, rows.Select(r => (r.PeriodicId, r.EmployeeId)));
+            Assert.Single(rows[1].PeriodicAddon);
+            Assert.Equal("{\"Basic\":100}", rows[1].PeriodicAddon[0].FeAddon);
+
+            Assert.Equal(2, dal.GetPeriodicDetails(42020, -1, -1, criteria, Caller.Login(42001), true).Single().NumberOfRecords);
+            Assert.Throws<MethodNotAllowedException>(() => dal.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001)));
+        }
+
+        [Fact]
+        public void GetPeriodicDetailsStandardListsAndCountsEntriesWithAnOrderLine()
+        {
+            var rows = dal.GetPeriodicDetailsStandard(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001), false);
+            Assert.Equal(new[] { 42040 }, rows.Select(r => r.PeriodicId));
+            Assert.Equal("Chennai", rows[0].PartyBranchName);
+            Assert.Equal("05-Jan-2026", rows[0].OrderDate);
+            Assert.Equal(2, rows[0].PeriodicAddon.Count);
+
+            Assert.Equal(1, dal.GetPeriodicDetailsStandard(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void GetPeriodFromServerDateFindsThePeriodSpanningBothDates()
+        {
+            var periods = dal.GetPeriodFromServerDate(Caller.Criteria(("FromDate", Epoch(2026, 5, 1)), ("ToDate", Epoch(2026, 5, 31))), Caller.Login(42001));
+            Assert.Equal(new[] { "FY26" }, periods.Where(p => p.PeriodId >= 42000 && p.PeriodId <= 43999).Select(p => p.PeriodCode));
+        }
+
+        [Fact]
+        public void GetWorkOUEmployeeGivesTheEmployeesWorkUnit()
+        {
+            var unit = dal.GetWorkOUEmployee(42030, Caller.Login(42001)).Single();
+            Assert.Equal((42001, "JRU", "JR unit"), (unit.WorkOUId, unit.WorkOUCode, unit.WorkOUName));
+        }
+    }
+}

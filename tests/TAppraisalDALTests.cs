@@ -1,0 +1,74 @@
+using System.Linq;
+using Evrenia.PayrollDAL.CustomeCode.TAppraisal;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    // On the appraisal of AppraisalTypeDALTests.Seed: Bala's plan-38601 appraisal rated by Asha, Chitra not yet appraised.
+    public class TAppraisalDALTests
+    {
+        private readonly TAppraisalDAL dal = new TAppraisalDAL();
+
+        public TAppraisalDALTests()
+        {
+            AppraisalTypeDALTests.Seed();
+        }
+
+        [Fact]
+        public void LoadAppraisalEmployeeBuildsBlankAppraisalsForTheNotYetAppraised()
+        {
+            var loaded = dal.LoadAppraisalEmployee(38601, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38601)), Caller.Login()).Single();
+            Assert.Equal(38103, loaded.EmployeeId);
+            var evaluation = loaded.TAppraisalEvalDetailArray.Single();
+            Assert.Equal(38101, evaluation.EvaluatorId);
+            Assert.Equal(new[] { "On time", "Quality" }, evaluation.TAppraisalEvalKRADetailArray.Single().TAppraisalDetailDetailArray.Select(d => d.MeasureName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void AppraisalReportListsEachEvaluationAndCountsThem()
+        {
+            var plan = Caller.Criteria(("AppraisalPlanId", 38601));
+            var row = dal.GetAppraisalReport(-1, -1, plan, Caller.Login()).Single();
+            Assert.Equal(("Bala Iyer", "Asha Rao", "Active"), (row.EmployeeName, row.EvaluatorName, row.AppraisalStatus));
+            Assert.Equal(1, dal.GetAppraisalReport(-1, -1, plan, Caller.Login(), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void EvaluatorLoadingRebuildsTheTreeWithWeightedScores()
+        {
+            var appraisal = dal.AppraisalEvaluatorLoading(Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).Single();
+            var details = appraisal.TAppraisalEvalDetailArray.Single().TAppraisalEvalKRADetailArray.Single().TAppraisalDetailDetailArray;
+            Assert.Equal(new[] { 24.0, 60.0 }, details.OrderBy(d => d.MeasureId).Select(d => d.TAppraisalDetailWeightedScore));
+        }
+
+        [Fact]
+        public void LoadAppraisalEvalKRADetailGivesTheScoresAndTheTopScore()
+        {
+            var details = dal.LoadAppraisalEvalKRADetail(38721, Caller.Login());
+            Assert.Equal(new[] { "Average", "Excellent" }, details.OrderBy(d => d.MeasureId).Select(d => d.LovName));
+            Assert.All(details, d => Assert.Equal(5, d.MaxScore));
+        }
+
+        [Fact]
+        public void SumOfKRADetailWeighsTheKRAAndStoresIt()
+        {
+            var sum = dal.SumofAppraisalEvalKRADetail(Caller.Criteria(("AppraisalEvalKRAId", 38721)), Caller.Login()).Single();
+            Assert.Equal((84m, 42m), (sum.TotalMeasureScore, sum.WeightageScore));
+            Assert.Equal(42.0, Db.Scalar("select KRAGOALWEIGHTEDSCORE from TAPPRAISALEVALKRA where APPRAISALEVALKRAID = 38721"));
+        }
+
+        [Fact]
+        public void OverAllScoreReportGivesEachScoredMeasure()
+        {
+            var rows = dal.GetOverAllScorePerformanceAppraisalReport(-1, -1, Caller.Criteria(("AppraisalReportType", "0"), ("AppraisalPlanId", 38601)), Caller.Login());
+            Assert.Equal(new[] { 24m, 60m }, rows.OrderBy(r => r.MeasureName).Select(r => r.TAppraisalDetailWeightedScore));
+        }
+
+        [Fact]
+        public void UpdateAppraislEvalSetsTheStatusOfTheChosenEvaluations()
+        {
+            Assert.True(dal.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "5"), ("AppraisalPlanId", "38601"), ("EvaluatorIds", "38101"), ("EmployeeIds", "38102")), Caller.Login()));
+            Assert.Equal((short)5, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
+        }
+    }
+}

@@ -1,0 +1,163 @@
+using System;
+using System.Linq;
+using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.PayrollDAL.CustomeCode.VisitorPass;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class VisitorPassDALTests
+    {
+        private readonly VisitorPassDAL dal = new VisitorPassDAL();
+
+        // Host Kiran meets three visitors on 1 June 2026: pass 40601 came and left, 40602 has not come (valid till 2099), 40603 is inside.
+        public VisitorPassDALTests()
+        {
+            Db.Exec(@"delete from TVISITORPASSDETAIL where VISITORPASSDETAILID between 40600 and 41199;
+                delete from TVISITORPUNCH where VISITORPUNCHID between 40600 and 41199;
+                delete from TVISITORPASS where VISITORPASSID between 40600 and 41199;
+                delete from TPUNCH where PUNCHID between 40600 and 41199;
+                delete from MEMPLOYEE where EMPLOYEEID between 40600 and 41199;
+                delete from MCONTACT where CONTACTID between 40600 and 41199;
+                delete from MPARTY where PARTYID between 40600 and 41199;
+                delete from MPARTYBRANCHLOCATION where PARTYBRANCHLOCATIONID between 40600 and 41199;
+                delete from MVEHICLE where VEHICLEID between 40600 and 41199;
+                delete from MGCM where GCMID between 40600 and 41199;
+                delete from MDEPARTMENT where DEPARTMENTID between 40600 and 41199;
+                delete from MBIZTRANSACTIONTYPE where BIZTRANSACTIONTYPEID between 40600 and 41199;
+                delete from MORGANIZATIONUNIT where OUID between 40600 and 41199;
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (40601, 'VPU', 'Visitor unit');
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONTYPENAME) values (40601, 'VP', 'Visitor pass');
+                insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (40601, 'SEC', 'Security');
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (40601, 'OFF', 'Officer'), (40602, 'VEN', 'Vendor'), (40603, 'MTG', 'Meeting'), (40604, 'CAR', 'Car'), (40605, 'STF', 'Staff');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, DESIGNATIONID, EMPLOYEETYPEID, WORKOUID, REPORTINGTOEMPLOYEEID, PRIMARYMOBILE) values
+                    (40601, 'VP01', 'Kiran Rao', 40601, 40601, 40605, 40601, 40602, '900001'),
+                    (40602, 'VP02', 'Meena Shah', 40601, 40601, 40605, 40601, null, '900002');
+                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME, PARTYSHORTNAME) values (40601, 'ACM', 'Acme Ltd', 'Acme');
+                insert into MPARTYBRANCHLOCATION (PARTYBRANCHLOCATIONID, PARTYBRANCHLOCATIONCODE, PARTYBRANCHLOCATIONNAME) values (40601, 'G1', 'Main gate');
+                insert into MVEHICLE (VEHICLEID, VEHICLENUMBER) values (40601, 'KA01AB1234');
+                insert into MCONTACT (CONTACTID, NAME, COMPANY, MOBILENO) values (40601, 'John Mathew', 'Acme Ltd', '800001'), (40602, 'Lata Menon', 'Acme Ltd', '800002');
+                insert into TVISITORPASS (VISITORPASSID, BIZTRANSACTIONTYPEID, OUID, PASSNUMBER, PASSDATE, PASSTYPE, APPROVEDBYID, VALIDFROMDATE, VALIDFROMTIME, VALIDTODATE, VALIDTOTIME,
+                    PAX, VISITORTYPEID, VISITORPURPOSEID, PARTYID, VISITORID, EMPLOYEEID, PARTYBRANCHLOCATIONID, STATUS, PURPOSE) values
+                    (40601, 40601, 40601, 'VP-40601', '2026-06-01', 0, 40602, '2026-06-01', 540, '2026-06-01', 1080, 2, 40602, 40603, 40601, 40601, 40601, 40601, 1, 'Audit'),
+                    (40602, 40601, 40601, 'VP-40602', '2026-06-01', 1, 40602, '2026-06-01', 540, '2099-12-31', 1080, 0, 40602, 40603, 40601, 40602, 40601, 40601, 1, 'Demo'),
+                    (40603, 40601, 40601, 'VP-40603', '2026-05-30', 0, 40602, '2026-06-01', 540, '2099-12-31', 1080, 1, 40602, 40603, 40601, 40601, 40601, 40601, 1, 'Repair');
+                insert into TVISITORPUNCH (VISITORPUNCHID, VISITORPASSID, PUNCHINDATE, PUNCHINTIME, PUNCHOUTDATE, PUNCHOUTTIME, VEHICLETYPEID, VEHICLEID, CARDNUMBER) values
+                    (40601, 40601, '2026-06-01', 600, '2026-06-01', 675, 40604, 40601, 'C7'),
+                    (40602, 40603, '2026-06-01', 620, null, 0, null, null, 'C8');
+                insert into TVISITORPASSDETAIL (VISITORPASSDETAILID, VISITORPASSID, DETAILTYPE, SLNO, PARTICULARS, REMARKS, LOCATION) values
+                    (40601, 40601, 1, 1, 'Tea', '3 cups', 'Board room'),
+                    (40602, 40601, 0, 2, 'Laptop', 'Dell 5420', null);
+                insert into TPUNCH (PUNCHID, EMPLOYEEID, ATTENDANCEDATE, PUNCHDATE, PUNCHTIME, PUNCHSTATUS) values
+                    (40601, 40601, '2026-06-01', '2026-06-01', 530, 0),
+                    (40602, 40602, '2026-06-01', '2026-06-01', 500, 0),
+                    (40603, 40602, '2026-06-01', '2026-06-01', 1000, 1);");
+        }
+
+        private static long June1 => new DateTimeOffset(2026, 6, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+
+        private static object Count(string Table, string Where)
+        {
+            return Db.Scalar("select count(*) from " + Table + " where " + Where);
+        }
+
+        [Fact]
+        public void DeleteVisitorPassRemovesThePassAndItsPunches()
+        {
+            new GenericNhibernateFrameDAL().ExceuteUpdateQuery(dal.DeleteVisitorPass(40601), Caller.Login(40601));
+            Assert.Equal(0L, Count("TVISITORPUNCH", "VISITORPASSID = 40601"));
+            Assert.Equal(0L, Count("TVISITORPASS", "VISITORPASSID = 40601"));
+            Assert.Equal(1L, Count("TVISITORPASS", "VISITORPASSID = 40603"));
+        }
+
+        [Fact]
+        public void GetVisitorPassDetailLoadsThePassWithItsPunches()
+        {
+            var pass = dal.GetVisitorPassDetail(40601, Caller.Login(40601));
+            Assert.Equal(("VP-40601", 40601), (pass.VisitorPassPassNumber, pass.EmployeeId));
+            Assert.Equal(new[] { "C7" }, pass.VisitorPunchArray.Select(p => p.VisitorPunchCardNumber));
+            Assert.ThrowsAny<ArgumentException>(() => dal.GetVisitorPassDetail(40699, Caller.Login(40601)));
+        }
+
+        [Fact]
+        public void GetPunchDetailListsTheEmployeesPunchesNewestFirst()
+        {
+            var punches = dal.GetPunchDetail(40602, Caller.Login(40601));
+            Assert.Equal(new[] { 40603, 40602 }, punches.Select(p => p.PunchId));
+        }
+
+        [Fact]
+        public void VisitorPassReportShowsPunchTimesAndValidDaysAndCounts()
+        {
+            var criteria = Caller.Criteria(("PeriodFromDate", June1), ("PeriodToDate", June1), ("VisitorStatus", "1"));
+            var row = dal.GetVisitorPassReportDetails(-1, -1, criteria, Caller.Login(40601)).Single();
+            Assert.Equal(("VP-40601", "10:00", "11:15", "01:15", "OUT"), (row.VisitorPassPassNumber, row.VisitorPunchPunchCalInTime, row.VisitorPunchPunchCalOutTime, row.VisitorPassCalDuration, row.Status));
+            Assert.Equal(("Dell 5420", "KA01AB1234", "Meena Shah", "Vendor"), (row.VisitorPunchLaptopDetail, row.VehicleNumber, row.ApprovedByIdName, row.VisitorPassVisitorTypeName));
+            Assert.Single(row.VisitorDetail);
+            Assert.NotNull(row.ContactImageViewUrl);
+            Assert.Equal(1, dal.GetVisitorPassReportDetails(-1, -1, criteria, Caller.Login(40601), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void VisitorPassAnalysisCriteriaPickPassesByPeriodEmployeeAndStatus()
+        {
+            var inside = Caller.Criteria(("EmployeeId", 40601), ("VisitorStatus", "2"));
+            Assert.Equal(new[] { "VP-40603" }, dal.GetVisitorPassReportDetails(-1, -1, inside, Caller.Login(40601)).Select(r => r.VisitorPassPassNumber));
+            var byPassDate = Caller.Criteria(("EmployeeId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
+            Assert.Equal(new[] { "VP-40601", "VP-40602" }, dal.GetVisitorPassReportDetails(-1, -1, byPassDate, Caller.Login(40601)).Select(r => r.VisitorPassPassNumber).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void SummaryDashboardCountsPassesVisitorsAndEmployeesInside()
+        {
+            var criteria = Caller.Criteria(("OUId", "40601"), ("PeriodFromDate", June1), ("PeriodToDate", June1));
+            var summary = dal.GetVisitorPassSummaryDashboardReport(-1, -1, criteria, Caller.Login(40601)).Single();
+            Assert.Equal((3, 6, 2, 3, 1, 0), (summary.NoOfPasses, summary.NoOfPerson, summary.VisitorPresent, summary.VisitOut, summary.YetToVisit, summary.Delayed));
+            Assert.Equal((1, 3, 1), (summary.PassesPresent, summary.VisitorExited, summary.VisitorsYettoArrive));
+            Assert.Equal((1, 1), (summary.EmployeesPresent, summary.EmployeeTotal));
+        }
+
+        [Fact]
+        public void DetailDashboardListsThePassesOrEmployeesOfATile()
+        {
+            string[] Passes(int SubType) => dal.GetVisitorPassDetailDashboardReport(-1, -1,
+                Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", SubType)), Caller.Login(40601))
+                .Select(p => p.VisitorPassNumber + " " + p.VisitStatus).OrderBy(p => p).ToArray();
+            Assert.Equal(new[] { "VP-40603 Ongoing" }, Passes(0));
+            Assert.Equal(new[] { "VP-40602 Pending" }, Passes(3));
+            Assert.Equal(new[] { "VP-40601 Over" }, Passes(4));
+
+            var present = dal.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 6)), Caller.Login(40601));
+            Assert.Contains(present, e => e.EmployeeCode == "VP01" && e.EmployeeTypeName == "Staff");
+            Assert.DoesNotContain(present, e => e.EmployeeCode == "VP02");
+            Assert.Throws<MethodNotAllowedException>(() => dal.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("SubType", 12)), Caller.Login(40601)));
+        }
+
+        [Fact]
+        public void RefreshmentReportListsFoodOrderedForPassesOfThePeriod()
+        {
+            var row = dal.GetVisitorRefreshmentDetailReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1)), Caller.Login(40601)).Single();
+            Assert.Equal(("VP-40601", "Tea 3 cups", "Single", "John Mathew"), (row.PassNumber, row.FoodDetails, row.VisitorPassTypeName, row.ContactName));
+        }
+
+        [Fact]
+        public void RefreshmentDetailsCriteriaFilterOnPassNumberAndPassType()
+        {
+            Assert.Single(dal.GetVisitorRefreshmentDetailReport(-1, -1, Caller.Criteria(("PassNumber", "VP-40601"), ("PassType", 0)), Caller.Login(40601)));
+            Assert.Empty(dal.GetVisitorRefreshmentDetailReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PassType", 1)), Caller.Login(40601)));
+        }
+
+        [Fact]
+        public void ChecklistFiltersOnValidityOrOnPassDate()
+        {
+            var byValidity = Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
+            var rows = dal.GetVisitorPassChecklistReport(-1, -1, byValidity, Caller.Login(40601));
+            Assert.Equal(new[] { "VP-40601" }, rows.Select(r => r.PassNumber));
+            Assert.Equal(("Kiran Rao", "Meena Shah", "Main gate", "Officer"), (rows[0].PersonToMeet, rows[0].ReoprtingTo, rows[0].Location, rows[0].DesignationName));
+
+            var byPassDate = Caller.Criteria(("OUId", 40601), ("DateType", "1"), ("PeriodFromDate", June1), ("PeriodToDate", June1));
+            Assert.Equal(new[] { "VP-40601", "VP-40602" }, dal.GetVisitorPassChecklistReport(-1, -1, byPassDate, Caller.Login(40601)).Select(r => r.PassNumber).OrderBy(n => n));
+        }
+    }
+}
