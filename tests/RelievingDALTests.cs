@@ -16,7 +16,11 @@ namespace Evrenia.PayrollDAL.Tests
         // newer and has no clearance lines.
         public RelievingDALTests()
         {
-            Db.Exec(@"alter table TPAYPROCESSADDON add column if not exists BASIC numeric;
+            Db.Exec(@"do $$ begin
+                    if not exists (select 1 from information_schema.columns where table_name = 'tpayprocessaddon' and column_name = 'basic') then
+                        alter table TPAYPROCESSADDON add column BASIC numeric;
+                    end if;
+                end $$;
                 delete from TRELIEVINGDETAIL where RELIEVINGDETAILID between 36000 and 37999;
                 delete from TRELIEVINGSETTLEMENT where SETTLEMENTID between 36000 and 37999;
                 delete from TRELIEVING where RELIEVINGID between 36000 and 37999;

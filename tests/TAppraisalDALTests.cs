@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Evrenia.PayrollDAL.CustomeCode.TAppraisal;
 using Xunit;
@@ -22,6 +23,15 @@ namespace Evrenia.PayrollDAL.Tests
             var evaluation = loaded.TAppraisalEvalDetailArray.Single();
             Assert.Equal(38101, evaluation.EvaluatorId);
             Assert.Equal(new[] { "On time", "Quality" }, evaluation.TAppraisalEvalKRADetailArray.Single().TAppraisalDetailDetailArray.Select(d => d.MeasureName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void PeerPlanWithSelfAppraisalHasEachEmployeeRatedBySelfAndPeers()
+        {
+            Db.Exec(@"insert into MAPPRAISALPLAN (APPRAISALPLANID, NAME, APPRAISALTYPEID, NATURE, SELFAPPRAISAL) values (38602, 'Peer review', 38501, 0, 0)");
+            var loaded = dal.LoadAppraisalEmployee(38602, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38602)), Caller.Login());
+            Assert.Equal(new[] { "38101:38101", "38102:38102,38103", "38103:38102,38103" },
+                loaded.OrderBy(a => a.EmployeeId).Select(a => a.EmployeeId + ":" + string.Join(",", a.TAppraisalEvalDetailArray.Select(e => e.EvaluatorId).OrderBy(e => e))));
         }
 
         [Fact]
@@ -69,6 +79,13 @@ namespace Evrenia.PayrollDAL.Tests
         {
             Assert.True(dal.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "5"), ("AppraisalPlanId", "38601"), ("EvaluatorIds", "38101"), ("EmployeeIds", "38102")), Caller.Login()));
             Assert.Equal((short)5, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
+        }
+
+        [Fact]
+        public void UpdateAppraislEvalRefusesAnythingButIdListsAndChangesNothing()
+        {
+            Assert.Throws<ArgumentException>(() => dal.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "3"), ("AppraisalPlanId", "38601) or (1=1"), ("EvaluatorIds", "38101")), Caller.Login()));
+            Assert.Equal((short)2, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
         }
     }
 }

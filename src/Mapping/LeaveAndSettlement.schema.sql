@@ -2,6 +2,7 @@
 -- GETAGESPLIT that the relieving printing report calls.
 alter table trelieving add column if not exists modifiedon timestamp;
 alter table tpayprocess add column if not exists wagepayfromaccountid integer;
+alter table tpayprocess add column if not exists version smallint;
 
 -- GETAGESPLIT(-1, c.DATEOFJOINING, c.DATEOFRESIGNATION): the span between two dates as whole years, months and
 -- days (bb.years, bb.months, bb.days of the service period). The first argument, -1 in the payroll SQL, is not read.

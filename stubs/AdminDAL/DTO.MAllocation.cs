@@ -2,5 +2,11 @@
 // that the payroll DAL uses from namespace Evrenia.AdminDAL.DTO.MAllocation, written from their callers.
 namespace Evrenia.AdminDAL.DTO.MAllocation
 {
-    public class MAllocationPicklistDTO { }
+    // A project (allocation) in a pick list: the columns the callers' SQL selects into it.
+    public class MAllocationPicklistDTO
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+    }
 }

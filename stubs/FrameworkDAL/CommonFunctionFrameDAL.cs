@@ -46,8 +46,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
             return Query;
         }
 
-        // Each criterion whose field the map names adds " and <path> <op> <value>" to the query. Dates come as
-        // epoch milliseconds; a From field bounds from below and a To field from above.
+        // Each criterion whose field the map names adds " and <path> <op> <value>" to the query.
         public string ApplyCriteria(string Query, string[,] Name_PropertyMapping, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
             return ApplyCriteriaSb(new StringBuilder(Query ?? ""), Name_PropertyMapping, CriteriaDTO, LoginDTO).ToString();
@@ -67,14 +66,16 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
                     if (!string.Equals(Name_PropertyMapping[row, 0], attribute.FieldName, StringComparison.OrdinalIgnoreCase))
                         continue;
                     Query.Append(" and ").Append(Name_PropertyMapping[row, 1]).Append(' ')
-                         .Append(Operator(attribute)).Append(' ').Append(Literal(attribute.FieldName, value));
+                         .Append(Operator(attribute, Name_PropertyMapping)).Append(' ').Append(Literal(attribute.FieldName, value));
                     break;
                 }
             }
             return Query;
         }
 
-        private static string Operator(AttributesCriteriaDTO Attribute)
+        // A field whose From / To counterpart the map also names (FromDocumentNumber and ToDocumentNumber,
+        // PeriodFrom and PeriodTo) bounds its column from below or above; any other compares for equality.
+        private static string Operator(AttributesCriteriaDTO Attribute, string[,] Name_PropertyMapping)
         {
             switch (Attribute.OperationType)
             {
@@ -85,17 +86,25 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
                 case CriteriaDTO.OperationType.GreaterThanEqual: return ">=";
                 case CriteriaDTO.OperationType.Like: return "like";
             }
-            string name = Attribute.FieldName;
-            if (name.StartsWith("From", StringComparison.OrdinalIgnoreCase) || name.IndexOf("FromDate", StringComparison.OrdinalIgnoreCase) >= 0)
-                return ">=";
-            if (name.StartsWith("To", StringComparison.OrdinalIgnoreCase) || name.IndexOf("ToDate", StringComparison.OrdinalIgnoreCase) >= 0)
-                return "<=";
+            foreach (var (word, other, op) in new[] { ("From", "To", ">="), ("To", "From", "<=") })
+            {
+                int at = Attribute.FieldName.IndexOf(word, StringComparison.OrdinalIgnoreCase);
+                if (at < 0)
+                    continue;
+                string counterpart = Attribute.FieldName.Remove(at, word.Length).Insert(at, other);
+                for (int row = 0; row < Name_PropertyMapping.GetLength(0); row++)
+                    if (string.Equals(Name_PropertyMapping[row, 0], counterpart, StringComparison.OrdinalIgnoreCase))
+                        return op;
+            }
             return "=";
         }
 
+        // Dates come as epoch milliseconds, in fields named for a date or a period's bound.
         private string Literal(string FieldName, string Value)
         {
-            if (FieldName.EndsWith("Date", StringComparison.OrdinalIgnoreCase) && long.TryParse(Value, out long epoch))
+            bool date = FieldName.IndexOf("Date", StringComparison.OrdinalIgnoreCase) >= 0
+                || new[] { "From", "To" }.Any(end => FieldName.EndsWith(end, StringComparison.OrdinalIgnoreCase));
+            if (date && long.TryParse(Value, out long epoch) && Math.Abs(epoch) >= 100000000000)
                 return "'" + FromEpoch(epoch).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "'";
             if (decimal.TryParse(Value, NumberStyles.Number, CultureInfo.InvariantCulture, out _))
                 return Value;

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Evrenia.FrameworkDAL.Config.Nhibernate;
 using Evrenia.FrameworkDAL.Criteria.CommonCriteria;
 using Evrenia.FrameworkDAL.DTO.AutoNumber;
@@ -38,6 +39,13 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
                 // would otherwise write the row back over SQL run in between.
                 if (session == null)
                 {
+                    // Callers that never commit leave their session to the garbage collector; reclaim those
+                    // before the database runs out of connections.
+                    if (Interlocked.Increment(ref openSessions) > 40)
+                    {
+                        GC.Collect();
+                        GC.WaitForPendingFinalizers();
+                    }
                     session = NhibernateConfig.SessionFactory.OpenSession();
                     session.DefaultReadOnly = true;
                 }
@@ -80,8 +88,23 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             transaction?.Dispose();
             transaction = null;
+            if (session != null)
+                Interlocked.Decrement(ref openSessions);
             session?.Dispose();
             session = null;
+        }
+
+        private static int openSessions;
+
+        ~GenericNhibernateFrameDAL()
+        {
+            try
+            {
+                CloseConnection();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         // The lazy-loading DAL keeps its session until Commit, Rollback or CloseConnection; this one commits
@@ -306,8 +329,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
                 SqlResult result = Run(Query);
                 if (result.Table == null)
                     return 0;
-                // The rows are counted unless the text is a count already.
-                if (IsCountQuery || Regex.IsMatch(Query, @"^\s*select\s+count\s*\(", RegexOptions.IgnoreCase))
+                // The rows are counted unless the text is a count already (callers pass IsCountQuery with row queries too).
+                if ((IsCountQuery && result.Table.Columns.Count == 1) || Regex.IsMatch(Query, @"^\s*select\s+count\s*\(", RegexOptions.IgnoreCase))
                     return result.Table.Rows.Count == 0 ? 0 : Convert.ToInt32(RowMapper.Value(result.Table.Rows[0][0]) ?? 0);
                 return result.Table.Rows.Count;
             });

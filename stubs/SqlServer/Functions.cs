@@ -22,7 +22,8 @@ CREATE OR REPLACE FUNCTION iif(boolean, anycompatible, anycompatible) RETURNS an
 CREATE OR REPLACE FUNCTION getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT statement_timestamp()::timestamp';
 CREATE OR REPLACE FUNCTION newid() RETURNS uuid LANGUAGE sql VOLATILE AS 'SELECT gen_random_uuid()';
 CREATE OR REPLACE FUNCTION tsql_todate(s text, style integer) RETURNS timestamp LANGUAGE sql STABLE AS $f$
-SELECT CASE WHEN style IN (3, 4, 5, 103, 104, 105) THEN to_timestamp(s, 'DD MM YYYY HH24 MI SS')::timestamp
+SELECT CASE WHEN btrim(s) = '' THEN timestamp '1900-01-01'
+ WHEN style IN (3, 4, 5, 103, 104, 105) THEN to_timestamp(s, 'DD MM YYYY HH24 MI SS')::timestamp
  WHEN style IN (1, 10, 101, 110) THEN to_timestamp(s, 'MM DD YYYY HH24 MI SS')::timestamp
  ELSE s::timestamp END $f$;
 CREATE OR REPLACE FUNCTION tsql_todate(d timestamp, style integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT d';
@@ -96,7 +97,14 @@ FROM (SELECT lower(regexp_replace(regexp_replace(name, '^.*\.', ''), '[\[\]]', '
 CREATE OR REPLACE FUNCTION tsql_mod(a double precision, b double precision) RETURNS double precision LANGUAGE sql IMMUTABLE STRICT AS 'SELECT a - trunc(a / b) * b';
 CREATE OR REPLACE FUNCTION tsql_plus(a text, b text) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS 'SELECT a || b';
 CREATE OR REPLACE FUNCTION tsql_plus(a text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT a';
+CREATE OR REPLACE FUNCTION tsql_ilike(v anynonarray, p text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS 'SELECT v::text ILIKE p';
+CREATE OR REPLACE FUNCTION tsql_notilike(v anynonarray, p text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS 'SELECT v::text NOT ILIKE p';
 DO $d$ BEGIN
+ -- LIKE (rewritten to ILIKE) on a number compares its text, as SQL Server converts it.
+ IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '~~*' AND oprleft = 'anynonarray'::regtype) THEN
+  CREATE OPERATOR ~~* (LEFTARG = anynonarray, RIGHTARG = text, FUNCTION = tsql_ilike);
+  CREATE OPERATOR !~~* (LEFTARG = anynonarray, RIGHTARG = text, FUNCTION = tsql_notilike);
+ END IF;
  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprleft = 'text'::regtype AND oprright = 'text'::regtype) THEN
   CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = tsql_plus);
  END IF;

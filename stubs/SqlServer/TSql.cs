@@ -259,14 +259,15 @@ namespace Evrenia.Stubs.SqlServer
             "LEADING", "TRAILING", "VARIADIC", "ANALYSE", "ANALYZE", "ASYMMETRIC", "SYMMETRIC", "PLACING", "RETURNING", "LATERAL", "ARRAY", "DO",
             "VERBOSE", "FREEZE", "NOTNULL", "OVERLAPS", "SIMILAR", "FILTER" };
 
-        // CAST / CONVERT: char targets format through tsql_str (date styles), integer targets truncate, date targets read styles.
+        // CAST / CONVERT: char targets format through tsql_str (date styles), integer targets truncate, date targets read styles
+        // (and '' as 1900-01-01).
         static List<Tok> Cast(List<Tok> expr, List<Tok> type, List<Tok> style)
         {
             string pg = MapType(type, true);
             string st = style == null ? "0" : Text(style);
             if (IsCharType(pg)) expr = Paren(expr, "tsql_str", ", " + st);
             else if (IsIntType(pg)) expr = Paren(expr, "tsql_int");
-            else if (style != null && (pg == "timestamp" || pg == "date")) expr = Paren(expr, "tsql_todate", ", " + st);
+            else if (pg == "timestamp" || pg == "date") expr = Paren(expr, "tsql_todate", ", " + st);
             return Paren(expr.Concat(Tokenize(" AS " + pg)).ToList(), "CAST");
         }
 

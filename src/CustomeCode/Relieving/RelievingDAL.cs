@@ -660,6 +660,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
             {
                 CommonFunction = null;
                 Hql = null;
+                GenericExc?.CloseConnection();
                 GenericExc = null;
                 Payexceptionemployees = null;
             }

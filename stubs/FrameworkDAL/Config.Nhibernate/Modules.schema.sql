@@ -34,7 +34,9 @@ alter table mperiod add column if not exists periodcode text;
 alter table mperiod add column if not exists periodname text;
 alter table mperiod add column if not exists fromdate timestamp;
 alter table mperiod add column if not exists todate timestamp;
-alter table mshift add column if not exists fulldayminutes smallint, add column if not exists departmentid integer;
+alter table mshift add column if not exists fulldayminutes smallint;
+-- "from mshift, MGCM ... order by departmentid" (work load grid): MGCM's, as MSHIFT's would make "from mdepartment, mshift" ambiguous.
+alter table mgcm add column if not exists departmentid integer;
 -- Visitor passes: the visitor's photo, vehicles, gate locations.
 alter table mcontact add column if not exists thumbnail text;
 alter table mvehicle add column if not exists vehiclenumber text;
@@ -106,3 +108,16 @@ create table if not exists museraccessrights (useraccessrightsid serial primary 
 alter table mcalendar add column if not exists calendarcode text, add column if not exists calendarname text;
 create table if not exists mcalendardetail (calendardetailid serial primary key, calendarid integer, detaildate timestamp,
     particulars text, detailtype smallint);
+-- Workflow rules: the condition an entity's document meets, its approval levels (slno) with their approvers'
+-- codes, and each level's display label in the workflow deployment.
+create table if not exists mworkflowrule (workflowruleid serial primary key, entityid integer, evalcondition text, workflowdeploymenterpid integer);
+create table if not exists mworkflowruledetail (workflowruledetailid serial primary key, workflowruleid integer, slno smallint, approverexpression text);
+create table if not exists mworkflowdeploymentdetail (workflowdeploymentdetailid serial primary key, workflowdeploymentid integer, slno smallint,
+    displaylabelid integer);
+-- Crew postings: a posting's work type and client, a contract line's service rule, a project's description.
+alter table tpostingposition add column if not exists worktypeid integer, add column if not exists partyid integer,
+    add column if not exists partybranchid integer;
+alter table tmmdetail add column if not exists serviceruleid integer;
+alter table mallocation add column if not exists description text;
+-- The framework's document number counters (GenericNhibernateFrameDAL.GetNumber).
+create table if not exists autonumber (code text primary key, lastnumber bigint);

@@ -1,0 +1,130 @@
+using System;
+using System.Linq;
+using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
+using Evrenia.PayrollDAL.CustomeCode.Statutory;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class ESIPFDALTests
+    {
+        private readonly ESIPFDAL dal = new ESIPFDAL();
+
+        // Unit 42201 (user 1 may see it), periods April 42220 and May 42221 of 2026. Lata (42230) is paid both months and
+        // joined the fund in April; Mohan (42231) only April. Holidays of the unit's calendar, advances, a Form 12BA statement.
+        public ESIPFDALTests()
+        {
+            Db.Exec(@"delete from TESIDETAIL where ESIDETAILID between 42000 and 43999;
+                delete from TESI where ESIID between 42000 and 43999;
+                delete from TPFDETAIL where PFDETAILID between 42000 and 43999;
+                delete from TPF where PFID between 42000 and 43999;
+                delete from TPAYPROCESS where PAYPROCESSID between 42000 and 43999;
+                delete from TADVANCE where ADVANCEID between 42000 and 43999;
+                delete from TPERQDETAIL where PERQDETAILID between 42000 and 43999;
+                delete from TPERQ where PERQID between 42000 and 43999;
+                delete from MCALENDARDETAIL where CALENDARDETAILID between 42000 and 43999;
+                delete from MCALENDAR where CALENDARID between 42000 and 43999;
+                delete from MUSERACCESSRIGHTS where USERACCESSRIGHTSID between 42000 and 43999;
+                delete from MADDRESS where ADDRESSID between 42000 and 43999;
+                delete from MPERIOD where PERIODID between 42000 and 43999;
+                delete from MEMPLOYEE where EMPLOYEEID between 42000 and 43999;
+                delete from MGCM where GCMID between 42000 and 43999;
+                delete from MPAYPERIOD where PAYPERIODID between 42000 and 43999;
+                delete from MORGANIZATIONUNIT where OUID between 42000 and 43999;
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME, DISPLAYNAME, ORGANIZATIONUNITSHORTNAME, SORTORDER,
+                    CALENDARID, DEFAULTADDRESSID) values (42201, 'JRS', 'JR site', 'JR Site Ltd', 'JRS', 1, 42210, 42215);
+                insert into MUSERACCESSRIGHTS (USERACCESSRIGHTSID, USERID, OUID) values (42202, 1, 42201);
+                insert into MADDRESS (ADDRESSID, TAN) values (42215, 'TAN123');
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE) values
+                    (42220, 'APR26', 'Apr 2026', '2026-04-01', '2026-04-30'), (42221, 'MAY26', 'May 2026', '2026-05-01', '2026-05-31');
+                insert into MGCM (GCMID, GCMCODE, GCMNAME, REMARKS, GCMTYPEID) values (42240, 'OPR', 'Operator', null, null),
+                    (42241, 'FN', 'Fine', 'Fine for damage', null), (42242, 'SA', 'Salary advance', 'Advance', null),
+                    (42296, '1', 'Accommodation', null, -1399999882), (42297, '2', 'Cars', null, -1399999882);
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, DESIGNATIONID, ESINUMBER, ESIDISPENSARY, ISPFAPPLICABLE,
+                    ISESIAPPLICABLE, PFUANNUMBER, PFJOINDATE, NOMINEE, SEX) values
+                    (42230, 'E230', 'Lata Menon', 42201, 42240, 'ESI-230', 'Adyar', 0, 0, 'UAN-230', '2026-04-10', 'Ram', 1),
+                    (42231, 'E231', 'Mohan Pillai', 42201, 42240, 'ESI-231', 'Besant', 0, 0, 'UAN-231', '2020-01-01', 'Sita', 0);
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, PAIDDAYS, PRESENTDAYS, ISINTERNAL) values
+                    (42250, 42230, 42220, 42201, 30, 28, 1), (42251, 42230, 42221, 42201, 31, 31, 1), (42252, 42231, 42220, 42201, 20, 20, 1);
+                insert into TESI (ESIID, OUID, PAYPERIODID) values (42260, 42201, 42220), (42261, 42201, 42221);
+                insert into TESIDETAIL (ESIDETAILID, ESIID, EMPLOYEEID, WAGES, EMPLOYEEAMOUNT, EMPLOYERAMOUNT) values
+                    (42262, 42260, 42230, 15000, 113, 488), (42263, 42261, 42230, 16000, 120, 520), (42264, 42260, 42231, 12000, 90, 390);
+                insert into TPF (PFID, OUID, PAYPERIODID) values (42270, 42201, 42220);
+                insert into TPFDETAIL (PFDETAILID, PFID, EMPLOYEEID, GROSSWAGES, DLIWAGES, PENSIONWAGES, WAGES, EMPLOYERAMOUNT, EMPLOYEEAMOUNT,
+                    FPFEMPLOYERAMOUNT, LOPDAYS, REFUND) values
+                    (42271, 42270, 42230, 20000, 20000, 20000, 18000, 2160, 2160, 1666, 0, 0), (42272, 42270, 42231, 10000, 10000, 10000, 10000, 1200, 1200, 833, 0, 0);
+                insert into MCALENDAR (CALENDARID, CALENDARCODE, CALENDARNAME) values (42210, 'CAL', 'Site calendar');
+                insert into MCALENDARDETAIL (CALENDARDETAILID, CALENDARID, DETAILDATE, PARTICULARS, DETAILTYPE) values
+                    (42211, 42210, '2026-01-26', 'Republic Day', 0), (42212, 42210, '2026-08-15', 'Independence Day', 4), (42213, 42210, '2026-03-01', 'Sunday', 2);
+                insert into TADVANCE (ADVANCEID, OUID, EMPLOYEEID, ADVANCETYPEID, ADVANCEDATE, AMOUNTPAID, AMOUNTREQUIRED, NUMBEROFINSTALLMENT, REPAYMENTFROMDATE) values
+                    (42280, 42201, 42230, 42241, '2026-04-05', 500, 500, 6, '2026-04-01'), (42281, 42201, 42231, 42242, '2026-05-10', 2000, 2000, 2, '2026-06-01');
+                insert into MPERIOD (PERIODID, PERIODCODE, PERIODNAME) values (42295, 'FY25', '2025-26');
+                insert into TPERQ (PERQID, OUID, PERIODID, EMPLOYEEID, TYPE, PERIODFROM, PERIODTO, SALARYOTHERTHANPERQ, TOTALPERQVALUE, INCHARGE) values
+                    (42290, 42201, 42295, 42230, 0, '2025-04-01', '2026-03-31', 600000, 50000, 'HR Head');
+                insert into TPERQDETAIL (PERQDETAILID, PERQID, PERQNATUREID, PERQVALUE, CHARGED, PERQNETVALUE) values
+                    (42291, 42290, 42297, 20000, 0, 20000), (42292, 42290, 42296, 30000, 0, 30000);");
+        }
+
+        private static long Epoch(int Year, int Month, int Day) => new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+
+        [Fact]
+        public void ESIReportSumsThePeriodsContributionsByDispensaryAndCountsThem()
+        {
+            var april = Caller.Criteria(("WorkOU", "42201"), ("PayPeriodId", "42220"));
+            var rows = dal.GetESIReport(-1, -1, april, Caller.Login(42201));
+            Assert.Equal(new[] { ("E230", 15000m, 30m, 601m), ("E231", 12000m, 20m, 480m) }, rows.Select(r => (r.EmployeeCode, r.Wages, r.PresentDays, r.TotalESIAmount)));
+            Assert.Equal("Apr 2026", rows[0].PayperiodName);
+            Assert.Equal(2, dal.GetESIReport(-1, -1, april, Caller.Login(42201), true).Single().NumberOfRecords);
+
+            var bothMonths = dal.GetESIReport(-1, -1, Caller.Criteria(("Type", 1), ("EmployeeId", 42230)), Caller.Login(42201));
+            Assert.Equal((31000m, 59m), (bothMonths.Single().Wages, bothMonths.Single().PresentDays));
+        }
+
+        [Fact]
+        public void PFReportCapsTheWagesAndSharesAndNamesTheNomineeOfNewMembers()
+        {
+            var april = Caller.Criteria(("OUId", "42201"), ("PayPeriodId", "42220"));
+            var rows = dal.GetPfReport(-1, -1, april, Caller.Login(42201)).OrderBy(r => r.EmployeeCode).ToList();
+            Assert.Equal((15000m, 15000m, 1250m, 910m, "Ram"), (rows[0].DLIWages, rows[0].PensionWages, rows[0].FPFEmployerAmount, rows[0].ERShare, rows[0].Nominee));
+            Assert.Equal((10000m, 833m, 367m, ""), (rows[1].DLIWages, rows[1].FPFEmployerAmount, rows[1].ERShare, rows[1].Nominee ?? ""));
+            Assert.Equal("Apr 2026", rows[0].PayperiodName);
+            Assert.Equal(2, dal.GetPfReport(-1, -1, april, Caller.Login(42201), true).Single().NumberOfRecords);
+
+            Assert.Throws<NotFoundException>(() => dal.GetPfReport(-1, -1, Caller.Criteria(("PayPeriodId", "")), Caller.Login(42201)));
+        }
+
+        [Fact]
+        public void TNFormVListsAndCountsTheHolidaysOfTheUnitsCalendar()
+        {
+            var rows = dal.GetTNFORMVReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1))), Caller.Login(42201));
+            Assert.Equal(new[] { ("Republic Day", "Monday"), ("Independence Day", "Saturday") }, rows.Select(r => (r.Particulars, r.DayName)));
+            Assert.Equal(new long[] { 1, 2 }, rows.Select(r => r.SlNo).OrderBy(n => n));
+            Assert.Equal(2, dal.GetTNFORMVReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1))), Caller.Login(42201), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void FormPListsTheAdvancesOfThePeriodByNatureAndCountsThem()
+        {
+            var april = Caller.Criteria(("PeriodFromDate", Epoch(2026, 4, 1)), ("PeriodToDate", Epoch(2026, 4, 30)), ("OUId", 42201));
+            var row = dal.GetFORMPReport(-1, -1, april, Caller.Login(42201)).Single();
+            Assert.Equal(("E230", "FINE", "Operator"), (row.EmployeeCode, row.AdvanceNature, row.DesignationName));
+            Assert.Equal((new DateTime(2026, 10, 1), new DateTime(2026, 4, 1)), (row.RecoveryTillDate, row.PeriodFromDate));
+
+            var all = Caller.Criteria(("PeriodFromDate", Epoch(2026, 4, 1)), ("OUId", 42201));
+            Assert.Equal(new[] { "ADVANCE", "FINE" }, dal.GetFORMPReport(-1, -1, all, Caller.Login(42201)).Select(r => r.AdvanceNature).OrderBy(n => n));
+            Assert.Equal(2, dal.GetFORMPReport(-1, -1, all, Caller.Login(42201), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void Form12BAListsThePerquisitesInOrderAndNeedsPeriodAndUnit()
+        {
+            var criteria = Caller.Criteria(("OUId", "42201"), ("PeriodId", "42295"));
+            var rows = dal.GetForm12BAReport(-1, -1, criteria, Caller.Login(42201));
+            Assert.Equal(new[] { ("Accommodation", 30000m), ("Cars", 20000m) }, rows.Select(r => (r.Particulars, r.PerqValue)));
+            Assert.Equal(("TAN123", "HR Head", "2025-26"), (rows[0].Tan, rows[0].InCharge, rows[0].PeriodName));
+            Assert.Equal(2, dal.GetForm12BAReport(-1, -1, criteria, Caller.Login(42201), true).Single().NumberOfRecords);
+
+            Assert.Throws<NotFoundException>(() => dal.GetForm12BAReport(-1, -1, Caller.Criteria(("PeriodId", "42295")), Caller.Login(42201)));
+        }
+    }
+}

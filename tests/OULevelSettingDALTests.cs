@@ -1,0 +1,69 @@
+using System.Linq;
+using Evrenia.PayrollDAL.CustomeCode.OULevelSetting;
+using Evrenia.PayrollDAL.DTO.OULevelSetting;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class OULevelSettingDALTests
+    {
+        private readonly OULevelSettingDAL dal = new OULevelSettingDAL();
+
+        // Two active units (38001, 38002) and one closed (38003); every formula, account, business transaction, leave,
+        // party, place and field a setting names is row 38001 of its table.
+        public OULevelSettingDALTests()
+        {
+            Db.Exec(@"delete from MOULEVELSETTING where OUID between 38000 and 38999;
+                delete from MORGANIZATIONUNIT where OUID between 38000 and 38999;
+                delete from MBIZTRANSACTION where BIZTRANSACTIONID = 38001;
+                delete from MACCOUNT where ACCOUNTID = 38001;
+                delete from MFORMULA where FORMULAID = 38001;
+                delete from MPARTY where PARTYID = 38001;
+                delete from MPARTYBRANCH where PARTYBRANCHID = 38001;
+                delete from MLEAVE where LEAVEID = 38001;
+                delete from MLOCATION where LOCATIONID = 38001;
+                delete from MCITY where CITYID = 38001;
+                delete from MGCM where GCMID = 38001;
+                delete from MADDITIONDEDUCTION where FIELDID = 38001;
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME, STATUS) values
+                    (38001, 'PN', 'Pune', 1), (38002, 'CH', 'Chennai', 1), (38003, 'OLD', 'Closed unit', 0);
+                insert into MBIZTRANSACTION (BIZTRANSACTIONID, BIZTRANSACTIONCODE, BIZTRANSACTIONNAME) values (38001, 'PFP', 'PF posting');
+                insert into MACCOUNT (ACCOUNTID, ACCOUNTCODE, ACCOUNTNAME) values (38001, 'SALPAY', 'Salary payable');
+                insert into MFORMULA (FORMULAID, FORMULACODE, FORMULANAME) values (38001, 'BASIC', 'Basic pay');
+                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (38001, 'SELF', 'Own company');
+                insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID, PARTYBRANCHCODE, PARTYBRANCHNAME) values (38001, 38001, 'HQ', 'Head office');
+                insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME) values (38001, 'LOP', 'Loss of pay');
+                insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (38001, 'PNQ', 'Pune');
+                insert into MCITY (CITYID, CITYCODE, CITYNAME) values (38001, 'PNQ', 'Pune');
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (38001, 'FIELD', 'Field work');
+                insert into MADDITIONDEDUCTION (FIELDID, FIELDCODE, FIELDNAME) values (38001, 'LE', 'Leave encashment');");
+        }
+
+        private static OULevelSettingDTO Setting(int OUId, decimal RetirementAge)
+        {
+            var setting = new OULevelSettingDTO { Id = OUId, OULevelSettingRetirementAge = RetirementAge, OULevelSettingPFBankName = "State Bank" };
+            foreach (var reference in typeof(OULevelSettingDTO).GetProperties().Where(p => p.PropertyType == typeof(int) && p.Name.EndsWith("Id") && p.Name != "Id"))
+                reference.SetValue(setting, 38001);
+            return setting;
+        }
+
+        [Fact]
+        public void SaveOULevelSettingInsertsThenReplacesTheUnitsRowAndGetReadsIt()
+        {
+            Assert.True(dal.SaveOULevelSetting(Setting(38001, 58), Caller.Login(38001)));
+            var saved = dal.GetOULevelSetting(38001, Caller.Login(38001)).Single();
+            Assert.Equal((58m, "State Bank", "Basic pay", "Salary payable"), (saved.OULevelSettingRetirementAge, saved.OULevelSettingPFBankName, saved.EPFEmployeeName, saved.SalaryPayableAccountName));
+
+            Assert.True(dal.SaveOULevelSetting(Setting(38001, 60), Caller.Login(38001)));
+            Assert.Equal(60m, dal.GetOULevelSetting(38001, Caller.Login(38001)).Single().OULevelSettingRetirementAge);
+        }
+
+        [Fact]
+        public void SaveOULevelSettingForAllOuWritesEveryActiveUnit()
+        {
+            dal.SaveOULevelSettingForAllOu(Setting(0, 58), Caller.Login(38001));
+            Assert.Equal(2L, Db.Scalar("select count(*) from MOULEVELSETTING where OUID between 38000 and 38999"));
+            Assert.Equal(0L, Db.Scalar("select count(*) from MOULEVELSETTING where OUID = 38003"));
+        }
+    }
+}
