@@ -20,10 +20,13 @@ namespace Evrenia.PayrollDAL.Tests
             return Run(Sql, Parameters, command => command.ExecuteScalar());
         }
 
-        // Builds the session factory first, so that the schema stands before a test writes rows.
+        // Builds the session factory first, so that the schema stands before a test writes rows, and lets
+        // go of the sessions that DAL calls without a commit left behind, with their locks.
         private static T Run<T>(string Sql, (string Name, object Value)[] Parameters, Func<NpgsqlCommand, T> Use)
         {
             _ = NhibernateConfig.SessionFactory;
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             using var connection = new NpgsqlConnection(NhibernateConfig.ConnectionString);
             connection.Open();
             using var command = new NpgsqlCommand(Sql, connection);

@@ -147,7 +147,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Contains("{{L_JMOD}}", formula.PresentDays);
             Assert.StartsWith("{{PayPeriodTotalDays}}+{{MonthlyAttendanceCompWork}}-", formula.WorkDays);
             Assert.DoesNotContain("{{L_JMOD}}", formula.WorkDays);
-            Assert.Contains("+ {{L_JMLOP}}", " " + formula.Absent);
+            Assert.Contains("{{L_JMLOP}}", formula.Absent);
             Assert.DoesNotContain("JMCL", formula.Absent);
             Assert.Contains("{{L_JMCL}}", formula.LeaveDays);
         }

@@ -29,6 +29,11 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MPARTY where PARTYID between 42000 and 43999;
                 delete from MPARTYBRANCH where PARTYBRANCHID between 42000 and 43999;
                 delete from MITEM where ITEMID between 42000 and 43999;
+                delete from TPOSTINGPOSITION where POSTINGPOSITIONID between 42000 and 43999;
+                delete from MWAGERULEVERSION where WAGERULEVERSIONID between 42000 and 43999;
+                delete from MWAGERULE where WAGERULEID between 42000 and 43999;
+                delete from MSERVICERULE where SERVICERULEID between 42000 and 43999;
+                delete from MGCM where GCMID between 42000 and 43999;
                 insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (42001, 'JRU', 'JR unit');
                 insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE, PAYCONFIGURATIONNAME, ISPARTIALPROCESSREQUIRED) values
                     (42010, 'STAFF', 'Staff', 1), (42011, 'CREW', 'Crew', 0);
@@ -101,6 +106,25 @@ namespace Evrenia.PayrollDAL.Tests
 
             Assert.Equal(2, dal.GetPeriodicDetails(42020, -1, -1, criteria, Caller.Login(42001), true).Single().NumberOfRecords);
             Assert.Throws<MethodNotAllowedException>(() => dal.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001)));
+        }
+
+        // Without partial processing the list is of the crew posted on the order line in the period with a wage rule in
+        // force, whether or not their entry is made yet.
+        [Fact]
+        public void GetPeriodicDetailsWithoutPartialProcessListsThePostedCrewWithTheirWageRates()
+        {
+            Db.Exec(@"insert into MGCM (GCMID, GCMCODE, GCMNAME) values (42080, 'GUARD', 'Guard');
+                update TMMDETAIL set SERVICERULEID = 42082 where DOCUMENTDETAILID = 42074;
+                insert into MSERVICERULE (SERVICERULEID, PARENTSERVICERULEID) values (42081, 42082);
+                insert into MWAGERULE (WAGERULEID, SERVICERULEID, EMPLOYEEID, WORKTYPEID) values (42083, 42081, 42030, 42080), (42087, 42081, 42031, 42080);
+                insert into MWAGERULEVERSION (WAGERULEVERSIONID, WAGERULEID, EFFECTIVEFROM, EFFECTIVETO, WAGERATE) values
+                    (42084, 42083, '2025-01-01', '2026-12-31', 650), (42088, 42087, '2025-01-01', '2026-12-31', 700);
+                insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, OUID, WORKTYPEID, FROMDATE, TODATE, POSTINGSTATUS) values
+                    (42085, 42074, 42030, 42001, 42080, '2025-12-01', '2026-06-30', 1), (42086, 42074, 42031, 42001, 42080, '2025-12-01', '2026-06-30', 1),
+                    (42089, 42074, 42031, 42001, 42080, '2026-01-10', '2026-01-20', 3);");
+            var rows = dal.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("PayConfigurationId", 42011), ("OUId", 42001)), Caller.Login(42001)).OrderBy(r => r.EmployeeId).ToList();
+            Assert.Equal(new[] { (42040, 42030, 650m, 2), (0, 42031, 700m, 0) }, rows.Select(r => (r.PeriodicId, r.EmployeeId, r.WageRate, r.PeriodicAddon?.Count ?? 0)));
+            Assert.Equal(("GUARD", "SO-1"), (rows[1].WorkExcelTypeCode, rows[1].OrderNumber));
         }
 
         [Fact]

@@ -53,3 +53,7 @@ create table if not exists ttdssection16 (tdssection16id integer primary key, td
     runningslno integer, sectionid text, totaldeduction numeric(18,2));
 create table if not exists ttdssection6a (tdssection6aid integer primary key, tdssalarydetailid integer, slno integer,
     runningslno integer, section6aid text, totalamount numeric(18,2));
+-- Service rules: the rule's status (rate report lists rules of status 0 and 1).
+alter table mservicerule add column if not exists status smallint;
+-- The timesheet against pay report matches a pay row to its attendance span.
+alter table tpayprocess add column if not exists attendancefromdate timestamp, add column if not exists attendancetodate timestamp;

@@ -1,5 +1,5 @@
 // Stand-in for the maker's Evrenia.FrameworkDAL assembly: how the generic DAL turns a result row into the DTO
-// that a caller names, column aliases matched to properties without regard to case, values converted to the
+// that a caller names, column aliases matched to properties (or public fields) without regard to case, values converted to the
 // property's type.
 using System;
 using System.Collections.Concurrent;
@@ -53,6 +53,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
                 PropertyInfo property = props.FirstOrDefault(p => string.Equals(p.Name, names[i], StringComparison.OrdinalIgnoreCase));
                 if (property != null)
                     property.SetValue(target, Convert(Value(values[i]), property.PropertyType));
+                else if (type.GetField(names[i], BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) is FieldInfo field)
+                    field.SetValue(target, Convert(Value(values[i]), field.FieldType)); // DTOs with public fields (workflow rows)
             }
             return target;
         }

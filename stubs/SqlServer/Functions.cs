@@ -99,6 +99,8 @@ CREATE OR REPLACE FUNCTION tsql_plus(a text, b text) RETURNS text LANGUAGE sql I
 CREATE OR REPLACE FUNCTION tsql_plus(a text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT a';
 CREATE OR REPLACE FUNCTION tsql_ilike(v anynonarray, p text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS 'SELECT v::text ILIKE p';
 CREATE OR REPLACE FUNCTION tsql_notilike(v anynonarray, p text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS 'SELECT v::text NOT ILIKE p';
+CREATE OR REPLACE FUNCTION tsql_eq(a text, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS 'SELECT a::integer = b';
+CREATE OR REPLACE FUNCTION tsql_eq(a integer, b text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS 'SELECT a = b::integer';
 DO $d$ BEGIN
  -- LIKE (rewritten to ILIKE) on a number compares its text, as SQL Server converts it.
  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '~~*' AND oprleft = 'anynonarray'::regtype) THEN
@@ -110,6 +112,11 @@ DO $d$ BEGIN
  END IF;
  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprleft = 0 AND oprright = 'text'::regtype) THEN
   CREATE OPERATOR + (RIGHTARG = text, FUNCTION = tsql_plus);
+ END IF;
+ -- Text compared with an integer is read as an integer, as SQL Server converts it.
+ IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'text'::regtype AND oprright = 'int4'::regtype) THEN
+  CREATE OPERATOR = (LEFTARG = text, RIGHTARG = integer, FUNCTION = tsql_eq);
+  CREATE OPERATOR = (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_eq);
  END IF;
  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '%' AND oprleft = 'float8'::regtype AND oprright = 'float8'::regtype) THEN
   CREATE OPERATOR % (LEFTARG = double precision, RIGHTARG = double precision, FUNCTION = tsql_mod);

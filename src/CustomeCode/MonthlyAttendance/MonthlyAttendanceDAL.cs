@@ -53,7 +53,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                monthlyattendance.WorkedDays as MonthlyAttendanceWorkedDays, 
                monthlyattendance.WorkedHours as MonthlyAttendanceWorkedHours, 
                monthlyattendance.PaidHours as MonthlyAttendancePaidHours,
-               monthlyattendance.OfficialPermissionHours as MonthlyAttendancecialOffiPermissionHours, 
+               monthlyattendance.OfficialPermissionHours as MonthlyAttendanceOfficialPermissionHours, 
                monthlyattendance.PersonalPermissionHours as MonthlyAttendancePersonalPermissionHours,
                monthlyattendance.EarlyOut as MonthlyAttendanceEarlyOut, 
                monthlyattendance.EarlyIn as MonthlyAttendanceEarlyIn,

@@ -121,3 +121,28 @@ alter table tmmdetail add column if not exists serviceruleid integer;
 alter table mallocation add column if not exists description text;
 -- The framework's document number counters (GenericNhibernateFrameDAL.GetNumber).
 create table if not exists autonumber (code text primary key, lastnumber bigint);
+-- The database-level settings (DBLevelSettingDAL.GetYarnCalculationType): the bill days formula, -1 for none.
+create table if not exists mdblevelsetting (dblevelsettingid integer primary key, billdaysformulaid integer);
+-- Budget periods and their sub-periods in order (EmployeeDAL.GetHeadCountReport).
+create table if not exists mgbperiod (gbperiodid integer primary key, gbperiodcode text, gbperiodname text);
+alter table mgbperioddetail add column if not exists gbperiodid integer, add column if not exists slno smallint;
+-- The GCM types (MGCM.GCMTYPEID), which the pay slip's advance lines join.
+create table if not exists mgcmtype (gcmtypeid integer primary key, gcmtypecode text, gcmtypename text);
+-- Price lists (canteen report), cost centres, their types and patterns (EmployeeDAL cost centre report), geo-fencing setting.
+create table if not exists mpricelist (pricelistid integer primary key, itemid integer, skuid integer, ouid integer);
+create table if not exists mpricelistdetail (pricelistdetailid integer primary key, pricelistid integer, rate numeric, discountamount numeric, discountpercent numeric);
+alter table mcostcenter add column if not exists costcentercode text, add column if not exists costcentername text,
+    add column if not exists costcentershortname text, add column if not exists costcentertypeid integer;
+create table if not exists mcostcentertype (costcentertypeid integer primary key, costcentertypecode text, costcentertypename text);
+alter table mcostcenterpattern add column if not exists costcenterpatterncode text, add column if not exists costcenterpatternname text,
+    add column if not exists remarks text;
+create table if not exists mcostcenterpatterndetail (costcenterpatterndetailid integer primary key, costcenterpatternid integer,
+    costcenterid integer, allocationpercentage numeric);
+alter table mdblevelsetting add column if not exists geofencing smallint;
+-- Orders and invoices against service rules: their references, transaction type and values.
+alter table tmmhead add column if not exists referencenumber text, add column if not exists partyreferencenumber text,
+    add column if not exists biztransactiontypeid integer, add column if not exists documentrealisationvalue numeric,
+    add column if not exists billvalue numeric, add column if not exists documentcostvalue numeric;
+alter table tpostingposition add column if not exists postingnumber text, add column if not exists postingdate timestamp;
+-- The periodic entries of posted crew: a posting's unit.
+alter table tpostingposition add column if not exists ouid integer;

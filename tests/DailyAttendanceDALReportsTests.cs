@@ -1,0 +1,136 @@
+using System;
+using System.Linq;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.PayrollDAL.CustomeCode.DailyAttendance;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class DailyAttendanceDALReportsTests
+    {
+        private readonly DailyAttendanceDAL dal = new DailyAttendanceDAL();
+        private const int ErrorLogClient = -1399999814;
+
+        // One unit and shift (09:00-18:00, 8 working hours), two employees on 4 May 2026: Asha punched in, out and in again;
+        // Bala punched in and out but worked 5 hours.
+        public DailyAttendanceDALReportsTests()
+        {
+            Db.Exec(@"delete from TPUNCH where PUNCHID between 56000 and 57999;
+                delete from TDAILYATTENDANCE where DAILYATTENDANCEID between 56000 and 57999;
+                delete from MEMPLOYEE where EMPLOYEEID between 56000 and 57999;
+                delete from MSHIFT where SHIFTID between 56000 and 57999;
+                delete from MORGANIZATIONUNIT where OUID between 56000 and 57999;
+                delete from MPAYPERIOD where PAYPERIODID between 56000 and 57999;
+                delete from MGCM where GCMID between 56000 and 57999 or GCMID in (1200001515, 1200001517);
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (56001, 'DA', 'Daily unit');
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE) values (56001, 'MAY26', 'May 2026', '2026-05-01', '2026-05-31'), (56002, 'JUN26', 'June 2026', '2026-06-01', '2026-06-30');
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (1200001515, 'ODD', 'Odd punch'), (1200001517, 'SHORT', 'Worked hours not enough');
+                insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION, STARTTIME, ENDTIME, SHIFTMINUTES, BREAKMINUTES, WORKINGMINUTES)
+                    values (56001, 'GEN', 'General', 540, 1080, 540, 60, 480);
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, SHIFTID, DEPARTMENTID) values
+                    (56001, 'D001', 'Asha Rao', 56001, 56001, 56002), (56002, 'D002', 'Bala Iyer', 56001, 56001, 56001);
+                insert into TDAILYATTENDANCE (DAILYATTENDANCEID, OUID, EMPLOYEEID, ATTENDANCEDATE, SHIFTID, DAYTYPE, LEAVEID, FIRSTHALFLEAVEID, SECONDHALFLEAVEID,
+                    INTIME, OUTTIME, WORKEDHOURS, BUSHOURS, PERHOURS, PREVIOUSSHIFTID, PREVIOUSDAYTYPE, DEPARTMENTID) values
+                    (56001, 56001, 56001, '2026-05-04', 56001, 1, -1, -1, -1, 540, 1080, 480, 0, 0, -1, 1, 56001),
+                    (56002, 56001, 56002, '2026-05-04', 56001, 1, -1, -1, -1, 540, 840, 300, 0, 0, -1, 1, 56002);
+                insert into TPUNCH (PUNCHID, EMPLOYEEID, ATTENDANCEDATE, PUNCHDATE, PUNCHTIME, PUNCHSTATUS, PUNCHTYPE, RECORDTYPE) values
+                    (56001, 56001, '2026-05-04', '2026-05-04', 540, 0, 0, 0), (56002, 56001, '2026-05-04', '2026-05-04', 780, 1, 0, 0),
+                    (56003, 56001, '2026-05-04', '2026-05-04', 820, 0, 0, 0),
+                    (56004, 56002, '2026-05-04', '2026-05-04', 540, 0, 0, 0), (56005, 56002, '2026-05-04', '2026-05-04', 840, 1, 0, 0);");
+        }
+
+        [Fact]
+        public void RunErrorLogFlagsOddPunchesAndShortHoursOfTheErrorLogClient()
+        {
+            var login = Caller.Login(56001);
+            login.ClientId = ErrorLogClient;
+            var session = new GenericNhibernateLazyLoadingFrameDAL(login);
+            dal.RunErrorLog("2026/05/04", "2026/05/05", login, session);
+            var errors = dal.GetErorLogFromTemp(session, "", login);
+            Assert.Equal(new[] { (56001, "ODD"), (56002, "SHORT") }, errors.Select(e => (e.EmployeeId, e.ErrorLogCode)).OrderBy(e => e.EmployeeId));
+        }
+
+        [Fact]
+        public void GetErorLogFromTempNarrowsToTheGivenErrorsAndOtherClientsGetNone()
+        {
+            var login = Caller.Login(56001);
+            login.ClientId = ErrorLogClient;
+            var session = new GenericNhibernateLazyLoadingFrameDAL(login);
+            dal.RunErrorLog("2026/05/04", "2026/05/04", login, session, 56002);
+            Assert.Equal(new[] { 56002 }, dal.GetErorLogFromTemp(session, "1200001517, x", login).Select(e => e.EmployeeId));
+            Assert.Empty(dal.GetErorLogFromTemp(session, "1200001515", login));
+
+            var other = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login(56001));
+            dal.RunErrorLog("2026/05/04", "2026/05/05", Caller.Login(56001), other);
+            Assert.Empty(dal.GetErorLogFromTemp(other, "", Caller.Login(56001)));
+        }
+
+        private static long Epoch(int Year, int Month, int Day)
+        {
+            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        }
+
+        // The employees an applied report query keeps over this class's rows.
+        private static long Employees(string Sql)
+        {
+            return (long)Db.Scalar("select count(distinct employeeid) from (" + Sql + ") r");
+        }
+
+        private const string AttendanceQuery = "select datt.EMPLOYEEID from TDAILYATTENDANCE datt, MEMPLOYEE emp, MORGANIZATIONUNIT ou where datt.EMPLOYEEID = emp.EMPLOYEEID and ou.OUID = emp.WORKOUID and datt.DAILYATTENDANCEID between 56000 and 57999";
+
+        [Fact]
+        public void GetDailyAttendanceAnalysisPayPeriodFiltersThePayPeriod()
+        {
+            const string Sql = "select p.PAYPERIODID as EmployeeId from MPAYPERIOD p where p.PAYPERIODID between 56000 and 57999";
+            Assert.Equal(1L, Employees(dal.GetDailyAttendanceAnalysisPayPeriod(Sql, Caller.Criteria(("PayPeriodId", 56001)), Caller.Login())));
+            Assert.Equal(2L, Employees(dal.GetDailyAttendanceAnalysisPayPeriod(Sql, null, Caller.Login())));
+        }
+
+        [Fact]
+        public void GetDailyAttendanceAnalysisReportBoundsThePeriodAndFiltersTheEmployee()
+        {
+            const string Sql = "select datt.EMPLOYEEID from TDAILYATTENDANCE datt, MEMPLOYEE emp where datt.EMPLOYEEID = emp.EMPLOYEEID and datt.DAILYATTENDANCEID between 56000 and 57999";
+            Assert.Equal(2L, Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 4)), ("PeriodTo", Epoch(2026, 5, 4)), ("OUId", 56001)), Caller.Login())));
+            Assert.Equal(0L, Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 5))), Caller.Login())));
+            Assert.Equal(1L, Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("EmployeeId", 56002), ("DepartmentId", 56001)), Caller.Login())));
+        }
+
+        [Fact]
+        public void GetDailyAttendanceSummaryReportFiltersTheAttendanceDepartment()
+        {
+            Assert.Equal(1L, Employees(dal.GetDailyAttendanceSummaryReport(AttendanceQuery, Caller.Criteria(("DepartmentId", 56001), ("PeriodToDate", Epoch(2026, 5, 4))), Caller.Login())));
+        }
+
+        [Fact]
+        public void GetDailyAttendanceSummaryLongReportFiltersTheEmployeesShiftAndPeriod()
+        {
+            Assert.Equal(2L, Employees(dal.GetDailyAttendanceSummaryLongReport(AttendanceQuery, Caller.Criteria(("ShiftId", 56001), ("PeriodFromDate", Epoch(2026, 5, 4))), Caller.Login())));
+            Assert.Equal(1L, Employees(dal.GetDailyAttendanceSummaryLongReport(AttendanceQuery, Caller.Criteria(("DepartmentId", 56001)), Caller.Login())));
+        }
+
+        [Fact]
+        public void GetDailyAttendanceStrengthSummarReportFiltersUnitAndShift()
+        {
+            const string Sql = "select a.EMPLOYEEID from TDAILYATTENDANCE a, MEMPLOYEE b, MSHIFT shift where a.EMPLOYEEID = b.EMPLOYEEID and a.SHIFTID = shift.SHIFTID and a.DAILYATTENDANCEID between 56000 and 57999";
+            Assert.Equal(2L, Employees(dal.GetDailyAttendanceStrengthSummarReport(Sql, Caller.Criteria(("OUID", 56001), ("ShiftId", 56001)), Caller.Login())));
+            Assert.Equal(0L, Employees(dal.GetDailyAttendanceStrengthSummarReport(Sql, Caller.Criteria(("OUID", 56002)), Caller.Login())));
+        }
+
+        [Fact]
+        public void GetApplyAttendanceVsPunchReportKeepsMatchingOrDifferingTimes()
+        {
+            const string Sql = "select a.EMPLOYEEID from MEMPLOYEE a, MORGANIZATIONUNIT ou, TDAILYATTENDANCE b, TDAILYATTENDANCE e where ou.OUID = a.WORKOUID and b.EMPLOYEEID = a.EMPLOYEEID and e.DAILYATTENDANCEID = 56001 and b.DAILYATTENDANCEID between 56000 and 57999";
+            Assert.Equal(1L, Employees(dal.GetApplyAttendanceVsPunchReport(Sql, Caller.Criteria(("Status", 0), ("WorkOUId", 56001)), Caller.Login())));
+            Assert.Equal(1L, Employees(dal.GetApplyAttendanceVsPunchReport(Sql, Caller.Criteria(("Status", 1)), Caller.Login())));
+        }
+
+        [Fact]
+        public void GetApplyDailyAttendanceWithLeaveSummaryReportBoundsTheDays()
+        {
+            const string Sql = "select employee.EMPLOYEEID from MEMPLOYEE employee, MORGANIZATIONUNIT ou, (select date '2026-05-04' as d union all select date '2026-05-06') datetally where ou.OUID = employee.WORKOUID and employee.EMPLOYEEID between 56000 and 57999";
+            var criteria = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56001));
+            Assert.Equal(1L, Employees(dal.GetApplyDailyAttendanceWithLeaveSummaryReport(Sql, criteria, Caller.Login())));
+            Assert.Equal(0L, Employees(dal.GetApplyDailyAttendanceWithLeaveSummaryReport(Sql, Caller.Criteria(("PeriodToDate", Epoch(2026, 5, 3))), Caller.Login())));
+        }
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using System.Linq;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.PayrollDAL.CustomeCode.Employee;
+using Evrenia.PayrollDAL.DTO.Employee;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class EmployeeDALHeadCountTests
+    {
+        private readonly EmployeeDAL dal = new EmployeeDAL();
+
+        // Two departments, three employees; a rotating and a fixed shift pattern; one budget period of two quarters.
+        public EmployeeDALHeadCountTests()
+        {
+            Db.Exec(@"delete from MEMPLOYEE where EMPLOYEEID between 54000 and 55999;
+                delete from MDEPARTMENT where DEPARTMENTID between 54000 and 55999;
+                delete from MSHIFTPATTERNDETAIL where SHIFTPATTERNDETAILID between 54000 and 55999;
+                delete from MSHIFTPATTERNDAYS where SHIFTPATTERNDAYSID between 54000 and 55999;
+                delete from MSHIFTPATTERN where SHIFTPATTERNID between 54000 and 55999;
+                delete from MGBPERIODDETAIL where GBPERIODDETAILID between 54000 and 55999;
+                delete from MGBPERIOD where GBPERIODID between 54000 and 55999;
+                delete from TPUNCH where PUNCHID between 54000 and 55999;
+                delete from Z_CANTEEN_ATTENDANCE where EMPLOYEEID between 54000 and 55999;
+                delete from Z_MLUNCH where LUNCHID between 54000 and 55999;
+                delete from MSHIFT where SHIFTID between 54000 and 55999;
+                delete from MORGANIZATIONUNIT where OUID between 54000 and 55999;
+                delete from MUSERACCESSRIGHTS where USERACCESSRIGHTSID between 54000 and 55999;
+                delete from MEMPLOYEEVERSION where EMPLOYEEVERSIONID between 54000 and 55999;
+                delete from TPAYPROCESS where PAYPROCESSID between 54000 and 55999;
+                delete from MPAYPERIOD where PAYPERIODID between 54000 and 55999;
+                insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (54001, 'HCS', 'HC Stores'), (54002, 'HCA', 'HC Accounts');
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (54001, 'HCP', 'HC Plant'), (54002, 'HCO', 'HC Office');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, FATHERNAME, DEPARTMENTID, SHIFTID, WORKOUID, SEX, EMPLOYEESTATUS, STATUS, DATEOFBIRTH, DATEOFJOINING, DATEOFRESIGNATION, ADHARNUMBER) values
+                    (54001, 'HC01', 'Asha Rao', 'Mohan Rao', 54001, 54001, 54001, 1, 0, 0, @born, '2020-01-01', '2099-12-31', '5400 0001'),
+                    (54002, 'HC02', 'Bala Iyer', 'Ravi Iyer', 54001, 54001, 54001, 0, 0, 0, @born, '2026-02-10', '2099-12-31', null),
+                    (54003, 'HC03', 'Chitra Nair', 'Mohan Nair', 54002, 54001, 54002, 1, 0, 5, '1990-01-01', '2021-06-01', '2026-05-15', null);
+                insert into MUSERACCESSRIGHTS (USERACCESSRIGHTSID, USERID, OUID) values (54001, 54001, 54001);
+                insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION) values (54001, 'GEN', 'General');
+                insert into Z_MLUNCH (LUNCHID, FROMTIME, TOTIME) values (54001, 780, 810);
+                insert into Z_CANTEEN_ATTENDANCE (EMPLOYEEID, ATTENDANCEDATE, OUID, SHIFTID, LUNCHID, IN1, OUT1, IN2, OUT2, LUNCHFROMTIME, LUNCHTOTIME, LUNCH_LATEIN, LUNCHEXCESSSHORT) values
+                    (54001, '2026-05-04', 54001, 54001, 54001, 540, 785, 820, 1080, 785, 820, 10, 5), (54002, '2026-05-05', 54001, 54001, 54001, 545, 790, 815, 1085, 790, 815, 5, 0);
+                insert into TPUNCH (PUNCHID, EMPLOYEEID, ATTENDANCEDATE, PUNCHDATE, PUNCHTIME, PUNCHSTATUS, PUNCHTYPE) values
+                    (54001, 54001, '2026-05-04', '2026-05-04', 540, 0, 0), (54002, 54001, '2026-05-04', '2026-05-04', 780, 1, 0),
+                    (54003, 54001, '2026-05-04', '2026-05-04', 825, 0, 0), (54004, 54001, '2026-05-04', '2026-05-04', 1080, 1, 0),
+                    (54005, 54002, '2026-05-04', '2026-05-04', 550, 0, 0), (54006, 54002, '2026-05-04', '2026-05-04', 1070, 1, 0);
+                insert into MEMPLOYEEVERSION (EMPLOYEEVERSIONID, EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, VERSIONFROM) values
+                    (54001, 54001, 'HC01', 'Asha Rao', '2026-01-01'), (54002, 54001, 'HC01', 'Asha Rao', '2026-04-01'), (54003, 54002, 'HC02', 'Bala Iyer', '2026-04-01');
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE) values (54001, 'APR26', 'April 2026', '2026-04-01', '2026-04-30');
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID) values (54001, 54001, 54001, 54001), (54002, 54001, 54001, 54001);
+                insert into MSHIFTPATTERN (SHIFTPATTERNID, SHIFTPATTERNCODE, SHIFTPATTERNNAME, PATTERNTYPE) values (54001, 'ROT', 'Rotation', 1), (54002, 'FIX', 'Fixed', 3);
+                insert into MSHIFTPATTERNDAYS (SHIFTPATTERNDAYSID, SHIFTPATTERNID, SLNO) values (54001, 54001, 1), (54002, 54002, 1);
+                insert into MSHIFTPATTERNDETAIL (SHIFTPATTERNDETAILID, SHIFTPATTERNDAYSID, SLNO) values (54001, 54001, 1), (54002, 54002, 1);
+                insert into MGBPERIOD (GBPERIODID, GBPERIODCODE, GBPERIODNAME) values (54001, 'B26', 'Budget 2026');
+                insert into MGBPERIODDETAIL (GBPERIODDETAILID, GBPERIODID, SLNO, SUBPERIODNAME, SUBPERIODFROMDATE, SUBPERIODTODATE) values
+                    (54001, 54001, 1, 'Q1', '2026-01-01', '2026-03-31'), (54002, 54001, 2, 'Q2', '2026-04-01', '2026-06-30');", ("born", DateTime.Today.AddMonths(-360)));
+        }
+
+        private static long Epoch(int Year, int Month, int Day)
+        {
+            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        }
+
+        private static object Employee(string Column, int Id = 54001)
+        {
+            return Db.Scalar("select " + Column + " from MEMPLOYEE where EMPLOYEEID = " + Id);
+        }
+
+        [Fact]
+        public void StatutoryLeavingAndJoiningUpdatesWriteTheEmployeeRow()
+        {
+            dal.UpdateEmployeeESILeaving(new EmployeeESILeavingDTO { EmployeeESINumber = "ESI-9", EmployeeESIEndDate = new DateTime(2026, 4, 30), EmployeeReasonForESILeaving = "Crossed O'Neil's limit" }, 54001, Caller.Login());
+            Assert.Equal("Crossed O'Neil's limit", Employee("REASONFORESILEAVING"));
+            Assert.Equal(new DateTime(2026, 4, 30), Employee("ESIENDDATE"));
+
+            dal.UpdateEmployeePFLeaving(new EmployeePFLeavingDTO { EmployeePFNumber = "PF-7", EmployeePFEndDate = new DateTime(2026, 5, 31), EmployeeReasonForPFLeaving = "Resigned", EmployeeIsPFApplicable = 0, EmployeePFStatus = 2 }, 54001, Caller.Login());
+            Assert.Equal(new object[] { "PF-7", new DateTime(2026, 5, 31), (short)0, (short)2 }, new[] { Employee("PFNUMBER"), Employee("PFENDDATE"), Employee("ISPFAPPLICABLE"), Employee("PFSTATUS") });
+
+            dal.UpdateEmployeePFJoining(new EmployeePFJoiningDTO { EmployeePFNumber = "PF-8", EmployeePFJoinDate = new DateTime(2026, 6, 1), EmployeeEmployeePFPercentage = 12, EmployeeIsFamilyPension = 1,
+                EmployeeFamilyPensionPercentage = 8.33, EmployeeNominee = "Ravi", EmployeeNomineeRelation = "Son", EmployeeFamilyPensionNumber = "FP-1" }, 54001, Caller.Login());
+            Assert.Equal(new object[] { "PF-8", 12.0, 8.33, "Ravi", "Son", "FP-1" },
+                new[] { Employee("PFNUMBER"), Employee("EMPLOYEEPFPERCENTAGE"), Employee("FAMILYPENSIONPERCENTAGE"), Employee("NOMINEE"), Employee("NOMINEERELATION"), Employee("FAMILYPENSIONNUMBER") });
+            Assert.Equal(DBNull.Value, Employee("PFNUMBER", 54002));
+        }
+
+        [Fact]
+        public void ShiftPatternUpdateTakesTheGivenShiftOnlyForAFixedPattern()
+        {
+            dal.UpdateEmployeeShiftPattern(new EmployeeShiftPatternDTO { EmployeeId = 54001, ShiftPatternDetailId = 54001, EmployeePatternDate = new DateTime(2026, 7, 1), ShiftId = 54009 }, Caller.Login());
+            Assert.Equal(new object[] { 54001, new DateTime(2026, 7, 1), 54001 }, new[] { Employee("SHIFTPATTERNDETAILID"), Employee("PATTERNDATE"), Employee("SHIFTID") });
+
+            dal.UpdateEmployeeShiftPattern(new EmployeeShiftPatternDTO { EmployeeId = 54001, ShiftPatternDetailId = 54002, EmployeePatternDate = new DateTime(2026, 7, 2), ShiftId = 54009 }, Caller.Login());
+            Assert.Equal(new object[] { 54002, 54009 }, new[] { Employee("SHIFTPATTERNDETAILID"), Employee("SHIFTID") });
+            Assert.Equal(54001, Employee("SHIFTID", 54002));
+        }
+
+        [Fact]
+        public void HeadCountReportCountsJoiningAndLeavingPerDepartmentAndQuarter()
+        {
+            var rows = dal.GetHeadCountReport(-1, -1, Caller.Criteria(("GBPeriodId", 54001)), Caller.Login())
+                .Where(r => r.DepartmentName.StartsWith("HC ")).Select(r => $"{r.DepartmentName} {r.GBPeriodName} {r.Existing}/{r.Joined}/{r.Resigned}/{r.Total}");
+            Assert.Equal(new[] { "HC Accounts Q1 1/0/0/1", "HC Accounts Q2 1/0/1/0", "HC Stores Q1 1/1/0/2", "HC Stores Q2 2/0/0/2" }, rows);
+
+            Assert.Equal(new[] { "Q2" }, dal.GetHeadCountReport(-1, -1, Caller.Criteria(("GBPeriodId", 54001), ("GBPeriodDetailId", "54002")), Caller.Login())
+                .Where(r => r.DepartmentName == "HC Stores").Select(r => r.GBPeriodName));
+        }
+    
+        [Fact]
+        public void CriteriaOfTheAnalysisAndFormReportsNarrowTheCallersSql()
+        {
+            Assert.Equal(1L, Db.Scalar(dal.GetHeadCountAnalysisReport("select count(*) from MGBPERIOD mgperiod where mgperiod.GBPERIODID between 54000 and 55999",
+                Caller.Criteria(("PeriodName", "Budget 2026")), Caller.Login())));
+            Assert.Equal(0L, Db.Scalar(dal.GetHeadCountAnalysisReport("select count(*) from MGBPERIOD mgperiod where 1=1", Caller.Criteria(("PeriodName", "Budget 2025")), Caller.Login())));
+        }
+
+        [Fact]
+        public void LatestPayRevisionCriteriaFilterThePayConfiguration()
+        {
+            Db.Exec("update MEMPLOYEE set PAYCONFIGURATIONID = 54001 where EMPLOYEEID = 54002");
+            Assert.Equal(54002, Db.Scalar(dal.GetEmployeesDetailLastestPayRevision("select c.EMPLOYEEID from MEMPLOYEE c where c.EMPLOYEEID between 54000 and 55999",
+                Caller.Criteria(("PAYCONFIGURATIONID", 54001)), Caller.Login())));
+        }
+
+        [Fact]
+        public void LegacyFormCriteriaFilterTheEmployeeAndTheUnit()
+        {
+            string sql = dal.GetEmployeesDetailWithLegecyFormReport("select count(*) from MEMPLOYEE emp, MORGANIZATIONUNIT ouunit, MEMPLOYEE empdesg where emp.WORKOUID = ouunit.OUID and empdesg.EMPLOYEEID = emp.EMPLOYEEID",
+                Caller.Criteria(("OUId", 54001), ("DepartmentId", 54001), ("Sex", 0)), Caller.Login());
+            Assert.Equal(1L, Db.Scalar(sql));
+            Assert.EndsWith(" and empdesg.rootemployeeid = 54001", dal.GetEmployeesDetailWithLegecyFormReport("", Caller.Criteria(("EmployeeId", 54001)), Caller.Login()));
+        }
+
+        [Fact]
+        public void BreakTimeReportPairsThePunchesOfADay()
+        {
+            var rows = dal.GetBreakTimeReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 4)), ("OUId", "54001")), Caller.Login())
+                .OrderBy(r => r.EmployeeCode).Select(r => $"{r.EmployeeCode} {r.CallINTIME1}-{r.CallOUTTIME1} {r.CallINTIME2}-{r.CallOUTTIME2} {r.CallBREAKDURATION}");
+            Assert.Equal(new[] { "HC01 09:00-13:00 13:45-18:00 00:45", "HC02 09:10-00:00 00:00-17:50 00:00" }, rows);
+        }
+
+        [Fact]
+        public void BreakTimeDetailReportListsTheCanteenDayWithinThePeriod()
+        {
+            var rows = dal.GetBreakTimeDetailReport(-1, -1, Caller.Criteria(("OUId", 54001), ("PeriodFrom", Epoch(2026, 5, 5)), ("PeriodTo", Epoch(2026, 5, 31))), Caller.Login());
+            var row = Assert.Single(rows);
+            Assert.Equal(("HC02", "HC Plant", "General", "13:10", "13:35", "00:05"), (row.EmployeeCode, row.OUName, row.ShiftName, row.CallOUTTIME1, row.CallINTIME2, row.CallLATEIN));
+        }
+
+        [Fact]
+        public void DuplicateEmployeeMatchesNamePartsAndExactNumbers()
+        {
+            Assert.Equal(new[] { "HC01", "HC03" }, dal.GetDuplicateEmployee(Caller.Criteria(("FatherName", "Mohan")), Caller.Login())
+                .Where(e => e.EmployeeId >= 54000 && e.EmployeeId <= 55999).Select(e => e.EmployeeCode).OrderBy(c => c));
+            Assert.Equal(new[] { 54001 }, dal.GetDuplicateEmployee(Caller.Criteria(("FatherName", "Mohan"), ("AdharNumber", "5400 0001")), Caller.Login()).Select(e => e.EmployeeId));
+        }
+
+        [Fact]
+        public void EmployeeVersionsOfOneEmployeeAndThoseInAPayProcess()
+        {
+            Assert.Equal(new[] { 54001, 54002 }, dal.GetEmployeeVersionPicklistList(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()).Select(v => v.EmployeeVersionId).OrderBy(i => i));
+
+            var inPay = dal.GetEmployeeVersionInPayProcess(Caller.Criteria(("EmployeeId", 54001), ("VersionFrom", "2026-04-01")), Caller.Login());
+            Assert.Equal(new DateTime(2026, 4, 1), Assert.Single(inPay).VersionFrom);
+            Assert.Empty(dal.GetEmployeeVersionInPayProcess(Caller.Criteria(("EmployeeId", 54002), ("VersionFrom", "2026-04-01")), Caller.Login()));
+        }
+
+        [Fact]
+        public void NewEmployeeMultiPicklistShowsOnlyTheUsersUnits()
+        {
+            var picks = dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Name", "Iyer")), new Evrenia.FrameworkDAL.DTO.Login.LoginDTO { UserId = 54001, WorkOUId = 54001 });
+            Assert.Equal(new[] { "Bala Iyer ( HC02 ) " }, picks.Select(p => p.Name));
+            Assert.Equal(2, dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "HC0")), new Evrenia.FrameworkDAL.DTO.Login.LoginDTO { UserId = 54001 }).Count);
+        }
+
+        [Fact]
+        public void BreakUpOfAUnitSplitsBySexTenureAndAgeAndByDepartment()
+        {
+            Db.Exec("update MEMPLOYEE set DATEOFJOINING = @joined where EMPLOYEEID in (54001, 54002)", ("joined", DateTime.Today.AddMonths(-77)));
+            var all = Assert.Single(dal.GetBreakUpEmployees(Caller.Criteria(("OUId", 54001)), Caller.Login()));
+            Assert.Equal((1, 1, 2, 50.0, 6.0, 5.0, 30.0, 0.0), (all.Male, all.Female, all.Total, all.MalePercent, all.AvgTenureYears, all.AvgTenureMonths, all.AvgAgeYears, all.AvgAgeMonths));
+
+            Db.Exec("update MEMPLOYEE set DEPARTMENTID = 54002 where EMPLOYEEID = 54002");
+            var byDepartment = dal.GetDepartmentWiseBreakUpEmployees(Caller.Criteria(("OUId", 54001)), Caller.Login());
+            Assert.Equal(new[] { "HC Accounts 0/1 50.00", "HC Stores 1/0 50.00", "Total 1/1 100.00" },
+                byDepartment.Select(d => $"{d.DepartmentName} {d.Female}/{d.Male} {d.SharePercent:0.00}").OrderBy(t => t));
+        }
+    }
+}
