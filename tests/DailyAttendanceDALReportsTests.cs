@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.PayrollDAL.CustomeCode.DailyAttendance;
+using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Evrenia.PayrollDAL.Tests
@@ -20,15 +22,20 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MEMPLOYEE where EMPLOYEEID between 56000 and 57999;
                 delete from MSHIFT where SHIFTID between 56000 and 57999;
                 delete from MORGANIZATIONUNIT where OUID between 56000 and 57999;
+                delete from MDEPARTMENT where DEPARTMENTID between 56000 and 57999;
+                delete from MOULEVELSETTING where OUID between 56000 and 57999;
+                delete from MPAYCONFIGURATION where PAYCONFIGURATIONID between 56000 and 57999;
                 delete from MPAYPERIOD where PAYPERIODID between 56000 and 57999;
                 delete from MGCM where GCMID between 56000 and 57999 or GCMID in (1200001515, 1200001517);
                 insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (56001, 'DA', 'Daily unit');
                 insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE) values (56001, 'MAY26', 'May 2026', '2026-05-01', '2026-05-31'), (56002, 'JUN26', 'June 2026', '2026-06-01', '2026-06-30');
-                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (1200001515, 'ODD', 'Odd punch'), (1200001517, 'SHORT', 'Worked hours not enough');
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (56011, 'OPR', 'Operator'), (56012, 'SHOP', 'Shop floor'), (56013, 'G1', 'Grade 1'),
+                    (56014, 'PERM', 'Permanent'), (56015, 'B1', 'Batch 1'), (1200001515, 'ODD', 'Odd punch'), (1200001517, 'SHORT', 'Worked hours not enough');
                 insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION, STARTTIME, ENDTIME, SHIFTMINUTES, BREAKMINUTES, WORKINGMINUTES)
                     values (56001, 'GEN', 'General', 540, 1080, 540, 60, 480);
-                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, SHIFTID, DEPARTMENTID) values
-                    (56001, 'D001', 'Asha Rao', 56001, 56001, 56002), (56002, 'D002', 'Bala Iyer', 56001, 56001, 56001);
+                insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (56001, 'PRD', 'Production'), (56002, 'QC', 'Quality');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, SHIFTID, DEPARTMENTID, DESIGNATIONID, WORKTYPEID, SALARYGRADEID, EMPLOYEETYPEID, STAFFTYPEID) values
+                    (56001, 'D001', 'Asha Rao', 56001, 56001, 56002, 56011, 56012, 56013, 56014, 56015), (56002, 'D002', 'Bala Iyer', 56001, 56001, 56001, 56011, 56012, 56013, 56014, 56015);
                 insert into TDAILYATTENDANCE (DAILYATTENDANCEID, OUID, EMPLOYEEID, ATTENDANCEDATE, SHIFTID, DAYTYPE, LEAVEID, FIRSTHALFLEAVEID, SECONDHALFLEAVEID,
                     INTIME, OUTTIME, WORKEDHOURS, BUSHOURS, PERHOURS, PREVIOUSSHIFTID, PREVIOUSDAYTYPE, DEPARTMENTID) values
                     (56001, 56001, 56001, '2026-05-04', 56001, 1, -1, -1, -1, 540, 1080, 480, 0, 0, -1, 1, 56001),
@@ -92,7 +99,7 @@ namespace Evrenia.PayrollDAL.Tests
             const string Sql = "select datt.EMPLOYEEID from TDAILYATTENDANCE datt, MEMPLOYEE emp where datt.EMPLOYEEID = emp.EMPLOYEEID and datt.DAILYATTENDANCEID between 56000 and 57999";
             Assert.Equal(2L, Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 4)), ("PeriodTo", Epoch(2026, 5, 4)), ("OUId", 56001)), Caller.Login())));
             Assert.Equal(0L, Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 5))), Caller.Login())));
-            Assert.Equal(1L, Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("EmployeeId", 56002), ("DepartmentId", 56001)), Caller.Login())));
+            Assert.Equal(1L, Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("EmployeeId", 56002), ("DepartmentId", 56002)), Caller.Login())));
         }
 
         [Fact]
@@ -131,6 +138,48 @@ namespace Evrenia.PayrollDAL.Tests
             var criteria = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56001));
             Assert.Equal(1L, Employees(dal.GetApplyDailyAttendanceWithLeaveSummaryReport(Sql, criteria, Caller.Login())));
             Assert.Equal(0L, Employees(dal.GetApplyDailyAttendanceWithLeaveSummaryReport(Sql, Caller.Criteria(("PeriodToDate", Epoch(2026, 5, 3))), Caller.Login())));
+        }
+
+        // Asha was absent without a word on the two days before today; Bala came in once (10:00) and never punched out yesterday.
+        private static void AbsentDaysOfThisPayPeriod()
+        {
+            Db.Exec(@"insert into MOULEVELSETTING (OUID, ABSENTLEAVEID) values (56001, 56001);
+                insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE) values (56001, 'STAFF');
+                update MEMPLOYEE set PAYCONFIGURATIONID = 56001 where EMPLOYEEID in (56001, 56002);
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, FROMDATE, TODATE, PERIODTYPE, APPLICABLEPAYCONFIGIDS)
+                    values (56003, 'NOW', current_date - 10, current_date + 10, 0, '-1');
+                insert into TDAILYATTENDANCE (DAILYATTENDANCEID, OUID, EMPLOYEEID, ATTENDANCEDATE, SHIFTID, LEAVEID, INTIME, OUTTIME, WORKEDHOURS, PREVIOUSDAYTYPE) values
+                    (56011, 56001, 56001, current_date - 2, 56001, 56001, 0, 0, 0, 0), (56012, 56001, 56001, current_date - 1, 56001, 56001, 0, 0, 0, 0),
+                    (56013, 56001, 56002, current_date - 1, 56001, 56001, 600, 600, 0, 0);");
+        }
+
+        [Fact]
+        public void GetSingleAttendancePunchDashboardGroupsAbsencesSinglePunchesAndLeaveDays()
+        {
+            AbsentDaysOfThisPayPeriod();
+            var recent = ("PeriodFromDate", (object)new DateTimeOffset(DateTime.UtcNow.Date.AddDays(-5)).ToUnixTimeMilliseconds());
+            var grouped = JObject.Parse(dal.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(recent, ("DTOType", "0"), ("Type", -1), ("OUId", 56001)), Caller.Login(56001)));
+            Assert.Equal(new[] { 56001, 56001 }, grouped["UnInformedLeave"].Select(r => (int)r["EmployeeId"]));
+            Assert.Equal("10:00", (string)grouped["SinglePunchArray"].Single()["InTime"]);
+            Assert.Empty(grouped["NotEnoughMinutesDashboard"]);
+
+            var leaveDays = JArray.Parse(dal.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(("Type", 4)), Caller.Login(56001)));
+            var asha = leaveDays.Single(r => (int)r["EmployeeId"] == 56001);
+            Assert.Equal(2, (int)asha["Num"]);
+            Assert.Equal(string.Join(", ", new[] { -2, -1 }.Select(d => DateTime.Today.AddDays(d).ToString("dd MMM yy"))), (string)asha["AttendanceDate"]);
+            Assert.Equal(1, (int)leaveDays.Single(r => (int)r["EmployeeId"] == 56002)["Num"]);
+
+            Assert.Throws<MethodNotAllowedException>(() => dal.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(("Type", 9)), Caller.Login(56001)));
+        }
+
+        [Fact]
+        public void GetODDPunchReportListsDaysWithAnOddNumberOfPunchesAndCountsThem()
+        {
+            var day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 4)), ("OUId", 56001));
+            var odd = dal.GetODDPunchReport(-1, -1, day, Caller.Login(56001)).Single();
+            Assert.Equal((56001, "09:00,13:00,13:40", "Quality", "Batch 1"), (odd.EmployeeId, odd.Remarks, odd.DepartmentName, odd.Batch));
+            Assert.Equal(3, dal.GetODDPunchReport(-1, -1, day, Caller.Login(56001), true).Single().NumberOfRecords);
+            Assert.Throws<NotFoundException>(() => dal.GetODDPunchReport(-1, -1, Caller.Criteria(("OUId", 56001)), Caller.Login(56001)));
         }
     }
 }

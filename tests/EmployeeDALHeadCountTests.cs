@@ -30,12 +30,29 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MEMPLOYEEVERSION where EMPLOYEEVERSIONID between 54000 and 55999;
                 delete from TPAYPROCESS where PAYPROCESSID between 54000 and 55999;
                 delete from MPAYPERIOD where PAYPERIODID between 54000 and 55999;
+                delete from MGCM where GCMID between 54000 and 55999;
+                delete from MPAYCONFIGURATION where PAYCONFIGURATIONID between 54000 and 55999;
+                delete from TDECLARATIONDETAIL where DECLARATIONDETAILID between 54000 and 55999;
+                delete from TDECLARATION where DECLARATIONID between 54000 and 55999;
+                delete from MPERIOD where PERIODID between 54000 and 55999;
+                delete from MTDSCONTACT where TDSCONTACTID between 54000 and 55999;
+                delete from MADDRESS where ADDRESSID between 54000 and 55999;
+                delete from TMMDETAIL where DOCUMENTDETAILID between 54000 and 55999;
+                delete from TMMHEAD where DOCUMENTID between 54000 and 55999;
+                delete from MBIZTRANSACTIONTYPE where BIZTRANSACTIONTYPEID between 54000 and 55999;
+                delete from TCLAIMDETAIL where CLAIMDETAILID between 54000 and 55999;
+                delete from TCLAIM where CLAIMID between 54000 and 55999;
+                delete from MSERVICERULEVERSION where SERVICERULEVERSIONID between 54000 and 55999;
+                delete from MSERVICERULE where SERVICERULEID between 54000 and 55999;
+                delete from MPARTY where PARTYID between 54000 and 55999;
+                delete from MALLOCATION where ALLOCATIONID between 54000 and 55999;
                 insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (54001, 'HCS', 'HC Stores'), (54002, 'HCA', 'HC Accounts');
                 insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (54001, 'HCP', 'HC Plant'), (54002, 'HCO', 'HC Office');
-                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, FATHERNAME, DEPARTMENTID, SHIFTID, WORKOUID, SEX, EMPLOYEESTATUS, STATUS, DATEOFBIRTH, DATEOFJOINING, DATEOFRESIGNATION, ADHARNUMBER) values
-                    (54001, 'HC01', 'Asha Rao', 'Mohan Rao', 54001, 54001, 54001, 1, 0, 0, @born, '2020-01-01', '2099-12-31', '5400 0001'),
-                    (54002, 'HC02', 'Bala Iyer', 'Ravi Iyer', 54001, 54001, 54001, 0, 0, 0, @born, '2026-02-10', '2099-12-31', null),
-                    (54003, 'HC03', 'Chitra Nair', 'Mohan Nair', 54002, 54001, 54002, 1, 0, 5, '1990-01-01', '2021-06-01', '2026-05-15', null);
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, FATHERNAME, DEPARTMENTID, SHIFTID, WORKOUID, SEX, EMPLOYEESTATUS, STATUS, DATEOFBIRTH, DATEOFJOINING, DATEOFRESIGNATION, ADHARNUMBER,
+                    UNITID, SALARYGRADEID, DESIGNATIONID, WORKTYPEID, EMPLOYEETYPEID, STAFFTYPEID, PANNUMBER) values
+                    (54001, 'HC01', 'Asha Rao', 'Mohan Rao', 54001, 54001, 54001, 1, 0, 0, @born, '2020-01-01', '2099-12-31', '5400 0001', 54001, 54001, 54001, 54001, 54001, 54001, 'AAAPR1234A'),
+                    (54002, 'HC02', 'Bala Iyer', 'Ravi Iyer', 54001, 54001, 54001, 0, 0, 0, @born, '2026-02-10', '2099-12-31', null, 54001, 54001, 54001, 54001, 54001, 54001, null),
+                    (54003, 'HC03', 'Chitra Nair', 'Mohan Nair', 54002, 54001, 54002, 1, 0, 5, '1990-01-01', '2021-06-01', '2026-05-15', null, 54001, 54001, 54001, 54001, 54001, 54001, null);
                 insert into MUSERACCESSRIGHTS (USERACCESSRIGHTSID, USERID, OUID) values (54001, 54001, 54001);
                 insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION) values (54001, 'GEN', 'General');
                 insert into Z_MLUNCH (LUNCHID, FROMTIME, TOTIME) values (54001, 780, 810);
@@ -46,9 +63,18 @@ namespace Evrenia.PayrollDAL.Tests
                     (54003, 54001, '2026-05-04', '2026-05-04', 825, 0, 0), (54004, 54001, '2026-05-04', '2026-05-04', 1080, 1, 0),
                     (54005, 54002, '2026-05-04', '2026-05-04', 550, 0, 0), (54006, 54002, '2026-05-04', '2026-05-04', 1070, 1, 0);
                 insert into MEMPLOYEEVERSION (EMPLOYEEVERSIONID, EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, VERSIONFROM) values
-                    (54001, 54001, 'HC01', 'Asha Rao', '2026-01-01'), (54002, 54001, 'HC01', 'Asha Rao', '2026-04-01'), (54003, 54002, 'HC02', 'Bala Iyer', '2026-04-01');
-                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE) values (54001, 'APR26', 'April 2026', '2026-04-01', '2026-04-30');
-                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID) values (54001, 54001, 54001, 54001), (54002, 54001, 54001, 54001);
+                    (54001, 54001, 'HC01', 'Asha Rao', '2026-01-01'), (54002, 54001, 'HC01', 'Asha Rao', '2026-04-01'), (54004, 54001, 'HC01', 'Asha Rao', '2026-06-01'), (54003, 54002, 'HC02', 'Bala Iyer', '2026-04-01');
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE) values (54001, 'APR26', 'April 2026', '2026-04-01', '2026-04-30'), (54002, 'MAY26', 'May 2026', '2026-05-01', '2026-05-31');
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (54001, 'MGR', 'Manager');
+                insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE, PAYCONFIGURATIONNAME) values (54001, 'STAFF', 'Staff pay');
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, PAYCONFIGID, PRESENTDAYS, WORKEDDAYS) values
+                    (54001, 54001, 54001, 54001, 54001, 30, 28), (54002, 54001, 54002, 54001, 54001, 31, 31), (54003, 54002, 54001, 54001, 54001, 30, 30);
+                insert into MPERIOD (PERIODID, PERIODCODE, PERIODNAME, FROMDATE, TODATE) values (54001, 'FY27', 'FY 2026-27', '2026-04-01', '2027-03-31');
+                insert into TDECLARATION (DECLARATIONID, EMPLOYEEID, PERIODID, PLANNUMBER, PLANDATE, PLANSTATUS, LOCKSTATUS, STATUS, REMARKS) values (54001, 54001, 54001, 1, '2026-04-15', 1, 0, 0, 'Plan 1');
+                insert into MTDSCONTACT (TDSCONTACTID, EMPLOYEEID, NAME, PAN, ADDRESSLINE1, ADDRESSLINE2) values (54001, 54001, 'Latha Menon', 'AAAPM5678B', '4 Hill Road', 'Pune');
+                insert into TDECLARATIONDETAIL (DECLARATIONDETAILID, DECLARATIONID, SLNO, DECLARATIONTYPE, APPROVEDAMOUNT, TDSCONTACTID, FROMPERIOD, TOPERIOD, ISMETRO, PARTICULARS) values
+                    (54001, 54001, 1, 2, 60000, 54001, '2026-04-01', '2027-03-31', 0, null), (54002, 54001, 2, 1, 20000, null, null, null, null, 'Goa trip');
+                insert into MADDRESS (ADDRESSID, OBJECTTYPEID, OBJECTID, ADDRESSTYPE, ADDRESSLINE1, ADDRESSLINE2, ADDRESSLINE3) values (54001, -1399999905, 54001, 0, '1 Lake View', ' Chennai', ' 600001');
                 insert into MSHIFTPATTERN (SHIFTPATTERNID, SHIFTPATTERNCODE, SHIFTPATTERNNAME, PATTERNTYPE) values (54001, 'ROT', 'Rotation', 1), (54002, 'FIX', 'Fixed', 3);
                 insert into MSHIFTPATTERNDAYS (SHIFTPATTERNDAYSID, SHIFTPATTERNID, SLNO) values (54001, 54001, 1), (54002, 54002, 1);
                 insert into MSHIFTPATTERNDETAIL (SHIFTPATTERNDETAILID, SHIFTPATTERNDAYSID, SLNO) values (54001, 54001, 1), (54002, 54002, 1);
@@ -158,19 +184,19 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void EmployeeVersionsOfOneEmployeeAndThoseInAPayProcess()
         {
-            Assert.Equal(new[] { 54001, 54002 }, dal.GetEmployeeVersionPicklistList(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()).Select(v => v.EmployeeVersionId).OrderBy(i => i));
+            Assert.Equal(new[] { 54001, 54002, 54004 }, dal.GetEmployeeVersionPicklistList(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()).Select(v => v.EmployeeVersionId).OrderBy(i => i));
 
             var inPay = dal.GetEmployeeVersionInPayProcess(Caller.Criteria(("EmployeeId", 54001), ("VersionFrom", "2026-04-01")), Caller.Login());
             Assert.Equal(new DateTime(2026, 4, 1), Assert.Single(inPay).VersionFrom);
-            Assert.Empty(dal.GetEmployeeVersionInPayProcess(Caller.Criteria(("EmployeeId", 54002), ("VersionFrom", "2026-04-01")), Caller.Login()));
+            Assert.Empty(dal.GetEmployeeVersionInPayProcess(Caller.Criteria(("EmployeeId", 54001), ("VersionFrom", "2026-06-01")), Caller.Login()));
         }
 
         [Fact]
         public void NewEmployeeMultiPicklistShowsOnlyTheUsersUnits()
         {
-            var picks = dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Name", "Iyer")), new Evrenia.FrameworkDAL.DTO.Login.LoginDTO { UserId = 54001, WorkOUId = 54001 });
+            var picks = dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "Iyer"), ("Name", "Iyer"), ("AadhaarNumber", "Iyer")), new Evrenia.FrameworkDAL.DTO.Login.LoginDTO { UserId = 54001, WorkOUId = 54001 });
             Assert.Equal(new[] { "Bala Iyer ( HC02 ) " }, picks.Select(p => p.Name));
-            Assert.Equal(2, dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "HC0")), new Evrenia.FrameworkDAL.DTO.Login.LoginDTO { UserId = 54001 }).Count);
+            Assert.Equal(2, dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "HC0"), ("Name", "HC0"), ("AadhaarNumber", "HC0")), new Evrenia.FrameworkDAL.DTO.Login.LoginDTO { UserId = 54001 }).Count);
         }
 
         [Fact]
@@ -184,6 +210,49 @@ namespace Evrenia.PayrollDAL.Tests
             var byDepartment = dal.GetDepartmentWiseBreakUpEmployees(Caller.Criteria(("OUId", 54001)), Caller.Login());
             Assert.Equal(new[] { "HC Accounts 0/1 50.00", "HC Stores 1/0 50.00", "Total 1/1 100.00" },
                 byDepartment.Select(d => $"{d.DepartmentName} {d.Female}/{d.Male} {d.SharePercent:0.00}").OrderBy(t => t));
+        }
+    
+        [Fact]
+        public void Form12BBReportGivesTheCaptionLinesOfEachSectionWithTheDeclaredAmounts()
+        {
+            var rows = dal.GETForm12BBReport(-1, -1, Caller.Criteria(("PeriodId", 54001), ("EmployeeId", 54001)), Caller.Login());
+            Assert.Equal(24, rows.Count);
+            var rent = rows.Where(r => r.SectionType == 1).OrderBy(r => r.SlNo).ToList();
+            Assert.Equal((60000m, "Latha Menon", "From01 Apr 2026 To 31 Mar 2027 - Metro"), (rent[1].Amount, rent[2].Particulars, rent[5].Particulars));
+            Assert.Equal(("Goa trip", 20000m, "1 Lake View Chennai 600001", "Manager"), rows.Where(r => r.SectionType == 2).Select(r => (r.Particulars, r.Amount, r.Address, r.DesignationName)).Single());
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GETForm12BBReport(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()));
+        }
+
+        [Fact]
+        public void MiscReportListsThePayProcessesWithLossOfPayDays()
+        {
+            var rows = Newtonsoft.Json.Linq.JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001)), Caller.Login()));
+            var row = Assert.Single(rows);
+            Assert.Equal(("HC01", 2m, 0, "Staff pay", "April 2026"), ((string)row["EmployeeCode"], (decimal)row["LOPDays"], (int)row["PrevLOPDays"], (string)row["PayConfigurationName"], (string)row["PayPeriodName"]));
+            Assert.Equal(2, Newtonsoft.Json.Linq.JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001), ("LopOnly", 1)), Caller.Login())).Count);
+        }
+    
+        [Fact]
+        public void CrewCostSummaryAddsRecoverablePurchasesClaimsAndBillingLessTheCosts()
+        {
+            Db.Exec(@"insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (54001, 'OCN', 'Ocean Lines');
+                insert into MALLOCATION (ALLOCATIONID, ALLOCATIONNAME) values (54001, 'Rig 7');
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONCLASSID) values (54001, 'SO', 1), (54002, 'EXP', -1499999974);
+                insert into TMMHEAD (DOCUMENTID, PARTYID, DOCUMENTNUMBER, DOCUMENTDATE, REFERENCENUMBER, BIZTRANSACTIONTYPEID) values
+                    (54001, 54001, 'SO-1', '2026-04-20', 'PO-77', 54001), (54002, 54001, 'EX-1', '2026-05-10', 'EX-1', 54002);
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID, ALLOCATIONID, PRODUCTDESCRIPTION, REFERENCEDOCUMENTDETAILID, REFERENCEEMPLOYEEID, ITEMNETVALUEGC, ITEMNETVALUEFC, RECOVERYTYPE, RECOVERYPERCENTAGE) values
+                    (54001, 54001, 54001, 'Crew hire', null, null, null, null, null, null),
+                    (54002, 54002, 54001, 'Crew hire', 54001, 54001, 1000, 1000, 0, 40), (54003, 54002, 54001, 'Crew hire', 54001, 54001, 1000, 1000, 1, 0);
+                insert into TCLAIM (CLAIMID, CLAIMDATE, EMPLOYEEID, OUID, MMDETAILID) values (54001, '2026-05-12', 54001, 54001, 54001);
+                insert into TCLAIMDETAIL (CLAIMDETAILID, CLAIMID, CLAIMAMOUNT, RECOVERYTYPE, RECOVERYPERCENTAGE) values (54001, 54001, 250, 0, 40), (54002, 54001, 50, 2, 0);
+                insert into MSERVICERULE (SERVICERULEID, SERVICERULECODE) values (54001, 'R1');
+                insert into MSERVICERULEVERSION (SERVICERULEVERSIONID, SERVICERULEID, WORKSUBTYPEID, EFFECTIVEFROM, EFFECTIVETO, BILLRATE) values (54001, 54001, 54001, '2026-01-01', '2026-12-31', 500);
+                update TPAYPROCESS set NETSALARY = 3000, MMDETAILID = 54001, RULEID = 54001, WORKSUBTYPEID = 54001, BILLDAYS = 10 where PAYPROCESSID = 54002;");
+            var criteria = Caller.Criteria(("EmployeeId", 54001), ("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)));
+            var row = Assert.Single(Newtonsoft.Json.Linq.JArray.Parse(dal.GetCrewCostReportSummary(-1, -1, criteria, Caller.Login())));
+            Assert.Equal(("PO-77", "Ocean Lines", "Rig 7", 400m, -1000m, 100m, -50m, 5000m, -3000m, 1450m),
+                ((string)row["ReferenceNumber"], (string)row["PartyName"], (string)row["ProjectName"], (decimal)row["ClaimPurchase"], (decimal)row["NonClaimPurchase"],
+                 (decimal)row["ClaimClaimAmount"], (decimal)row["NonClaimAmount"], (decimal)row["BillValue"], (decimal)row["NetSalary"], (decimal)row["Total"]));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Evrenia.PayrollDAL.CustomeCode.Employee;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Evrenia.PayrollDAL.Tests
@@ -17,6 +18,14 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from TPOSTINGPOSITION where POSTINGPOSITIONID between 52000 and 53999;
                 delete from TMMDETAIL where DOCUMENTDETAILID between 52000 and 53999;
                 delete from TMMHEAD where DOCUMENTID between 52000 and 53999;
+                delete from TCLAIMDETAIL where CLAIMDETAILID between 52000 and 53999;
+                delete from TCLAIM where CLAIMID between 52000 and 53999;
+                delete from MACTIVITY where ACTIVITYID between 52000 and 53999;
+                delete from MBIZTRANSACTIONTYPE where BIZTRANSACTIONTYPEID between 52000 and 53999;
+                delete from TPAYPROCESS where PAYPROCESSID between 52000 and 53999;
+                delete from MPAYPERIOD where PAYPERIODID between 52000 and 53999;
+                delete from MSERVICERULE where SERVICERULEID between 52000 and 53999;
+                delete from MSERVICERULEVERSION where SERVICERULEVERSIONID between 52000 and 53999;
                 delete from MPARTY where PARTYID between 52000 and 53999;
                 delete from MPARTYBRANCH where PARTYBRANCHID between 52000 and 53999;
                 delete from TPAYREVISION where PAYREVISIONID between 52000 and 53999;
@@ -31,6 +40,11 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MCOSTCENTERTYPE where COSTCENTERTYPEID between 52000 and 53999;
                 delete from MCOSTCENTERPATTERN where COSTCENTERPATTERNID between 52000 and 53999;
                 delete from MCOSTCENTERPATTERNDETAIL where COSTCENTERPATTERNDETAILID between 52000 and 53999;
+                delete from MSHIFT where SHIFTID between 52000 and 53999;
+                delete from MLOCATION where LOCATIONID between 52000 and 53999;
+                delete from ACT_HI_COMMENT where PROC_INST_ID_ like 'ea-%';
+                delete from ACT_HI_TASKINST where PROC_INST_ID_ like 'ea-%';
+                delete from ACT_HI_VARINST where PROC_INST_ID_ like 'ea-%';
                 delete from MEMPLOYEE where EMPLOYEEID between 52000 and 53999;
                 delete from MDEPARTMENT where DEPARTMENTID between 52000 and 53999;
                 delete from MGCM where GCMID between 52000 and 53999;
@@ -45,10 +59,16 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MSHIFTPATTERNDAYS (SHIFTPATTERNDAYSID, SHIFTPATTERNID) values (52001, 52001);
                 insert into MSHIFTPATTERNDETAIL (SHIFTPATTERNDETAILID, SHIFTPATTERNDAYSID) values (52001, 52001);
                 insert into MDBLEVELSETTING (DBLEVELSETTINGID, GEOFENCING) select 52001, 2 where not exists (select 1 from MDBLEVELSETTING);
-                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, DESIGNATIONID, EMPLOYEETYPEID, STAFFTYPEID, WORKTYPEID, WORKOUID,
+                insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION) values (52001, 'GEN', 'General'), (52002, 'NGT', 'Night');
+                insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (52001, 'CHN', 'Chennai');
+                insert into ACT_HI_VARINST (PROC_INST_ID_, NAME_, TEXT_) values ('ea-1', 'DATABASENAME', 'payroll'), ('ea-1', 'TYPE', 'EALEAVE'),
+                    ('ea-1', 'OBJECTID', '52001'), ('ea-1', 'WORKOUID', '52001');
+                insert into ACT_HI_TASKINST (PROC_INST_ID_, ASSIGNEE_) values ('ea-1', 'payroll..MGR'), ('ea-1', 'payroll..HR');
+                insert into ACT_HI_COMMENT (PROC_INST_ID_, USER_ID_, ACTION_, TIME_) values ('ea-1', 'payroll..MGR', 'Approved', '2026-03-02');
+                insert into MEMPLOYEE (LOCATIONID, EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, DESIGNATIONID, EMPLOYEETYPEID, STAFFTYPEID, WORKTYPEID, WORKOUID,
                     COSTCENTERTYPE, COSTCENTERID, COSTCENTERPATTERNID, SHIFTPATTERNDETAILID, PUNCHTYPE, SEX, DATEOFBIRTH, DATEOFJOINING, EMPLOYEESTATUS, STATUS, SORTORDER) values
-                    (52001, 'EA1', 'Ravi Kumar', 52001, 52013, 52014, 52015, 52011, 1, 0, 52001, null, 52001, 3, 0, '1990-05-01', '2015-06-01', 0, 1, 1),
-                    (52002, 'EA2', 'Meena Das', 52001, 52013, 52014, 52015, 52011, 1, 1, null, 52001, null, 0, 1, '1992-02-01', '2020-01-01', 0, 1, 2);
+                    (52001, 52001, 'EA1', 'Ravi Kumar', 52001, 52013, 52014, 52015, 52011, 1, 0, 52001, null, 52001, 3, 0, '1990-05-01', '2015-06-01', 0, 1, 1),
+                    (52001, 52002, 'EA2', 'Meena Das', 52001, 52013, 52014, 52015, 52011, 1, 1, null, 52001, null, 0, 1, '1992-02-01', '2020-01-01', 0, 1, 2);
                 insert into TPAYREVISION (PAYREVISIONID, EMPLOYEEID, EFFECTIVEFROM) values (52001, 52001, '2023-01-01'), (52002, 52002, '2026-01-01');
                 insert into MITEM (ITEMID, ITEMCODE, ITEMNAME) values (52001, 'EATEA', 'Tea');
                 insert into MPRICELIST (PRICELISTID, ITEMID, SKUID) values (52001, 52001, -1);
@@ -57,11 +77,26 @@ namespace Evrenia.PayrollDAL.Tests
                     (52001, 52001, '2026-03-02', 3, 'EATEA'), (52002, 52001, '2026-03-03', 3, 'EATEA'), (52003, 52002, '2026-04-03', 3, 'EATEA');
                 insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (52001, 'CL', 'Client');
                 insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID) values (52001, 52001);
-                insert into TMMHEAD (DOCUMENTID, PARTYID, PARTYBRANCHID) values (52001, 52001, 52001);
-                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID) values (52001, 52001);
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONCLASSID) values (52001, -1499999974);
+                insert into TMMHEAD (DOCUMENTID, PARTYID, PARTYBRANCHID, REFERENCENUMBER, DOCUMENTNUMBER, DOCUMENTDATE, BIZTRANSACTIONTYPEID) values
+                    (52001, 52001, 52001, 'SO-1', 'SO-1', '2026-02-01', null), (52002, 52001, 52001, null, 'EXP-1', '2026-03-04', 52001);
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID, PRODUCTDESCRIPTION, REFERENCEDOCUMENTDETAILID, REFERENCEEMPLOYEEID, ITEMNETVALUEGC, RECOVERYTYPE, RECOVERYPERCENTAGE) values
+                    (52001, 52001, 'Vessel crew', -1, null, null, null, null), (52002, 52002, 'Fuel', 52001, 52001, 300, 0, 40), (52003, 52002, 'Meals', 52001, 52001, 80, 1, 0);
+                insert into MACTIVITY (ACTIVITYID, ACTIVITYCODE, ACTIVITYNAME) values (52001, 'TRV', 'Travel');
+                insert into TCLAIM (CLAIMID, CLAIMNUMBER, CLAIMDATE, EMPLOYEEID, OUID, MMDETAILID) values (52001, 'CL-1', '2026-03-06', 52001, 1, 52001);
+                insert into TCLAIMDETAIL (CLAIMDETAILID, CLAIMID, CLAIMHEADID, CLAIMAMOUNT, RECOVERYTYPE, RECOVERYPERCENTAGE) values (52001, 52001, 52001, 200, 2, 0);
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODNAME, FROMDATE, TODATE) values (52001, 'Mar 2026', '2026-03-01', '2026-03-31');
+                insert into MSERVICERULE (SERVICERULEID) values (52001);
+                insert into MSERVICERULEVERSION (SERVICERULEVERSIONID, SERVICERULEID, WORKSUBTYPEID, EFFECTIVEFROM, EFFECTIVETO, BILLRATE) values (52001, 52001, 52012, '2026-01-01', '2026-12-31', 50);
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, MMDETAILID, RULEID, WORKTYPEID, WORKSUBTYPEID, BILLDAYS, NETSALARY) values
+                    (52001, 52001, 52001, 1, 52001, 52001, 52011, 52012, 10, 1500);
                 insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, FROMDATE, TODATE) values (52001, 52001, 52001, '2026-03-10', '2026-04-30');
-                insert into TDAILYATTENDANCE (DAILYATTENDANCEID, EMPLOYEEID, MMDETAILID, POSTINGPOSITIONID, ATTENDANCEDATE, WORKTYPEID, WORKSUBTYPEID, DAYTYPE) values
-                    (52001, 52001, 52001, 52001, '2026-03-11', 52011, 52012, 1), (52002, 52001, 52001, 52001, '2026-03-05', 52011, 52012, 1);");
+                insert into TDAILYATTENDANCE (DAILYATTENDANCEID, EMPLOYEEID, MMDETAILID, POSTINGPOSITIONID, ATTENDANCEDATE, WORKTYPEID, WORKSUBTYPEID, DAYTYPE,
+                    OUID, DEPARTMENTID, SHIFTID, PREVIOUSSHIFTID, INTIME) values
+                    (52001, 52001, 52001, 52001, '2026-03-11', 52011, 52012, 0, 52001, 52001, 52002, 52001, 540),
+                    (52002, 52001, 52001, 52001, '2026-03-05', 52011, 52012, 0, 52001, 52001, 52001, 52001, 540),
+                    (52003, 52002, -1, -1, '2026-03-05', 52011, 52012, 0, 52001, 52001, 52001, 52001, 500),
+                    (52004, 52002, -1, -1, '2026-03-06', 52011, 52012, 0, 52001, 52001, 52001, 52001, 0);");
         }
 
         private static long Epoch(int Year, int Month, int Day)
@@ -110,6 +145,49 @@ namespace Evrenia.PayrollDAL.Tests
             var shares = dal.GetEmployeeVsCostCenterReport(1, -1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login());
             Assert.Equal(new[] { ("CC1", 60m), ("CC2", 40m) }, shares.Select(r => (r.CostCenterCode, Convert.ToDecimal(r.AllocationPercentage))).OrderBy(r => r.Item1));
             Assert.Equal(2, dal.GetEmployeeVsCostCenterReport(1, -1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login(), true).Single().NumberOfRecords);
+        }
+    
+        [Fact]
+        public void CrewCostDetailTotalsExpensesClaimsBillAndSalaryPerOrderLine()
+        {
+            var sheet = JArray.Parse(dal.GetCrewCostReportDetail(-1, -1, Caller.Criteria(("EmployeeId", "52001")), Caller.Login()));
+            var line = Assert.Single(sheet);
+            Assert.Equal(("SO-1", "Vessel crew"), ((string)line["ReferenceNumber"], (string)line["ProductDescription"]));
+            Assert.Equal((120m, -80m, 0m, -200m), ((decimal)line["TotalItemNetValueGCClaim"], (decimal)line["TotalItemNetValueGCNonClaim"], (decimal)line["TotalClaimAmount"], (decimal)line["TotalNonClaimAmount"]));
+            Assert.Equal((500m, -1500m), ((decimal)line["TotalBillValue"], (decimal)line["TotalSalary"]));
+        }
+    
+        [Fact]
+        public void AttendanceShiftSummaryCountsPresentEmployeesBySex()
+        {
+            var march = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
+            var rows = dal.GetAttendanceShiftSumamry(march, Caller.Login(52001)).OrderBy(r => r.ShiftCode);
+            Assert.Equal(new[] { ("GEN", 2, 1, 1), ("NGT", 1, 1, 0) }, rows.Select(r => (r.ShiftCode, r.NoofEmployee, r.MaleCount, r.FemaleCount)));
+        }
+
+        [Fact]
+        public void ShiftChangedDetailListsDaysWorkedOffThePreviousShift()
+        {
+            var march = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
+            var day = Assert.Single(dal.GetDailyAttedanceShiftChangedEmployeeDetail(march, Caller.Login(52001)));
+            Assert.Equal(("EA1", "NGT", "GEN", "F", "Chennai"), (day.EmployeeCode, day.ShiftCode, day.PreviousShiftCode, day.DayType, day.DailyAttendanceLocation));
+        }
+
+        [Fact]
+        public void WorkflowPendingCountsTheLevelsOfTheUnitsInstancesByType()
+        {
+            var type = Assert.Single(dal.GetWorkflowPendingAndEntityDetails(Caller.Criteria(("OUId", 52001)), Caller.Login()));
+            Assert.Equal(("EALEAVE", 1, 1, 0, 2), (type.Type, type.Approved, type.Pending, type.Rejected, type.Total));
+        }
+    
+        [Fact]
+        public void DashboardGathersTheUnitsPanelsAndTheUsersApprovalCounts()
+        {
+            var march = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001));
+            var board = dal.GetEmployeeDashboard(march, Caller.Login(52001));
+            Assert.Equal(new[] { "GEN", "NGT" }, board.AttendanceShiftSummaryDTOs.Select(r => r.ShiftCode).OrderBy(c => c));
+            Assert.Equal("EA1", Assert.Single(board.DailyAttedanceShiftChangedEmployeeDetailDTOs).EmployeeCode);
+            Assert.Equal("EALEAVE", Assert.Single(board.WorkflowPendingAndEntityDetailDTOs).Type);
         }
     }
 }

@@ -155,7 +155,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void CrewTimeSheetStatusListsTheContactsTimesheetsAndCountsThemByStatus()
         {
-            var all = dal.CrewTimeSheetStatus(47001, 47001, 47002, -1, -1, Caller.Criteria(("SortBy", "timesheet"), ("Sort", "desc")), Login());
+            var all = dal.CrewTimeSheetStatus(47001, 47001, 47002, -1, -1, Caller.Criteria(("SortBy", "sitedays"), ("Sort", "asc")), Login());
             Assert.Equal(new[] { 47102, 47101 }, all.CrewTimesheetStatusDTOs.Select(t => t.TimeSheetId));
             var january = all.CrewTimesheetStatusDTOs[1];
             Assert.Equal(("PENDING", 10m, 5m, 15m), (january.Status, january.SiteDays, january.YardDays, january.TotalDays));

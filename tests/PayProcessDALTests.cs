@@ -20,6 +20,9 @@ namespace Evrenia.PayrollDAL.Tests
                 end $$;
                 delete from TPAYPROCESSADDON where PAYPROCESSADDONID between 50000 and 51999;
                 delete from TPAYPROCESS where PAYPROCESSID between 50000 and 51999;
+                delete from TLEAVEDETAIL where LEAVEDETAILID between 50000 and 51999;
+                delete from TLEAVE where LEAVEID between 50000 and 51999;
+                delete from MBIZTRANSACTIONTYPE where BIZTRANSACTIONTYPEID between 50000 and 51999;
                 delete from TMONTHLYATTENDANCEADDON where MONTHLYATTENDANCEADDONID between 50000 and 51999;
                 delete from TMONTHLYATTENDANCE where MONTHLYATTENDANCEID between 50000 and 51999;
                 delete from MPAYCONFIGURATIONDETAIL where PAYCONFIGURATIONDETAILID between 50000 and 51999;
@@ -38,9 +41,13 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MUSER (USERID, USERCODE, USERNAME) values (50001, 'PAY', 'Payroll clerk');
                 insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (50001, 'ACC', 'Accounts');
                 insert into MGCM (GCMID, GCMCODE, GCMNAME) values (50001, 'PER', 'Permanent');
-                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, EMPLOYEETYPEID, WORKOUID, STATUS, EMPLOYEESTATUS, SORTORDER) values
-                    (50001, 'E50001', 'Asha Rao', 50001, 50001, 50001, 1, 0, 1);
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, EMPLOYEETYPEID, WORKOUID, STATUS, EMPLOYEESTATUS, SORTORDER, BASICON) values
+                    (50001, 'E50001', 'Asha Rao', 50001, 50001, 50001, 1, 0, 1, 0);
                 insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME, LEAVETYPE) values (50001, 'JQCL', 'Casual leave', 1);
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONCLASSID) values (50001, 'LCR', -1399999898);
+                insert into TLEAVE (LEAVEID, OUID, BIZTRANSACTIONTYPEID, LEAVENUMBER, LEAVEDATE, STATUS) values (50001, 50001, 50001, 'LC-50001', '2026-01-01', 1);
+                insert into TLEAVEDETAIL (LEAVEDETAILID, LEAVEID, SLNO, EMPLOYEEID, LEAVETYPEID, LEAVEDATE, VALIDTILL, NUMBEROFDAYS) values
+                    (50001, 50001, 1, 50001, 50001, '2026-01-01', '2026-12-31', 12);
                 insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE, PERIODTYPE) values
                     (50001, 'MAR26', 'March 2026', '2026-03-01', '2026-03-31', 0);
                 insert into MFORMULA (FORMULAID, FORMULACODE, FORMULANAME, PRINTINGNAME) values (50001, 'ITAMOUNT', 'Income tax', 'Income tax');
@@ -54,14 +61,25 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, F_ITAMOUNT) values (50001, 50001, 2000);");
         }
 
-        private static readonly (string, object)[] March = { ("PayPeriodId", 50001), ("PayConfigurationId", 50001), ("OUId", "50001") };
+        private static long Epoch(int Year, int Month, int Day)
+        {
+            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        }
+
+        private static readonly (string, object)[] March = { ("PayPeriodId", 50001), ("PayConfigurationId", 50001), ("OUId", "50001"),
+            ("PeriodFrom", Epoch(2026, 3, 1)), ("PeriodTo", Epoch(2026, 3, 31)) };
 
         [Fact]
         public void PaySlipReportGivesEachPayslipWithItsPaySetupLinesLeaveAndAddOnAndCountsThem()
         {
             var slips = JArray.Parse(dal.GetPaySlipReport(-1, -1, Caller.Criteria(March), Caller.Login(50001)));
-            var slip = slips.Single();
+            var slip = slips.Single(); System.IO.File.WriteAllText("/tmp/jq_slip.json", slip.ToString());
             Assert.Equal(30000m, (decimal)slip["TotalNetSalary"]);
+            var line = slip["EmployeePayconfigurationDetailReportDTOs"].Single();
+            Assert.Equal(("Income tax", 2000m, 2000m), ((string)line["DisplayName"], (decimal)line["FieldValue"], (decimal)line["ActualFieldValue"]));
+            Assert.Equal(2m, (decimal)slip["EmployeeLeaveDetailReportDTOs"].Single(l => (string)l["LeaveCode"] == "JQCL")["TakenLeave"]);
+            Assert.Equal(12m, (decimal)slip["LeaveStatusDTOs"].Single(l => (string)l["LeaveCode"] == "JQCL")["Opening"]);
+            Assert.Equal(2000m, (decimal)slip["f_itamount"]);
             Assert.Equal("1", dal.GetPaySlipReport(-1, -1, Caller.Criteria(March), Caller.Login(50001), true));
         }
     }

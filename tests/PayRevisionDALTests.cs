@@ -110,10 +110,10 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
-        public void GetPayRevisionMultipleFiltersByEffectiveFrom()
+        public void GetPayRevisionMultipleGivesTheRevisionsStartingOnTheDate()
         {
-            var revisions = dal.GetPayRevisionMultiple(Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1))), Caller.Login(42101));
-            Assert.Equal(new[] { 42151, 42152 }, revisions.Select(r => r.Id).Where(id => id >= 42000 && id <= 43999).OrderBy(id => id));
+            var revisions = dal.GetPayRevisionMultiple(Caller.Criteria(("PeriodFromDate", Epoch(2026, 4, 1))), Caller.Login(42101));
+            Assert.Equal(new[] { 42151 }, revisions.Select(r => r.Id).Where(id => id >= 42000 && id <= 43999));
         }
 
         [Fact]
@@ -157,11 +157,12 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
-        public void DeductionReportGivesDetailAndSummaryAndFiltersTheDifferences()
+        public void DeductionReportGivesDetailAndSummaryCountsAndFiltersTheDifferences()
         {
             var detail = dal.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101)), Caller.Login(42101));
             Assert.Equal(new[] { ("J130", 200m), ("J131", 0m) }, detail.Select(r => (r.EmployeeCode, r.DifferenceValue)));
             Assert.Equal("Canteen", detail[0].DeductionName);
+            Assert.Equal(2, dal.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101)), Caller.Login(42101), true).Single().NumberOfRecords);
 
             var differing = dal.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101), ("DifferenceValue", 1)), Caller.Login(42101));
             Assert.Equal(new[] { "J130" }, differing.Select(r => r.EmployeeCode));

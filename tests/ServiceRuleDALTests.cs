@@ -68,10 +68,10 @@ namespace Evrenia.PayrollDAL.Tests
                 update TMMHEAD set PARTYREFERENCENUMBER = 'CLAIM-1', BIZTRANSACTIONTYPEID = 45091 where DOCUMENTID = 45072;
                 insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID, SERVICERULEID, ITEMID) values (45061, 45071, 45041, 45021), (45062, 45072, 45041, 45021);
                 insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, FROMDATE, TODATE, POSTINGSTATUS, POSTINGTYPEID) values
-                    (45101, 45061, 45201, '2026-01-01', '2026-12-31', 1, 45014);
+                    (45101, 45061, 45201, '2026-01-01', '2099-12-31', 1, 45014);
                 insert into MWAGERULE (WAGERULEID, SERVICERULEID, EMPLOYEEID, WORKTYPEID, REMARKS) values (45121, 45041, 45201, 45011, 'Site welder');
                 insert into MWAGERULEVERSION (WAGERULEVERSIONID, WAGERULEID, WAGERULEVERSION, WORKSUBTYPEID, EFFECTIVEFROM, EFFECTIVETO, WAGERATE, WAGEUOM, CURRENCYID) values
-                    (45131, 45121, 1, 45012, '2026-01-01', '2026-12-31', 120, 1, 45031);
+                    (45131, 45121, 1, 45012, '2026-01-01', '2099-12-31', 120, 1, 45031);
                 insert into MWAGERULEVERSIONADDON (WAGERULEVERSIONADDONID, WAGERULEVERSIONID) values (45141, 45131);
                 insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE, TOTALDAYS) values (45151, '2026-01', 'January 2026', '2026-01-01', '2026-01-31', 31);
                 insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, WAGERULEID, PAYCONFIGID, NETSALARY, TOTALEARNINGS, WORKTYPEID, WORKSUBTYPEID,
@@ -109,6 +109,12 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("Site", (string)row["SubTypeName"]);
             Assert.Equal(2880m, (decimal)row["TotalEarnings"]);
             Assert.Equal(120m, (decimal)row["Rate"]);
+
+            var current = Assert.Single(JArray.Parse(dal.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("ReportType", 1)), Caller.Login())));
+            Assert.Equal("Approved", (string)current["PostingStatus"]);
+            Assert.Equal("Days", (string)current["RateType"]);
+            Assert.Equal("Welder role", (string)current["RoleName"]);
+            Assert.Equal("PO-77", (string)current["ReferenceNumber"]);
 
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(
                 () => dal.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("ReportType", 0)), Caller.Login()));

@@ -8,3 +8,6 @@ alter table memployeeaddon add column if not exists gracemin integer;
 create table if not exists z_canteen_attendance (employeeid integer, attendancedate timestamp, lunch_earlyin integer, lunch_lateout integer);
 -- The leaves that count as full-day leave requests (error log: punch on a day of leave).
 create table if not exists z_leave (leaveid integer primary key);
+-- Minutes as a duration text hh:mm (hours past 24 kept, e.g. 1500 -> '25:00'; negatives get a leading '-'); null stays null.
+create or replace function minutestoduration(m numeric) returns text language sql immutable as $f$
+select case when m < 0 then '-' else '' end || lpad((trunc(abs(m))::bigint / 60)::text, 2, '0') || ':' || lpad((trunc(abs(m))::bigint % 60)::text, 2, '0') $f$;

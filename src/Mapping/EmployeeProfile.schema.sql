@@ -5,3 +5,5 @@ create or replace view datetally as
 alter table tdailyattendance add column if not exists version integer;
 alter table tdailyattendance add column if not exists modifiedon timestamp;
 alter table memployee add column if not exists costcenterpatternid integer;
+alter table tdailyattendance add column if not exists textdaytype text;
+alter table memployee add column if not exists defaultimageid text;

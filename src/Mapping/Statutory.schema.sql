@@ -10,8 +10,12 @@ create table if not exists tpfdetail (pfdetailid serial primary key, pfid intege
 create table if not exists tesi (esiid serial primary key, ouid integer, payperiodid integer, payconfigurationid integer);
 create table if not exists tesidetail (esidetailid serial primary key, esiid integer, employeeid integer, wages numeric,
     employeeactualpercentage numeric, employeractualpercentage numeric, employeeamount numeric, employeramount numeric);
--- dimdate: the date dimension, one row a day (date, day of month, day and month names, year).
+-- dimdate: the date dimension, one row a day (date, day of month, day and month names, year, and the first and
+-- last days of its month, quarter and year).
 create or replace view dimdate as
     select d::timestamp as date, extract(day from d)::integer as dayofmonth, to_char(d, 'FMDay') as dayname,
-           to_char(d, 'FMMonth') as monthname, extract(year from d)::integer as year
+           to_char(d, 'FMMonth') as monthname, extract(year from d)::integer as year,
+           date_trunc('month', d)::timestamp as firstdayofmonth, (date_trunc('month', d) + interval '1 month - 1 day')::timestamp as lastdayofmonth,
+           date_trunc('quarter', d)::timestamp as firstdayofquarter, (date_trunc('quarter', d) + interval '3 months - 1 day')::timestamp as lastdayofquarter,
+           date_trunc('year', d)::timestamp as firstdayofyear, (date_trunc('year', d) + interval '1 year - 1 day')::timestamp as lastdayofyear
     from generate_series(date '1900-01-01', date '2099-12-31', interval '1 day') d;

@@ -236,6 +236,9 @@ namespace Evrenia.Stubs.SqlServer
                 else
                 {
                     if (part) args[0] = new List<Tok> { new Tok(TokKind.Str, "'" + args[0][0].Raw.ToLowerInvariant() + "'") };
+                    // A number as a DATEADD / DATEDIFF date is days after 1900-01-01 (DATEADD(yy, DATEDIFF(yy, 0, d), 0): d's year start).
+                    for (int a = tok.Is("DATEADD") ? 2 : 1; a < args.Count && !tok.Is("DATENAME", "DATEPART"); a++)
+                        if (args[a].Count == 1 && args[a][0].Kind == TokKind.Num) args[a] = Tokenize("(TIMESTAMP '1900-01-01' + " + args[a][0].Raw + " * INTERVAL '1 day')");
                     repl = new List<Tok> { tok, new Tok(TokKind.Op, "(", ws: "") };
                     for (int a = 0; a < args.Count; a++) { if (a > 0) repl.Add(new Tok(TokKind.Op, ",", ws: "")); repl.AddRange(args[a]); }
                     repl.Add(new Tok(TokKind.Op, ")", ws: ""));

@@ -1031,7 +1031,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                     L_LOPString,
                     PayPeriodId
                 };
-                if (!Count)
                 {
                     if (Type == 0)
                     {
@@ -1172,7 +1171,7 @@ b.DISPLAYNAME,b.DISPLAYcode,mp.PAYCONFIGURATIONCODE,mp.PAYCONFIGURATIONname,ou.O
                 {
                     IList<DeductionDetailAndSummryReportDTO> result1 = new List<DeductionDetailAndSummryReportDTO>();
                     DeductionDetailAndSummryReportDTO report = new DeductionDetailAndSummryReportDTO();
-                    int count = 0;
+                    int count = genLazyLoad.TotalCountSql(Sql, LoginDTO, false);
                     report.NumberOfRecords = count;
                     result1.Add(report);
                     genLazyLoad.Commit();

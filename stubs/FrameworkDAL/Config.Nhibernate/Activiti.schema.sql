@@ -57,3 +57,17 @@ where upper(i.databasename) = upper(p_dbname)
   and (p_objectid = -1 or i.objectid = p_objectid::text)
   and (upper(p_usercode) = 'NONE' or upper(c.user_id_) = upper(p_dbname || '..' || p_usercode))
 $f$;
+
+-- ACT_HISTORY_PIVOT: one row an instance with the entity's process variables as columns (what was sent for
+-- approval, who changed it last and when, its transaction type and unit).
+create or replace view act_history_pivot as
+select proc_inst_id_,
+       max(case when upper(name_) = 'DISPLAYVALUE' then text_ end) as displayvalue,
+       max(case when upper(name_) = 'MODIFIEDBYUSERID' then text_ end)::integer as modifiedbyuserid,
+       max(case when upper(name_) = 'MODIFIEDBYUSERCODE' then text_ end) as modifiedbyusercode,
+       max(case when upper(name_) = 'MODIFIEDBYUSERNAME' then text_ end) as modifiedbyusername,
+       max(case when upper(name_) = 'MODIFIEDONDATETIME' then text_ end)::timestamp as modifiedondatetime,
+       max(case when upper(name_) = 'BIZTRANSACTIONTYPEID' then text_ end)::integer as biztransactiontypeid,
+       max(case when upper(name_) = 'BIZTRANSACTIONTYPENAME' then text_ end) as biztransactiontypename,
+       max(case when upper(name_) = 'WORKOUID' then text_ end)::integer as workouid
+from act_hi_varinst group by proc_inst_id_;

@@ -146,3 +146,10 @@ alter table tmmhead add column if not exists referencenumber text, add column if
 alter table tpostingposition add column if not exists postingnumber text, add column if not exists postingdate timestamp;
 -- The periodic entries of posted crew: a posting's unit.
 alter table tpostingposition add column if not exists ouid integer;
+-- Crew cost (EmployeeDAL.GetCrewCostReportDetail): order/expense lines that reference a crew member's order line, and claims.
+alter table tmmdetail add column if not exists referenceemployeeid integer, add column if not exists referencedocumentdetailid integer,
+    add column if not exists productdescription text, add column if not exists itemnetvaluegc numeric, add column if not exists itemnetvaluefc numeric,
+    add column if not exists recoverytype smallint, add column if not exists recoverypercentage numeric, add column if not exists recoveryvalue numeric;
+create table if not exists tclaim (claimid integer primary key, claimnumber text, claimdate timestamp, employeeid integer, ouid integer, mmdetailid integer);
+create table if not exists tclaimdetail (claimdetailid integer primary key, claimid integer, claimheadid integer, claimamount numeric,
+    recoverytype smallint, recoverypercentage numeric);
