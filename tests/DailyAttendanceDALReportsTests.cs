@@ -22,6 +22,8 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MEMPLOYEE where EMPLOYEEID between 56000 and 57999;
                 delete from MSHIFT where SHIFTID between 56000 and 57999;
                 delete from MORGANIZATIONUNIT where OUID between 56000 and 57999;
+                delete from MCALENDARDETAIL where CALENDARDETAILID between 56000 and 57999;
+                delete from MCALENDAR where CALENDARID between 56000 and 57999;
                 delete from MDEPARTMENT where DEPARTMENTID between 56000 and 57999;
                 delete from MOULEVELSETTING where OUID between 56000 and 57999;
                 delete from MPAYCONFIGURATION where PAYCONFIGURATIONID between 56000 and 57999;
@@ -180,6 +182,25 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal((56001, "09:00,13:00,13:40", "Quality", "Batch 1"), (odd.EmployeeId, odd.Remarks, odd.DepartmentName, odd.Batch));
             Assert.Equal(3, dal.GetODDPunchReport(-1, -1, day, Caller.Login(56001), true).Single().NumberOfRecords);
             Assert.Throws<NotFoundException>(() => dal.GetODDPunchReport(-1, -1, Caller.Criteria(("OUId", 56001)), Caller.Login(56001)));
+        }
+
+        [Fact]
+        public void GetFORMVAReportListsWorkOnHolidaysAndTheHolidaysOfEachEmployee()
+        {
+            Db.Exec(@"insert into MCALENDAR (CALENDARID, CALENDARCODE, CALENDARNAME) values (56001, 'CAL', 'Plant calendar');
+                insert into MCALENDARDETAIL (CALENDARDETAILID, CALENDARID, DETAILDATE, PARTICULARS, DETAILTYPE) values
+                    (56001, 56001, '2026-05-04', 'May Day', 0), (56002, 56001, '2026-05-11', 'Founders day', 0);
+                update MEMPLOYEE set CALENDARID = 56001 where EMPLOYEEID in (56001, 56002);
+                update MORGANIZATIONUNIT set CALENDARID = 56001 where OUID = 56001;");
+            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("WorkOUId", 56001));
+            var worked = dal.GetFORMVAReport(0, -1, -1, may, Caller.Login(56001));
+            Assert.Equal(new[] { "D001", "D002" }, worked.Select(r => r.EmployeeCode));
+            Assert.Equal("May Day", worked[0].Particulars);
+            Assert.Equal(2, dal.GetFORMVAReport(0, -1, -1, may, Caller.Login(56001), true).Single().NumberOfRecords);
+
+            var holidays = dal.GetFORMVAReport(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56002)), Caller.Login(56001));
+            Assert.Equal(new[] { "May Day", "Founders day" }, holidays.Select(h => h.Particulars));
+            Assert.All(holidays, h => Assert.Equal("HH", h.EmployeeLeaveType));
         }
     }
 }
