@@ -22,6 +22,26 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MEMPLOYEE where EMPLOYEEID between 56000 and 57999;
                 delete from MSHIFT where SHIFTID between 56000 and 57999;
                 delete from MORGANIZATIONUNIT where OUID between 56000 and 57999;
+                delete from TPAYTAXEMPLOYEEPERIODICDETAIL where PAYTAXEMPLOYEEPERIODICDETAILID between 56000 and 57999;
+                delete from TPAYTAXEMPLOYEEPERIODIC where PAYTAXEMPLOYEEPERIODICID between 56000 and 57999;
+                delete from MPAYTAXTYPEDETAILSETTING where PAYTAXTYPEDETAILSETTINGID between 56000 and 57999;
+                delete from MPAYTAXTYPEDETAIL where PAYTAXTYPEDETAILID between 56000 and 57999;
+                delete from MPAYTAXTYPE where PAYTAXTYPEID between 56000 and 57999;
+                delete from TPOSTINGPOSITION where POSTINGPOSITIONID between 56000 and 57999;
+                delete from TMMDETAIL where DOCUMENTDETAILID between 56000 and 57999;
+                delete from TMMHEAD where DOCUMENTID between 56000 and 57999;
+                delete from MPARTYBRANCH where PARTYBRANCHID between 56000 and 57999;
+                delete from MPARTY where PARTYID between 56000 and 57999;
+                delete from MADDRESS where ADDRESSID between 56000 and 57999;
+                delete from MCOUNTRY where COUNTRYID between 56000 and 57999;
+                delete from TLEAVEDETAIL where LEAVEDETAILID between 56000 and 57999;
+                delete from TLEAVE where LEAVEID between 56000 and 57999;
+                delete from MBIZTRANSACTIONTYPE where BIZTRANSACTIONTYPEID between 56000 and 57999;
+                delete from TTIMESLIP where TIMESLIPID between 56000 and 57999;
+                delete from MLEAVE where LEAVEID between 56000 and 57999;
+                delete from MREASON where REASONID between 56000 and 57999;
+                delete from MLOCATION where LOCATIONID between 56000 and 57999;
+                delete from TMONTHLYATTENDANCE where MONTHLYATTENDANCEID between 56000 and 57999;
                 delete from MCALENDARDETAIL where CALENDARDETAILID between 56000 and 57999;
                 delete from MCALENDAR where CALENDARID between 56000 and 57999;
                 delete from MDEPARTMENT where DEPARTMENTID between 56000 and 57999;
@@ -32,7 +52,7 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (56001, 'DA', 'Daily unit');
                 insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE) values (56001, 'MAY26', 'May 2026', '2026-05-01', '2026-05-31'), (56002, 'JUN26', 'June 2026', '2026-06-01', '2026-06-30');
                 insert into MGCM (GCMID, GCMCODE, GCMNAME) values (56011, 'OPR', 'Operator'), (56012, 'SHOP', 'Shop floor'), (56013, 'G1', 'Grade 1'),
-                    (56014, 'PERM', 'Permanent'), (56015, 'B1', 'Batch 1'), (1200001515, 'ODD', 'Odd punch'), (1200001517, 'SHORT', 'Worked hours not enough');
+                    (56014, 'PERM', 'Permanent'), (56015, 'B1', 'Batch 1'), (56016, 'WLD', 'Welding'), (1200001515, 'ODD', 'Odd punch'), (1200001517, 'SHORT', 'Worked hours not enough');
                 insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION, STARTTIME, ENDTIME, SHIFTMINUTES, BREAKMINUTES, WORKINGMINUTES)
                     values (56001, 'GEN', 'General', 540, 1080, 540, 60, 480);
                 insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (56001, 'PRD', 'Production'), (56002, 'QC', 'Quality');
@@ -201,6 +221,132 @@ namespace Evrenia.PayrollDAL.Tests
             var holidays = dal.GetFORMVAReport(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56002)), Caller.Login(56001));
             Assert.Equal(new[] { "May Day", "Founders day" }, holidays.Select(h => h.Particulars));
             Assert.All(holidays, h => Assert.Equal("HH", h.EmployeeLeaveType));
+        }
+
+        [Fact]
+        public void GetDailyVsMonthlyComparisonReportSetsDailyTotalsBesideTheMonthlyRow()
+        {
+            Db.Exec(@"update MEMPLOYEE set STATUS = 1, EMPLOYEESTATUS = 0 where EMPLOYEEID in (56001, 56002);
+                insert into TMONTHLYATTENDANCE (MONTHLYATTENDANCEID, OUID, PAYPERIODID, EMPLOYEEID, WORKEDDAYS, WORKEDHOURS) values (56001, 56001, 56001, 56001, 20, 9600);");
+            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", "56001,56002"));
+            var rows = dal.GetDailyVsMonthlyComparisonReport(-1, -1, may, Caller.Login(56001));
+            Assert.Equal(new[] { ("D002", 300, 0m), ("D001", 480, 20m) }, rows.Select(r => (r.EmployeeCode, r.WorkedHours, r.MWorkedDays)));
+            Assert.Equal("08:00", rows[1].CallWorkedHours);
+            Assert.Equal(0.5m, rows[1].WorkedDays);
+            Assert.Equal(2, dal.GetDailyVsMonthlyComparisonReport(-1, -1, may, Caller.Login(56001), true).Single().NumberOfRecords);
+        }
+
+        // Asha's tax sheet of the year (period 56001): May's gross and HRA exemption, June's gross.
+        private static void TaxSheets()
+        {
+            Db.Exec(@"insert into MPAYTAXTYPE (PAYTAXTYPEID, PAYTAXTYPECODE, PAYTAXTYPENAME, PERIODID) values (56001, 'TDS', 'Income tax', 56001);
+                insert into MPAYTAXTYPEDETAIL (PAYTAXTYPEDETAILID, PAYTAXTYPEID, SLNO, FIELDNAME, DISPLAYNAME, SECTION) values
+                    (56001, 56001, 1, 'GROSS', 'Gross', 'Salary'), (56002, 56001, 2, 'HRAEXEMPTION', 'HRA exemption', 'Salary');
+                insert into MPAYTAXTYPEDETAILSETTING (PAYTAXTYPEDETAILSETTINGID, PAYTAXTYPEDETAILID, FIELDCODE) values (56001, 56001, 'GR'), (56002, 56002, 'HRA');
+                insert into TPAYTAXEMPLOYEEPERIODIC (PAYTAXEMPLOYEEPERIODICID, PERIODID, PAYTAXTYPEID, EMPLOYEEID, PAYPERIODID) values
+                    (56001, 56001, 56001, 56001, 56001), (56002, 56001, 56001, 56001, 56002);
+                insert into TPAYTAXEMPLOYEEPERIODICDETAIL (PAYTAXEMPLOYEEPERIODICDETAILID, PAYTAXEMPLOYEEPERIODICID, SLNO, PAYTAXTYPEDETAILID, NUMERICVALUE) values
+                    (56001, 56001, 1, 56001, 50000), (56002, 56001, 2, 56002, 8000), (56003, 56002, 1, 56001, 52000);");
+        }
+
+        [Fact]
+        public void GetEmployeeTDSDetailReportPivotsTheSalaryFieldsOfEachPayPeriod()
+        {
+            TaxSheets();
+            var rows = JArray.Parse(dal.GetEmployeeTDSDetailReport(-1, -1, Caller.Criteria(("PeriodId", 56001), ("EmployeeId", "56001")), Caller.Login(56001)));
+            Assert.Equal(new[] { ("May 2026", 50000m, 8000m), ("June 2026", 52000m, 0m) },
+                rows.Select(r => ((string)r["PAYPERIODNAME"], (decimal)r["GROSS"], (decimal)r["HRAEXEMPTION"])));
+            Assert.Empty(JArray.Parse(dal.GetEmployeeTDSDetailReport(-1, -1, Caller.Criteria(("PeriodId", 56001), ("EmployeeId", "56002")), Caller.Login(56001))));
+            Assert.Throws<NotFoundException>(() => dal.GetEmployeeTDSDetailReport(-1, -1, Caller.Criteria(("EmployeeId", "56001")), Caller.Login(56001)));
+        }
+
+        [Fact]
+        public void GetEmployeeTDSDetailService2ReportPivotsTheSetFieldsOfTheTaxTypeByMonth()
+        {
+            TaxSheets();
+            Db.Exec("update MPAYPERIOD set PERIODTYPE = 0 where PAYPERIODID in (56001, 56002)");
+            var rows = JArray.Parse(dal.GetEmployeeTDSDetailService2Report(-1, -1, Caller.Criteria(("PayTaxTypeId", 56001), ("EmployeeId", "56001"), ("Section", "Sal")), Caller.Login(56001)));
+            Assert.Equal(new[] { ("May-2026", "REGULAR", 50000m), ("Jun-2026", "REGULAR", 52000m) },
+                rows.Select(r => ((string)r["MonthYear "], (string)r["PeriodType"], decimal.Parse((string)r["GROSS"]))));
+            Assert.Equal(8000m, decimal.Parse((string)rows[0]["HRAEXEMPTION"]));
+            Assert.Equal("null", (string)rows[1]["HRAEXEMPTION"]);
+            Assert.Equal("D001", (string)rows[0]["EMPLOYEECODE"]);
+            Assert.Throws<NotFoundException>(() => dal.GetEmployeeTDSDetailService2Report(-1, -1, Caller.Criteria(("EmployeeId", "56001")), Caller.Login(56001)));
+        }
+
+        // Asha's shop-floor days of 11 and 12 May (a time slip approved on the 11th), and Chitra, on the same shift with no attendance.
+        private static void ShopFloorDays()
+        {
+            Db.Exec(@"insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME) values (56000, 'NA', 'No leave');
+                insert into MREASON (REASONID, REASONCODE, REASONNAME) values (56000, 'NA', 'None');
+                insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (56001, 'BLR', 'Bengaluru');
+                update MEMPLOYEE set LOCATIONID = 56001 where EMPLOYEEID = 56001;
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, SHIFTID, DEPARTMENTID, WORKTYPEID, LOCATIONID)
+                    values (56003, 'D003', 'Chitra Das', 56001, 56001, 56001, 56012, 56001);
+                insert into TDAILYATTENDANCE (DAILYATTENDANCEID, OUID, EMPLOYEEID, ATTENDANCEDATE, SHIFTID, DAYTYPE, LEAVEID, FIRSTHALFLEAVEID, SECONDHALFLEAVEID,
+                    REASONID, DEPARTMENTID, WORKTYPEID, INTIME, OUTTIME, WORKEDHOURS, TEXTDAYTYPE) values
+                    (56021, 56001, 56001, '2026-05-11', 56001, 0, 56000, 56000, 56000, 56000, 56002, 56012, 540, 1080, 480, 'P'),
+                    (56022, 56001, 56001, '2026-05-12', 56001, 0, 56000, 56000, 56000, 56000, 56002, 56012, 600, 1080, 420, 'P');
+                insert into TTIMESLIP (TIMESLIPID, EMPLOYEEID, ATTENDANCEDATE, TYPE, DURATION, STATUS) values (56001, 56001, '2026-05-11', 1, 60, 1);");
+        }
+
+        [Fact]
+        public void GetDailyAttendanceDetailListsTheShiftsDaysThenItsEmployeesWithoutAttendance()
+        {
+            ShopFloorDays();
+            var rows = dal.GetDailyAttendanceDetail(56001, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 12))), Caller.Login(56001));
+            Assert.Equal(new[] { (56022, "D001", "Shop floor"), (0, "D003", null) }, rows.Select(r => (r.DailyAttendanceId, r.EmployeeCode, r.WorkTypeName)));
+            Assert.Equal("General", rows[1].ShiftDescription);
+        }
+
+        [Fact]
+        public void GetDailyAttendanceEmployeeDetailColoursDaysByTheirRequests()
+        {
+            ShopFloorDays();
+            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 11)), ("PeriodToDate", Epoch(2026, 5, 12)));
+            var rows = dal.GetDailyAttendanceEmployeeDetail(56001, may, Caller.Login(56001));
+            Assert.Equal(new[] { (56021, 2, "Bengaluru"), (56022, 0, "Bengaluru") }, rows.Select(r => (r.DailyAttendanceId, r.ColorId, r.DailyAttendanceLocation)));
+            Assert.Equal(("GEN", 60, "P"), (rows[0].PlannedShiftCode, rows[0].BreakTime, rows[0].TextDayType));
+        }
+
+        [Fact]
+        public void GetDailyAttendanceWithLeaveSummaryReportSpreadsTheMonthAndAddsTheLeaveLedger()
+        {
+            Db.Exec(@"update MEMPLOYEE set STATUS = 1, EMPLOYEESTATUS = 0, BASICON = 0, DESIGNATIONID = 56011 where EMPLOYEEID in (56001, 56002);
+                insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME, LEAVETYPE) values (56002, 'CL', 'Casual leave', 1);
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONCLASSID) values (56001, 'LCR', -1399999898), (56002, 'LRQ', -1399999955);
+                insert into TLEAVE (LEAVEID, OUID, BIZTRANSACTIONTYPEID, LEAVENUMBER, STATUS) values (56001, 56001, 56001, 'CR-1', 1), (56002, 56001, 56002, 'LV-1', 1);
+                insert into TLEAVEDETAIL (LEAVEDETAILID, LEAVEID, EMPLOYEEID, LEAVETYPEID, LEAVEDATE, NUMBEROFDAYS) values
+                    (56001, 56001, 56001, 56002, '2026-04-01', 10), (56002, 56002, 56001, 56002, '2026-05-04', 1);");
+            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "56001"), ("HourType", "0"), ("EmployeeId", 56001));
+            var asha = dal.GetDailyAttendanceWithLeaveSummaryReport(-1, -1, may, Caller.Login(56001)).Single(r => r.LeaveCode == "CL");
+            Assert.Equal((10m, 1m, 9m), (asha.Opening, asha.TakenLeave, asha.LeaveBalance));
+            Assert.Equal((480, "08:00", 480m, "Mon"), (asha.DATE4, asha.CallDATE4, asha.Total, asha.DayOfDate4));
+            Assert.Throws<NotFoundException>(() => dal.GetDailyAttendanceWithLeaveSummaryReport(-1, -1,
+                Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "56001"), ("HourType", "9")), Caller.Login(56001)));
+        }
+
+        [Fact]
+        public void GETEmployeeTimeSheetPrintingReportListsTimeSheetsWithTheirWorkedDays()
+        {
+            Db.Exec(@"insert into MCOUNTRY (COUNTRYID, COUNTRYCODE, COUNTRYNAME) values (56001, 'IN', 'India');
+                insert into MADDRESS (ADDRESSID, COUNTRYID) values (56001, 56001);
+                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (56001, 'ACME', 'Acme Offshore');
+                insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID, PARTYBRANCHCODE, PARTYBRANCHNAME, DEFAULTADDRESSID) values (56001, 56001, 'MUM', 'Mumbai', 56001);
+                insert into TMMHEAD (DOCUMENTID, PARTYID, PARTYBRANCHID, DOCUMENTNUMBER) values (56001, 56001, 56001, 'SO-1');
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID) values (56001, 56001);
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONTYPENAME) values (56003, 'TSH', 'Time sheet');
+                insert into TMONTHLYATTENDANCE (MONTHLYATTENDANCEID, OUID, PAYPERIODID, EMPLOYEEID, BIZTRANSACTIONTYPEID, MMDETAILID, WORKTYPEID, TIMESHEETID,
+                    MONTHLYATTENDANCENUMBER, TIMESHEETDATE, ATTENDANCEFROMDATE, ATTENDANCETODATE, STATUS) values
+                    (56002, 56001, 56001, 56001, 56003, 56001, 56012, 56001, 'TS-1', '2026-05-31', '2026-05-01', '2026-05-31', 1);
+                insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, FROMDATE, TODATE) values (56001, 56001, 56001, '2026-05-01', '2026-05-31');
+                insert into TDAILYATTENDANCE (DAILYATTENDANCEID, OUID, EMPLOYEEID, ATTENDANCEDATE, SHIFTID, DAYTYPE, MMDETAILID, WORKTYPEID, WORKSUBTYPEID, TIMESHEETID, REMARKS) values
+                    (56031, 56001, 56001, '2026-05-18', 56001, 0, 56001, 56012, 56016, 56001, 'Pipe line');");
+            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56001));
+            var sheet = JArray.Parse(dal.GETEmployeeTimeSheetPrintingReport(-1, -1, may, Caller.Login(56001))).Single();
+            Assert.Equal(("TS-1", "Acme Offshore", "India", "Approved"), ((string)sheet["TimeSheetNumber"], (string)sheet["PartyName"], (string)sheet["CountryName"], (string)sheet["Status"]));
+            var day = sheet["TimeSheetDetailArray"].Single();
+            Assert.Equal((new DateTime(2026, 5, 18), "Welding", "Pipe line"), ((DateTime)day["AttendanceDate"], (string)day["WorkSubTypeName"], (string)day["Remarks"]));
         }
     }
 }

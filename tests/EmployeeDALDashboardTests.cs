@@ -25,6 +25,11 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MUSERACCESSRIGHTS where USERACCESSRIGHTSID between 58000 and 59999;
                 delete from MEMPLOYEE where EMPLOYEEID between 58000 and 59999;
                 delete from MGCM where GCMID between 58000 and 59999;
+                delete from MLOCATION where LOCATIONID between 58000 and 59999;
+                delete from MDEPARTMENT where DEPARTMENTID between 58000 and 59999;
+                delete from TPUNCH where PUNCHID between 58000 and 59999;
+                insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (58001, 'CHN', 'Chennai'), (58002, 'BLR', 'Bengaluru');
+                insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (58001, 'ECS', 'EC Stores'), (58002, 'ECA', 'EC Accounts');
                 insert into MGCM (GCMID, GCMCODE, GCMNAME) values (58001, 'ENG', 'EC Engineer'), (58002, 'CLK', 'EC Clerk');
                 insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (58001, 'ECP', 'EC Plant'), (58002, 'ECO', 'EC Office');
                 insert into MUSERACCESSRIGHTS (USERACCESSRIGHTSID, USERID, OUID) values (58001, 1, 58001);
@@ -107,6 +112,225 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("ECP 4 2 1 1 1 2 2 3 2", string.Join(" ", new[] { "Code", "Total", "Prev", "Deletion", "Cur", "AttendanceCount", "Confirmed", "Trainee", "Bank", "PF" }
                 .Select(f => (string)unit[f])));
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetEmployeeStrengthReport(0, 0, -1, -1, Caller.Criteria(("WorkOUId", "58001")), Caller.Login()));
+        }
+    
+
+        [Fact]
+        public void TransferReportPairsThePreviousAndTheNewPlacement()
+        {
+            Db.Exec(@"delete from TEMPLOYEETRANSFERDETAIL where EMPLOYEETRANSFERDETAILID between 58000 and 59999;
+                delete from TEMPLOYEETRANSFER where EMPLOYEETRANSFERID between 58000 and 59999;
+                delete from MBIZTRANSACTIONTYPE where BIZTRANSACTIONTYPEID between 58000 and 59999;
+                delete from MRESOURCETYPE where RESOURCETYPEID between 58000 and 59999;
+                delete from MPAYGROUP where PAYGROUPID between 58000 and 59999;
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (58021, 'TRF', 'EC Inter-unit'), (58022, 'X', 'EC Other');
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONTYPENAME) values (58001, 'ETR', 'EC Transfer');
+                insert into MRESOURCETYPE (RESOURCETYPEID, RESOURCETYPECODE, RESOURCETYPENAME) values (58001, 'STF', 'Staff');
+                insert into MPAYGROUP (PAYGROUPID, PAYGROUPCODE, PAYGROUPNAME) values (58001, 'MON', 'Monthly');
+                update MEMPLOYEE set SALARYGRADEID = 58022 where EMPLOYEEID = 58002;
+                insert into TEMPLOYEETRANSFER (EMPLOYEETRANSFERID, BIZTRANSACTIONTYPEID, OUID, TRANSFERNUMBER, TRANSFERDATE, EFFECTIVEFROM, REFERENCEDATE, TRANSFERTYPEID, STATUS) values
+                    (58001, 58001, 58001, 'TR-1', '2026-03-01', '2026-03-15', '2026-02-20', 58021, 1);
+                insert into TEMPLOYEETRANSFERDETAIL (EMPLOYEETRANSFERDETAILID, EMPLOYEETRANSFERID, SLNO, EMPLOYEEID, OUID, DEPARTMENTID, DESIGNATIONID, LOCATIONID, GRADEID,
+                    REPORTINGTOID, RESOURCETYPEID, EMPLOYEETYPEID, STAFFTYPEID, PAYGROUPID, WORKTYPEID, SEGMENTID, UNITID) values
+                    (58001, 58001, 1, 58002, 58001, 58001, 58001, 58002, 58022, 58001, 58001, 58022, 58022, 58001, 58022, 58022, 58022),
+                    (58002, 58001, 2, 58002, 58002, 58002, 58002, 58001, 58022, 58001, 58001, 58022, 58022, 58001, 58022, 58022, 58022);");
+            var transfer = dal.GetEmployeeTransferReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
+            Assert.Equal("TR-1 Active Bala Iyer Female: ECO Chennai EC Accounts EC Clerk -> ECP Bengaluru EC Stores EC Engineer, reporting to Asha Rao",
+                $"{transfer.TransferNumber} {transfer.Status} {transfer.EmployeeName} {transfer.Sex}: {transfer.PrevOUcode} {transfer.PrevLocationName} {transfer.PrevDepartmentName} {transfer.PrevDesignationName}"
+                + $" -> {transfer.OUcode} {transfer.LocationName} {transfer.DepartmentName} {transfer.DesignationName}, reporting to {transfer.ReportingName}");
+            Assert.Equal("15-Mar-2026", transfer.EffectiveFromStringFormat);
+        }
+    
+
+        private static void Posting()
+        {
+            Db.Exec(@"delete from TPOSTINGPOSITION where POSTINGPOSITIONID between 58000 and 59999;
+                delete from TMMDETAIL where DOCUMENTDETAILID between 58000 and 59999;
+                delete from TMMHEAD where DOCUMENTID between 58000 and 59999;
+                delete from MPARTYBRANCH where PARTYBRANCHID between 58000 and 59999;
+                delete from MPARTY where PARTYID between 58000 and 59999;
+                delete from MBIZTRANSACTIONTYPE where BIZTRANSACTIONTYPEID between 58000 and 59999;
+                delete from MALLOCATION where ALLOCATIONID between 58000 and 59999;
+                delete from MITEM where ITEMID between 58000 and 59999;
+                delete from MADDRESS where ADDRESSID between 58000 and 59999;
+                delete from MCOUNTRY where COUNTRYID between 58000 and 59999;
+                delete from MSHIFTPATTERN where SHIFTPATTERNID between 58000 and 59999;
+                insert into MALLOCATION (ALLOCATIONID, ALLOCATIONNAME, DESCRIPTION) values (58001, 'Project X', 'Rig X');
+                insert into MITEM (ITEMID, ITEMCODE, ITEMNAME) values (58001, 'ECWELD', 'Welding');
+                insert into MGCM (GCMID, GCMCODE, GCMNAME, GCMTYPEID) values (58031, 'ECWELD', 'EC Welding', -1399999995);
+                insert into MCOUNTRY (COUNTRYID, COUNTRYCODE, COUNTRYNAME) values (58001, 'IN', 'India');
+                insert into MADDRESS (ADDRESSID, COUNTRYID) values (58001, 58001);
+                insert into MSHIFTPATTERN (SHIFTPATTERNID, SHIFTPATTERNCODE, SHIFTPATTERNNAME) values (58001, 'R14', 'Fourteen on');
+                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (58001, 'ACME', 'Acme Ltd');
+                insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID, PARTYBRANCHCODE, PARTYBRANCHNAME, DEFAULTADDRESSID) values (58001, 58001, 'ACN', 'Acme North', 58001);
+                insert into TMMHEAD (DOCUMENTID, PARTYID, PARTYBRANCHID, DOCUMENTNUMBER, OUID) values (58001, 58001, 58001, 'WO-1', 58001);
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID, SLNO, ITEMID, ALLOCATIONID) values (58001, 58001, 1, 58001, 58001);
+                insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, FROMDATE, TODATE, POSTINGNUMBER, OUID, POSTINGSTATUS, SHIFTPATTERNID, HITCHSLNO) values
+                    (58001, 58001, 58001, '2026-03-10', '2026-03-20', 'PP-1', 58001, 1, 58001, 1), (58002, 58001, 58002, '2026-03-01', '2026-12-31', 'PP-2', 58001, 1, 58001, 1),
+                    (58003, 58001, 58001, '2026-03-21', '2026-03-25', 'PP-3', 58001, 5, 58001, 2), (58004, 58001, 58001, '2026-03-26', '2026-03-31', 'PP-4', 58001, 4, 58001, 3);
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONTYPENAME) values (58001, 'TS', 'EC Time sheet');
+                update TMONTHLYATTENDANCE set TIMESHEETID = 58001, MONTHLYATTENDANCENUMBER = 'TS-1', BIZTRANSACTIONTYPEID = 58001, STATUS = 1 where MONTHLYATTENDANCEID = 58001;
+                insert into TDAILYATTENDANCE (DAILYATTENDANCEID, EMPLOYEEID, ATTENDANCEDATE, DAYTYPE, MMDETAILID, POSTINGPOSITIONID, WORKTYPEID, TIMESHEETID, REMARKS) values
+                    (58010, 58001, '2026-03-11', 0, 58001, 58001, 58001, 58001, 'On site');");
+        }
+
+        [Fact]
+        public void DailyAttendanceLoadSpreadsThePostingOverItsDaysWithinThePeriod()
+        {
+            Posting();
+            var days = dal.EmployeeDailyAttendanceLoad(-1, -1, Caller.Criteria(("postingpositionid", 58001), ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login());
+            Assert.Equal(Enumerable.Range(10, 11).Select(d => new DateTime(2026, 3, d)), days.Select(d => d.AttendanceDate));
+            var worked = days[1];
+            Assert.Equal("58010 EC Engineer On site TS-1 EC Time sheet Acme Ltd Acme North", $"{worked.DailyAttendanceId} {worked.WorkTypeName} {worked.Remarks} {worked.TimeSheetNumber} {worked.BiztransactionTypeName} {worked.PartyName} {worked.PartyBranchName}");
+            Assert.Equal((0, -1), (days[0].DailyAttendanceId, days[0].WorkTypeId));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() =>
+                dal.EmployeeDailyAttendanceLoad(-1, -1, Caller.Criteria(("employeeid", 58001), ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login()));
+        }
+
+        private static long Epoch(int Year, int Month, int Day)
+        {
+            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        }
+    
+
+        [Fact]
+        public void RandomAlertReportPairsEachVerificationRequestWithAPunchWithinTheGap()
+        {
+            Db.Exec(@"insert into TPUNCH (PUNCHID, EMPLOYEEID, ATTENDANCEDATE, PUNCHDATE, PUNCHTIME, PUNCHTYPE, PUNCHSTATUS, SITEID) values
+                (58001, 58001, '2026-03-02', '2026-03-02', 600, 1, 0, null), (58002, 58001, '2026-03-02', '2026-03-02', 605, 1, 1, 58002),
+                (58003, 58001, '2026-03-02', '2026-03-02', 700, 1, 0, null), (58004, 58001, '2026-03-02', '2026-03-02', 720, 1, 1, 58002),
+                (58005, 58002, '2026-03-03', '2026-03-03', 800, 1, 0, null), (58006, 58002, '2026-03-03', '2026-03-03', 800, 1, 1, 58001);");
+            var criteria = Caller.Criteria(("periodfromdate", Epoch(2026, 3, 1)), ("periodtodate", Epoch(2026, 3, 31)), ("minutes", 10), ("OUId", 58001));
+            Assert.Equal(new[] { "EC01 2/1/1 50", "EC02 1/1/0 0" }, dal.GetRandomAlertReport(1, -1, -1, criteria, Caller.Login())
+                .Select(r => $"{r.EmployeeCode} {r.Total}/{r.Success}/{r.Failure} {r.FailurePercent}").OrderBy(r => r));
+            Assert.Equal(new[] { "EC01 600 Success 605 Bengaluru", "EC01 700 Failed 0 ", "EC02 800 Success 800 Chennai" }, dal.GetRandomAlertReport(0, -1, -1, criteria, Caller.Login())
+                .Select(r => $"{r.EmployeeCode} {r.PunchTime} {r.SF} {r.VerifiedTime} {r.Locationname}").OrderBy(r => r));
+        }
+
+        [Fact]
+        public void JobDetailReportListsAJobWithItsMasters()
+        {
+            Posting();
+            Db.Exec(@"delete from TJOB where JOBID between 58000 and 59999;
+                delete from MSELECTIONCYCLE where SELECTIONCYCLEID between 58000 and 59999;
+                delete from MREASON where REASONID between 58000 and 59999;
+                delete from MSKILLSET where SKILLSETID between 58000 and 59999;
+                delete from MWORKTYPE where WORKTYPEID between 58000 and 59999;
+                delete from MPERIOD where PERIODID between 58000 and 59999;
+                insert into MSELECTIONCYCLE (SELECTIONCYCLEID, SELECTIONCYCLECODE, SELECTIONCYCLENAME) values (58001, 'SC', 'Two rounds');
+                insert into MREASON (REASONID, REASONCODE, REASONNAME) values (58001, 'NEW', 'New post');
+                insert into MSKILLSET (SKILLSETID, SKILLSETCODE, SKILLSETNAME) values (58001, 'WLD', 'Welding');
+                insert into MWORKTYPE (WORKTYPEID, WORKTYPECODE, WORKTYPENAME) values (58001, 'INT', 'Interview');
+                insert into MPERIOD (PERIODID, PERIODCODE, PERIODNAME) values (58001, 'FY26', 'EC 2026');
+                insert into TJOB (JOBID, OUID, PERIODID, BIZTRANSACTIONTYPEID, JOBNUMBER, JOBDATE, JOBFORTYPE, PARTYID, TITLE, EMPLOYMENTTYPE, EXPERIENCE, JOBFUNCTION, EDUCATIONLEVEL,
+                    DEPARTMENTID, DESIGNATIONID, REPORTINGTODESIGNATIONID, HIRINGMANAGERID, HRINCHARGEID, GRADEID, SELECTIONCYCLETYPEID, PRIMARYLOCATIONID, FOROUID, ALLOCATIONID,
+                    PARTYBRANCHID, REASONID, REPORTINGTOEMPLOYEEID, SKILLSETID, SELECTIONPROCESSID, JOBSTATUS, STATUS) values
+                    (58001, 58001, 58001, 58001, 'JOB-1', '2026-02-01', 1, 58001, 'Welder', 58001, 58001, 58001, 58002, 58001, 58002, 58001, 58001, 58002, 58002, 58001, 58001, 58002, 58001,
+                    58001, 58001, 58001, 58001, 58001, 3, 1);");
+            var job = dal.GetJOBDetailReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
+            Assert.Equal("JOB-1 Welder Third Party Open Active Acme Ltd/Acme North EC Clerk EC Stores Asha Rao/Bala Iyer Two rounds Chennai ECO Project X New post Welding Interview EC 2026",
+                $"{job.JobNumber} {job.Title} {job.JobForType} {job.JobStatus} {job.Status} {job.PartyName}/{job.PartyBranchName} {job.DesignationName} {job.DepartmentName} {job.HiringManagerName}/{job.HRInchargeName}"
+                + $" {job.SelectionCycleTypeName} {job.PrimaryLocationName} {job.ForOUCode} {job.AllocationName} {job.ReasonName} {job.SkillsetName} {job.WorkTypeName} {job.PeriodName}");
+            Assert.Equal(1, dal.GetJOBDetailReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login(), true).Single().NumberOfRecords);
+        }
+    
+
+        [Fact]
+        public void HierarchyDashboardWalksDownTheReportingLinesTwoLevels()
+        {
+            Db.Exec(@"delete from MUSER where USERID between 58000 and 59999;
+                insert into MUSER (USERID, USERCODE, USERNAME) values (58001, 'ECADM', 'EC Admin');
+                update MEMPLOYEE set ADMINREPORTINGTOID = 58001, REPORTINGTOEMPLOYEEID = case EMPLOYEEID when 58001 then 58004 when 58005 then 58002 when 58004 then -1 else 58001 end
+                    where EMPLOYEEID between 58001 and 58005;");
+            var tree = dal.GetEmployeeHierarchyDashboard(Caller.Criteria(("ReportingToEmployeeId", "58001")), Caller.Login());
+            Assert.Equal(new[] { "2 EC05 under EC02", "1 EC02 under EC01", "1 EC03 under EC01", "0 EC01 under EC04" },
+                tree.OrderByDescending(e => e.Elevel).ThenBy(e => e.EmployeeCode).Select(e => $"{e.Elevel} {e.EmployeeCode} under {e.ParentCode}"));
+            Assert.Equal((-1, "EC Admin"), (tree.Single(e => e.Elevel == 0).ParentId, tree[0].AdminReportingToName));
+        }
+    
+
+        [Fact]
+        public void PostingPickListLeavesOutHeldAndDroppedPostingsAndClipsToThePeriod()
+        {
+            Posting();
+            var postings = dal.EmployeePostingSelectionList(-1, -1, Caller.Criteria(("employeeid", 58001), ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login());
+            var posting = postings.Single();
+            Assert.Equal("58001 Approved Acme Ltd/Acme North EC Welding India Fourteen on Rig X WO-1 58001/1", $"{posting.PostingPositionId} {posting.PostingPositionStatus} {posting.PartyName}/{posting.PartyBranchName}"
+                + $" {posting.WorkTypeName} {posting.CountryName} {posting.RotationName} {posting.ProjectName} {posting.DocumentNumber} {posting.TimeSheetId}/{posting.TimeSheetStatus}");
+            Assert.Equal((new DateTime(2026, 3, 10), new DateTime(2026, 3, 20)), (posting.DRFrom, posting.DRTo));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.EmployeePostingSelectionList(-1, -1, Caller.Criteria(("ouid", 58001)), Caller.Login()));
+        }
+    
+
+        [Fact]
+        public void PickListOfACallKeepsTheUsersTheCallIsAllocatedTo()
+        {
+            Db.Exec(@"delete from MUSER where USERID between 58000 and 59999;
+                delete from MCALLALLOCATION where CALLALLOCATIONID between 58000 and 59999;
+                delete from MUSERGROUPDETAIL where USERGROUPDETAILID between 58000 and 59999;
+                delete from MUSERGROUP where USERGROUPID between 58000 and 59999;
+                insert into MUSER (USERID, USERCODE, USERNAME, ISOUTOFOFFICE, OUTOFOFFICEFROMDATE, OUTOFOFFICETODATE) values
+                    (58001, 'EC01', 'Asha', null, null, null), (58002, 'EC02', 'Bala', 0, '2026-03-01', '2026-03-05'), (58003, 'EC03', 'Chitra', 1, null, null);
+                insert into MUSERGROUP (USERGROUPID, USERGROUPCODE, USERGROUPNAME) values (58001, 'ECSUP', 'EC Support');
+                insert into MUSERGROUPDETAIL (USERGROUPDETAILID, USERGROUPID, USERID) values (58001, 58001, 58001);
+                insert into MCALLALLOCATION (CALLALLOCATIONID, OUID, CALLTYPEID, CALLNATUREID, USERGROUPID, EMPLOYEEID, ALLOTMENTTYPE) values
+                    (58001, 58001, 58001, -1, 58001, -1, 4), (58002, -1, 58001, -1, -1, 58002, 0), (58003, 58001, 58009, -1, -1, 58003, 0);
+                update MEMPLOYEE set LOCATIONID = 58001, TENANTID = 1, STATUS = 1 where EMPLOYEEID between 58001 and 58005;");
+            var picks = dal.GetEmployeePicklistList(-1, -1, Caller.Criteria(("calltypeid", 58001), ("code", "EC0"), ("orderbytag", 0)), Caller.Login(58001));
+            Assert.Equal(new[] { "EC01 EC Stores No ", "EC02 EC Stores Yes 01-Mar-2026" }, picks.Select(p => $"{p.Code} {p.DepartmentName} {p.IsOutOfOffice} {p.OutOfOfficeFromDate}"));
+        }
+
+        [Fact]
+        public void DeleteEmployeeDetailRemovesTheEmployeeAndItsAddOn()
+        {
+            Db.Exec("delete from MEMPLOYEEADDON where EMPLOYEEID between 58000 and 59999; insert into MEMPLOYEEADDON (EMPLOYEEADDONID, EMPLOYEEID) values (58005, 58005), (58004, 58004);");
+            var frame = new Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate.GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
+            frame.ExceuteUpdateQuery(dal.DeleteEmployeeDetail(58005), Caller.Login());
+            frame.Commit();
+            Assert.Equal(new object[] { 0L, 0L, 1L }, new[] { Db.Scalar("select count(*) from MEMPLOYEE where EMPLOYEEID = 58005"),
+                Db.Scalar("select count(*) from MEMPLOYEEADDON where EMPLOYEEID = 58005"), Db.Scalar("select count(*) from MEMPLOYEEADDON where EMPLOYEEID = 58004") });
+        }
+    
+
+        [Fact]
+        public void TdsCalculationReportShowsTheTaxSheetLinesUpToTheLevelAndDropsZeros()
+        {
+            Db.Exec(@"delete from TPAYTAXCALCULATION where PAYTAXCALCULATIONID between 58000 and 59999;
+                delete from MPAYTAXTYPECALCULATION where PAYTAXTYPECALCULATIONID between 58000 and 59999;
+                delete from MPERIOD where PERIODID between 58000 and 59999;
+                insert into MPERIOD (PERIODID, PERIODCODE, PERIODNAME) values (58001, 'FY26', 'EC 2026');
+                update MEMPLOYEE set ISTDSAPPLICABLE = case EMPLOYEEID when 58002 then 1 else 0 end, PANNUMBER = 'ABCDE1234F' where EMPLOYEEID between 58001 and 58005;
+                insert into MPAYTAXTYPECALCULATION (PAYTAXTYPECALCULATIONID, SLNO, PHASE, PARTICULARS, DISPLAYLEVEL, ISZEROSUPPRESS, VIEWTYPE, DATASOURCE, MAXLIMIT) values
+                    (58001, 1, 1, 'Gross salary', 1, 0, 1, 0, 0), (58002, 2, 2, 'Deduction 80C', 2, 0, 0, 0, 150000), (58003, 3, 2, 'Rebate', 1, 0, 1, 0, 0), (58004, 4, 3, 'Detail', 3, 0, 1, 0, 0);
+                insert into TPAYTAXCALCULATION (PAYTAXCALCULATIONID, PAYTAXTYPECALCULATIONID, EMPLOYEEID, PERIODID, NUMERICVALUE) values
+                    (58001, 58001, 58001, 58001, 900000), (58002, 58002, 58001, 58001, 150000), (58003, 58003, 58001, 58001, 0), (58004, 58004, 58001, 58001, 10),
+                    (58005, 58001, 58002, 58001, 500000);");
+            var lines = dal.GetEmployeeTDSCalculationReport(-1, -1, Caller.Criteria(("periodid", "58001"), ("displaylevel", "2")), Caller.Login(58001));
+            Assert.Equal(new[] { "EC01 1 Gross salary 900000/0 FY26", "EC01 2 Deduction 80C 0/150000 FY26" },
+                lines.Select(l => $"{l.EmployeeCode} {l.SlNo} {l.Particulars} {l.Amount:0}/{l.ValueAmount:0} {l.PeriodCode}"));
+            Assert.Equal(2, dal.GetEmployeeTDSCalculationReport(-1, -1, Caller.Criteria(("periodid", "58001"), ("displaylevel", "2")), Caller.Login(58001), true).Single().NumberOfRecords);
+        }
+    
+
+        [Fact]
+        public void LtaReportListsRequestLinesAndKeepsOnlyPaidOnesForThePayoutView()
+        {
+            Db.Exec(@"delete from TPAYREQUESTDETAIL where PAYREQUESTDETAILID between 58000 and 59999;
+                delete from TPAYREQUEST where PAYREQUESTID between 58000 and 59999;
+                delete from MACCOUNT where ACCOUNTID between 58000 and 59999;
+                delete from MBANKBRANCH where BANKBRANCHID between 58000 and 59999;
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (58013, 'BNK', 'EC Bank'), (58014, 'LTA', 'EC LTA');
+                insert into MBANKBRANCH (BANKBRANCHID, BANKBRANCHCODE, BANKID, BANKBRANCHNAME, IFSC) values (58001, 'BR', 58013, 'EC Branch', 'ECB0001');
+                insert into MACCOUNT (ACCOUNTID, ACCOUNTBANKBRANCHID, ACCOUNTCODE, ACCOUNTNAME) values (58001, 58001, 'A1', 'Asha'), (58002, 58001, 'A2', 'Bala');
+                update MEMPLOYEE set ACCOUNTID = EMPLOYEEID, EMPLOYEEBANKBRANCHID = 58001, ACCOUNTNUMBER = 'AC' || EMPLOYEEID, LOCATIONID = 58001 where EMPLOYEEID in (58001, 58002);
+                insert into TPAYREQUEST (PAYREQUESTID, OUID, PAYREQUESTNUMBER, PAYREQUESTDATE, POSTTYPEID) values (58001, 58001, 'LTA-1', '2026-02-01', 58014), (58002, 58001, 'LTA-2', '2026-03-01', 58014);
+                insert into TPAYREQUESTDETAIL (PAYREQUESTDETAILID, PAYREQUESTID, SLNO, EMPLOYEEID, DAYS, RATE, AMOUNT, PAYOUTID, PAYOUTNUMBER, PAIDON, PAYSLIPSTATUS) values
+                    (58001, 58001, 1, 58001, 4, 500, 2000, 58001, 'PO-1', '2026-02-10', 1), (58002, 58002, 1, 58002, 2, 500, 1000, -1, null, null, 0);");
+            Assert.Equal(new[] { "LTA-1 Asha Rao 2000 Bank EC Bank EC Branch AC58001 EC LTA Paid", "LTA-2 Bala Iyer 1000 Cash EC Bank EC Branch AC58002 EC LTA Prepared" },
+                dal.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login())
+                    .Select(r => $"{r.PayRequestNumber} {r.EmployeeName} {r.Amount:0} {r.PayMode} {r.BankName} {r.BankBranchName} {r.AccountNumber} {r.PostTypeName} {r.PaySlipStatus}"));
+            Assert.Equal(new[] { "PO-1" }, dal.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001), ("ReportType", "1"), ("Location", "0")), Caller.Login()).Select(r => r.PayOutNumber));
+            Assert.Equal(2, dal.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login(), true).Single().NumberOfRecords);
         }
     }
 }

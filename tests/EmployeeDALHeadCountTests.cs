@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
-using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
+using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
+using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.PayrollDAL.CustomeCode.Employee;
 using Evrenia.PayrollDAL.DTO.Employee;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Evrenia.PayrollDAL.Tests
@@ -11,7 +13,8 @@ namespace Evrenia.PayrollDAL.Tests
     {
         private readonly EmployeeDAL dal = new EmployeeDAL();
 
-        // Two departments, three employees; a rotating and a fixed shift pattern; one budget period of two quarters.
+        // Two units and departments, three employees with their punches, canteen days, versions, pay processes and a tax
+        // declaration; a rotating and a fixed shift pattern; one budget period of two quarters.
         public EmployeeDALHeadCountTests()
         {
             Db.Exec(@"delete from MEMPLOYEE where EMPLOYEEID between 54000 and 55999;
@@ -28,6 +31,7 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MORGANIZATIONUNIT where OUID between 54000 and 55999;
                 delete from MUSERACCESSRIGHTS where USERACCESSRIGHTSID between 54000 and 55999;
                 delete from MEMPLOYEEVERSION where EMPLOYEEVERSIONID between 54000 and 55999;
+                delete from TPAYPROCESSADDON where PAYPROCESSADDONID between 54000 and 55999;
                 delete from TPAYPROCESS where PAYPROCESSID between 54000 and 55999;
                 delete from MPAYPERIOD where PAYPERIODID between 54000 and 55999;
                 delete from MGCM where GCMID between 54000 and 55999;
@@ -185,6 +189,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void EmployeeVersionsOfOneEmployeeAndThoseInAPayProcess()
         {
             Assert.Equal(new[] { 54001, 54002, 54004 }, dal.GetEmployeeVersionPicklistList(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()).Select(v => v.EmployeeVersionId).OrderBy(i => i));
+            Assert.Equal("HC01", Assert.Single(dal.GetEmployeeVersionPicklistList(-1, -1, Caller.Criteria(("EmployeeId", 54001), ("EmployerVersionId", 54002)), Caller.Login())).EmployeeCode);
 
             var inPay = dal.GetEmployeeVersionInPayProcess(Caller.Criteria(("EmployeeId", 54001), ("VersionFrom", "2026-04-01")), Caller.Login());
             Assert.Equal(new DateTime(2026, 4, 1), Assert.Single(inPay).VersionFrom);
@@ -194,15 +199,15 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void NewEmployeeMultiPicklistShowsOnlyTheUsersUnits()
         {
-            var picks = dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "Iyer"), ("Name", "Iyer"), ("AadhaarNumber", "Iyer")), new Evrenia.FrameworkDAL.DTO.Login.LoginDTO { UserId = 54001, WorkOUId = 54001 });
+            var picks = dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "Iyer"), ("Name", "Iyer"), ("AadhaarNumber", "Iyer")), new LoginDTO { UserId = 54001, WorkOUId = 54001 });
             Assert.Equal(new[] { "Bala Iyer ( HC02 ) " }, picks.Select(p => p.Name));
-            Assert.Equal(2, dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "HC0"), ("Name", "HC0"), ("AadhaarNumber", "HC0")), new Evrenia.FrameworkDAL.DTO.Login.LoginDTO { UserId = 54001 }).Count);
+            Assert.Equal(2, dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "HC0"), ("Name", "HC0"), ("AadhaarNumber", "HC0")), new LoginDTO { UserId = 54001 }).Count);
         }
 
         [Fact]
         public void BreakUpOfAUnitSplitsBySexTenureAndAgeAndByDepartment()
         {
-            Db.Exec("update MEMPLOYEE set DATEOFJOINING = @joined where EMPLOYEEID in (54001, 54002)", ("joined", DateTime.Today.AddMonths(-77)));
+            Db.Exec("update MEMPLOYEE set DATEOFJOINING = @joined - (EMPLOYEEID - 54001) * interval '1 month' where EMPLOYEEID in (54001, 54002)", ("joined", DateTime.Today.AddMonths(-77)));
             var all = Assert.Single(dal.GetBreakUpEmployees(Caller.Criteria(("OUId", 54001)), Caller.Login()));
             Assert.Equal((1, 1, 2, 50.0, 6.0, 5.0, 30.0, 0.0), (all.Male, all.Female, all.Total, all.MalePercent, all.AvgTenureYears, all.AvgTenureMonths, all.AvgAgeYears, all.AvgAgeMonths));
 
@@ -220,16 +225,30 @@ namespace Evrenia.PayrollDAL.Tests
             var rent = rows.Where(r => r.SectionType == 1).OrderBy(r => r.SlNo).ToList();
             Assert.Equal((60000m, "Latha Menon", "From01 Apr 2026 To 31 Mar 2027 - Metro"), (rent[1].Amount, rent[2].Particulars, rent[5].Particulars));
             Assert.Equal(("Goa trip", 20000m, "1 Lake View Chennai 600001", "Manager"), rows.Where(r => r.SectionType == 2).Select(r => (r.Particulars, r.Amount, r.Address, r.DesignationName)).Single());
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GETForm12BBReport(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()));
+            Assert.Throws<NotFoundException>(() => dal.GETForm12BBReport(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()));
         }
 
         [Fact]
         public void MiscReportListsThePayProcessesWithLossOfPayDays()
         {
-            var rows = Newtonsoft.Json.Linq.JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001)), Caller.Login()));
+            var rows = JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001)), Caller.Login()));
             var row = Assert.Single(rows);
             Assert.Equal(("HC01", 2m, 0, "Staff pay", "April 2026"), ((string)row["EmployeeCode"], (decimal)row["LOPDays"], (int)row["PrevLOPDays"], (string)row["PayConfigurationName"], (string)row["PayPeriodName"]));
-            Assert.Equal(2, Newtonsoft.Json.Linq.JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001), ("LopOnly", 1)), Caller.Login())).Count);
+            Assert.Equal(2, JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001), ("LopOnly", 1)), Caller.Login())).Count);
+        }
+
+        [Fact]
+        public void MiscReportOfStoredDaysAndTheClientVariantReadTheirOwnColumns()
+        {
+            Db.Exec(@"update TPAYPROCESS set LOPDAYS = case PAYPROCESSID when 54001 then 1.5 else 0 end, PREVLOPDAYS = 0 where PAYPROCESSID between 54001 and 54003;
+                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, L_LOP) values (54001, 54003, 3);");
+            var stored = JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("Type", 1), ("OnlyLOP", 0), ("EmployeeId", 54001)), Caller.Login()));
+            Assert.Equal(new[] { "April 2026" }, stored.Select(r => (string)r["PayPeriodName"]));
+
+            var login = Caller.Login();
+            login.ClientId = -1399999814;
+            var variant = JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001)), login));
+            Assert.Equal(("HC02", 3m), variant.Select(r => ((string)r["EmployeeCode"], (decimal)r["LOPDays"])).Single());
         }
     
         [Fact]
@@ -249,7 +268,7 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MSERVICERULEVERSION (SERVICERULEVERSIONID, SERVICERULEID, WORKSUBTYPEID, EFFECTIVEFROM, EFFECTIVETO, BILLRATE) values (54001, 54001, 54001, '2026-01-01', '2026-12-31', 500);
                 update TPAYPROCESS set NETSALARY = 3000, MMDETAILID = 54001, RULEID = 54001, WORKSUBTYPEID = 54001, BILLDAYS = 10 where PAYPROCESSID = 54002;");
             var criteria = Caller.Criteria(("EmployeeId", 54001), ("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)));
-            var row = Assert.Single(Newtonsoft.Json.Linq.JArray.Parse(dal.GetCrewCostReportSummary(-1, -1, criteria, Caller.Login())));
+            var row = Assert.Single(JArray.Parse(dal.GetCrewCostReportSummary(-1, -1, criteria, Caller.Login())));
             Assert.Equal(("PO-77", "Ocean Lines", "Rig 7", 400m, -1000m, 100m, -50m, 5000m, -3000m, 1450m),
                 ((string)row["ReferenceNumber"], (string)row["PartyName"], (string)row["ProjectName"], (decimal)row["ClaimPurchase"], (decimal)row["NonClaimPurchase"],
                  (decimal)row["ClaimClaimAmount"], (decimal)row["NonClaimAmount"], (decimal)row["BillValue"], (decimal)row["NetSalary"], (decimal)row["Total"]));

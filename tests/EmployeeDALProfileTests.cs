@@ -45,6 +45,42 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from ACT_HI_COMMENT where PROC_INST_ID_ like 'ea-%';
                 delete from ACT_HI_TASKINST where PROC_INST_ID_ like 'ea-%';
                 delete from ACT_HI_VARINST where PROC_INST_ID_ like 'ea-%';
+                delete from MUSER where USERID between 52000 and 53999;
+                insert into MUSER (USERID, USERCODE, USERNAME) values (52001, 'EAMGR', 'Manager');
+                delete from TTIMESLIP where TIMESLIPID between 52000 and 53999;
+                delete from MCODEDEFINE where CODEDEFINEID between 52000 and 53999;
+                insert into MCODEDEFINE (CODEDEFINEID, CATEGORYCODE, ENTITYID) values (52001, 'EAEMP', -1399999905);
+                delete from MWAGERULE where WAGERULEID between 52000 and 53999;
+                delete from MWAGERULEVERSION where WAGERULEVERSIONID between 52000 and 53999;
+                delete from MOULEVELSETTING where OUID between 52000 and 53999;
+                delete from MITEMCATEGORY where ITEMCATEGORYID between 52000 and 53999;
+                delete from MITEMSUBCATEGORY where ITEMSUBCATEGORYID between 52000 and 53999;
+                delete from MFORMULA where FORMULAID between 52000 and 53999;
+                delete from TPAYPROCESSADDON where PAYPROCESSADDONID between 52000 and 53999;
+                delete from MORGANIZATIONGROUP where ORGANIZATIONGROUPID between 52000 and 53999;
+                delete from MORGANIZATIONUNIT where OUID between 52000 and 53999;
+                delete from MCOMPANY where COMPANYID between 52000 and 53999;
+                delete from MBRANCH where BRANCHID between 52000 and 53999;
+                delete from MDIVISION where DIVISIONID between 52000 and 53999;
+                delete from MPAYGROUP where PAYGROUPID between 52000 and 53999;
+                delete from MDAPOINTGROUP where DAPOINTGROUPID between 52000 and 53999;
+                delete from MACCOUNT where ACCOUNTID between 52000 and 53999;
+                delete from MBANKBRANCH where BANKBRANCHID between 52000 and 53999;
+                delete from MEMPLOYEEADDON where EMPLOYEEADDONID between 52000 and 53999;
+                delete from MCALENDAR where CALENDARID between 52000 and 53999;
+                delete from MCURRENCY where CURRENCYID between 52000 and 53999;
+                insert into MORGANIZATIONGROUP (ORGANIZATIONGROUPID, ORGANIZATIONGROUPCODE) values (52001, 'EAG');
+                insert into MCOMPANY (COMPANYID, COMPANYCODE) values (52001, 'EAC');
+                insert into MBRANCH (BRANCHID, BRANCHCODE) values (52001, 'EAB');
+                insert into MDIVISION (DIVISIONID, DIVISIONCODE) values (52001, 'EAV');
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME, COMPANYID, BRANCHID, DIVISIONID) values (52001, 'EAU', 'East unit', 52001, 52001, 52001);
+                insert into MPAYGROUP (PAYGROUPID, PAYGROUPCODE) values (52001, 'EAP');
+                insert into MDAPOINTGROUP (DAPOINTGROUPID, DAPOINTGROUPCODE) values (52001, 'EAD');
+                insert into MACCOUNT (ACCOUNTID, ACCOUNTCODE) values (52001, 'EAA');
+                insert into MBANKBRANCH (BANKBRANCHID, BANKBRANCHCODE, BANKID) values (52001, 'EABB', 52011);
+                insert into MEMPLOYEEADDON (EMPLOYEEADDONID, EMPLOYEEID) values (52001, 52001);
+                insert into MCALENDAR (CALENDARID, CALENDARCODE) values (52001, 'EAK');
+                insert into MCURRENCY (CURRENCYID, CURRENCYCODE) values (52001, 'INR');
                 delete from MEMPLOYEE where EMPLOYEEID between 52000 and 53999;
                 delete from MDEPARTMENT where DEPARTMENTID between 52000 and 53999;
                 delete from MGCM where GCMID between 52000 and 53999;
@@ -59,18 +95,32 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MSHIFTPATTERNDAYS (SHIFTPATTERNDAYSID, SHIFTPATTERNID) values (52001, 52001);
                 insert into MSHIFTPATTERNDETAIL (SHIFTPATTERNDETAILID, SHIFTPATTERNDAYSID) values (52001, 52001);
                 insert into MDBLEVELSETTING (DBLEVELSETTINGID, GEOFENCING) select 52001, 2 where not exists (select 1 from MDBLEVELSETTING);
+                insert into ACT_HI_VARINST (PROC_INST_ID_, NAME_, TEXT_) values ('ea-2', 'DATABASENAME', 'payroll'), ('ea-2', 'TYPE', 'TIMESLIP'),
+                    ('ea-2', 'OBJECTID', '52001'), ('ea-2', 'DisplayValue', 'TS-1');
+                insert into ACT_HI_TASKINST (PROC_INST_ID_, ASSIGNEE_) values ('ea-2', 'payroll..EAHR');
                 insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION) values (52001, 'GEN', 'General'), (52002, 'NGT', 'Night');
                 insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (52001, 'CHN', 'Chennai');
                 insert into ACT_HI_VARINST (PROC_INST_ID_, NAME_, TEXT_) values ('ea-1', 'DATABASENAME', 'payroll'), ('ea-1', 'TYPE', 'EALEAVE'),
                     ('ea-1', 'OBJECTID', '52001'), ('ea-1', 'WORKOUID', '52001');
-                insert into ACT_HI_TASKINST (PROC_INST_ID_, ASSIGNEE_) values ('ea-1', 'payroll..MGR'), ('ea-1', 'payroll..HR');
-                insert into ACT_HI_COMMENT (PROC_INST_ID_, USER_ID_, ACTION_, TIME_) values ('ea-1', 'payroll..MGR', 'Approved', '2026-03-02');
-                insert into MEMPLOYEE (LOCATIONID, EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, DESIGNATIONID, EMPLOYEETYPEID, STAFFTYPEID, WORKTYPEID, WORKOUID,
+                insert into ACT_HI_TASKINST (PROC_INST_ID_, ASSIGNEE_) values ('ea-1', 'payroll..EAMGR'), ('ea-1', 'payroll..EAHR');
+                insert into ACT_HI_COMMENT (PROC_INST_ID_, USER_ID_, ACTION_, TIME_) values ('ea-1', 'payroll..EAMGR', 'Approved', '2026-03-02');
+                insert into MEMPLOYEE (CODEDEFINEID, SHIFTID, LOCATIONID, EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, DESIGNATIONID, EMPLOYEETYPEID, STAFFTYPEID, WORKTYPEID, WORKOUID,
                     COSTCENTERTYPE, COSTCENTERID, COSTCENTERPATTERNID, SHIFTPATTERNDETAILID, PUNCHTYPE, SEX, DATEOFBIRTH, DATEOFJOINING, EMPLOYEESTATUS, STATUS, SORTORDER) values
-                    (52001, 52001, 'EA1', 'Ravi Kumar', 52001, 52013, 52014, 52015, 52011, 1, 0, 52001, null, 52001, 3, 0, '1990-05-01', '2015-06-01', 0, 1, 1),
-                    (52001, 52002, 'EA2', 'Meena Das', 52001, 52013, 52014, 52015, 52011, 1, 1, null, 52001, null, 0, 1, '1992-02-01', '2020-01-01', 0, 1, 2);
+                    (52001, 52001, 52001, 52001, 'EA1', 'Ravi Kumar', 52001, 52013, 52014, 52015, 52011, 1, 0, 52001, null, 52001, 3, 0, '1990-05-01', '2015-06-01', 0, 1, 1),
+                    (52001, 52001, 52001, 52002, 'EA2', 'Meena Das', 52001, 52013, 52014, 52015, 52011, 1, 1, null, 52001, null, 0, 1, '1992-02-01', '2020-01-01', 0, 1, 2);
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONTYPENAME) values (52002, 'EATS', 'Time slip');
+                insert into TTIMESLIP (TIMESLIPID, EMPLOYEEID, BIZTRANSACTIONTYPEID, TIMESLIPNUMBER, TIMESLIPDATE, ATTENDANCEDATE, DURATION, TYPE,
+                    APPROVEDBYID, MODIFIEDBYID, TIMESLIPSTARTTIME, TIMESLIPENDTIME, STATUS) values (52001, 52001, 52002, 'TS-1', '2026-03-04', '2026-03-04', 90, 0, 52002, 52001, 600, 690, 0);
+                update MEMPLOYEE set WORKOUID = 52001, CURRENTOUID = 52001, OUGROUPID = 52001, PAYGROUPID = 52001, DAPOINTGROUPID = 52001, ACCOUNTID = 52001,
+                    SALARYACCOUNTID = 52001, ADVANCEACCOUNTID = 52001, UNITID = 52011, EMPLOYEEBANKBRANCHID = 52001, NATIONALITYID = 52011, RELIGIONID = 52011,
+                    CALENDARID = 52001, CASTEID = 52011, EMPLOYEECOMMONID = 52001, CREATEDBYID = 52001, MODIFIEDBYID = 52001, SEGMENTID = 52011,
+                    SALARYGRADEID = 52011, CURRENCYID = 52001, COSTCENTERPATTERNID = 52001 where EMPLOYEEID = 52001;
                 insert into TPAYREVISION (PAYREVISIONID, EMPLOYEEID, EFFECTIVEFROM) values (52001, 52001, '2023-01-01'), (52002, 52002, '2026-01-01');
-                insert into MITEM (ITEMID, ITEMCODE, ITEMNAME) values (52001, 'EATEA', 'Tea');
+                insert into MITEMCATEGORY (ITEMCATEGORYID, ITEMCATEGORYCODE) values (52001, 'SVC');
+                insert into MITEMSUBCATEGORY (ITEMSUBCATEGORYID, ITEMSUBCATEGORYCODE) values (52001, 'CREW');
+                insert into MITEM (ITEMID, ITEMCODE, ITEMNAME, CATEGORYID, SUBCATEGORYID) values (52001, 'EATEA', 'Tea', 52001, 52001);
+                insert into MFORMULA (FORMULAID, FORMULACODE) values (52001, 'EAPTG'), (52002, 'EAPT');
+                insert into MOULEVELSETTING (OUID, WORKSUBTYPEID, PTGROSSFORMULAID, PTFORMULAID) values (52001, 52012, 52001, 52002);
                 insert into MPRICELIST (PRICELISTID, ITEMID, SKUID) values (52001, 52001, -1);
                 insert into MPRICELISTDETAIL (PRICELISTDETAILID, PRICELISTID, RATE, DISCOUNTAMOUNT, DISCOUNTPERCENT) values (52001, 52001, 10, 4, 6);
                 insert into TPUNCH (PUNCHID, EMPLOYEEID, PUNCHDATE, PUNCHTYPE, ADDITIONALINFORMATION) values
@@ -80,17 +130,22 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONCLASSID) values (52001, -1499999974);
                 insert into TMMHEAD (DOCUMENTID, PARTYID, PARTYBRANCHID, REFERENCENUMBER, DOCUMENTNUMBER, DOCUMENTDATE, BIZTRANSACTIONTYPEID) values
                     (52001, 52001, 52001, 'SO-1', 'SO-1', '2026-02-01', null), (52002, 52001, 52001, null, 'EXP-1', '2026-03-04', 52001);
-                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID, PRODUCTDESCRIPTION, REFERENCEDOCUMENTDETAILID, REFERENCEEMPLOYEEID, ITEMNETVALUEGC, RECOVERYTYPE, RECOVERYPERCENTAGE) values
-                    (52001, 52001, 'Vessel crew', -1, null, null, null, null), (52002, 52002, 'Fuel', 52001, 52001, 300, 0, 40), (52003, 52002, 'Meals', 52001, 52001, 80, 1, 0);
+                insert into TMMDETAIL (SERVICERULEID, ITEMID, DOCUMENTDETAILID, DOCUMENTID, PRODUCTDESCRIPTION, REFERENCEDOCUMENTDETAILID, REFERENCEEMPLOYEEID, ITEMNETVALUEGC, RECOVERYTYPE, RECOVERYPERCENTAGE) values
+                    (52002, 52001, 52001, 52001, 'Vessel crew', -1, null, null, null, null), (null, null, 52002, 52002, 'Fuel', 52001, 52001, 300, 0, 40), (null, null, 52003, 52002, 'Meals', 52001, 52001, 80, 1, 0);
                 insert into MACTIVITY (ACTIVITYID, ACTIVITYCODE, ACTIVITYNAME) values (52001, 'TRV', 'Travel');
-                insert into TCLAIM (CLAIMID, CLAIMNUMBER, CLAIMDATE, EMPLOYEEID, OUID, MMDETAILID) values (52001, 'CL-1', '2026-03-06', 52001, 1, 52001);
+                insert into TCLAIM (CLAIMID, CLAIMNUMBER, CLAIMDATE, EMPLOYEEID, OUID, MMDETAILID) values (52001, 'CL-1', '2026-03-06', 52001, 52001, 52001);
                 insert into TCLAIMDETAIL (CLAIMDETAILID, CLAIMID, CLAIMHEADID, CLAIMAMOUNT, RECOVERYTYPE, RECOVERYPERCENTAGE) values (52001, 52001, 52001, 200, 2, 0);
-                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODNAME, FROMDATE, TODATE) values (52001, 'Mar 2026', '2026-03-01', '2026-03-31');
-                insert into MSERVICERULE (SERVICERULEID) values (52001);
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODNAME, FROMDATE, TODATE, PAYDATE, PERIODTYPE) values (52001, 'Mar 2026', '2026-03-01', '2026-03-31', '2026-03-31', 0);
+                insert into MSERVICERULE (SERVICERULEID, SERVICERULECODE, PARENTSERVICERULEID) values (52001, null, null), (52002, 'SR-MAIN', null), (52003, 'SR-CREW', 52002);
+                insert into MWAGERULE (WAGERULEID, SERVICERULEID, EMPLOYEEID, WORKTYPEID) values (52001, 52003, 52001, 52011);
+                insert into MWAGERULEVERSION (WAGERULEVERSIONID, WAGERULEID, WORKSUBTYPEID, EFFECTIVEFROM, EFFECTIVETO, WAGERATE) values (52001, 52001, 52012, '2026-01-01', '2026-12-31', 700);
                 insert into MSERVICERULEVERSION (SERVICERULEVERSIONID, SERVICERULEID, WORKSUBTYPEID, EFFECTIVEFROM, EFFECTIVETO, BILLRATE) values (52001, 52001, 52012, '2026-01-01', '2026-12-31', 50);
-                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, MMDETAILID, RULEID, WORKTYPEID, WORKSUBTYPEID, BILLDAYS, NETSALARY) values
-                    (52001, 52001, 52001, 1, 52001, 52001, 52011, 52012, 10, 1500);
-                insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, FROMDATE, TODATE) values (52001, 52001, 52001, '2026-03-10', '2026-04-30');
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, MMDETAILID, RULEID, WORKTYPEID, WORKSUBTYPEID, BILLDAYS, NETSALARY, C2C, WAGECURRENCYID) values
+                    (52001, 52001, 52001, 52001, 52001, 52001, 52011, 52012, 10, 1500, 2000, -1);
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, MMDETAILID, ISINTERNAL) values (52002, 52001, 52001, 52001, -1, 1);
+                alter table TPAYPROCESSADDON add column if not exists F_EAPTG numeric, add column if not exists F_EAPT numeric;
+                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, F_EAPTG, F_EAPT) values (52001, 52002, 15000, 200);
+                insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, FROMDATE, TODATE, WORKTYPEID, POSTINGNUMBER) values (52001, 52001, 52001, '2026-03-10', '2026-04-30', 52011, 'PP-1');
                 insert into TDAILYATTENDANCE (DAILYATTENDANCEID, EMPLOYEEID, MMDETAILID, POSTINGPOSITIONID, ATTENDANCEDATE, WORKTYPEID, WORKSUBTYPEID, DAYTYPE,
                     OUID, DEPARTMENTID, SHIFTID, PREVIOUSSHIFTID, INTIME) values
                     (52001, 52001, 52001, 52001, '2026-03-11', 52011, 52012, 0, 52001, 52001, 52002, 52001, 540),
@@ -150,7 +205,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void CrewCostDetailTotalsExpensesClaimsBillAndSalaryPerOrderLine()
         {
-            var sheet = JArray.Parse(dal.GetCrewCostReportDetail(-1, -1, Caller.Criteria(("EmployeeId", "52001")), Caller.Login()));
+            var sheet = JArray.Parse(dal.GetCrewCostReportDetail(-1, -1, Caller.Criteria(("EmployeeId", "52001")), Caller.Login(52001)));
             var line = Assert.Single(sheet);
             Assert.Equal(("SO-1", "Vessel crew"), ((string)line["ReferenceNumber"], (string)line["ProductDescription"]));
             Assert.Equal((120m, -80m, 0m, -200m), ((decimal)line["TotalItemNetValueGCClaim"], (decimal)line["TotalItemNetValueGCNonClaim"], (decimal)line["TotalClaimAmount"], (decimal)line["TotalNonClaimAmount"]));
@@ -184,10 +239,57 @@ namespace Evrenia.PayrollDAL.Tests
         public void DashboardGathersTheUnitsPanelsAndTheUsersApprovalCounts()
         {
             var march = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001));
-            var board = dal.GetEmployeeDashboard(march, Caller.Login(52001));
+            var login = Caller.Login(52001);
+            login.UserId = 52001;
+            var board = dal.GetEmployeeDashboard(march, login);
             Assert.Equal(new[] { "GEN", "NGT" }, board.AttendanceShiftSummaryDTOs.Select(r => r.ShiftCode).OrderBy(c => c));
             Assert.Equal("EA1", Assert.Single(board.DailyAttedanceShiftChangedEmployeeDetailDTOs).EmployeeCode);
             Assert.Equal("EALEAVE", Assert.Single(board.WorkflowPendingAndEntityDetailDTOs).Type);
+            var mine = Assert.Single(board.WorkflowCountDTOs);
+            Assert.Equal((1, 0, 0), (mine.ApprovedCount, mine.RejectedCount, mine.PendingCount));
+        }
+    
+        [Fact]
+        public void AllInOneReportListsTimeSlipsWithTheirPendingApprover()
+        {
+            var rows = JArray.Parse(dal.GetEmployeeAllInOneReport(-1, -1, Caller.Criteria(("EmployeeId", 52001)), Caller.Login()));
+            var slip = Assert.Single(rows);
+            Assert.Equal(("TS-1", "Official", "10:00", "11:30", 1.5m, "Pending", "payroll..EAHR"),
+                ((string)slip["Number"], (string)slip["Type"], (string)slip["InTime"], (string)slip["OutTime"], (decimal)slip["CallDuration"], (string)slip["Status"], (string)slip["PendingApproverName"]));
+        }
+    
+        [Fact]
+        public void LocationWiseEmployeeListGivesEachPostingsWageRuleInThePayPeriod()
+        {
+            var rows = dal.GETLocationWiseEmployeeListReport(-1, -1, Caller.Criteria(("PayPeriodId", 52001), ("OUId", 52001)), Caller.Login());
+            var posting = Assert.Single(rows);
+            Assert.Equal(("EA1", "SR-CREW", "PP-1", "CL", "SVC", "CREW"), (posting.EmployeeCode, posting.ServiceRuleCode, posting.PostingNumber, posting.PartyCode, posting.CategoryCode, posting.SubCategoryCode));
+            Assert.Equal((700m, "Loading"), (Convert.ToDecimal(posting.WageRate), posting.WorkSubTypeName));
+            Assert.Equal(new DateTime(2026, 3, 1), posting.MonthlyAttendanceAttendanceFromDate);
+        }
+
+        [Fact]
+        public void PTaxSlabSumsTheUnitsFormulaColumnsByMonthOfTheHalfYear()
+        {
+            var rows = dal.GetPTaxSlabReport(-1, -1, Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001), ("EmployeeId", 52001)), Caller.Login());
+            var march = Assert.Single(rows);
+            Assert.Equal(("EA1", 3, "March", 2026, 15000m, 200m), (march.EmployeeCode, march.Month, march.MonthName, march.Year, march.PTGross, march.PT));
+        }
+    
+        [Fact]
+        public void EmployeesDetailFormReportGivesTheEmployeesProfile()
+        {
+            var rows = JArray.Parse(dal.GetEmployeesDetailFormReport(0, -1, -1, Caller.Criteria(("EmployeeId", 52001)), Caller.Login(52001)));
+            var ravi = Assert.Single(rows);
+            Assert.Equal(("EA1", "Ravi Kumar", "Stores", "Male"), ((string)ravi["EmployeeCode"], (string)ravi["EmployeeName"], (string)ravi["DepartmentName"], (string)ravi["SexName"]));
+        }
+    
+        [Fact]
+        public void CTCRegisterSumsTheYearsCostSalaryAndHeadCount()
+        {
+            var year = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 12, 31)), ("EmployeeId", "52001"));
+            var total = Assert.Single(dal.GetEmployeeCTCRegisterReport(0, -1, -1, year, Caller.Login()));
+            Assert.Equal((2000m, 1500m, 1m, 0m), (Convert.ToDecimal(total.YearCTC), Convert.ToDecimal(total.YearBudget), Convert.ToDecimal(total.YearHeadCount), Convert.ToDecimal(total.PYearCTC)));
         }
     }
 }

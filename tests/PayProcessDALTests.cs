@@ -10,14 +10,28 @@ namespace Evrenia.PayrollDAL.Tests
     {
         private readonly PayProcessDAL dal = new PayProcessDAL();
 
-        // March 2026 (50001) of the STAFF pay setup (50001) in unit 50001: Asha (50001) is paid 30000 net.
+        // The STAFF pay setup (50001) in unit 50001: Asha (50001) is paid 30000 net for March 2026 (50001), with 2000 income tax;
+        // Bala (50002) 20000 for April (50002), his payslip not yet issued.
+        // Both are crew on Ocean Rigs' Bergen contract (50001); Asha was paid 28000 in February (50003) on another pay setup (50002),
+        // The undo calls' employee list (the caller's dump table of request 50001) holds both.
+        // and her March pay went by NEFT on 2 April from the salary account (50001) to her State Bank account. Asha's bonus (field 50001, JQB) is 500, 600 by its formula;
+        // March's bonus inputs are 500 for Asha (450 processed) and 300 for Bala. Asha has 2 days of casual leave in March and 12 credited in January;
+        // she joined on 15 January 2020 and leaves on 31 March with a notice pay of 1500 and canteen dues of 500 to settle.
         public PayProcessDALTests()
         {
-            Db.Exec(@"do $$ declare code text; begin
+            Db.Exec(@"create table if not exists DUMPEMPWITHPARTY50001 (EMPLOYEEID integer, MMDETAILID integer);
+                delete from DUMPEMPWITHPARTY50001;
+                insert into DUMPEMPWITHPARTY50001 values (50001, null), (50002, null);
+                do $$ declare code text; begin
                     for code in select lower(LEAVECODE) from MLEAVE where LEAVETYPE = 1 union select 'jqcl' loop
                         execute format('alter table TMONTHLYATTENDANCEADDON add column if not exists l_%s numeric, add column if not exists l_%sop numeric', code, code);
                     end loop;
+                    alter table TPAYPROCESSADDON add column if not exists jqbonus numeric, add column if not exists f_jqbonus numeric;
                 end $$;
+                delete from TADDITIONDEDUCTIONDETAIL where ADDITIONDEDUCTIONDETAILID between 50000 and 51999;
+                delete from MADDITIONDEDUCTION where FIELDID between 50000 and 51999;
+                delete from TRELIEVINGSETTLEMENT where SETTLEMENTID between 50000 and 51999;
+                delete from TRELIEVING where RELIEVINGID between 50000 and 51999;
                 delete from TPAYPROCESSADDON where PAYPROCESSADDONID between 50000 and 51999;
                 delete from TPAYPROCESS where PAYPROCESSID between 50000 and 51999;
                 delete from TLEAVEDETAIL where LEAVEDETAILID between 50000 and 51999;
@@ -27,6 +41,18 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from TMONTHLYATTENDANCE where MONTHLYATTENDANCEID between 50000 and 51999;
                 delete from MPAYCONFIGURATIONDETAIL where PAYCONFIGURATIONDETAILID between 50000 and 51999;
                 delete from MPAYCONFIGURATION where PAYCONFIGURATIONID between 50000 and 51999;
+                delete from MEMPLOYEESALARY where EMPLOYEESALARYID between 50000 and 51999;
+                delete from MGBPERIODDETAIL where GBPERIODDETAILID between 50000 and 51999;
+                delete from MGBPERIOD where GBPERIODID between 50000 and 51999;
+                delete from MGRATUITYGROUP where GRATUITYGROUPID between 50000 and 51999;
+                delete from MORGANIZATIONUNITADDON where ORGANIZATIONUNITID between 50000 and 51999;
+                delete from TMMDETAIL where DOCUMENTDETAILID between 50000 and 51999;
+                delete from TMMHEAD where DOCUMENTID between 50000 and 51999;
+                delete from MPARTYBRANCH where PARTYBRANCHID between 50000 and 51999;
+                delete from MPARTY where PARTYID between 50000 and 51999;
+                delete from MADDRESS where ADDRESSID between 50000 and 51999;
+                delete from MCOUNTRY where COUNTRYID between 50000 and 51999;
+                delete from MPAYGROUP where PAYGROUPID between 50000 and 51999;
                 delete from MFORMULA where FORMULAID between 50000 and 51999;
                 delete from MPAYPERIOD where PAYPERIODID between 50000 and 51999;
                 delete from MLEAVE where LEAVEID between 50000 and 51999;
@@ -35,30 +61,72 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MUSER where USERID between 50000 and 51999;
                 delete from MGCM where GCMID between 50000 and 51999;
                 delete from MDEPARTMENT where DEPARTMENTID between 50000 and 51999;
+                delete from MACCOUNT where ACCOUNTID between 50000 and 51999;
+                delete from MBANKBRANCH where BANKBRANCHID between 50000 and 51999;
+                delete from MCURRENCY where CURRENCYID between 50000 and 51999;
+                delete from MCOMPANY where COMPANYID between 50000 and 51999;
                 delete from MORGANIZATIONUNIT where OUID between 50000 and 51999;
-                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (50001, 'HO', 'Head office');
+                insert into MCOMPANY (COMPANYID, COMPANYCODE, COMPANYNAME, COMPANYSHORTNAME) values (50001, 'ACME', 'Acme Marine', 'ACM');
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME, COMPANYID) values (50001, 'HO', 'Head office', 50001);
+                insert into MCURRENCY (CURRENCYID, CURRENCYCODE, CURRENCYNAME) values (50001, 'INR', 'Rupee');
+                insert into MORGANIZATIONUNITADDON (ORGANIZATIONUNITID, BONUSPER) values (50001, 8.33);
+                insert into MPAYGROUP (PAYGROUPID, PAYGROUPCODE, PAYGROUPNAME) values (50001, 'CREW', 'Crew');
+                insert into MCOUNTRY (COUNTRYID, COUNTRYCODE, COUNTRYNAME) values (50001, 'NO', 'Norway');
+                insert into MADDRESS (ADDRESSID, COUNTRYID) values (50001, 50001);
+                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME, DEFAULTADDRESSID) values (50001, 'OCN', 'Ocean Rigs', 50001);
+                insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID, PARTYBRANCHCODE, PARTYBRANCHNAME) values (50001, 50001, 'BRG', 'Bergen');
+                insert into TMMHEAD (DOCUMENTID, PARTYID, PARTYBRANCHID) values (50001, 50001, 50001);
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID) values (50001, 50001);
                 insert into MUSERACCESSRIGHTS (USERACCESSRIGHTSID, USERID, OUID) values (50001, 1, 50001);
                 insert into MUSER (USERID, USERCODE, USERNAME) values (50001, 'PAY', 'Payroll clerk');
                 insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (50001, 'ACC', 'Accounts');
-                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (50001, 'PER', 'Permanent');
-                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, EMPLOYEETYPEID, WORKOUID, STATUS, EMPLOYEESTATUS, SORTORDER, BASICON) values
-                    (50001, 'E50001', 'Asha Rao', 50001, 50001, 50001, 1, 0, 1, 0);
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (50001, 'PER', 'Permanent'), (50002, 'CLK', 'Clerk'), (50003, 'OFF', 'Office'),
+                    (50004, 'NP', 'Notice pay'), (50005, 'DUE', 'Canteen dues'), (50006, 'UA', 'Unit A'), (50007, 'SBI', 'State Bank');
+                insert into MBANKBRANCH (BANKBRANCHID, BANKID, BANKBRANCHNAME, IFSC, SWIFT, BBAN) values
+                    (50001, 50007, 'Anna Nagar', 'SBIN0001', null, null), (50002, 50007, 'Fort', 'SBIN0002', 'SBININBB', '99887766');
+                insert into MACCOUNT (ACCOUNTID, ACCOUNTCODE, ACCOUNTNAME, ACCOUNTSHORTNAME, ACCOUNTBANKBRANCHID) values (50001, 'SALBANK', 'Salary account', 'SAL', 50002);
+                insert into MGRATUITYGROUP (GRATUITYGROUPID, GRATUITYGROUPCODE, ELIGIBILITYYEARS) values (50001, 'STD', 5);
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, EMPLOYEETYPEID, WORKOUID, STATUS, EMPLOYEESTATUS, SORTORDER, BASICON, PAYCONFIGURATIONID, DESIGNATIONID,
+                    UNITID, GRATUITYGROUPID, DATEOFJOINING, DATEOFRESIGNATION, PAYGROUPID, EMPLOYEEBANKBRANCHID, ACCOUNTNUMBER) values
+                    (50001, 'E50001', 'Asha Rao', 50001, 50001, 50001, 1, 0, 1, 0, 50001, 50002, 50006, 50001, '2020-01-15', '2026-03-31', 50001, 50001, '1234'),
+                    (50002, 'E50002', 'Bala Iyer', 50001, 50001, 50001, 1, 0, 2, 0, 50001, 50002, 50006, 50001, '2024-06-01', '9999-12-31', 50001, 50001, '5678');
+                insert into MGBPERIOD (GBPERIODID, GBPERIODCODE, PERIODTYPE) values (50001, 'FY26', 2);
+                insert into MGBPERIODDETAIL (GBPERIODDETAILID, GBPERIODID, SLNO, SUBPERIODNAME, SUBPERIODFROMDATE, SUBPERIODTODATE) values
+                    (50001, 50001, 1, 'Feb', '2026-02-01', '2026-02-28'), (50002, 50001, 2, 'Mar', '2026-03-01', '2026-03-31'), (50003, 50001, 3, 'Apr', '2026-04-01', '2026-04-30');
+                insert into MEMPLOYEESALARY (EMPLOYEESALARYID, EMPLOYEEID, TYPE, FROMDATE, TODATE, GRATUITYDAYS, BONUSONAMOUNT) values
+                    (50001, 50001, 0, '2026-02-01', '2026-02-28', 15, 10000), (50002, 50001, 0, '2026-03-01', '2026-03-31', 15, 10000);
                 insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME, LEAVETYPE) values (50001, 'JQCL', 'Casual leave', 1);
-                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONCLASSID) values (50001, 'LCR', -1399999898);
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONTYPENAME, BIZTRANSACTIONCLASSID) values
+                    (50001, 'LCR', 'Leave credit', -1399999898), (50002, 'SPAY', 'Salary payment', null);
                 insert into TLEAVE (LEAVEID, OUID, BIZTRANSACTIONTYPEID, LEAVENUMBER, LEAVEDATE, STATUS) values (50001, 50001, 50001, 'LC-50001', '2026-01-01', 1);
                 insert into TLEAVEDETAIL (LEAVEDETAILID, LEAVEID, SLNO, EMPLOYEEID, LEAVETYPEID, LEAVEDATE, VALIDTILL, NUMBEROFDAYS) values
                     (50001, 50001, 1, 50001, 50001, '2026-01-01', '2026-12-31', 12);
-                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE, PERIODTYPE) values
-                    (50001, 'MAR26', 'March 2026', '2026-03-01', '2026-03-31', 0);
-                insert into MFORMULA (FORMULAID, FORMULACODE, FORMULANAME, PRINTINGNAME) values (50001, 'ITAMOUNT', 'Income tax', 'Income tax');
+                insert into MPAYPERIOD (PAYPERIODID, PERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE, PERIODTYPE) values
+                    (50001, 50001, 'MAR26', 'March 2026', '2026-03-01', '2026-03-31', 0), (50002, 50001, 'APR26', 'April 2026', '2026-04-01', '2026-04-30', 0),
+                    (50003, 50001, 'FEB26', 'February 2026', '2026-02-01', '2026-02-28', 0);
+                insert into MFORMULA (FORMULAID, FORMULACODE, FORMULANAME, PRINTINGNAME) values (50001, 'ITAMOUNT', 'Income tax', 'Income tax'), (50002, 'JQBONUS', 'Bonus', 'Bonus');
+                insert into MADDITIONDEDUCTION (FIELDID, FIELDCODE, FIELDNAME, DISPLAYNAME, DISPLAYCODE, FORMULAID) values (50001, 'JQBONUS', 'Bonus', 'Bonus', 'JQB', 50002);
                 insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE, PAYCONFIGURATIONNAME) values (50001, 'STAFF', 'Staff');
                 insert into MPAYCONFIGURATIONDETAIL (PAYCONFIGURATIONDETAILID, PAYCONFIGURATIONID, SLNO, FIELDTYPE, FIELDCODE, OPERATIONTYPE, ACTUALFIELDTYPE, ACTUALFIELDNAME, PRINTREQUIRED) values
                     (50001, 50001, 1, 1, 'ITAMOUNT', 1, 1, 'ITAMOUNT', 1);
                 insert into TMONTHLYATTENDANCE (MONTHLYATTENDANCEID, OUID, PAYPERIODID, EMPLOYEEID) values (50001, 50001, 50001, 50001);
                 insert into TMONTHLYATTENDANCEADDON (MONTHLYATTENDANCEADDONID, MONTHLYATTENDANCEID, L_JQCL, L_JQCLOP) values (50001, 50001, 2, 0);
-                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, PAYCONFIGID, OUID, PAIDBY, ISINTERNAL, PAYSLIPSTATUS, ISACCOUNTPOST,
-                    TOTALEARNINGS, TOTALDEDUCTIONS, NETSALARY) values (50001, 50001, 50001, 50001, 50001, 50001, 1, 1, 0, 32000, 2000, 30000);
-                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, F_ITAMOUNT) values (50001, 50001, 2000);");
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, PAYCONFIGID, OUID, PAIDBY, ISINTERNAL, PAYSLIPSTATUS, ISACCOUNTPOST, WORKTYPEID,
+                    CONTRACTDETAILID, PRESENTDAYS, TOTALEARNINGS, TOTALADDITIONS, TOTALDEDUCTIONS, NETSALARY) values
+                    (50001, 50001, 50001, 50001, 50001, 50001, 1, 1, 0, 50003, 50001, 31, 32000, 2000, 2000, 30000),
+                    (50002, 50002, 50002, 50001, 50001, 50001, 1, 0, 0, 50003, 50001, 30, 21000, 0, 1000, 20000),
+                    (50003, 50001, 50003, 50002, 50001, 50001, 1, 1, 0, 50003, 50001, 28, 29000, 0, 1000, 28000);
+                update MPAYPERIOD set DISPLAYNAME = PAYPERIODNAME where PAYPERIODID between 50000 and 51999;
+                update TPAYPROCESS set CREATEDBYID = 1, WORKINGDAYS = PRESENTDAYS, ATTENDANCEDAYS = PRESENTDAYS where PAYPROCESSID between 50000 and 51999;
+                update TPAYPROCESS set BIZTRANSACTIONTYPEID = 50002, WAGEPAYMENTCURRENCYID = 50001, WAGEPAYFROMACCOUNTID = 50001, PAYMODE = 5,
+                    PAIDON = '2026-04-02', PAYMENTNUMBER = 'SP-50001' where PAYPROCESSID = 50001;
+                insert into TADDITIONDEDUCTIONDETAIL (ADDITIONDEDUCTIONDETAILID, OUID, EMPLOYEEID, PAYPERIODID, PERIODTYPE, FIELDCODE, AMOUNT, PROCESSEDAMOUNT) values
+                    (50001, 50001, 50001, 50001, 0, 'JQB', 500, 450), (50002, 50001, 50002, 50001, 0, 'JQB', 300, 300);
+                insert into TRELIEVING (RELIEVINGID, OUID, EMPLOYEEID, RELIEVINGNUMBER, SEPARATIONDATE, SETTLEMENTTYPE, SETTLEMENTAMOUNT) values
+                    (50001, 50001, 50001, 'RL-50001', '2026-03-31', 1, 1000);
+                insert into TRELIEVINGSETTLEMENT (SETTLEMENTID, RELIEVINGID, SLNO, OPERATIONTYPE, SETTLEMENTAMOUNTTYPEID, AMOUNT) values
+                    (50001, 50001, 1, 0, 50004, 1500), (50002, 50001, 2, 1, 50005, 500);
+                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, F_ITAMOUNT, JQBONUS, F_JQBONUS) values (50001, 50001, 2000, 500, 600), (50002, 50002, 1000, 0, 0);");
         }
 
         private static long Epoch(int Year, int Month, int Day)
@@ -73,14 +141,125 @@ namespace Evrenia.PayrollDAL.Tests
         public void PaySlipReportGivesEachPayslipWithItsPaySetupLinesLeaveAndAddOnAndCountsThem()
         {
             var slips = JArray.Parse(dal.GetPaySlipReport(-1, -1, Caller.Criteria(March), Caller.Login(50001)));
-            var slip = slips.Single(); System.IO.File.WriteAllText("/tmp/jq_slip.json", slip.ToString());
-            Assert.Equal(30000m, (decimal)slip["TotalNetSalary"]);
+            var slip = slips.Single();
+            Assert.Equal((30000m, "Asha Rao"), ((decimal)slip["TotalNetSalary"], (string)slip["PayprocessReport"]["Employee"]["Name"]));
             var line = slip["EmployeePayconfigurationDetailReportDTOs"].Single();
             Assert.Equal(("Income tax", 2000m, 2000m), ((string)line["DisplayName"], (decimal)line["FieldValue"], (decimal)line["ActualFieldValue"]));
             Assert.Equal(2m, (decimal)slip["EmployeeLeaveDetailReportDTOs"].Single(l => (string)l["LeaveCode"] == "JQCL")["TakenLeave"]);
             Assert.Equal(12m, (decimal)slip["LeaveStatusDTOs"].Single(l => (string)l["LeaveCode"] == "JQCL")["Opening"]);
             Assert.Equal(2000m, (decimal)slip["f_itamount"]);
             Assert.Equal("1", dal.GetPaySlipReport(-1, -1, Caller.Criteria(March), Caller.Login(50001), true));
+        }
+
+        [Fact]
+        public void SalaryAbstractEmployeeWiseGivesEachPaidPeriodWithTheChosenAddOnAndTakesTheReportCriteria()
+        {
+            var rows = dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT")), Caller.Login(50001));
+            Assert.Equal(new[] { ("E50001", "Mar-2026", 2000m), ("E50002", "Apr-2026", 1000m) }, rows.Select(r => (r.EmployeeCode, r.MonthName, r.AddonFieldValue)));
+            Assert.Equal(("Clerk", "F_ITAMOUNT"), (rows[0].DesignationName, rows[0].AddonType));
+
+            var asha = dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT"), ("EmployeeId", 50001)), Caller.Login(50001));
+            Assert.Equal(new[] { 30000m }, asha.Select(r => r.NetSalary));
+            Assert.ThrowsAny<Exception>(() => dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT; drop")), Caller.Login(50001)));
+        }
+
+        [Fact]
+        public void SettlementSheetGivesTheLeaversPayslipWithTheSettlementLinesAndTotal()
+        {
+            var sheet = dal.GetSettlementSheetForIndividual(-1, -1, Caller.Criteria(March), Caller.Login(50001)).Single();
+            Assert.Equal(50001, sheet.PayprocessReport.Employee.Id);
+            Assert.Equal(new[] { "Notice pay" }, sheet.AddSettlementDTOs.Select(l => l.SetllementAmountTypeName));
+            Assert.Equal((2000m, 1500m, 500m, -1000m), (sheet.PayDeductionVal, sheet.Addition, sheet.Deduction, sheet.TotalAmount));
+            Assert.Equal(1, dal.GetSettlementSheetForIndividual(-1, -1, Caller.Criteria(March), Caller.Login(50001), true).Single().Totalcount);
+        }
+
+        [Fact]
+        public void EmployeeAmountListsWhoHasTheChosenFieldInThePeriodAndCountsThem()
+        {
+            var criteria = Caller.Criteria(("FieldId", "50001"), ("PeriodId", "50001, 50002"), ("OUId", "50001"));
+            var rows = dal.GetEmployeeAmount(-1, -1, criteria, Caller.Login(50001));
+            Assert.Equal(new[] { ("E50001", 500m, 600m) }, rows.Select(r => (r.EmployeeCode, r.Amount, r.ActualAmount)));
+            Assert.Equal(1, dal.GetEmployeeAmount(-1, -1, criteria, Caller.Login(50001), true).Single().NumberOfRecords);
+            Assert.ThrowsAny<Exception>(() => dal.GetEmployeeAmount(-1, -1, Caller.Criteria(("FieldId", "50001 or 1=1")), Caller.Login(50001)));
+        }
+
+        private static readonly (string, object)[] LeftInMarch = { ("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)) };
+
+        [Fact]
+        public void ServiceBreakUpGivesTheLeaversMonthsOfServiceWithTheirGratuityDaysAndCountsThem()
+        {
+            var months = dal.GetServiceBreakUpDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001));
+            Assert.Equal(new[] { ("Feb", 15m), ("Mar", 15m) }, months.Select(m => (m.Month, m.GratuityDays)));
+            Assert.Equal(("E50001", "Unit A"), (months[0].EmployeeCode, months[0].UnitName));
+            Assert.Equal(2, dal.GetServiceBreakUpDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001), true).Single().TotalCount);
+        }
+
+        [Fact]
+        public void BonusDetailsGiveTheLeaversBonusOnTheUnitsPercent()
+        {
+            var bonus = dal.GetBonusDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001)).Single();
+            Assert.Equal(("E50001", 20000m, 8.33m, 1666m), (bonus.EmployeeCode, bonus.BonusonAmount, bonus.BonusonPercentage, bonus.BonusAmount));
+        }
+
+        [Fact]
+        public void CrewReconciliationComparesEachPeriodsPayWithThePreviousPeriodOfTheContractBranch()
+        {
+            var rows = dal.GETCrewReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001));
+            var march = rows.Single(r => r.PayPeriodCode == "MAR26");
+            Assert.Equal(("Bergen", "Norway", "Crew"), (march.PartyBranchName, march.CountryName, march.PayGroupName));
+            Assert.Equal((28000m, 30000m, 2000m, 30000m), (march.PreviousNetsalary, march.TotalNetSalary, march.DiffNetSalary, march.PreAdditionEarnings));
+            Assert.Equal(new[] { "FEB26", "MAR26", "APR26" }, rows.OrderBy(r => r.SlNo).Select(r => r.PayPeriodCode));
+        }
+
+        [Fact]
+        public void AdditionDeductionPicklistFindsTheFieldsUsedInInputsByIdCodeOrName()
+        {
+            Assert.Equal(new[] { (50001, "JQB", "Bonus") }, dal.GetAdditionDeductionPicklist(-1, -1, Caller.Criteria(("Code", "jqb")), Caller.Login(50001)).Select(f => (f.Id, f.Code, f.Name)));
+            Assert.Equal(new[] { 50001 }, dal.GetAdditionDeductionPicklist(-1, -1, Caller.Criteria(("Id", "50001")), Caller.Login(50001)).Select(f => f.Id));
+        }
+
+        [Fact]
+        public void AdditionDeductionDetailReportTotalsAPeriodsInputsAgainstWhatWasProcessed()
+        {
+            var row = dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001"), ("FieldCode", "50001")), Caller.Login(50001)).Single();
+            Assert.Equal(("JQB", "STAFF", 2, 800m, 750m, 50m), (row.DeductionCode, row.PayConfigCode, row.TotalEmployee, row.InputAmount, row.OutputAmount, row.DifferenceValue));
+            Assert.Equal(2, dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
+            Assert.ThrowsAny<Exception>(() => dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
+        }
+
+        [Fact]
+        public void BankUploadingReportListsEachPaymentWithTheEmployeesAndOurBankAccounts()
+        {
+            var criteria = Caller.Criteria(("OUId", 50001), ("PayType", "0"));
+            var row = dal.GETEmployeeBankUploadingReport(-1, -1, criteria, Caller.Login(50001)).Single();
+            Assert.Equal(("SP-50001", 30000m, "1234", "SBIN0001", "99887766", "NEFT"), (row.PaymentNumber, row.NetSalary, row.AccountNumber, row.BankBranchIFSC, row.OurBankAccountNumber, row.PayMode));
+            Assert.Equal(("SAL001", "02042026", "Salary For March 2026"), (row.SlNo.Substring(0, 3) + row.SlNo.Substring(row.SlNo.Length - 3), row.PaidDate, row.PeriodName));
+            Assert.Equal(1, dal.GETEmployeeBankUploadingReport(-1, -1, criteria, Caller.Login(50001), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void SalaryReconciliationExplainsAPeriodsEarningsFromThePreviousPeriods()
+        {
+            var march = dal.GETSalaryReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001"), ("PayPeriodId", "50001")), Caller.Login(50001)).Single();
+            Assert.Equal(("MAR26", 1, 1, 0), (march.PayPeriodCode, march.PreviousEmployee, march.Number, march.Difference));
+            Assert.Equal((29000m, 32000m, 3000.18m, -0.18m), (march.PreviousEarnings, march.TotalEarnings, march.IncrementDifference, Math.Round(march.DiffEarnings, 2)));
+            Assert.ThrowsAny<Exception>(() => dal.GETSalaryReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
+        }
+
+        [Fact]
+        public void UndoPayPeriodChecksCountTheProcessesNotYetPostedToAccounts()
+        {
+            Assert.Equal(1, dal.UndoPayPeriod(50001, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
+            Assert.Equal(1, dal.UndoPayPeriodForBeforePayprocessediting(50001, 50001, 50001, Caller.Login(50001)).Single().PostNumber);
+            Assert.Equal(0, dal.UndoPayPeriodForBeforePayprocessediting(50001, 50001, 50002, Caller.Login(50001)).Single().PostNumber);
+        }
+
+        [Fact]
+        public void UndoPayProcessCountsLaterProcessesAndRefusesOnceThePayslipsAreIssued()
+        {
+            Assert.Equal(2, dal.UndoPayProcess(new DateTime(2026, 2, 1), 50003, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
+            Assert.Equal(1, dal.UndoPayProcessForBeforePayprocessediting(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
+            Assert.ThrowsAny<Exception>(() => dal.UndoPayProcess(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)));
         }
     }
 }

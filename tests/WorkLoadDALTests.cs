@@ -43,14 +43,16 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { 41202 }, dal.GetSelectListWorkLoad(-1, -1, Caller.Criteria(("WorkLoadingVersion", "jul")), Login).Select(w => w.Id));
         }
 
+        private static bool Mine(int Id) => Id >= 41200 && Id <= 41999;
+
         [Fact]
         public void WorkLoadFilterWisePairsDepartmentsOrWorkTypesWithShifts()
         {
-            var byDepartment = dal.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 0)), Login).Where(r => r.DepartmentId >= 41200 && r.ShiftId >= 41200).ToList();
+            var byDepartment = dal.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 0)), Login).Where(r => Mine(r.DepartmentId) && Mine(r.ShiftId)).ToList();
             Assert.Equal(4, byDepartment.Count);
             Assert.All(byDepartment, r => Assert.Equal((-1, "NONE"), (r.WorkTypeId, r.WorkTypeName)));
 
-            var byWorkType = dal.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 1)), Login).Where(r => r.WorkTypeId >= 41200 && r.ShiftId >= 41200).ToList();
+            var byWorkType = dal.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 1)), Login).Where(r => Mine(r.WorkTypeId) && Mine(r.ShiftId)).ToList();
             Assert.Equal(new[] { "Skilled Evening", "Skilled Morning" }, byWorkType.Select(r => r.WorkTypeName + " " + r.ShiftDescription).OrderBy(n => n));
         }
 

@@ -12,3 +12,8 @@ alter table z_canteen_attendance add column if not exists ouid integer, add colu
     add column if not exists in5 integer, add column if not exists out5 integer, add column if not exists lunchfromtime integer,
     add column if not exists lunchtotime integer, add column if not exists lunch_earlyin integer, add column if not exists lunch_latein integer,
     add column if not exists lunch_earlyout integer, add column if not exists lunch_lateout integer, add column if not exists lunchexcessshort integer;
+-- A pay process's stored loss-of-pay days and driver salary / fuel of this and the previous period (EmployeeDAL.GetEmployeeMISCReport),
+-- and the add-on's LOP days that one client's variant reads.
+alter table tpayprocess add column if not exists lopdays numeric, add column if not exists prevlopdays numeric,
+    add column if not exists drisal numeric, add column if not exists prevdrisal numeric, add column if not exists drifuel numeric, add column if not exists prevdrifuel numeric;
+alter table tpayprocessaddon add column if not exists l_lop numeric;

@@ -7,3 +7,13 @@ alter table tdailyattendance add column if not exists modifiedon timestamp;
 alter table memployee add column if not exists costcenterpatternid integer;
 alter table tdailyattendance add column if not exists textdaytype text;
 alter table memployee add column if not exists defaultimageid text;
+alter table ttimeslip add column if not exists modifiedbyid integer, add column if not exists modifiedon timestamp;
+alter table tadjustment add column if not exists modifiedon timestamp;
+-- The employee detail form's SQL spells the retirement dates and week-off day otherwise than the profile's (and the mapping's) columns.
+alter table memployee add column if not exists actualdateofretirement timestamp generated always as (actualdateofretirment) stored,
+    add column if not exists calculateddateofretirement timestamp generated always as (calculateddateofretirment) stored,
+    add column if not exists weekoffday smallint generated always as (weekofday) stored;
+alter table memployee add column if not exists createdbyid integer, add column if not exists createdon timestamp,
+    add column if not exists modifiedbyid integer, add column if not exists modifiedon timestamp,
+    add column if not exists sourcetype smallint, add column if not exists tenantid integer, add column if not exists version integer;
+alter table memployeeworking add column if not exists salarygradeid integer;

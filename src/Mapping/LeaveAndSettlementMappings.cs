@@ -42,10 +42,14 @@ namespace Evrenia.PayrollDAL.Mapping
         public RelievingSettlementMapping() { Id(x => x.Id, m => m.Column("SETTLEMENTID")); }
     }
 
-    // a.PAYCONFIGID=payconfigurationdetail.PAYCONFIGURATIONID
+    // a.PAYCONFIGID=payconfigurationdetail.PAYCONFIGURATIONID; payprocess.PFEMPLOYERACTUALPERCENTAGE as PFActualEmployerPercentage
     public class PayProcessMapping : ClassMapping<PayProcess>
     {
-        public PayProcessMapping() { Property(x => x.PayConfigurationId, m => m.Column("PAYCONFIGID")); }
+        public PayProcessMapping()
+        {
+            Property(x => x.PayConfigurationId, m => m.Column("PAYCONFIGID"));
+            Property(x => x.PFActualEmployerPercentage, m => m.Column("PFEMPLOYERACTUALPERCENTAGE"));
+        }
     }
 
     // a.policydescription; mpolicyversiondetail c: b.policyversionid = c.policyversionid

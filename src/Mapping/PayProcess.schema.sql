@@ -12,3 +12,9 @@ create or replace view sys.tables as
 create or replace view sys.columns as
     select a.attrelid::integer as object_id, (a.attname::text collate sqlserver_ci) as name, a.attnum as column_id
     from pg_attribute a where a.attnum > 0 and not a.attisdropped;
+-- The additions part of a pay process's earnings (crew salary reconciliation: earnings before additions).
+alter table tpayprocess add column if not exists totaladditions double precision;
+-- The days attended in a pay process (salary reconciliation: the per-day earning and the leave loss).
+alter table tpayprocess add column if not exists attendancedays double precision;
+-- Who prepared a pay process (undoing a pay process: rows prepared by the system, -1, don't hold it back).
+alter table tpayprocess add column if not exists createdbyid integer;

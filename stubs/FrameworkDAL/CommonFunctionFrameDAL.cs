@@ -122,9 +122,13 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
             ContractResolver = new PocoContractResolver()
         };
 
-        // Lazy NHibernate references are written only when they are loaded already.
+        // Lazy NHibernate references are written when they are loaded already or their session is still open to load them.
         private class PocoContractResolver : DefaultContractResolver
         {
+            // A proxy is written as the class it stands for.
+            public override JsonContract ResolveContract(Type type) =>
+                base.ResolveContract(typeof(NHibernate.Proxy.INHibernateProxy).IsAssignableFrom(type) ? type.BaseType : type);
+
             protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
             {
                 JsonProperty property = base.CreateProperty(member, memberSerialization);
@@ -134,7 +138,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
                     property.ShouldSerialize = owner =>
                     {
                         object value = property.ValueProvider.GetValue(owner);
-                        return NHibernate.NHibernateUtil.IsInitialized(value);
+                        return NHibernate.NHibernateUtil.IsInitialized(value)
+                            || (value is NHibernate.Proxy.INHibernateProxy proxy && proxy.HibernateLazyInitializer.Session?.IsOpen == true);
                     };
                 return property;
             }

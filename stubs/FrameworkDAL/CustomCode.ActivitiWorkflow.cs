@@ -3,8 +3,9 @@
 // The workflow engine (Activiti) is stood in for by its history tables in the database, which the
 // payroll DAL's SQL reads as well: ACT_HI_VARINST (PROC_INST_ID_, NAME_, TEXT_) holds each process
 // instance's variables, ACT_HI_COMMENT (ID_ generated, TYPE_, TIME_, USER_ID_, PROC_INST_ID_, ACTION_,
-// MESSAGE_) the decisions taken on it. An instance is pending until an Approved or Rejected
-// decision is recorded (Evrenia.FrameworkBLL.WorkFlow).
+// MESSAGE_) the decisions taken on it, ACT_HI_TASKINST its approval levels' assignees. An instance is pending
+// until an Approved or Rejected decision is recorded (Evrenia.FrameworkBLL.WorkFlow). The tables and the SQL's
+// functions over them: Config.Nhibernate/Activiti.schema.sql.
 using System;
 using System.Collections.Generic;
 using Evrenia.FrameworkDAL.Config.Nhibernate;

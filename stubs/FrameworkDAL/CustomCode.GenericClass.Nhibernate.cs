@@ -306,7 +306,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
             return ExceuteSelectQuery<T>(Sql, LoginDTO, FirstNumber, MaxResult);
         }
 
-        // The workflow engine's tables stand in the same database (see stubs/Activiti).
+        // The workflow engine's tables stand in the same database (FrameworkDAL/Config.Nhibernate/Activiti.schema.sql).
         public List<T> ExceuteSelectQueryForActiviti<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
         {
             return ExceuteSelectQuery<T>(Sql, LoginDTO, FirstNumber, MaxResult, EventLogDTO);

@@ -2,5 +2,11 @@
 // that the payroll DAL uses from namespace Evrenia.FrameworkDAL.DTO.Workflow, written from their callers.
 namespace Evrenia.FrameworkDAL.DTO.Workflow
 {
-    public class WorkflowCountDTO { }
+    // A user's approval levels by decision (EmployeeDAL.GetEmployeeDashboard).
+    public class WorkflowCountDTO
+    {
+        public int ApprovedCount { get; set; }
+        public int RejectedCount { get; set; }
+        public int PendingCount { get; set; }
+    }
 }

@@ -18,6 +18,8 @@ SELECT CASE lower(p) WHEN 'yy' THEN 'year' WHEN 'yyyy' THEN 'year' WHEN 'qq' THE
  WHEN 'mi' THEN 'minute' WHEN 'n' THEN 'minute' WHEN 'ss' THEN 'second' WHEN 's' THEN 'second' WHEN 'ms' THEN 'millisecond'
  ELSE lower(p) END $f$;
 CREATE OR REPLACE FUNCTION isnull(anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
+-- ISNULL(text, whole number) gives text, as SQL Server converts the second to the first's type (bpchar, so that ISNULL(text, '') keeps the one above).
+CREATE OR REPLACE FUNCTION isnull(bpchar, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1::text, $2::text)';
 CREATE OR REPLACE FUNCTION iif(boolean, anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $1 THEN $2 ELSE $3 END';
 CREATE OR REPLACE FUNCTION getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT statement_timestamp()::timestamp';
 CREATE OR REPLACE FUNCTION newid() RETURNS uuid LANGUAGE sql VOLATILE AS 'SELECT gen_random_uuid()';
@@ -101,6 +103,18 @@ CREATE OR REPLACE FUNCTION tsql_ilike(v anynonarray, p text) RETURNS boolean LAN
 CREATE OR REPLACE FUNCTION tsql_notilike(v anynonarray, p text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS 'SELECT v::text NOT ILIKE p';
 CREATE OR REPLACE FUNCTION tsql_eq(a text, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS 'SELECT a::integer = b';
 CREATE OR REPLACE FUNCTION tsql_eq(a integer, b text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS 'SELECT a = b::integer';
+-- AVG (rewritten to tsql_avg): of whole numbers a whole number cut toward zero, as SQL Server gives it; of others the mean.
+CREATE OR REPLACE FUNCTION tsql_avg_step(s numeric[], v smallint) RETURNS numeric[] LANGUAGE sql IMMUTABLE STRICT AS 'SELECT ARRAY[s[1] + 1, s[2] + v]';
+CREATE OR REPLACE FUNCTION tsql_avg_step(s numeric[], v integer) RETURNS numeric[] LANGUAGE sql IMMUTABLE STRICT AS 'SELECT ARRAY[s[1] + 1, s[2] + v]';
+CREATE OR REPLACE FUNCTION tsql_avg_step(s numeric[], v bigint) RETURNS numeric[] LANGUAGE sql IMMUTABLE STRICT AS 'SELECT ARRAY[s[1] + 1, s[2] + v]';
+CREATE OR REPLACE FUNCTION tsql_avg_step(s numeric[], v numeric) RETURNS numeric[] LANGUAGE sql IMMUTABLE STRICT AS 'SELECT ARRAY[s[1] + 1, s[2] + v]';
+CREATE OR REPLACE FUNCTION tsql_avg_whole(s numeric[]) RETURNS bigint LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN s[1] > 0 THEN trunc(s[2] / s[1])::bigint END';
+CREATE OR REPLACE FUNCTION tsql_avg_mean(s numeric[]) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN s[1] > 0 THEN s[2] / s[1] END';
+CREATE OR REPLACE AGGREGATE tsql_avg(smallint) (SFUNC = tsql_avg_step, STYPE = numeric[], FINALFUNC = tsql_avg_whole, INITCOND = '{0,0}');
+CREATE OR REPLACE AGGREGATE tsql_avg(integer) (SFUNC = tsql_avg_step, STYPE = numeric[], FINALFUNC = tsql_avg_whole, INITCOND = '{0,0}');
+CREATE OR REPLACE AGGREGATE tsql_avg(bigint) (SFUNC = tsql_avg_step, STYPE = numeric[], FINALFUNC = tsql_avg_whole, INITCOND = '{0,0}');
+CREATE OR REPLACE AGGREGATE tsql_avg(numeric) (SFUNC = tsql_avg_step, STYPE = numeric[], FINALFUNC = tsql_avg_mean, INITCOND = '{0,0}');
+CREATE OR REPLACE AGGREGATE tsql_avg(double precision) (SFUNC = float8_accum, STYPE = float8[], FINALFUNC = float8_avg, INITCOND = '{0,0,0}');
 DO $d$ BEGIN
  -- LIKE (rewritten to ILIKE) on a number compares its text, as SQL Server converts it.
  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '~~*' AND oprleft = 'anynonarray'::regtype) THEN

@@ -219,6 +219,7 @@ namespace Evrenia.Stubs.SqlServer
                     continue;
                 }
                 bool call = tok.Kind == TokKind.Word && i + 1 < t.Count && t[i + 1].IsOp("(") && (i == 0 || !t[i - 1].IsOp("."));
+                if (call && tok.Is("AVG")) { r.Add(new Tok(TokKind.Word, "tsql_avg", ws: tok.Ws)); continue; }
                 if (!call || !tok.Is("DATEADD", "DATEDIFF", "DATENAME", "DATEPART", "CONVERT", "CAST")) { r.Add(tok); continue; }
                 int close = Close(t, i + 1);
                 var args = Split(t, i + 2, close);
@@ -238,7 +239,8 @@ namespace Evrenia.Stubs.SqlServer
                     if (part) args[0] = new List<Tok> { new Tok(TokKind.Str, "'" + args[0][0].Raw.ToLowerInvariant() + "'") };
                     // A number as a DATEADD / DATEDIFF date is days after 1900-01-01 (DATEADD(yy, DATEDIFF(yy, 0, d), 0): d's year start).
                     for (int a = tok.Is("DATEADD") ? 2 : 1; a < args.Count && !tok.Is("DATENAME", "DATEPART"); a++)
-                        if (args[a].Count == 1 && args[a][0].Kind == TokKind.Num) args[a] = Tokenize("(TIMESTAMP '1900-01-01' + " + args[a][0].Raw + " * INTERVAL '1 day')");
+                        if (args[a].Count == 1 && args[a][0].Kind == TokKind.Num || args[a].Count == 2 && args[a][0].IsOp("-") && args[a][1].Kind == TokKind.Num)
+                            args[a] = Tokenize("(TIMESTAMP '1900-01-01' + " + string.Concat(args[a].Select(x => x.Text)) + " * INTERVAL '1 day')");
                     repl = new List<Tok> { tok, new Tok(TokKind.Op, "(", ws: "") };
                     for (int a = 0; a < args.Count; a++) { if (a > 0) repl.Add(new Tok(TokKind.Op, ",", ws: "")); repl.AddRange(args[a]); }
                     repl.Add(new Tok(TokKind.Op, ")", ws: ""));

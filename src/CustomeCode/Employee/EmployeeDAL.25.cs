@@ -603,7 +603,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     // Only these two criteria fields are mapped. Others in CriteriaDTO are ignored
                     // by this filter.
                     String[,] CriteriaMappingReportSqlSearchFilter_arr = new String[,] {
-                             {"EmployerVersionId","empv.EMPLOYEEVERSIONIDS"},
+                             {"EmployerVersionId","empv.EMPLOYEEVERSIONID"},
                               {"VersionFrom","empv.VersionFrom"}
 
                             };

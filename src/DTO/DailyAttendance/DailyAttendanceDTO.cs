@@ -1074,6 +1074,12 @@ namespace Evrenia.PayrollDAL.DTO.DailyAttendance
         }
 
         /// <summary>
+        /// Get/Set the adjustment number and id of the attendance row (adjustment pick list)
+        /// </summary>
+        public string DailyAttendanceAdjustmentNumber { get; set; }
+        public int DailyAttendanceAdjustmentId { get; set; }
+
+        /// <summary>
         /// Get/Set the BreakTime 
         /// </summary>
         public int BreakTime

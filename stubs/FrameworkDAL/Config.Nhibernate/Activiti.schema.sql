@@ -21,14 +21,18 @@ from act_hi_varinst group by proc_inst_id_;
 -- instances of that type ('NONE': all types), of one object (-1: all), of one user ('NONE': all users).
 -- LEVELWISESTATUS is the level's decision (PENDING until taken), STATUS the instance's (REJECTED once a level
 -- rejects, APPROVED once all approve); ACTIONDATEANDTIME is the decision's time, 1899-01-01 while pending.
-create or replace function fnpendingapproval(p_usercode text, p_dbname text, p_type text, p_objectid integer)
-returns table (proc_inst_id_ varchar, objectid varchar, documentnumber varchar, type varchar, status text, levelwisestatus text,
+-- The two statuses compare without regard to case, as under SQL Server's default collation ('Approved' = 'APPROVED').
+create collation if not exists ci (provider = icu, locale = 'und-u-ks-level2', deterministic = false);
+do $$ begin if not exists (select 1 from pg_type where typname = 'ci_text') then create domain ci_text as text collate ci; end if; end $$;
+drop function if exists fnpendingapproval(text, text, text, integer);
+create function fnpendingapproval(p_usercode text, p_dbname text, p_type text, p_objectid integer)
+returns table (proc_inst_id_ varchar, objectid varchar, documentnumber varchar, type varchar, status ci_text, levelwisestatus ci_text,
                assignee varchar, actiondateandtime timestamp, slno bigint)
 language sql stable as $f$
 select i.proc_inst_id_, i.objectid, i.documentnumber, i.type,
        case when bool_or(d.action_ = 'Rejected') over w then 'REJECTED'
-            when bool_and(coalesce(d.action_ = 'Approved', false)) over w then 'APPROVED' else 'PENDING' end,
-       upper(coalesce(d.action_, 'PENDING')), t.assignee_, coalesce(d.time_, timestamp '1899-01-01'),
+            when bool_and(coalesce(d.action_ = 'Approved', false)) over w then 'APPROVED' else 'PENDING' end::ci_text,
+       upper(coalesce(d.action_, 'PENDING'))::ci_text, t.assignee_, coalesce(d.time_, timestamp '1899-01-01'),
        row_number() over (partition by t.proc_inst_id_ order by t.id_)
 from act_hi_instance i
 join act_hi_taskinst t on t.proc_inst_id_ = i.proc_inst_id_

@@ -114,11 +114,12 @@ create table if not exists mworkflowrule (workflowruleid serial primary key, ent
 create table if not exists mworkflowruledetail (workflowruledetailid serial primary key, workflowruleid integer, slno smallint, approverexpression text);
 create table if not exists mworkflowdeploymentdetail (workflowdeploymentdetailid serial primary key, workflowdeploymentid integer, slno smallint,
     displaylabelid integer);
--- Crew postings: a posting's work type and client, a contract line's service rule, a project's description.
+-- Crew postings: a posting's work type and client, a contract line's service rule, a project's description, work types' order.
 alter table tpostingposition add column if not exists worktypeid integer, add column if not exists partyid integer,
     add column if not exists partybranchid integer;
 alter table tmmdetail add column if not exists serviceruleid integer;
 alter table mallocation add column if not exists description text;
+alter table mgcm add column if not exists sortorder integer;
 -- The framework's document number counters (GenericNhibernateFrameDAL.GetNumber).
 create table if not exists autonumber (code text primary key, lastnumber bigint);
 -- The database-level settings (DBLevelSettingDAL.GetYarnCalculationType): the bill days formula, -1 for none.
@@ -153,3 +154,30 @@ alter table tmmdetail add column if not exists referenceemployeeid integer, add 
 create table if not exists tclaim (claimid integer primary key, claimnumber text, claimdate timestamp, employeeid integer, ouid integer, mmdetailid integer);
 create table if not exists tclaimdetail (claimdetailid integer primary key, claimid integer, claimheadid integer, claimamount numeric,
     recoverytype smallint, recoverypercentage numeric);
+-- Item categories and sub-categories (EmployeeDAL.GETLocationWiseEmployeeListReport).
+alter table mitem add column if not exists subcategoryid integer;
+alter table mitemcategory add column if not exists itemcategorycode text, add column if not exists itemcategoryname text;
+alter table mitemsubcategory add column if not exists itemsubcategorycode text, add column if not exists itemsubcategoryname text;
+-- A contact's owner type (EmployeeDAL.GetEmployeesDetailFormReport: an employee's contact).
+alter table mcontact add column if not exists objecttypeid integer, add column if not exists status smallint;
+alter table muser add column if not exists defaultcmsid text, add column if not exists esignaturecmsid text;
+alter table mbranch add column if not exists branchcode text;
+alter table mdivision add column if not exists divisioncode text, add column if not exists divisionname text;
+alter table morganizationgroup add column if not exists organizationgroupcode text, add column if not exists organizationgroupname text;
+-- A grouping period's type (2: the bonus / gratuity year of monthly sub-periods) and a unit's add-on bonus percent.
+alter table mgbperiod add column if not exists periodtype smallint;
+create table if not exists morganizationunitaddon (organizationunitid integer primary key, bonusper numeric);
+-- Out-of-office marks of a user, and the allocation of calls (by unit, call type and nature) to user groups
+-- (allotment type 4) or employees (allotment type 0), with the groups' users.
+alter table muser add column if not exists isoutofoffice smallint, add column if not exists outofofficefromdate timestamp,
+    add column if not exists outofofficetodate timestamp;
+create table if not exists mcallallocation (callallocationid integer primary key, ouid integer, calltypeid integer, callnatureid integer,
+    usergroupid integer, employeeid integer, allotmenttype smallint);
+create table if not exists musergroupdetail (usergroupdetailid integer primary key, usergroupid integer, userid integer);
+alter table mparty add column if not exists defaultaddressid integer;
+-- The bank file of salary payments: the paying account's short name, its bank branch's SWIFT code and account number (BBAN).
+alter table maccount add column if not exists accountshortname text;
+alter table mbankbranch add column if not exists remarks text, add column if not exists swift text, add column if not exists bban text;
+-- The accounts module's exchange rates (VEXCHANGEDETAIL): a base currency's rate into a currency over a period.
+create table if not exists vexchangedetail (exchangedetailid integer primary key, basecurrencyid integer, currencyid integer,
+    fromdate timestamp, todate timestamp, conversionrate numeric);

@@ -1,0 +1,19 @@
+-- Columns the given SQL of DailyAttendanceDAL's register, pick list and load jobs uses beyond the mapping.
+-- The attendance adjustment a daily attendance row came from (adjustment number pick list).
+alter table tdailyattendance add column if not exists adjustmentid integer, add column if not exists adjustmentnumber varchar(50);
+-- The times, leave and reason a row had before a change, its break, the business transaction and who made/changed it
+-- (rows added for the site postings of a day copy them from the day's row).
+alter table tdailyattendance add column if not exists previousintime smallint, add column if not exists previousouttime smallint,
+    add column if not exists previousleaveid integer, add column if not exists biztransactiontypeid integer, add column if not exists breaktime smallint,
+    add column if not exists createdbyid integer, add column if not exists modifiedbyid integer;
+-- A day type as the register shows it, half day by half day: P present, A absent, a leave by its code
+-- (0 'PP', 1 'PA', 2 'WO', 4 'CL', 5 'P/CL', 8 'AA', 9 'HH', 10 'CL/A' ...).
+create or replace function cdaytype(daytype numeric, leavecode text) returns text language sql immutable as $f$
+select case daytype::int when 0 then 'PP' when 1 then 'PA' when 2 then 'WO' when 3 then 'OD' when 4 then coalesce(leavecode, 'L')
+    when 5 then 'P/' || coalesce(leavecode, 'L') when 6 then 'CW' when 7 then 'CO' when 8 then 'AA' when 9 then 'HH'
+    when 10 then coalesce(leavecode, 'L') || '/A' when 11 then 'CW/' || coalesce(leavecode, 'L') when 12 then 'CW/A' when 13 then 'RS'
+    when 14 then coalesce(leavecode, 'L') else '' end $f$;
+-- A shift's grace minutes for late coming.
+alter table mshift add column if not exists graceminutes integer;
+-- Minutes as hh:mm also for minutes in floating point (the work hours register's totals).
+create or replace function minutestoduration(m double precision) returns text language plpgsql immutable as $f$ begin return minutestoduration(m::numeric); end $f$;

@@ -1,0 +1,167 @@
+using System;
+using System.Linq;
+using Evrenia.PayrollDAL.CustomeCode.DailyAttendance;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Evrenia.PayrollDAL.Tests
+{
+    public class DailyAttendanceDALRegisterTests
+    {
+        private readonly DailyAttendanceDAL dal = new DailyAttendanceDAL();
+
+        // One unit (calendar with 4 and 5 May working days) and shift (09:00-18:00), two employees: Asha worked 4 May in full
+        // and took leave on 5 May; Bala worked half of 4 May.
+        public DailyAttendanceDALRegisterTests()
+        {
+            Db.Exec(@"delete from TPUNCH where PUNCHID between 60000 and 61999;
+                delete from TPOSTINGPOSITION where POSTINGPOSITIONID between 60000 and 61999;
+                delete from TADVANCE where ADVANCEID between 60000 and 61999;
+                delete from TDAILYATTENDANCE where DAILYATTENDANCEID between 60000 and 61999;
+                delete from MEMPLOYEE where EMPLOYEEID between 60000 and 61999;
+                delete from MSHIFT where SHIFTID between 60000 and 61999;
+                delete from MORGANIZATIONUNIT where OUID between 60000 and 61999;
+                delete from MCALENDARDETAIL where CALENDARDETAILID between 60000 and 61999;
+                delete from MCALENDAR where CALENDARID between 60000 and 61999;
+                delete from MDEPARTMENT where DEPARTMENTID between 60000 and 61999;
+                delete from MLEAVE where LEAVEID between 60000 and 61999;
+                delete from MGCM where GCMID between 60000 and 61999;
+                delete from MCODEDEFINE where CODEDEFINEID between 60000 and 61999;
+                insert into MCODEDEFINE (CODEDEFINEID, CATEGORYCODE, CATEGORYNAME) values (60001, 'EMP', 'Employee');
+                insert into MCALENDAR (CALENDARID, CALENDARCODE, CALENDARNAME) values (60001, 'CAL', 'Plant calendar');
+                insert into MCALENDARDETAIL (CALENDARDETAILID, CALENDARID, DETAILDATE, PARTICULARS, DETAILTYPE) values
+                    (60001, 60001, '2026-05-04', 'Monday', 1), (60002, 60001, '2026-05-05', 'Tuesday', 1);
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME, CALENDARID) values (60001, 'RG', 'Register unit', 60001);
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (60011, 'OPR', 'Operator'), (60012, 'U1', 'Unit 1'), (60013, 'PERM', 'Permanent');
+                insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION, STARTTIME, ENDTIME, SHIFTMINUTES, BREAKMINUTES, WORKINGMINUTES)
+                    values (60001, 'GEN', 'General', 540, 1080, 540, 60, 480);
+                insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (60001, 'PRD', 'Production');
+                insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME) values (60001, 'CL', 'Casual leave');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, CURRENTOUID, UNITID, SHIFTID, DEPARTMENTID, DESIGNATIONID, EMPLOYEETYPEID, SEX, STATUS, CODEDEFINEID, EMPLOYEESTATUS) values
+                    (60001, 'R001', 'Asha Rao', 60001, 60001, 60012, 60001, 60001, 60011, 60013, 1, 1, 60001, 0), (60002, 'R002', 'Bala Iyer', 60001, 60001, 60012, 60001, 60001, 60011, 60013, 0, 1, 60001, 0);
+                insert into TDAILYATTENDANCE (DAILYATTENDANCEID, OUID, EMPLOYEEID, ATTENDANCEDATE, SHIFTID, DAYTYPE, TEXTDAYTYPE, LEAVEID, FIRSTHALFLEAVEID, SECONDHALFLEAVEID,
+                    INTIME, OUTTIME, WORKEDHOURS, BUSHOURS, PERHOURS, PREVIOUSSHIFTID, PREVIOUSDAYTYPE, DEPARTMENTID, LATEIN, ADJUSTMENTID, ADJUSTMENTNUMBER) values
+                    (60001, 60001, 60001, '2026-05-04', 60001, 0, 'P', -1, -1, -1, 540, 1080, 480, 0, 0, -1, 0, 60001, 10, 60001, 'ADJ-2'),
+                    (60002, 60001, 60001, '2026-05-05', 60001, 4, 'CL', 60001, -1, -1, 0, 0, 0, 0, 0, -1, 4, 60001, 0, 60003, 'ADJ-3'),
+                    (60003, 60001, 60002, '2026-05-04', 60001, 1, 'HD', -1, -1, -1, 540, 780, 240, 0, 0, -1, 1, 60001, 5, 60002, 'ADJ-1');");
+        }
+
+        private static long Epoch(int Year, int Month, int Day)
+        {
+            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        }
+
+        private static readonly Evrenia.FrameworkDAL.DTO.Criteria.CriteriaDTO May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", 60001));
+
+        [Fact]
+        public void GetAttendanceRegisterReportSpreadsEachEmployeesDaysAndTotalsThem()
+        {
+            var rows = dal.GetAttendanceRegisterReport(-1, -1, May, Caller.Login(60001));
+            Assert.Equal(new[] { "R001", "R002" }, rows.Select(r => r.EmployeeCode));
+            Assert.Equal(("P", "CL", "8.00", "L", "Mon", 2m), (rows[0].DATE4, rows[0].DATE5, rows[0].R4, rows[0].R5, rows[0].DayOfDate4, rows[0].WorkingDay));
+            Assert.Equal((1m, 1m, 0.5m), (rows[0].TTotalDays, rows[0].TLeave, rows[1].TTotalDays));
+            Assert.Equal(2, dal.GetAttendanceRegisterReport(-1, -1, May, Caller.Login(60001), true).Single().NumberOfRecords);
+        }
+    
+        [Fact]
+        public void GetEmployeeWiseLateComingSummaryReportAddsUpLateMinutesOfEachEmployee()
+        {
+            var may = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"));
+            var rows = dal.GetEmployeeWiseLateComingSummaryReport(-1, -1, may, Caller.Login(60001)).OrderBy(r => r.EmployeeCode);
+            Assert.Equal(new[] { ("R001", 10, 1, "F"), ("R002", 5, 1, "M") }, rows.Select(r => (r.EmployeeCode, r.TotalMinutes, r.NoofTimes, r.SexName)));
+        }
+
+        [Fact]
+        public void AdjustmentNumberSelectlistListsAttendanceRowsByAdjustmentNumber()
+        {
+            var rows = dal.AdjustmentNumberSelectlist(-1, -1, Caller.Criteria(("AdjustmentNumber", "ADJ")), Caller.Login(60001));
+            Assert.Equal(new[] { ("ADJ-1", 60002, "R002"), ("ADJ-2", 60001, "R001"), ("ADJ-3", 60003, "R001") }, rows.Select(r => (r.DailyAttendanceAdjustmentNumber, r.DailyAttendanceAdjustmentId, r.EmployeeCode)));
+        }
+    
+        [Fact]
+        public void DetailsOfEmployeeGathersTheAttendanceAndAdvancesOfTheEmployee()
+        {
+            Db.Exec(@"insert into MGCM (GCMID, GCMCODE, GCMNAME) values (60014, 'LOAN', 'Staff loan');
+                insert into TADVANCE (ADVANCEID, OUID, EMPLOYEEID, ADVANCETYPEID, ADVANCENUMBER, ADVANCEDATE, AMOUNTSANCTIONED, AMOUNTREMAINING, NUMBEROFINSTALLMENT,
+                    INSTALLMENTREMAINING, MONTHDEDUCTION, PAYMENTSTATUS) values (60001, 60001, 60001, 60014, 'ADV-1', '2026-05-02', 1000, 800, 10, 8, 100, 3);
+                delete from MLOCATION where LOCATIONID = 60001;
+                delete from MREASON where REASONID = 60001;
+                insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (60001, 'CHN', 'Chennai');
+                insert into MREASON (REASONID, REASONCODE, REASONNAME) values (60001, 'NA', 'None');
+                update MEMPLOYEE set LOCATIONID = 60001 where EMPLOYEEID = 60001;
+                update TDAILYATTENDANCE set REASONID = 60001, WORKTYPEID = 60012, LEAVEID = 60001, FIRSTHALFLEAVEID = 60001, SECONDHALFLEAVEID = 60001 where EMPLOYEEID = 60001;");
+            var detail = dal.DetailsOfEmployee(60001, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login(60001));
+            Assert.Equal(("ADV-1", "Staff loan", "PAID"), (detail.EmployeeAdvanceDetailDTOs.Single().AdvanceNumber, detail.EmployeeAdvanceDetailDTOs[0].AdvanceName, detail.EmployeeAdvanceDetailDTOs[0].PaymentStatus));
+            Assert.Equal(new[] { 60001, 60002 }, detail.DailyAttendanceDTOs.Select(d => d.DailyAttendanceId).OrderBy(i => i));
+            Assert.Empty(detail.EmployeeWageDetailDTOs);
+            Assert.Empty(detail.PayProcessNewDTOs);
+        }
+
+        [Fact]
+        public void UpdateMMDetailAndPostingPostionLinksTheDayToItsSitePostingsAndAddsARowForEachFurtherPosting()
+        {
+            Db.Exec(@"update MEMPLOYEE set ISPOSTINGREQUIRED = 0 where EMPLOYEEID = 60001;
+                update TDAILYATTENDANCE set MMDETAILID = -1, POSTINGPOSITIONID = -1 where DAILYATTENDANCEID between 60000 and 61999;
+                insert into TPUNCH (PUNCHID, EMPLOYEEID, ATTENDANCEDATE, PUNCHDATE, PUNCHTIME, PUNCHSTATUS, PUNCHTYPE, RECORDTYPE, SITETYPE, SITEID) values
+                    (60001, 60001, '2026-05-04', '2026-05-04', 500, 0, 2, 0, 1, 60001), (60002, 60001, '2026-05-04', '2026-05-04', 1000, 1, 2, 0, 1, 60001);
+                insert into TPOSTINGPOSITION (POSTINGPOSITIONID, EMPLOYEEID, PARTYBRANCHID, POSTINGSTATUS, FROMDATE, TODATE, MMDETAILID, WORKTYPEID) values
+                    (60001, 60001, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60011), (60002, 60001, 60001, 2, '2026-05-01', '2026-05-31', 60002, 60011),
+                    (60003, 60001, 60001, 3, '2026-05-01', '2026-05-31', 60003, 60011);
+                insert into AUTONUMBER (CODE, LASTNUMBER) values ('DAILYATTENDANCE', 60100) on conflict (CODE) do update set LASTNUMBER = 60100;");
+            Assert.Equal("", dal.UpdateMMDetailAndPostingPostion("2026/05/04", Caller.Login(60001)));
+            Assert.Equal("60001:500-1000 60002:500-1000", Db.Scalar(@"select string_agg(MMDETAILID || ':' || INTIME || '-' || OUTTIME, ' ' order by MMDETAILID)
+                from TDAILYATTENDANCE where EMPLOYEEID = 60001 and ATTENDANCEDATE = '2026-05-04'"));
+            Assert.Equal(60001, Db.Scalar("select SHIFTID from TDAILYATTENDANCE where MMDETAILID = 60002 and DAILYATTENDANCEID between 60000 and 61999"));
+        }
+    
+        [Fact]
+        public void GetEmployeeAttendanceReportMonthwiseWeighsTheDayTypesAndEndsWithTheCount()
+        {
+            var rows = dal.GetEmployeeAttendanceReportMonthwise(-1, -1, May, Caller.Login(60001));
+            Assert.Equal(new[] { ("R001", 1m, 1m, 0m, 1m), ("R002", 0.5m, 0m, 0.5m, 0.5m) }, rows.Take(2).OrderBy(r => r.EmployeeCode).Select(r => (r.EmployeeCode, r.Presentdays, r.Leavedays, r.Absentdays, r.May)));
+            Assert.Equal(2, rows[2].NumberOfRecords);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetEmployeeAttendanceReportMonthwise(-1, -1, null, Caller.Login(60001)));
+        }
+
+        [Fact]
+        public void GetDailyAttendanceWorkHoursReportSpreadsTheChosenHoursOverTheDays()
+        {
+            var rows = JArray.Parse(dal.GetDailyAttendanceWorkHoursReport(-1, -1, Caller.Criteria(("HourType", "0"), ("OUId", "60001")), Caller.Login(60001)));
+            var asha = rows.Single(r => (string)r["EmployeeCode"] == "R001");
+            Assert.Equal((480, "08:00", "8:00", "09:00", 480m), ((int)asha["DATE4"], (string)asha["CalllDATE4"], (string)asha["CallDATE4"], (string)asha["CallINTime4"], (decimal)asha["Total"]));
+            Assert.Equal("CL", (string)asha["CallDATE5"]);
+            Assert.Equal(2, rows.Count);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetDailyAttendanceWorkHoursReport(-1, -1, Caller.Criteria(("OUId", "60001")), Caller.Login(60001)));
+        }
+
+        // The employees an applied query keeps over this class's rows.
+        private static long Employees(string Sql)
+        {
+            return (long)Db.Scalar("select count(distinct employeeid) from (" + Sql + ") r");
+        }
+
+        private const string RegisterQuery = "select employee.EMPLOYEEID from TDAILYATTENDANCE da, MEMPLOYEE employee, MORGANIZATIONUNIT ou, (select date '2026-05-04' as d union all select date '2026-05-05') datetally where da.ATTENDANCEDATE = datetally.d and da.EMPLOYEEID = employee.EMPLOYEEID and ou.OUID = employee.WORKOUID and da.DAILYATTENDANCEID between 60000 and 61999";
+
+        [Fact]
+        public void GetDailyAttendanceRegisterReportBoundsTheAttendanceDatesAndFiltersTheEmployee()
+        {
+            Assert.Equal(1L, Employees(dal.GetDailyAttendanceRegisterReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login())));
+            Assert.Equal(1L, Employees(dal.GetDailyAttendanceRegisterReport(RegisterQuery, Caller.Criteria(("EmployeeId", 60002), ("UnitId", 60012)), Caller.Login())));
+            Assert.Equal(2L, Employees(dal.GetDailyAttendanceRegisterReport(RegisterQuery, null, Caller.Login())));
+        }
+
+        [Fact]
+        public void GetDailyAttendanceRegisterNewReportFiltersTheEmployeesUnit()
+        {
+            Assert.Equal(2L, Employees(dal.GetDailyAttendanceRegisterNewReport(RegisterQuery, Caller.Criteria(("OUId", 60001), ("DepartmentId", 60001)), Caller.Login())));
+            Assert.Equal(0L, Employees(dal.GetDailyAttendanceRegisterNewReport(RegisterQuery, Caller.Criteria(("OUId", 60002)), Caller.Login())));
+        }
+
+        [Fact]
+        public void GetApplyDailyAttendanceWorkHoursReportBoundsTheDaysAndFiltersTheDesignation()
+        {
+            Assert.Equal(1L, Employees(dal.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("DesignationId", 60011)), Caller.Login())));
+            Assert.Equal(0L, Employees(dal.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodToDate", Epoch(2026, 5, 3))), Caller.Login())));
+        }
+    }
+}
