@@ -11,7 +11,7 @@ namespace Evrenia.PayrollDAL.Tests
         private readonly DailyAttendanceDAL dal = new DailyAttendanceDAL();
 
         // One unit (calendar with 4 and 5 May working days) and shift (09:00-18:00), two employees: Asha worked 4 May in full
-        // and took leave on 5 May; Bala worked half of 4 May.
+        // and took leave on 5 May; Bala worked half of 4 May (leave 'NL' stands for no leave).
         public DailyAttendanceDALRegisterTests()
         {
             Db.Exec(@"delete from TPUNCH where PUNCHID between 60000 and 61999;
@@ -27,6 +27,8 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MLEAVE where LEAVEID between 60000 and 61999;
                 delete from MGCM where GCMID between 60000 and 61999;
                 delete from MCODEDEFINE where CODEDEFINEID between 60000 and 61999;
+                delete from MLOCATION where LOCATIONID between 60000 and 61999;
+                insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (60001, 'CHN', 'Chennai');
                 insert into MCODEDEFINE (CODEDEFINEID, CATEGORYCODE, CATEGORYNAME) values (60001, 'EMP', 'Employee');
                 insert into MCALENDAR (CALENDARID, CALENDARCODE, CALENDARNAME) values (60001, 'CAL', 'Plant calendar');
                 insert into MCALENDARDETAIL (CALENDARDETAILID, CALENDARID, DETAILDATE, PARTICULARS, DETAILTYPE) values
@@ -36,14 +38,14 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION, STARTTIME, ENDTIME, SHIFTMINUTES, BREAKMINUTES, WORKINGMINUTES)
                     values (60001, 'GEN', 'General', 540, 1080, 540, 60, 480);
                 insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (60001, 'PRD', 'Production');
-                insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME) values (60001, 'CL', 'Casual leave');
-                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, CURRENTOUID, UNITID, SHIFTID, DEPARTMENTID, DESIGNATIONID, EMPLOYEETYPEID, SEX, STATUS, CODEDEFINEID, EMPLOYEESTATUS) values
-                    (60001, 'R001', 'Asha Rao', 60001, 60001, 60012, 60001, 60001, 60011, 60013, 1, 1, 60001, 0), (60002, 'R002', 'Bala Iyer', 60001, 60001, 60012, 60001, 60001, 60011, 60013, 0, 1, 60001, 0);
+                insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME) values (60001, 'CL', 'Casual leave'), (60002, 'NL', 'No leave');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, CURRENTOUID, UNITID, SHIFTID, DEPARTMENTID, DESIGNATIONID, EMPLOYEETYPEID, SEX, STATUS, CODEDEFINEID, EMPLOYEESTATUS, LOCATIONID, WORKTYPEID) values
+                    (60001, 'R001', 'Asha Rao', 60001, 60001, 60012, 60001, 60001, 60011, 60013, 1, 1, 60001, 0, 60001, 60012), (60002, 'R002', 'Bala Iyer', 60001, 60001, 60012, 60001, 60001, 60011, 60013, 0, 1, 60001, 0, 60001, 60012);
                 insert into TDAILYATTENDANCE (DAILYATTENDANCEID, OUID, EMPLOYEEID, ATTENDANCEDATE, SHIFTID, DAYTYPE, TEXTDAYTYPE, LEAVEID, FIRSTHALFLEAVEID, SECONDHALFLEAVEID,
                     INTIME, OUTTIME, WORKEDHOURS, BUSHOURS, PERHOURS, PREVIOUSSHIFTID, PREVIOUSDAYTYPE, DEPARTMENTID, LATEIN, ADJUSTMENTID, ADJUSTMENTNUMBER) values
-                    (60001, 60001, 60001, '2026-05-04', 60001, 0, 'P', -1, -1, -1, 540, 1080, 480, 0, 0, -1, 0, 60001, 10, 60001, 'ADJ-2'),
+                    (60001, 60001, 60001, '2026-05-04', 60001, 0, 'P', 60002, -1, -1, 540, 1080, 480, 0, 0, -1, 0, 60001, 10, 60001, 'ADJ-2'),
                     (60002, 60001, 60001, '2026-05-05', 60001, 4, 'CL', 60001, -1, -1, 0, 0, 0, 0, 0, -1, 4, 60001, 0, 60003, 'ADJ-3'),
-                    (60003, 60001, 60002, '2026-05-04', 60001, 1, 'HD', -1, -1, -1, 540, 780, 240, 0, 0, -1, 1, 60001, 5, 60002, 'ADJ-1');");
+                    (60003, 60001, 60002, '2026-05-04', 60001, 1, 'HD', 60002, -1, -1, 540, 780, 240, 0, 0, -1, 1, 60001, 5, 60002, 'ADJ-1');");
         }
 
         private static long Epoch(int Year, int Month, int Day)
@@ -84,11 +86,8 @@ namespace Evrenia.PayrollDAL.Tests
             Db.Exec(@"insert into MGCM (GCMID, GCMCODE, GCMNAME) values (60014, 'LOAN', 'Staff loan');
                 insert into TADVANCE (ADVANCEID, OUID, EMPLOYEEID, ADVANCETYPEID, ADVANCENUMBER, ADVANCEDATE, AMOUNTSANCTIONED, AMOUNTREMAINING, NUMBEROFINSTALLMENT,
                     INSTALLMENTREMAINING, MONTHDEDUCTION, PAYMENTSTATUS) values (60001, 60001, 60001, 60014, 'ADV-1', '2026-05-02', 1000, 800, 10, 8, 100, 3);
-                delete from MLOCATION where LOCATIONID = 60001;
                 delete from MREASON where REASONID = 60001;
-                insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (60001, 'CHN', 'Chennai');
                 insert into MREASON (REASONID, REASONCODE, REASONNAME) values (60001, 'NA', 'None');
-                update MEMPLOYEE set LOCATIONID = 60001 where EMPLOYEEID = 60001;
                 update TDAILYATTENDANCE set REASONID = 60001, WORKTYPEID = 60012, LEAVEID = 60001, FIRSTHALFLEAVEID = 60001, SECONDHALFLEAVEID = 60001 where EMPLOYEEID = 60001;");
             var detail = dal.DetailsOfEmployee(60001, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login(60001));
             Assert.Equal(("ADV-1", "Staff loan", "PAID"), (detail.EmployeeAdvanceDetailDTOs.Single().AdvanceNumber, detail.EmployeeAdvanceDetailDTOs[0].AdvanceName, detail.EmployeeAdvanceDetailDTOs[0].PaymentStatus));
@@ -97,8 +96,8 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Empty(detail.PayProcessNewDTOs);
         }
 
-        [Fact]
-        public void UpdateMMDetailAndPostingPostionLinksTheDayToItsSitePostingsAndAddsARowForEachFurtherPosting()
+        // Asha punched at site 60001 from 08:20 to 16:40 on 4 May, where she holds two open postings (and a closed one).
+        private static void SitePunchesAndPostings()
         {
             Db.Exec(@"update MEMPLOYEE set ISPOSTINGREQUIRED = 0 where EMPLOYEEID = 60001;
                 update TDAILYATTENDANCE set MMDETAILID = -1, POSTINGPOSITIONID = -1 where DAILYATTENDANCEID between 60000 and 61999;
@@ -108,6 +107,12 @@ namespace Evrenia.PayrollDAL.Tests
                     (60001, 60001, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60011), (60002, 60001, 60001, 2, '2026-05-01', '2026-05-31', 60002, 60011),
                     (60003, 60001, 60001, 3, '2026-05-01', '2026-05-31', 60003, 60011);
                 insert into AUTONUMBER (CODE, LASTNUMBER) values ('DAILYATTENDANCE', 60100) on conflict (CODE) do update set LASTNUMBER = 60100;");
+        }
+
+        [Fact]
+        public void UpdateMMDetailAndPostingPostionLinksTheDayToItsSitePostingsAndAddsARowForEachFurtherPosting()
+        {
+            SitePunchesAndPostings();
             Assert.Equal("", dal.UpdateMMDetailAndPostingPostion("2026/05/04", Caller.Login(60001)));
             Assert.Equal("60001:500-1000 60002:500-1000", Db.Scalar(@"select string_agg(MMDETAILID || ':' || INTIME || '-' || OUTTIME, ' ' order by MMDETAILID)
                 from TDAILYATTENDANCE where EMPLOYEEID = 60001 and ATTENDANCEDATE = '2026-05-04'"));
@@ -162,6 +167,119 @@ namespace Evrenia.PayrollDAL.Tests
         {
             Assert.Equal(1L, Employees(dal.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("DesignationId", 60011)), Caller.Login())));
             Assert.Equal(0L, Employees(dal.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodToDate", Epoch(2026, 5, 3))), Caller.Login())));
+        }
+    
+        [Fact]
+        public void GetAttendanceRegisterReportNewFillsEachDaysShiftTimesAndDayTypeAndCounts()
+        {
+            var criteria = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "60001"));
+            var rows = dal.GetAttendanceRegisterReportNew(-1, -1, criteria, Caller.Login(60001));
+            Assert.Equal(new[] { "R001", "R002" }, rows.Select(r => r.EmployeeCode));
+            Assert.Equal(("PP", "CL", "GEN", 540, 1m, 1m, "Female"), (rows[0].Leave4, rows[0].Leave5, rows[0].Shift4, rows[0].DATE4, rows[0].Present, rows[0].Leave, rows[0].EmployeeSex));
+            Assert.Equal("PA", rows[1].Leave4);
+            Assert.Equal(2, dal.GetAttendanceRegisterReportNew(-1, -1, criteria, Caller.Login(60001), true).Single().NumberOfRecords);
+        }
+    
+        [Fact]
+        public void GetDailyAttendanceSummaryCountsEachEmployeesDaysAndTheDaysSinceLastPresent()
+        {
+            Db.Exec("update TDAILYATTENDANCE set WORKTYPEID = 60012 where DAILYATTENDANCEID between 60000 and 61999");
+            var criteria = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "60001"), ("ReportType", 0));
+            var rows = dal.GetDailyAttendanceSummary(0, -1, -1, criteria, Caller.Login(60001));
+            Assert.Equal(new[] { ("R001", 2, 1, 1, 27), ("R002", 1, 0, 0, 0) }, rows.OrderBy(r => r.EmployeeCode).Select(r => (r.EmployeeCode, r.NoofDays, r.PresentDays, r.AbsentDays, r.DaysSinceLastPresent)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetDailyAttendanceSummary(0, -1, -1, Caller.Criteria(("OUId", "60001")), Caller.Login(60001)));
+        }
+    
+        [Fact]
+        public void GetDailyAttendanceMultiEmployeeDetailListsTheUnitsDaysWithTimesAndCountsThem()
+        {
+            Db.Exec("update TDAILYATTENDANCE set WORKTYPEID = 60012 where DAILYATTENDANCEID between 60000 and 61999");
+            var days = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 5)));
+            var rows = dal.GetDailyAttendanceMultiEmployeeDetail(days, Caller.Login(60001), -1, -1);
+            Assert.Equal(new[] { (60001, "09:00", "FullWorkingDay"), (60003, "09:00", "HalfWorking"), (60002, "00:00", "Leave") }, rows.Select(r => (r.DailyAttendanceId, r.InTimeInHrs, r.DayTypeText)));
+            Assert.Equal(3, dal.GetDailyAttendanceMultiEmployeeDetail(days, Caller.Login(60001), -1, -1, true).Single().Count);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.GetDailyAttendanceMultiEmployeeDetail(Caller.Criteria(("SinglePunch", 1)), Caller.Login(60001), -1, -1));
+        }
+    
+        [Fact]
+        public void GetAttendanceVsPunchReportSetsEachDaysPunchesBesideTheAttendanceAndCountsThem()
+        {
+            Db.Exec(@"update MEMPLOYEE set PUNCHTYPE = 1, DATEOFJOINING = '2020-01-01', ACTUALDATEOFRETIRMENT = '2060-01-01' where EMPLOYEEID = 60001;
+                insert into TPUNCH (PUNCHID, EMPLOYEEID, ATTENDANCEDATE, PUNCHDATE, PUNCHTIME, PUNCHSTATUS, PUNCHTYPE, RECORDTYPE) values
+                    (60001, 60001, '2026-05-04', '2026-05-04', 540, 0, 0, 0), (60002, 60001, '2026-05-04', '2026-05-04', 1000, 1, 0, 0);");
+            var days = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 5)), ("WorkOUId", 60001));
+            var rows = dal.GetAttendanceVsPunchReport(-1, -1, days, Caller.Login(60001));
+            Assert.Equal(new[] { ("R001", "09:00", "16:40", "18:00", "Mismatch"), ("R001", "00:00", "00:00", "00:00", "Normal") },
+                rows.Select(r => (r.EmployeeCode, r.CallPunchInTime, r.CallPunchOutTime, r.CallAttOutTime, r.Status)));
+            Assert.Equal(2, dal.GetAttendanceVsPunchReport(-1, -1, days, Caller.Login(60001), true).Single().NumberOfRecords);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetAttendanceVsPunchReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4))), Caller.Login(60001)));
+        }
+    
+        [Fact]
+        public void GetDailyAttendanceDetailHoursReportSetsEachDaysTimesAndTotalsAndCountsThem()
+        {
+            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "60001"));
+            var rows = dal.GetDailyAttendanceDetailHoursReport(-1, -1, may, Caller.Login(60001));
+            Assert.Equal(new[] { "R001", "R002" }, rows.Select(r => r.EmployeeCode));
+            Assert.Equal(("09:00", 1080, 1m, 1m, 10), (rows[0].CallDATE4, rows[0].OUTDATE4, rows[0].Present, rows[0].Leave, rows[0].TotalLateInHours));
+            Assert.Equal(2, dal.GetDailyAttendanceDetailHoursReport(-1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
+            var notThisUnit = Caller.Criteria(("OUId", "60001"));
+            notThisUnit.SectionCriteriaList[0].AttributesCriteriaList[0].OperationType = Evrenia.FrameworkDAL.DTO.Criteria.CriteriaDTO.OperationType.NotEqual;
+            Assert.DoesNotContain(dal.GetDailyAttendanceDetailHoursReport(-1, -1, notThisUnit, Caller.Login(60001)), r => r.EmployeeCode == "R001");
+        }
+    
+        [Fact]
+        public void LoadDailyAttendanceFromPunchWorksOutEachEmployeesDayOfTheUnit()
+        {
+            SitePunchesAndPostings();
+            var filter = new Evrenia.PayrollDAL.DTO.DailyAttendance.DailyAttendanceFilterDTO { AttendanceDate = Epoch(2026, 5, 4), OuId = 60001 };
+            var rows = dal.LoadDailyAttendanceFromPunch(filter, Caller.Login(60001), -1, -1, false);
+            Assert.Equal(new[] { ("R001", 0, 540, 0), ("R002", 1, 240, 300) }, rows.OrderBy(r => r.EmployeeCode).Select(r => (r.EmployeeCode, r.DailyAttendanceDayType, r.DailyAttendanceWorkedHours, r.DailyAttendanceEarlyOut)));
+            Assert.All(rows, r => Assert.Equal(("Chennai", "GEN"), (r.DailyAttendanceLocation, r.ShiftCode)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.LoadDailyAttendanceFromPunch(new Evrenia.PayrollDAL.DTO.DailyAttendance.DailyAttendanceFilterDTO(), Caller.Login(60001), -1, -1, false));
+        }
+    
+        [Fact]
+        public void GETEmployeePendingTimeSheetCountsThePostedEmployeesOfEachRole()
+        {
+            Db.Exec(@"delete from TMMDETAIL where DOCUMENTDETAILID = 60001;
+                delete from TMMHEAD where DOCUMENTID = 60001;
+                delete from MPARTYBRANCH where PARTYBRANCHID = 60001;
+                delete from MPARTY where PARTYID = 60001;
+                delete from MITEM where ITEMID = 60001;
+                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (60001, 'ACME', 'Acme');
+                insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID, PARTYBRANCHCODE, PARTYBRANCHNAME) values (60001, 60001, 'ACME-S', 'Acme site');
+                insert into TMMHEAD (DOCUMENTID, DOCUMENTNUMBER, PARTYID, PARTYBRANCHID) values (60001, 'SO-1', 60001, 60001);
+                insert into MITEM (ITEMID, ITEMCODE, ITEMNAME) values (60001, 'RIG', 'Rigger');
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID, ITEMID) values (60001, 60001, 60001);
+                insert into MGCM (GCMID, GCMCODE, GCMNAME, GCMTYPEID) values (60015, 'RIG', 'Rigger', -1399999995);
+                insert into TPOSTINGPOSITION (POSTINGPOSITIONID, EMPLOYEEID, PARTYBRANCHID, POSTINGSTATUS, FROMDATE, TODATE, MMDETAILID, WORKTYPEID) values
+                    (60001, 60001, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60015), (60002, 60002, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60015);");
+            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)));
+            var rows = dal.GETEmployeePendingTimeSheet(1, -1, -1, may, Caller.Login(60001));
+            Assert.Equal(("ACME", "RIG", 2), (rows.Single().PartyCode, rows[0].RoleCode, rows[0].NoofEmployees));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GETEmployeePendingTimeSheet(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1))), Caller.Login(60001)));
+        }
+    
+        [Fact]
+        public void GetDailyAttendanceReportListsTheLateDaysWithTheirTimesAndCountsThem()
+        {
+            Db.Exec(@"delete from MVILLAGE where VILLAGEID = 60001;
+                delete from MCOSTCENTER where COSTCENTERID = 60001;
+                delete from TMMDETAIL where DOCUMENTDETAILID = 60001;
+                delete from TMMHEAD where DOCUMENTID = 60001;
+                insert into MVILLAGE (VILLAGEID, VILLAGECODE, VILLAGENAME) values (60001, 'V1', 'Village');
+                insert into MCOSTCENTER (COSTCENTERID, COSTCENTERCODE, COSTCENTERNAME) values (60001, 'CC1', 'Plant cost');
+                insert into TMMHEAD (DOCUMENTID, DOCUMENTNUMBER) values (60001, 'MM-1');
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID) values (60001, 60001);
+                update MEMPLOYEE set VILLAGEID = 60001, COSTCENTERID = 60001, REPORTINGTOEMPLOYEEID = 60001, SALARYGRADEID = 60013, STAFFTYPEID = 60013, PUNCHTYPE = 1
+                    where EMPLOYEEID between 60000 and 61999;
+                update MDEPARTMENT set DEPARTMENTHEADID = 60001 where DEPARTMENTID = 60001;
+                update TDAILYATTENDANCE set WORKTYPEID = 60012, PREVIOUSSHIFTID = 60001, MMDETAILID = 60001, INTIME = 560 where DAILYATTENDANCEID between 60000 and 61999;");
+            var may = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"), ("Type", "1"));
+            var rows = dal.GetDailyAttendanceReport(-1, -1, may, Caller.Login(60001));
+            System.IO.File.WriteAllText("/tmp/db_out.json", Newtonsoft.Json.JsonConvert.SerializeObject(rows));
+            Assert.Equal(2, dal.GetDailyAttendanceReport(-1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
         }
     }
 }

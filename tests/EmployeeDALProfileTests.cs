@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.PayrollDAL.CustomeCode.Employee;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -81,6 +82,9 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MEMPLOYEEADDON (EMPLOYEEADDONID, EMPLOYEEID) values (52001, 52001);
                 insert into MCALENDAR (CALENDARID, CALENDARCODE) values (52001, 'EAK');
                 insert into MCURRENCY (CURRENCYID, CURRENCYCODE) values (52001, 'INR');
+                delete from MEMPLOYEESALARY where EMPLOYEESALARYID between 52000 and 53999;
+                delete from MVILLAGE where VILLAGEID between 52000 and 53999;
+                insert into MVILLAGE (VILLAGEID, VILLAGECODE) values (52001, 'EAVL');
                 delete from MEMPLOYEE where EMPLOYEEID between 52000 and 53999;
                 delete from MDEPARTMENT where DEPARTMENTID between 52000 and 53999;
                 delete from MGCM where GCMID between 52000 and 53999;
@@ -99,7 +103,7 @@ namespace Evrenia.PayrollDAL.Tests
                     ('ea-2', 'OBJECTID', '52001'), ('ea-2', 'DisplayValue', 'TS-1');
                 insert into ACT_HI_TASKINST (PROC_INST_ID_, ASSIGNEE_) values ('ea-2', 'payroll..EAHR');
                 insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION) values (52001, 'GEN', 'General'), (52002, 'NGT', 'Night');
-                insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (52001, 'CHN', 'Chennai');
+                insert into MLOCATION (LOCATIONID, LOCATIONCODE, LOCATIONNAME) values (52001, 'CHN', 'Chennai'), (52002, 'MDU', 'Madurai');
                 insert into ACT_HI_VARINST (PROC_INST_ID_, NAME_, TEXT_) values ('ea-1', 'DATABASENAME', 'payroll'), ('ea-1', 'TYPE', 'EALEAVE'),
                     ('ea-1', 'OBJECTID', '52001'), ('ea-1', 'WORKOUID', '52001');
                 insert into ACT_HI_TASKINST (PROC_INST_ID_, ASSIGNEE_) values ('ea-1', 'payroll..EAMGR'), ('ea-1', 'payroll..EAHR');
@@ -114,7 +118,10 @@ namespace Evrenia.PayrollDAL.Tests
                 update MEMPLOYEE set WORKOUID = 52001, CURRENTOUID = 52001, OUGROUPID = 52001, PAYGROUPID = 52001, DAPOINTGROUPID = 52001, ACCOUNTID = 52001,
                     SALARYACCOUNTID = 52001, ADVANCEACCOUNTID = 52001, UNITID = 52011, EMPLOYEEBANKBRANCHID = 52001, NATIONALITYID = 52011, RELIGIONID = 52011,
                     CALENDARID = 52001, CASTEID = 52011, EMPLOYEECOMMONID = 52001, CREATEDBYID = 52001, MODIFIEDBYID = 52001, SEGMENTID = 52011,
-                    SALARYGRADEID = 52011, CURRENCYID = 52001, COSTCENTERPATTERNID = 52001 where EMPLOYEEID = 52001;
+                    SALARYGRADEID = 52011, CURRENCYID = 52001, COSTCENTERPATTERNID = 52001,
+                    PRIMARYEMAILID = 'ravi@example.com', VILLAGEID = 52001, COSTCENTERALLOCATIONID = 52001, REPORTINGTOEMPLOYEEID = 52002 where EMPLOYEEID = 52001;
+                update MEMPLOYEE set LOCATIONIDS = '52001,52002', ATTENDANCETYPE = 2 where EMPLOYEEID = 52002;
+                insert into MEMPLOYEESALARY (EMPLOYEESALARYID, EMPLOYEEID, SLNO, FROMDATE, MONTH, YEAR, C2C) values (52001, 52001, 1, '2025-04-01', 4, 2025, 2000);
                 insert into TPAYREVISION (PAYREVISIONID, EMPLOYEEID, EFFECTIVEFROM) values (52001, 52001, '2023-01-01'), (52002, 52002, '2026-01-01');
                 insert into MITEMCATEGORY (ITEMCATEGORYID, ITEMCATEGORYCODE) values (52001, 'SVC');
                 insert into MITEMSUBCATEGORY (ITEMSUBCATEGORYID, ITEMSUBCATEGORYCODE) values (52001, 'CREW');
@@ -142,9 +149,12 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MSERVICERULEVERSION (SERVICERULEVERSIONID, SERVICERULEID, WORKSUBTYPEID, EFFECTIVEFROM, EFFECTIVETO, BILLRATE) values (52001, 52001, 52012, '2026-01-01', '2026-12-31', 50);
                 insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, MMDETAILID, RULEID, WORKTYPEID, WORKSUBTYPEID, BILLDAYS, NETSALARY, C2C, WAGECURRENCYID) values
                     (52001, 52001, 52001, 52001, 52001, 52001, 52011, 52012, 10, 1500, 2000, -1);
-                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, MMDETAILID, ISINTERNAL) values (52002, 52001, 52001, 52001, -1, 1);
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODNAME, FROMDATE, TODATE, PAYDATE, PERIODTYPE) values
+                    (52002, 'Sep 2025', '2025-09-01', '2025-09-30', '2025-09-30', 0), (52003, 'Oct 2025', '2025-10-01', '2025-10-31', '2025-10-31', 0);
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, MMDETAILID, ISINTERNAL) values
+                    (52002, 52001, 52001, 52001, -1, 1), (52003, 52001, 52002, 52001, -1, 1), (52004, 52001, 52003, 52001, -1, 1);
                 alter table TPAYPROCESSADDON add column if not exists F_EAPTG numeric, add column if not exists F_EAPT numeric;
-                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, F_EAPTG, F_EAPT) values (52001, 52002, 15000, 200);
+                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, F_EAPTG, F_EAPT) values (52001, 52002, 15000, 200), (52002, 52003, 9000, 100), (52003, 52004, 12000, 150);
                 insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, FROMDATE, TODATE, WORKTYPEID, POSTINGNUMBER) values (52001, 52001, 52001, '2026-03-10', '2026-04-30', 52011, 'PP-1');
                 insert into TDAILYATTENDANCE (DAILYATTENDANCEID, EMPLOYEEID, MMDETAILID, POSTINGPOSITIONID, ATTENDANCEDATE, WORKTYPEID, WORKSUBTYPEID, DAYTYPE,
                     OUID, DEPARTMENTID, SHIFTID, PREVIOUSSHIFTID, INTIME) values
@@ -173,6 +183,16 @@ namespace Evrenia.PayrollDAL.Tests
             var rows = dal.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(("PostingPositionId", 52001), ("FromDate", Epoch(2026, 3, 1)), ("ToDate", Epoch(2026, 3, 31))), Caller.Login());
             var day = Assert.Single(rows);
             Assert.Equal((52001, "SITE", "LOAD"), (day.DailyAttendanceId, day.WorkTypeCode, day.WorkSubTypeCode));
+        }
+
+        [Fact]
+        public void AttendanceSyncNeedsAPostingOrAnEmployeeAndOrderLine()
+        {
+            var march = new (string, object)[] { ("FromDate", Epoch(2026, 3, 1)), ("ToDate", Epoch(2026, 3, 31)) };
+            Assert.Throws<MethodNotAllowedException>(() => dal.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(march.Append(("EmployeeId", 52001)).ToArray()), Caller.Login()));
+            Assert.Throws<MethodNotAllowedException>(() => dal.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(march.Append(("PostingPositionId", 52999)).ToArray()), Caller.Login()));
+            var byLine = dal.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(march.Append(("EmployeeId", 52001)).Append(("MMDetailId", 52001)).ToArray()), Caller.Login());
+            Assert.Equal(new[] { new DateTime(2026, 3, 11) }, byLine.Select(d => d.DailyAttendanceAttendanceDate));
         }
 
         [Fact]
@@ -269,11 +289,11 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
-        public void PTaxSlabSumsTheUnitsFormulaColumnsByMonthOfTheHalfYear()
+        public void PTaxSlabSumsTheUnitsFormulaColumnsByMonthOfTheOctoberToMarchHalf()
         {
             var rows = dal.GetPTaxSlabReport(-1, -1, Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001), ("EmployeeId", 52001)), Caller.Login());
-            var march = Assert.Single(rows);
-            Assert.Equal(("EA1", 3, "March", 2026, 15000m, 200m), (march.EmployeeCode, march.Month, march.MonthName, march.Year, march.PTGross, march.PT));
+            Assert.Equal(new[] { ("EA1", 3, "March", 2026, 15000m, 200m), ("EA1", 10, "October", 2025, 12000m, 150m) },
+                rows.Select(r => (r.EmployeeCode, r.Month, r.MonthName, r.Year, r.PTGross, r.PT)));
         }
     
         [Fact]
@@ -290,6 +310,60 @@ namespace Evrenia.PayrollDAL.Tests
             var year = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 12, 31)), ("EmployeeId", "52001"));
             var total = Assert.Single(dal.GetEmployeeCTCRegisterReport(0, -1, -1, year, Caller.Login()));
             Assert.Equal((2000m, 1500m, 1m, 0m), (Convert.ToDecimal(total.YearCTC), Convert.ToDecimal(total.YearBudget), Convert.ToDecimal(total.YearHeadCount), Convert.ToDecimal(total.PYearCTC)));
+        }
+    
+        [Fact]
+        public void UserVsAllowedLocationsGivesARowForEachAllowedLocation()
+        {
+            var rows = dal.GetUserVsAllowedLocationListReport(-1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login());
+            Assert.Equal(new[] { "Chennai", "Madurai" }, rows.Select(r => r.LocationName).Distinct().OrderBy(n => n));
+            Assert.Equal("Location", rows[0].AttendanceType);
+            Assert.Equal(2, dal.GetUserVsAllowedLocationListReport(-1, -1, Caller.Criteria(("EmployeeId", 52002), ("Location", "0")), Caller.Login(), true).Single().NumberOfRecords);
+        }
+    
+        [Fact]
+        public void MailListTakesEmployeesOfTheListedGroupsAndLocations()
+        {
+            var rows = dal.GetEmployeeForMailList(-1, -1, "-1", "-1", "-1", "52001;52009", "-1", "52001", "-1", Caller.Login());
+            Assert.Equal(new[] { (52001, "ravi@example.com") }, rows.Select(r => (r.Id, r.PrimaryEMailId)));
+        }
+    
+        [Fact]
+        public void ProfileReportGivesTheEmployeesMastersAndChosenHistory()
+        {
+            var history = Caller.Criteria(("EmployeeId", "52001"), ("SalReportType", 0), ("SkillReportType", 0), ("WorReportType", 0), ("ExpReportType", 0),
+                ("QuaReportType", 0), ("RefReportType", 0));
+            var profile = Assert.Single(dal.GetEmployeeProfileReport(-1, -1, history, Caller.Login(52001)));
+            Assert.Equal(("EA1", "Stores", "Chennai", "EAB"), (profile.EmployeeCode, profile.DepartmentName, profile.LocationName, profile.OurBranchCode));
+            Assert.Equal(new[] { 2000m }, profile.EmployeeSalary.Select(e => Convert.ToDecimal(e.EmployeeSalaryC2C)));
+            Assert.Empty(profile.EmployeeSkill);
+        }
+    
+        [Fact]
+        public void SaveorUpdateEmployeeWritesTheStateInsuranceJoining()
+        {
+            var esi = new Evrenia.PayrollDAL.DTO.Employee.EmployeeESIDTO { EmployeeESINumber = "ESI-52001", EmployeeESIJoinDate = new DateTime(2026, 2, 1),
+                EmployeeEmployeeESIPercentage = 0.75, EmployeeIsESIApplicable = 1, EmployeeESIStatus = 1, EmployeeESIDispensary = "Adyar", EmployeeIsESIHourlyContribution = 0 };
+            dal.SaveorUpdateEmployee(esi, 52001, Caller.Login());
+            Assert.Equal("ESI-52001|2026-02-01|0.75|1|Adyar", Db.Scalar(@"select ESINUMBER || '|' || to_char(ESIJOINDATE, 'YYYY-MM-DD') || '|' || EMPLOYEEESIPERCENTAGE || '|' || ISESIAPPLICABLE || '|' || ESIDISPENSARY
+                from MEMPLOYEE where EMPLOYEEID = 52001"));
+            Assert.Null(Db.Scalar("select ESINUMBER from MEMPLOYEE where EMPLOYEEID = 52002") as string);
+        }
+    
+        [Fact]
+        public void ReportsRefuseToRunWithoutTheirRequiredFilter()
+        {
+            Assert.Throws<NotFoundException>(() => dal.GetCrewCostReportDetail(-1, -1, Caller.Criteria(("EmployeeId", "x")), Caller.Login(52001)));
+            Assert.Throws<NotFoundException>(() => dal.GETLocationWiseEmployeeListReport(-1, -1, Caller.Criteria(("OUId", 52001)), Caller.Login()));
+        }
+
+        [Fact]
+        public void EmployeesDetailFormReportFiltersByJoiningDateWhenAsked()
+        {
+            string Joined(int Year) => dal.GetEmployeesDetailFormReport(0, -1, -1, Caller.Criteria(("EmployeeId", 52001), ("DateType", "2"),
+                ("PeriodFromDate", Epoch(Year, 1, 1)), ("PeriodToDate", Epoch(Year, 12, 31))), Caller.Login(52001));
+            Assert.Equal("EA1", (string)Assert.Single(JArray.Parse(Joined(2015)))["EmployeeCode"]);
+            Assert.Empty(JArray.Parse(Joined(2016)));
         }
     }
 }

@@ -10,23 +10,26 @@ namespace Evrenia.PayrollDAL.Tests
     {
         private readonly PayProcessDAL dal = new PayProcessDAL();
 
-        // The STAFF pay setup (50001) in unit 50001: Asha (50001) is paid 30000 net for March 2026 (50001), with 2000 income tax;
-        // Bala (50002) 20000 for April (50002), his payslip not yet issued.
-        // Both are crew on Ocean Rigs' Bergen contract (50001); Asha was paid 28000 in February (50003) on another pay setup (50002),
+        // Unit 50001, pay setup STAFF (50001): Asha (50001) is paid 30000 net for March 2026 (50001), 2000 of it income tax, by NEFT
+        // on 2 April from the salary account to her State Bank account; Bala (50002) 20000 for April (50002), payslip not issued.
+        // Asha was also paid 28000 for February (50003) on pay setup 50002. Both crew Ocean Rigs' Bergen contract (50001); Asha's
+        // cost is shared 60 / 40 by the Deck and Engine room cost centers. Asha's bonus field (50001, JQB) is 500, 600 by its
+        // formula (50002); March's bonus inputs are 500 for Asha (450 processed) and 300 for Bala. Asha's casual leave: 12 days
+        // credited in January, 2 taken in March, 3 encashed on 20 March at 600 a day. She joined on 15 January 2020 and leaves on
+        // 31 March (gratuity: 15 days of the bonus formula a year from 5 years), with a notice pay of 1500 and canteen dues of 500.
         // The undo calls' employee list (the caller's dump table of request 50001) holds both.
-        // and her March pay went by NEFT on 2 April from the salary account (50001) to her State Bank account. Asha's bonus (field 50001, JQB) is 500, 600 by its formula;
-        // March's bonus inputs are 500 for Asha (450 processed) and 300 for Bala. Asha has 2 days of casual leave in March and 12 credited in January;
-        // she joined on 15 January 2020 and leaves on 31 March with a notice pay of 1500 and canteen dues of 500 to settle.
         public PayProcessDALTests()
         {
             Db.Exec(@"create table if not exists DUMPEMPWITHPARTY50001 (EMPLOYEEID integer, MMDETAILID integer);
                 delete from DUMPEMPWITHPARTY50001;
-                insert into DUMPEMPWITHPARTY50001 values (50001, null), (50002, null);
-                do $$ declare code text; begin
-                    for code in select lower(LEAVECODE) from MLEAVE where LEAVETYPE = 1 union select 'jqcl' loop
-                        execute format('alter table TMONTHLYATTENDANCEADDON add column if not exists l_%s numeric, add column if not exists l_%sop numeric', code, code);
+                insert into DUMPEMPWITHPARTY50001 values (50001, 50001), (50002, null);
+                do $$ declare tab text; col text; begin
+                    for tab, col in select 'tmonthlyattendanceaddon', 'l_' || lower(LEAVECODE) || part from MLEAVE, unnest(array['', 'op']) part where LEAVETYPE = 1
+                        union values ('tmonthlyattendanceaddon', 'l_jqcl'), ('tmonthlyattendanceaddon', 'l_jqclop'), ('tpayprocessaddon', 'jqbonus'), ('tpayprocessaddon', 'f_jqbonus') loop
+                        if not exists (select 1 from information_schema.columns where table_name = tab and column_name = col) then
+                            execute format('alter table %I add column %I numeric', tab, col);
+                        end if;
                     end loop;
-                    alter table TPAYPROCESSADDON add column if not exists jqbonus numeric, add column if not exists f_jqbonus numeric;
                 end $$;
                 delete from TADDITIONDEDUCTIONDETAIL where ADDITIONDEDUCTIONDETAILID between 50000 and 51999;
                 delete from MADDITIONDEDUCTION where FIELDID between 50000 and 51999;
@@ -44,6 +47,7 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MEMPLOYEESALARY where EMPLOYEESALARYID between 50000 and 51999;
                 delete from MGBPERIODDETAIL where GBPERIODDETAILID between 50000 and 51999;
                 delete from MGBPERIOD where GBPERIODID between 50000 and 51999;
+                delete from MGRATUITYGROUPDETAIL where GRATUITYGROUPDETAILID between 50000 and 51999;
                 delete from MGRATUITYGROUP where GRATUITYGROUPID between 50000 and 51999;
                 delete from MORGANIZATIONUNITADDON where ORGANIZATIONUNITID between 50000 and 51999;
                 delete from TMMDETAIL where DOCUMENTDETAILID between 50000 and 51999;
@@ -52,6 +56,9 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MPARTY where PARTYID between 50000 and 51999;
                 delete from MADDRESS where ADDRESSID between 50000 and 51999;
                 delete from MCOUNTRY where COUNTRYID between 50000 and 51999;
+                delete from MCOSTCENTERPATTERNDETAIL where COSTCENTERPATTERNDETAILID between 50000 and 51999;
+                delete from MCOSTCENTERPATTERN where COSTCENTERPATTERNID between 50000 and 51999;
+                delete from MCOSTCENTER where COSTCENTERID between 50000 and 51999;
                 delete from MPAYGROUP where PAYGROUPID between 50000 and 51999;
                 delete from MFORMULA where FORMULAID between 50000 and 51999;
                 delete from MPAYPERIOD where PAYPERIODID between 50000 and 51999;
@@ -71,6 +78,9 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MCURRENCY (CURRENCYID, CURRENCYCODE, CURRENCYNAME) values (50001, 'INR', 'Rupee');
                 insert into MORGANIZATIONUNITADDON (ORGANIZATIONUNITID, BONUSPER) values (50001, 8.33);
                 insert into MPAYGROUP (PAYGROUPID, PAYGROUPCODE, PAYGROUPNAME) values (50001, 'CREW', 'Crew');
+                insert into MCOSTCENTER (COSTCENTERID, COSTCENTERCODE, COSTCENTERNAME) values (50001, 'DECK', 'Deck'), (50002, 'ENG', 'Engine room');
+                insert into MCOSTCENTERPATTERN (COSTCENTERPATTERNID, COSTCENTERPATTERNCODE) values (50001, 'DE6040');
+                insert into MCOSTCENTERPATTERNDETAIL (COSTCENTERPATTERNDETAILID, COSTCENTERPATTERNID, COSTCENTERID, ALLOCATIONPERCENTAGE) values (50001, 50001, 50001, 60), (50002, 50001, 50002, 40);
                 insert into MCOUNTRY (COUNTRYID, COUNTRYCODE, COUNTRYNAME) values (50001, 'NO', 'Norway');
                 insert into MADDRESS (ADDRESSID, COUNTRYID) values (50001, 50001);
                 insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME, DEFAULTADDRESSID) values (50001, 'OCN', 'Ocean Rigs', 50001);
@@ -86,29 +96,34 @@ namespace Evrenia.PayrollDAL.Tests
                     (50001, 50007, 'Anna Nagar', 'SBIN0001', null, null), (50002, 50007, 'Fort', 'SBIN0002', 'SBININBB', '99887766');
                 insert into MACCOUNT (ACCOUNTID, ACCOUNTCODE, ACCOUNTNAME, ACCOUNTSHORTNAME, ACCOUNTBANKBRANCHID) values (50001, 'SALBANK', 'Salary account', 'SAL', 50002);
                 insert into MGRATUITYGROUP (GRATUITYGROUPID, GRATUITYGROUPCODE, ELIGIBILITYYEARS) values (50001, 'STD', 5);
+                insert into MGRATUITYGROUPDETAIL (GRATUITYGROUPDETAILID, GRATUITYGROUPID, SLNO, YEARSFROM, YEARSTO, NOOFDAYS, BASEDONID) values (50001, 50001, 1, 0, 99, 15, 50002);
                 insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, EMPLOYEETYPEID, WORKOUID, STATUS, EMPLOYEESTATUS, SORTORDER, BASICON, PAYCONFIGURATIONID, DESIGNATIONID,
-                    UNITID, GRATUITYGROUPID, DATEOFJOINING, DATEOFRESIGNATION, PAYGROUPID, EMPLOYEEBANKBRANCHID, ACCOUNTNUMBER) values
-                    (50001, 'E50001', 'Asha Rao', 50001, 50001, 50001, 1, 0, 1, 0, 50001, 50002, 50006, 50001, '2020-01-15', '2026-03-31', 50001, 50001, '1234'),
-                    (50002, 'E50002', 'Bala Iyer', 50001, 50001, 50001, 1, 0, 2, 0, 50001, 50002, 50006, 50001, '2024-06-01', '9999-12-31', 50001, 50001, '5678');
+                    UNITID, GRATUITYGROUPID, DATEOFJOINING, DATEOFRESIGNATION, PAYGROUPID, EMPLOYEEBANKBRANCHID, ACCOUNTNUMBER,
+                    WORKTYPEID, STAFFTYPEID, COSTCENTERID, COSTCENTERTYPE, COSTCENTERPATTERNID) values
+                    (50001, 'E50001', 'Asha Rao', 50001, 50001, 50001, 1, 0, 1, 0, 50001, 50002, 50006, 50001, '2020-01-15', '2026-03-31', 50001, 50001, '1234', 50003, 50001, 50001, 1, 50001),
+                    (50002, 'E50002', 'Bala Iyer', 50001, 50001, 50001, 1, 0, 2, 0, 50001, 50002, 50006, 50001, '2024-06-01', '9999-12-31', 50001, 50001, '5678', 50003, 50001, 50001, 0, null);
                 insert into MGBPERIOD (GBPERIODID, GBPERIODCODE, PERIODTYPE) values (50001, 'FY26', 2);
                 insert into MGBPERIODDETAIL (GBPERIODDETAILID, GBPERIODID, SLNO, SUBPERIODNAME, SUBPERIODFROMDATE, SUBPERIODTODATE) values
                     (50001, 50001, 1, 'Feb', '2026-02-01', '2026-02-28'), (50002, 50001, 2, 'Mar', '2026-03-01', '2026-03-31'), (50003, 50001, 3, 'Apr', '2026-04-01', '2026-04-30');
                 insert into MEMPLOYEESALARY (EMPLOYEESALARYID, EMPLOYEEID, TYPE, FROMDATE, TODATE, GRATUITYDAYS, BONUSONAMOUNT) values
                     (50001, 50001, 0, '2026-02-01', '2026-02-28', 15, 10000), (50002, 50001, 0, '2026-03-01', '2026-03-31', 15, 10000);
-                insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME, LEAVETYPE) values (50001, 'JQCL', 'Casual leave', 1);
+                insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME, LEAVETYPE, ISENCASHABLE, LEAVESALARYFORMULAID, LEAVESALARYPERCENT) values
+                    (50001, 'JQCL', 'Casual leave', 1, 0, 50002, 100);
                 insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONTYPENAME, BIZTRANSACTIONCLASSID) values
-                    (50001, 'LCR', 'Leave credit', -1399999898), (50002, 'SPAY', 'Salary payment', null);
-                insert into TLEAVE (LEAVEID, OUID, BIZTRANSACTIONTYPEID, LEAVENUMBER, LEAVEDATE, STATUS) values (50001, 50001, 50001, 'LC-50001', '2026-01-01', 1);
+                    (50001, 'LCR', 'Leave credit', -1399999898), (50002, 'SPAY', 'Salary payment', null), (50003, 'LEN', 'Leave encashment', -1399999816);
+                insert into TLEAVE (LEAVEID, OUID, BIZTRANSACTIONTYPEID, LEAVENUMBER, LEAVEDATE, STATUS, TYPEOFLEAVE) values
+                    (50001, 50001, 50001, 'LC-50001', '2026-01-01', 1, 0), (50002, 50001, 50003, 'LE-50002', '2026-03-20', 1, 2);
                 insert into TLEAVEDETAIL (LEAVEDETAILID, LEAVEID, SLNO, EMPLOYEEID, LEAVETYPEID, LEAVEDATE, VALIDTILL, NUMBEROFDAYS) values
-                    (50001, 50001, 1, 50001, 50001, '2026-01-01', '2026-12-31', 12);
+                    (50001, 50001, 1, 50001, 50001, '2026-01-01', '2026-12-31', 12), (50002, 50002, 1, 50001, 50001, '2026-03-20', null, 3);
                 insert into MPAYPERIOD (PAYPERIODID, PERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE, PERIODTYPE) values
                     (50001, 50001, 'MAR26', 'March 2026', '2026-03-01', '2026-03-31', 0), (50002, 50001, 'APR26', 'April 2026', '2026-04-01', '2026-04-30', 0),
                     (50003, 50001, 'FEB26', 'February 2026', '2026-02-01', '2026-02-28', 0);
                 insert into MFORMULA (FORMULAID, FORMULACODE, FORMULANAME, PRINTINGNAME) values (50001, 'ITAMOUNT', 'Income tax', 'Income tax'), (50002, 'JQBONUS', 'Bonus', 'Bonus');
                 insert into MADDITIONDEDUCTION (FIELDID, FIELDCODE, FIELDNAME, DISPLAYNAME, DISPLAYCODE, FORMULAID) values (50001, 'JQBONUS', 'Bonus', 'Bonus', 'JQB', 50002);
-                insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE, PAYCONFIGURATIONNAME) values (50001, 'STAFF', 'Staff');
-                insert into MPAYCONFIGURATIONDETAIL (PAYCONFIGURATIONDETAILID, PAYCONFIGURATIONID, SLNO, FIELDTYPE, FIELDCODE, OPERATIONTYPE, ACTUALFIELDTYPE, ACTUALFIELDNAME, PRINTREQUIRED) values
-                    (50001, 50001, 1, 1, 'ITAMOUNT', 1, 1, 'ITAMOUNT', 1);
+                insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE, PAYCONFIGURATIONNAME, STDSALARYGROSSFORMULAID, STDONEDAYSALARYFORMULAID) values
+                    (50001, 'STAFF', 'Staff', 50001, 50002);
+                insert into MPAYCONFIGURATIONDETAIL (PAYCONFIGURATIONDETAILID, PAYCONFIGURATIONID, SLNO, FIELDTYPE, FIELDCODE, OPERATIONTYPE, ACTUALFIELDTYPE, ACTUALFIELDNAME, PRINTREQUIRED, PAYELEMENTID) values
+                    (50001, 50001, 1, 1, 'ITAMOUNT', 1, 1, 'ITAMOUNT', 1, -1499999992);
                 insert into TMONTHLYATTENDANCE (MONTHLYATTENDANCEID, OUID, PAYPERIODID, EMPLOYEEID) values (50001, 50001, 50001, 50001);
                 insert into TMONTHLYATTENDANCEADDON (MONTHLYATTENDANCEADDONID, MONTHLYATTENDANCEID, L_JQCL, L_JQCLOP) values (50001, 50001, 2, 0);
                 insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, PAYCONFIGID, OUID, PAIDBY, ISINTERNAL, PAYSLIPSTATUS, ISACCOUNTPOST, WORKTYPEID,
@@ -119,7 +134,7 @@ namespace Evrenia.PayrollDAL.Tests
                 update MPAYPERIOD set DISPLAYNAME = PAYPERIODNAME where PAYPERIODID between 50000 and 51999;
                 update TPAYPROCESS set CREATEDBYID = 1, WORKINGDAYS = PRESENTDAYS, ATTENDANCEDAYS = PRESENTDAYS where PAYPROCESSID between 50000 and 51999;
                 update TPAYPROCESS set BIZTRANSACTIONTYPEID = 50002, WAGEPAYMENTCURRENCYID = 50001, WAGEPAYFROMACCOUNTID = 50001, PAYMODE = 5,
-                    PAIDON = '2026-04-02', PAYMENTNUMBER = 'SP-50001' where PAYPROCESSID = 50001;
+                    PAIDON = '2026-04-02', PAYMENTNUMBER = 'SP-50001', MMDETAILID = 50001 where PAYPROCESSID = 50001;
                 insert into TADDITIONDEDUCTIONDETAIL (ADDITIONDEDUCTIONDETAILID, OUID, EMPLOYEEID, PAYPERIODID, PERIODTYPE, FIELDCODE, AMOUNT, PROCESSEDAMOUNT) values
                     (50001, 50001, 50001, 50001, 0, 'JQB', 500, 450), (50002, 50001, 50002, 50001, 0, 'JQB', 300, 300);
                 insert into TRELIEVING (RELIEVINGID, OUID, EMPLOYEEID, RELIEVINGNUMBER, SEPARATIONDATE, SETTLEMENTTYPE, SETTLEMENTAMOUNT) values
@@ -260,6 +275,64 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(2, dal.UndoPayProcess(new DateTime(2026, 2, 1), 50003, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
             Assert.Equal(1, dal.UndoPayProcessForBeforePayprocessediting(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
             Assert.ThrowsAny<Exception>(() => dal.UndoPayProcess(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)));
+        }
+
+        [Fact]
+        public void SalaryAbstractSummaryTotalsEachPaySetupLineByDepartment()
+        {
+            var march = Caller.Criteria(("PayConfigurationId", 50001), ("PayPeriodId", 50001), ("OUId", "50001"));
+            var line = dal.SalaryAbstractSummary(-1, -1, march, Caller.Login(50001)).Single();
+            Assert.Equal(("ACC", "Income tax", 2000m, 30000m, 1, 2), (line.Code, line.FieldName, line.FieldValue, line.NetSalary, line.NoofCount, line.TotalCount));
+            Assert.ThrowsAny<Exception>(() => dal.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayPeriodId", 50001)), Caller.Login(50001)));
+        }
+
+        [Fact]
+        public void CostCenterNetSalaryReportSharesThePayOverTheEmployeesCostCenters()
+        {
+            var criteria = Caller.Criteria(("OUId", "50001"), ("PayPeriodId", 50001));
+            var rows = dal.GetCostCenterNetSalaryReport(-1, -1, criteria, Caller.Login(50001));
+            Assert.Equal(new[] { ("DECK", 18000m), ("ENG", 12000m) }, rows.Select(r => (r.CostCenterCode, r.FinalSalary)));
+            Assert.Equal(2, dal.GetCostCenterNetSalaryReport(-1, -1, criteria, Caller.Login(50001), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void CashAndBankStatementListsThePeriodsPayWithTheBankAndContract()
+        {
+            var row = dal.GetCashAndBankStatementReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001)).Single();
+            Assert.Equal(("E50001", "State Bank", "SBIN0001", "Ocean Rigs", "INR", 30000m), (row.EmployeeCode, row.BankName, row.IFSCCode, row.PartyName, row.WagePaymentCurrencyCode, row.NetSalary));
+            Assert.ThrowsAny<Exception>(() => dal.GetCashAndBankStatementReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
+        }
+
+        [Fact]
+        public void BalanceLeaveDetailsValueTheLeaveBalancesAndEncashmentsAtTheLeaveSalary()
+        {
+            var criteria = Caller.Criteria(("EmployeeId", 50001), ("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
+            var casual = dal.GetBalanceLeaveDetails(2, -1, -1, criteria, Caller.Login(50001)).Single(r => r.LeaveCode == "JQCL");
+            Assert.Equal((12m, 3m, 600m, 3m, 1800m), (casual.LeaveAlloted, casual.LeaveTaken, casual.DaySalary, casual.Encashmentleave, casual.BalanceLeaveAmount));
+
+            var leaver = dal.GetBalanceLeaveDetails(1, -1, -1, Caller.Criteria(("EmployeeId", 50001)), Caller.Login(50001)).Single();
+            Assert.Equal((12m, 3m, 9m, 5400m), (leaver.LeaveAlloted, leaver.LeaveTaken, leaver.LeaveBalance, leaver.BalanceAmount));
+        }
+
+        private static readonly (string, object)[] ResignedInMarch = { ("PeriodFrom", Epoch(2026, 3, 1)), ("PeriodTo", Epoch(2026, 3, 31)) };
+
+        [Fact]
+        public void GratuityDetailsGiveTheLeaversGratuityForTheirRoundedYearsOfService()
+        {
+            var leftInMarch = Caller.Criteria(ResignedInMarch);
+            var gratuity = dal.GetGratuityDetails(-1, -1, leftInMarch, Caller.Login(50001)).Single();
+            Assert.Equal(("E50001", 6, 6m, 90m, 54000m), (gratuity.EmployeeCode, gratuity.Years, gratuity.FinalGratuityYears, gratuity.FinalGratuityDays, gratuity.FinalGratuityAmount));
+            Assert.Equal(1, dal.GetGratuityDetails(-1, -1, leftInMarch, Caller.Login(50001), true).Single().TotalCount);
+        }
+
+        [Fact]
+        public void FullAndFinalRegisterGathersTheLeaversGratuityLeaveAndBonus()
+        {
+            var leftInMarch = Caller.Criteria(ResignedInMarch);
+            var leaver = dal.GetFullAndFinalRegister(-1, -1, leftInMarch, Caller.Login(50001)).Single();
+            Assert.Equal(("E50001", 6, 54000m), (leaver.EmployeeCode, leaver.GratuityYears, leaver.FinalGratuityAmount));
+            Assert.Equal((9m, 5400m, 1666m), (leaver.LeaveBalance, leaver.BalanceAmount, leaver.BonusAmount));
+            Assert.Equal(1, dal.GetFullAndFinalRegister(-1, -1, leftInMarch, Caller.Login(50001), true).Single().TotalCount);
         }
     }
 }

@@ -13,7 +13,14 @@ select case daytype::int when 0 then 'PP' when 1 then 'PA' when 2 then 'WO' when
     when 5 then 'P/' || coalesce(leavecode, 'L') when 6 then 'CW' when 7 then 'CO' when 8 then 'AA' when 9 then 'HH'
     when 10 then coalesce(leavecode, 'L') || '/A' when 11 then 'CW/' || coalesce(leavecode, 'L') when 12 then 'CW/A' when 13 then 'RS'
     when 14 then coalesce(leavecode, 'L') else '' end $f$;
--- A shift's grace minutes for late coming.
-alter table mshift add column if not exists graceminutes integer;
+-- A shift's grace minutes for late coming, the minutes of the day its first half ends and its second half starts,
+-- the minutes of a half day, how its worked time is reckoned (0 from the punches) and the day its punches count to
+-- (0 the same day, 1 the previous, 2 the next), and the late-in and early-out minutes past which the day is absent (-1 none).
+alter table mshift add column if not exists graceminutes integer, add column if not exists cutoffminutes integer,
+    add column if not exists cutoffminutesout integer, add column if not exists punchtoattendancetype integer,
+    add column if not exists firsthalfendtime integer, add column if not exists secondhalfstarttime integer, add column if not exists halfdayminutes integer, add column if not exists worktimemethod integer;
 -- Minutes as hh:mm also for minutes in floating point (the work hours register's totals).
 create or replace function minutestoduration(m double precision) returns text language plpgsql immutable as $f$ begin return minutestoduration(m::numeric); end $f$;
+-- A time slip's start and end (minutes of the day) under the names the attendance update's SQL gives them.
+alter table ttimeslip add column if not exists fromtime smallint generated always as (timeslipstarttime) stored,
+    add column if not exists totime smallint generated always as (timeslipendtime) stored;

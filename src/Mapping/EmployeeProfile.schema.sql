@@ -17,3 +17,5 @@ alter table memployee add column if not exists createdbyid integer, add column i
     add column if not exists modifiedbyid integer, add column if not exists modifiedon timestamp,
     add column if not exists sourcetype smallint, add column if not exists tenantid integer, add column if not exists version integer;
 alter table memployeeworking add column if not exists salarygradeid integer;
+-- Job positions (MEMPLOYEE.JOBPOSITIONID), whose code and name the employee profile shows.
+create table if not exists mjobposition (jobpositionid integer primary key, jobpositioncode text, jobpositionname text);

@@ -5,6 +5,8 @@ namespace Evrenia.AccountsDAL.Poco
     public class Account
     {
         public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Name { get; set; }
         public virtual BankBranch AccountBankBranch { get; set; }
     }
     public class BankBranch

@@ -23,7 +23,12 @@ namespace Evrenia.AdminDAL.Poco
     {
         public virtual int Id { get; set; }
     }
-    public class Branch { }
+    public class Branch
+    {
+        public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Name { get; set; }
+    }
     public class Calendar { }
     public class Currency
     {
@@ -38,14 +43,26 @@ namespace Evrenia.AdminDAL.Poco
         public virtual string Name { get; set; }
     }
     public class Device { }
-    public class Division { }
+    public class Division
+    {
+        public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Name { get; set; }
+    }
     public class MAllocation { }
-    public class OrganizationGroup { }
+    public class OrganizationGroup
+    {
+        public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Name { get; set; }
+    }
     public class OrganizationUnit
     {
         public virtual int Id { get; set; }
         public virtual string Code { get; set; }
         public virtual string Name { get; set; }
+        public virtual Branch Branch { get; set; }
+        public virtual Division Division { get; set; }
     }
     public class Period { }
     public class Reason { }

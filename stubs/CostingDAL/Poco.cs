@@ -2,7 +2,22 @@
 // that the payroll DAL uses from namespace Evrenia.CostingDAL.Poco, written from their callers.
 namespace Evrenia.CostingDAL.Poco
 {
-    public class CostCenter { }
-    public class CostCenterPattern { }
-    public class ResourceType { }
+    public class CostCenter
+    {
+        public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Name { get; set; }
+    }
+    public class CostCenterPattern
+    {
+        public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Name { get; set; }
+    }
+    public class ResourceType
+    {
+        public virtual int Id { get; set; }
+        public virtual string Code { get; set; }
+        public virtual string Name { get; set; }
+    }
 }

@@ -88,6 +88,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             transaction?.Dispose();
             transaction = null;
+            writes = false;
             if (session != null)
                 Interlocked.Decrement(ref openSessions);
             session?.Dispose();
@@ -111,10 +112,20 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         // each call on its own session.
         protected virtual bool KeepsSession => false;
 
+        // Whether the open transaction has written. Until it has, each call ends it (the session and its #tables
+        // stay): as on SQL Server, reading holds no lock past the statement, so a session that is never
+        // committed keeps no table from changing.
+        private bool writes;
+
         private T Work<T>(Func<T> Body)
         {
             if (KeepsSession)
-                return Body();
+            {
+                T kept = Body();
+                if (!writes && transaction != null && transaction.IsActive)
+                    transaction.Commit();
+                return kept;
+            }
             try
             {
                 T result = Body();
@@ -126,6 +137,12 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
                 Rollback();
                 throw;
             }
+        }
+
+        private T Wrote<T>(T Result)
+        {
+            writes = true;
+            return Result;
         }
 
         // ---- HQL over the Poco classes ----
@@ -162,7 +179,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public int ExceuteUpdateHqlQuery(string Hql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
         {
-            return Work(() => Session.CreateQuery(Hql).ExecuteUpdate());
+            return Work(() => Wrote(Session.CreateQuery(Hql).ExecuteUpdate()));
         }
 
         // IsCountQuery: the text already counts; otherwise its rows are counted.
@@ -216,7 +233,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
             {
                 object entity = Session.Get<T>(Id);
                 if (entity != null)
-                    Session.Delete(entity);
+                    Session.Delete(Wrote(entity));
                 return 0;
             });
         }
@@ -237,7 +254,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
                     parameter.Value = value;
                     command.Parameters.Add(parameter);
                 }
-                long last = Convert.ToInt64(command.ExecuteScalar());
+                long last = Convert.ToInt64(Wrote(command.ExecuteScalar()));
                 return new AutoNumberDTO { StartNumber = (int)(last - Count + 1), EndNumber = (int)last };
             });
         }
@@ -247,12 +264,13 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         private SqlResult Run(string Sql)
         {
             ISession current = Session;
-            return SqlServerStandIn.Run(() =>
+            SqlResult result = SqlServerStandIn.Run(() =>
             {
                 var command = current.Connection.CreateCommand();
                 transaction.Enlist(command);
                 return command;
             }, Sql);
+            return result.RowsAffected > 0 ? Wrote(result) : result;
         }
 
         private static IEnumerable<DataRow> Page(SqlResult result, int FirstNumber, int MaxResult)

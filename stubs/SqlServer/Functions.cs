@@ -20,6 +20,9 @@ SELECT CASE lower(p) WHEN 'yy' THEN 'year' WHEN 'yyyy' THEN 'year' WHEN 'qq' THE
 CREATE OR REPLACE FUNCTION isnull(anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
 -- ISNULL(text, whole number) gives text, as SQL Server converts the second to the first's type (bpchar, so that ISNULL(text, '') keeps the one above).
 CREATE OR REPLACE FUNCTION isnull(bpchar, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1::text, $2::text)';
+-- ISNULL(datetime, 0): a number as a date is days after 1900-01-01 (the text form keeps ISNULL(datetime, '01-Jan-1899') a date).
+CREATE OR REPLACE FUNCTION isnull(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, timestamp ''1900-01-01'' + $2 * interval ''1 day'')';
+CREATE OR REPLACE FUNCTION isnull(timestamp, text) RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT coalesce($1, $2::timestamp)';
 CREATE OR REPLACE FUNCTION iif(boolean, anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $1 THEN $2 ELSE $3 END';
 CREATE OR REPLACE FUNCTION getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT statement_timestamp()::timestamp';
 CREATE OR REPLACE FUNCTION newid() RETURNS uuid LANGUAGE sql VOLATILE AS 'SELECT gen_random_uuid()';

@@ -147,6 +147,16 @@ namespace Evrenia.Stubs.SqlServer
             if (k.Is("FETCH")) return Take(t, ref i, "FETCH", 1);
             if (k.Is("PRINT", "BEGIN", "COMMIT", "ROLLBACK")) return Take(t, ref i, "NOOP", 1);
             if (k.Is("BREAK", "CONTINUE", "RETURN")) return Take(t, ref i, k.Text.ToUpperInvariant(), 1);
+            // INSERT INTO t (...) EXEC proc 'a', 'b': the procedure stands as a set-returning function → INSERT ... SELECT * FROM proc('a', 'b').
+            if (k.Is("INSERT") && At(t, End(t, i)).Is("EXEC", "EXECUTE"))
+            {
+                int exec = End(t, i), name = exec + 1, stop = End(t, exec);
+                while (name < stop && (t[name].Kind == TokKind.Name || t[name].Kind == TokKind.Word || t[name].IsOp("."))) name++;
+                var toks = t.GetRange(i, exec - i).Concat(TSql.Tokenize(" SELECT * FROM")).Concat(t.GetRange(exec + 1, name - exec - 1))
+                    .Concat(new[] { new Tok(TokKind.Op, "(", ws: "") }).Concat(t.GetRange(name, stop - name)).Concat(new[] { new Tok(TokKind.Op, ")", ws: "") }).ToList();
+                i = stop;
+                return new Node { Kind = "SQL", Toks = toks };
+            }
             return Take(t, ref i, "SQL", 0);
         }
 

@@ -220,6 +220,31 @@ namespace Evrenia.Stubs.SqlServer
                 }
                 bool call = tok.Kind == TokKind.Word && i + 1 < t.Count && t[i + 1].IsOp("(") && (i == 0 || !t[i - 1].IsOp("."));
                 if (call && tok.Is("AVG")) { r.Add(new Tok(TokKind.Word, "tsql_avg", ws: tok.Ws)); continue; }
+                if (call && tok.Is("COUNT") && t[i + 2].Is("CASE") && Close(t, i + 1) == CaseEnd(t, i + 2) + 1)
+                {
+                    // COUNT(CASE ... THEN a ELSE b END) counts the rows whose result is not null; each result is read as that
+                    // alone, so results of types that SQL Server converts to one another (a date, ELSE 0) need not match here.
+                    int end = CaseEnd(t, i + 2);
+                    r.Add(tok);
+                    r.Add(t[i + 1]);
+                    var body = new List<Tok>();
+                    for (int k = i + 2, from = -1; k <= end; k++)
+                    {
+                        bool edge = t[k].Is("WHEN", "ELSE", "END") && Depth(t.GetRange(i + 2, k - i - 2), k - i - 2) == 0 && CaseDepth(t, i + 2, k) == 1;
+                        if (from >= 0 && edge)
+                        {
+                            body.AddRange(Tokenize(" CASE WHEN ("));
+                            body.AddRange(t.GetRange(from, k - from));
+                            body.AddRange(Tokenize(") IS NULL THEN NULL ELSE 1 END"));
+                            from = -1;
+                        }
+                        if (from < 0) body.Add(t[k]);
+                        if ((t[k].Is("THEN", "ELSE")) && CaseDepth(t, i + 2, k) == 1 && Depth(t.GetRange(i + 2, k - i - 2), k - i - 2) == 0) from = k + 1;
+                    }
+                    r.AddRange(Functions(body));
+                    i = end;
+                    continue;
+                }
                 if (!call || !tok.Is("DATEADD", "DATEDIFF", "DATENAME", "DATEPART", "CONVERT", "CAST")) { r.Add(tok); continue; }
                 int close = Close(t, i + 1);
                 var args = Split(t, i + 2, close);
@@ -250,6 +275,20 @@ namespace Evrenia.Stubs.SqlServer
                 i = close;
             }
             return r;
+        }
+
+        // The END that closes the CASE at start, and how many CASEs are open just before position at.
+        static int CaseEnd(List<Tok> t, int start)
+        {
+            for (int k = start + 1; k < t.Count; k++) if (t[k].Is("END") && CaseDepth(t, start, k) == 1) return k;
+            return -1;
+        }
+
+        static int CaseDepth(List<Tok> t, int start, int at)
+        {
+            int depth = 0;
+            for (int k = start; k < at; k++) { if (t[k].Is("CASE")) depth++; else if (t[k].Is("END")) depth--; }
+            return depth;
         }
 
         static int Depth(List<Tok> t, int at)

@@ -36,7 +36,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
              employee.IsTDSApplicable=:employeeistdsapplicable,
              employee.ESIStatus=:employeeesistatus,
              employee.IsESIApplicable=:esiapplicable,
-             employee.ESIDispensary=:dispensary,
+             employee.ESIDispensary=':dispensary',
              employee.IsESIHourlyContribution=:hourly
             where  employee.Id=:employeeid
 ";

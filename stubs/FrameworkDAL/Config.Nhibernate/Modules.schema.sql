@@ -181,3 +181,6 @@ alter table mbankbranch add column if not exists remarks text, add column if not
 -- The accounts module's exchange rates (VEXCHANGEDETAIL): a base currency's rate into a currency over a period.
 create table if not exists vexchangedetail (exchangedetailid integer primary key, basecurrencyid integer, currencyid integer,
     fromdate timestamp, todate timestamp, conversionrate numeric);
+alter table mlocation add column if not exists remarks text;
+-- An order's reference date (pending time sheets).
+alter table tmmhead add column if not exists referencedate timestamp;
