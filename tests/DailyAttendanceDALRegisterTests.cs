@@ -278,8 +278,9 @@ namespace Evrenia.PayrollDAL.Tests
                 update TDAILYATTENDANCE set WORKTYPEID = 60012, PREVIOUSSHIFTID = 60001, MMDETAILID = 60001, INTIME = 560 where DAILYATTENDANCEID between 60000 and 61999;");
             var may = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"), ("Type", "1"));
             var rows = dal.GetDailyAttendanceReport(-1, -1, may, Caller.Login(60001));
-            System.IO.File.WriteAllText("/tmp/db_out.json", Newtonsoft.Json.JsonConvert.SerializeObject(rows));
-            Assert.Equal(2, dal.GetDailyAttendanceReport(-1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
+            Assert.Equal(new[] { (60001, "F", "09:20", 2, 40), (60002, "L", "09:20", 2, 40), (60003, "HW-HA", "09:20", 1, 20) },
+                rows.OrderBy(r => r.DailyAttendanceId).Select(r => (r.DailyAttendanceId, r.DayType, r.DailyAttendanceCalInTime, r.NoofTimes, r.TotalMinutes)));
+            Assert.Equal(3, dal.GetDailyAttendanceReport(-1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
         }
     }
 }

@@ -24,3 +24,5 @@ create or replace function minutestoduration(m double precision) returns text la
 -- A time slip's start and end (minutes of the day) under the names the attendance update's SQL gives them.
 alter table ttimeslip add column if not exists fromtime smallint generated always as (timeslipstarttime) stored,
     add column if not exists totime smallint generated always as (timeslipendtime) stored;
+-- The address an employee lives at now (daily attendance report).
+alter table memployee add column if not exists presentaddressid integer;

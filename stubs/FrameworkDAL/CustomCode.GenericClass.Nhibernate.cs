@@ -46,7 +46,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
                         GC.Collect();
                         GC.WaitForPendingFinalizers();
                     }
-                    session = NhibernateConfig.SessionFactory.OpenSession();
+                    // One connection for the session's life, so that its #tables outlive each transaction.
+                    session = NhibernateConfig.SessionFactory.WithOptions().ConnectionReleaseMode(ConnectionReleaseMode.OnClose).OpenSession();
                     session.DefaultReadOnly = true;
                 }
                 if (transaction == null || !transaction.IsActive)

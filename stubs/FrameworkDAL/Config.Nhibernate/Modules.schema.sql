@@ -184,3 +184,5 @@ create table if not exists vexchangedetail (exchangedetailid integer primary key
 alter table mlocation add column if not exists remarks text;
 -- An order's reference date (pending time sheets).
 alter table tmmhead add column if not exists referencedate timestamp;
+-- A punching device's name (daily attendance report).
+alter table mdevice add column if not exists devicename text;
