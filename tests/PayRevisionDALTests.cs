@@ -22,7 +22,7 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from TPAYREVISIONADDON where PAYREVISIONADDONID between 42000 and 43999 or PAYREVISIONID between 42000 and 43999;
                 delete from TPAYREVISION where PAYREVISIONID between 42000 and 43999;
                 delete from TADDITIONDEDUCTIONDETAIL where ADDITIONDEDUCTIONDETAILID between 42000 and 43999;
-                delete from MADDITIONDEDUCTION where ADDITIONDEDUCTIONID between 42000 and 43999;
+                delete from MADDITIONDEDUCTION where FIELDID between 42000 and 43999;
                 delete from TPFDETAIL where PFDETAILID between 42000 and 43999;
                 delete from TPF where PFID between 42000 and 43999;
                 delete from MADDRESS where ADDRESSID between 42000 and 43999;
@@ -52,7 +52,7 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TPFDETAIL (PFDETAILID, PFID, EMPLOYEEID, WAGES, GROSSWAGES, EMPLOYEEAMOUNT, EMPLOYERAMOUNT, FPFEMPLOYERAMOUNT) values
                     (42181, 42180, 42130, 15000, 18000, 1800, 1800, 1250), (42182, 42180, 42131, 9000, 9000, 1080, 1080, 750);
                 insert into MADDRESS (ADDRESSID, OBJECTTYPEID, OBJECTID, ADDRESSLINE1, ZIPCODE) values (42185, -1899999977, 42101, '1 Mill Road', '600001');
-                insert into MADDITIONDEDUCTION (ADDITIONDEDUCTIONID, DISPLAYCODE, DISPLAYNAME) values (42190, '12', 'Canteen');
+                insert into MADDITIONDEDUCTION (FIELDID, DISPLAYCODE, DISPLAYNAME) values (42190, '12', 'Canteen');
                 insert into TADDITIONDEDUCTIONDETAIL (ADDITIONDEDUCTIONDETAILID, OUID, EMPLOYEEID, PAYPERIODID, FIELDCODE, AMOUNT, PROCESSEDAMOUNT, REFERENCE) values
                     (42191, 42101, 42130, 42120, '12', 500, 300, 'R1'), (42192, 42101, 42131, 42120, '12', 200, 200, 'R2');");
         }
