@@ -39,8 +39,10 @@ namespace Evrenia.PayrollDAL.Tests
                     values (60001, 'GEN', 'General', 540, 1080, 540, 60, 480);
                 insert into MDEPARTMENT (DEPARTMENTID, DEPARTMENTCODE, DEPARTMENTNAME) values (60001, 'PRD', 'Production');
                 insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME) values (60001, 'CL', 'Casual leave'), (60002, 'NL', 'No leave');
-                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, CURRENTOUID, UNITID, SHIFTID, DEPARTMENTID, DESIGNATIONID, EMPLOYEETYPEID, SEX, STATUS, CODEDEFINEID, EMPLOYEESTATUS, LOCATIONID, WORKTYPEID) values
-                    (60001, 'R001', 'Asha Rao', 60001, 60001, 60012, 60001, 60001, 60011, 60013, 1, 1, 60001, 0, 60001, 60012), (60002, 'R002', 'Bala Iyer', 60001, 60001, 60012, 60001, 60001, 60011, 60013, 0, 1, 60001, 0, 60001, 60012);
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, CURRENTOUID, UNITID, SHIFTID, DEPARTMENTID, DESIGNATIONID,
+                    EMPLOYEETYPEID, SEX, STATUS, CODEDEFINEID, EMPLOYEESTATUS, LOCATIONID, WORKTYPEID) values
+                    (60001, 'R001', 'Asha Rao', 60001, 60001, 60012, 60001, 60001, 60011, 60013, 1, 1, 60001, 0, 60001, 60012),
+                    (60002, 'R002', 'Bala Iyer', 60001, 60001, 60012, 60001, 60001, 60011, 60013, 0, 1, 60001, 0, 60001, 60012);
                 insert into TDAILYATTENDANCE (DAILYATTENDANCEID, OUID, EMPLOYEEID, ATTENDANCEDATE, SHIFTID, DAYTYPE, TEXTDAYTYPE, LEAVEID, FIRSTHALFLEAVEID, SECONDHALFLEAVEID,
                     INTIME, OUTTIME, WORKEDHOURS, BUSHOURS, PERHOURS, PREVIOUSSHIFTID, PREVIOUSDAYTYPE, DEPARTMENTID, LATEIN, ADJUSTMENTID, ADJUSTMENTNUMBER) values
                     (60001, 60001, 60001, '2026-05-04', 60001, 0, 'P', 60002, -1, -1, 540, 1080, 480, 0, 0, -1, 0, 60001, 10, 60001, 'ADJ-2'),
@@ -64,7 +66,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal((1m, 1m, 0.5m), (rows[0].TTotalDays, rows[0].TLeave, rows[1].TTotalDays));
             Assert.Equal(2, dal.GetAttendanceRegisterReport(-1, -1, May, Caller.Login(60001), true).Single().NumberOfRecords);
         }
-    
+
         [Fact]
         public void GetEmployeeWiseLateComingSummaryReportAddsUpLateMinutesOfEachEmployee()
         {
@@ -77,9 +79,9 @@ namespace Evrenia.PayrollDAL.Tests
         public void AdjustmentNumberSelectlistListsAttendanceRowsByAdjustmentNumber()
         {
             var rows = dal.AdjustmentNumberSelectlist(-1, -1, Caller.Criteria(("AdjustmentNumber", "ADJ")), Caller.Login(60001));
-            Assert.Equal(new[] { ("ADJ-1", 60002, "R002"), ("ADJ-2", 60001, "R001"), ("ADJ-3", 60003, "R001") }, rows.Select(r => (r.DailyAttendanceAdjustmentNumber, r.DailyAttendanceAdjustmentId, r.EmployeeCode)));
+            Assert.Equal(new[] { ("ADJ-1", 60002, "R002"), ("ADJ-2", 60001, "R001"), ("ADJ-3", 60003, "R001") }, rows.Where(r => r.DailyAttendanceAdjustmentId >= 60000 && r.DailyAttendanceAdjustmentId <= 61999).Select(r => (r.DailyAttendanceAdjustmentNumber, r.DailyAttendanceAdjustmentId, r.EmployeeCode)));
         }
-    
+
         [Fact]
         public void DetailsOfEmployeeGathersTheAttendanceAndAdvancesOfTheEmployee()
         {
@@ -118,7 +120,7 @@ namespace Evrenia.PayrollDAL.Tests
                 from TDAILYATTENDANCE where EMPLOYEEID = 60001 and ATTENDANCEDATE = '2026-05-04'"));
             Assert.Equal(60001, Db.Scalar("select SHIFTID from TDAILYATTENDANCE where MMDETAILID = 60002 and DAILYATTENDANCEID between 60000 and 61999"));
         }
-    
+
         [Fact]
         public void GetEmployeeAttendanceReportMonthwiseWeighsTheDayTypesAndEndsWithTheCount()
         {
@@ -168,7 +170,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(1L, Employees(dal.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("DesignationId", 60011)), Caller.Login())));
             Assert.Equal(0L, Employees(dal.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodToDate", Epoch(2026, 5, 3))), Caller.Login())));
         }
-    
+
         [Fact]
         public void GetAttendanceRegisterReportNewFillsEachDaysShiftTimesAndDayTypeAndCounts()
         {
@@ -179,7 +181,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("PA", rows[1].Leave4);
             Assert.Equal(2, dal.GetAttendanceRegisterReportNew(-1, -1, criteria, Caller.Login(60001), true).Single().NumberOfRecords);
         }
-    
+
         [Fact]
         public void GetDailyAttendanceSummaryCountsEachEmployeesDaysAndTheDaysSinceLastPresent()
         {
@@ -189,7 +191,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { ("R001", 2, 1, 1, 27), ("R002", 1, 0, 0, 0) }, rows.OrderBy(r => r.EmployeeCode).Select(r => (r.EmployeeCode, r.NoofDays, r.PresentDays, r.AbsentDays, r.DaysSinceLastPresent)));
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetDailyAttendanceSummary(0, -1, -1, Caller.Criteria(("OUId", "60001")), Caller.Login(60001)));
         }
-    
+
         [Fact]
         public void GetDailyAttendanceMultiEmployeeDetailListsTheUnitsDaysWithTimesAndCountsThem()
         {
@@ -200,7 +202,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(3, dal.GetDailyAttendanceMultiEmployeeDetail(days, Caller.Login(60001), -1, -1, true).Single().Count);
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.GetDailyAttendanceMultiEmployeeDetail(Caller.Criteria(("SinglePunch", 1)), Caller.Login(60001), -1, -1));
         }
-    
+
         [Fact]
         public void GetAttendanceVsPunchReportSetsEachDaysPunchesBesideTheAttendanceAndCountsThem()
         {
@@ -214,7 +216,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(2, dal.GetAttendanceVsPunchReport(-1, -1, days, Caller.Login(60001), true).Single().NumberOfRecords);
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetAttendanceVsPunchReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4))), Caller.Login(60001)));
         }
-    
+
         [Fact]
         public void GetDailyAttendanceDetailHoursReportSetsEachDaysTimesAndTotalsAndCountsThem()
         {
@@ -225,9 +227,9 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(2, dal.GetDailyAttendanceDetailHoursReport(-1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
             var notThisUnit = Caller.Criteria(("OUId", "60001"));
             notThisUnit.SectionCriteriaList[0].AttributesCriteriaList[0].OperationType = Evrenia.FrameworkDAL.DTO.Criteria.CriteriaDTO.OperationType.NotEqual;
-            Assert.DoesNotContain(dal.GetDailyAttendanceDetailHoursReport(-1, -1, notThisUnit, Caller.Login(60001)), r => r.EmployeeCode == "R001");
+            Assert.DoesNotContain(dal.GetDailyAttendanceDetailHoursReport(-1, -1, notThisUnit, Caller.Login(60001)), r => r.EmployeeId == 60001);
         }
-    
+
         [Fact]
         public void LoadDailyAttendanceFromPunchWorksOutEachEmployeesDayOfTheUnit()
         {
@@ -238,7 +240,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.All(rows, r => Assert.Equal(("Chennai", "GEN"), (r.DailyAttendanceLocation, r.ShiftCode)));
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.LoadDailyAttendanceFromPunch(new Evrenia.PayrollDAL.DTO.DailyAttendance.DailyAttendanceFilterDTO(), Caller.Login(60001), -1, -1, false));
         }
-    
+
         [Fact]
         public void GETEmployeePendingTimeSheetCountsThePostedEmployeesOfEachRole()
         {
@@ -247,7 +249,7 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MPARTYBRANCH where PARTYBRANCHID = 60001;
                 delete from MPARTY where PARTYID = 60001;
                 delete from MITEM where ITEMID = 60001;
-                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (60001, 'ACME', 'Acme');
+                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (60001, 'RG-ACME', 'Acme');
                 insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID, PARTYBRANCHCODE, PARTYBRANCHNAME) values (60001, 60001, 'ACME-S', 'Acme site');
                 insert into TMMHEAD (DOCUMENTID, DOCUMENTNUMBER, PARTYID, PARTYBRANCHID) values (60001, 'SO-1', 60001, 60001);
                 insert into MITEM (ITEMID, ITEMCODE, ITEMNAME) values (60001, 'RIG', 'Rigger');
@@ -257,10 +259,10 @@ namespace Evrenia.PayrollDAL.Tests
                     (60001, 60001, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60015), (60002, 60002, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60015);");
             var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)));
             var rows = dal.GETEmployeePendingTimeSheet(1, -1, -1, may, Caller.Login(60001));
-            Assert.Equal(("ACME", "RIG", 2), (rows.Single().PartyCode, rows[0].RoleCode, rows[0].NoofEmployees));
+            Assert.Equal(("RIG", 2), rows.Where(r => r.PartyCode == "RG-ACME").Select(r => (r.RoleCode, r.NoofEmployees)).Single());
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GETEmployeePendingTimeSheet(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1))), Caller.Login(60001)));
         }
-    
+
         [Fact]
         public void GetDailyAttendanceReportListsTheLateDaysWithTheirTimesAndCountsThem()
         {

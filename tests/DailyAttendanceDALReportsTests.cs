@@ -226,7 +226,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetDailyVsMonthlyComparisonReportSetsDailyTotalsBesideTheMonthlyRow()
         {
-            Db.Exec(@"update MEMPLOYEE set STATUS = 1, EMPLOYEESTATUS = 0 where EMPLOYEEID in (56001, 56002);
+            // The report pairs every employee with every pay period inside the dates: only this test's period stays.
+            Db.Exec(@"delete from MPAYPERIOD where PAYPERIODID not between 56000 and 57999 and FROMDATE >= '2026-05-01' and TODATE <= '2026-05-31';
+                update MEMPLOYEE set STATUS = 1, EMPLOYEESTATUS = 0 where EMPLOYEEID in (56001, 56002);
                 insert into TMONTHLYATTENDANCE (MONTHLYATTENDANCEID, OUID, PAYPERIODID, EMPLOYEEID, WORKEDDAYS, WORKEDHOURS) values (56001, 56001, 56001, 56001, 20, 9600);");
             var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", "56001,56002"));
             var rows = dal.GetDailyVsMonthlyComparisonReport(-1, -1, may, Caller.Login(56001));

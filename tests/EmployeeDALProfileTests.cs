@@ -36,7 +36,7 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MSHIFTPATTERN where SHIFTPATTERNID between 52000 and 53999;
                 delete from MSHIFTPATTERNDAYS where SHIFTPATTERNDAYSID between 52000 and 53999;
                 delete from MSHIFTPATTERNDETAIL where SHIFTPATTERNDETAILID between 52000 and 53999;
-                delete from MDBLEVELSETTING where DBLEVELSETTINGID between 52000 and 53999;
+                delete from MDBLEVELSETTING;
                 delete from MCOSTCENTER where COSTCENTERID between 52000 and 53999;
                 delete from MCOSTCENTERTYPE where COSTCENTERTYPEID between 52000 and 53999;
                 delete from MCOSTCENTERPATTERN where COSTCENTERPATTERNID between 52000 and 53999;
@@ -98,7 +98,7 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MSHIFTPATTERN (SHIFTPATTERNID, SHIFTPATTERNCODE, SHIFTPATTERNNAME) values (52001, 'ROT', 'Rotation');
                 insert into MSHIFTPATTERNDAYS (SHIFTPATTERNDAYSID, SHIFTPATTERNID) values (52001, 52001);
                 insert into MSHIFTPATTERNDETAIL (SHIFTPATTERNDETAILID, SHIFTPATTERNDAYSID) values (52001, 52001);
-                insert into MDBLEVELSETTING (DBLEVELSETTINGID, GEOFENCING) select 52001, 2 where not exists (select 1 from MDBLEVELSETTING);
+                insert into MDBLEVELSETTING (DBLEVELSETTINGID, BILLDAYSFORMULAID, GEOFENCING) values (52001, -1, 2);
                 insert into ACT_HI_VARINST (PROC_INST_ID_, NAME_, TEXT_) values ('ea-2', 'DATABASENAME', 'payroll'), ('ea-2', 'TYPE', 'TIMESLIP'),
                     ('ea-2', 'OBJECTID', '52001'), ('ea-2', 'DisplayValue', 'TS-1');
                 insert into ACT_HI_TASKINST (PROC_INST_ID_, ASSIGNEE_) values ('ea-2', 'payroll..EAHR');

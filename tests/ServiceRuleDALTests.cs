@@ -16,7 +16,7 @@ namespace Evrenia.PayrollDAL.Tests
         // billed on invoice 45072.
         public ServiceRuleDALTests()
         {
-            Db.Exec(@"delete from MDBLEVELSETTING where DBLEVELSETTINGID between 45000 and 46999;
+            Db.Exec(@"delete from MDBLEVELSETTING;
                 delete from TMONTHLYATTENDANCE where MONTHLYATTENDANCEID between 45000 and 46999;
                 delete from TPAYPROCESS where PAYPROCESSID between 45000 and 46999;
                 delete from MPAYPERIOD where PAYPERIODID between 45000 and 46999;

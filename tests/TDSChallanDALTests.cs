@@ -114,7 +114,7 @@ namespace Evrenia.PayrollDAL.Tests
 
         private void Post()
         {
-            Db.Exec("insert into AUTONUMBER (CODE, LASTNUMBER) values ('TDSRETURN', 45899) on conflict (CODE) do update set LASTNUMBER = 45899");
+            Db.Exec("insert into AUTONUMBER (CODE, LASTNUMBER) values ('TDSRETURN', 45900) on conflict (CODE) do update set LASTNUMBER = 45900");
             dal.PostingFromTDSToETDS(Caller.Criteria(("OUId", 45001), ("PeriodId", 45801), ("FormType", 0), ("PeriodType", 3)), Caller.Login(45001));
         }
 

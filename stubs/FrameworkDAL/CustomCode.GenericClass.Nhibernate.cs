@@ -239,7 +239,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
             });
         }
 
-        // Hands out Count numbers in a row for the code, from one counter a code (table AUTONUMBER).
+        // Reserves Count numbers in a row for the code, from one counter a code (table AUTONUMBER): the block
+        // runs from StartNumber + 1 to EndNumber, so that the next block starts where this one ends.
         public AutoNumberDTO GetNumber(int Count, string Code, LoginDTO LoginDTO)
         {
             return Work(() =>
@@ -256,7 +257,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
                     command.Parameters.Add(parameter);
                 }
                 long last = Convert.ToInt64(Wrote(command.ExecuteScalar()));
-                return new AutoNumberDTO { StartNumber = (int)(last - Count + 1), EndNumber = (int)last };
+                return new AutoNumberDTO { StartNumber = (int)(last - Count), EndNumber = (int)last };
             });
         }
 

@@ -220,7 +220,7 @@ namespace Evrenia.Stubs.SqlServer
                 }
                 bool call = tok.Kind == TokKind.Word && i + 1 < t.Count && t[i + 1].IsOp("(") && (i == 0 || !t[i - 1].IsOp("."));
                 if (call && tok.Is("AVG")) { r.Add(new Tok(TokKind.Word, "tsql_avg", ws: tok.Ws)); continue; }
-                if (call && tok.Is("COUNT") && t[i + 2].Is("CASE") && Close(t, i + 1) == CaseEnd(t, i + 2) + 1)
+                if (call && tok.Is("COUNT") && i + 2 < t.Count && t[i + 2].Is("CASE") && Close(t, i + 1) == CaseEnd(t, i + 2) + 1)
                 {
                     // COUNT(CASE ... THEN a ELSE b END) counts the rows whose result is not null; each result is read as that
                     // alone, so results of types that SQL Server converts to one another (a date, ELSE 0) need not match here.
