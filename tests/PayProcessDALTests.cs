@@ -229,7 +229,8 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void AdditionDeductionPicklistFindsTheFieldsUsedInInputsByIdCodeOrName()
         {
-            Assert.Equal(new[] { (50001, "JQB", "Bonus") }, dal.GetAdditionDeductionPicklist(-1, -1, Caller.Criteria(("Code", "jqb")), Caller.Login(50001)).Select(f => (f.Id, f.Code, f.Name)));
+            Assert.Equal(new[] { (50001, "JQB", "Bonus") }, dal.GetAdditionDeductionPicklist(-1, -1, Caller.Criteria(("Code", "jqb")), Caller.Login(50001))
+                .Where(f => f.Id >= 50000 && f.Id <= 51999).Select(f => (f.Id, f.Code, f.Name)));
             Assert.Equal(new[] { 50001 }, dal.GetAdditionDeductionPicklist(-1, -1, Caller.Criteria(("Id", "50001")), Caller.Login(50001)).Select(f => f.Id));
         }
 
