@@ -4,6 +4,8 @@ using Evrenia.PayrollDAL.CustomeCode.Advance;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class AdvanceDALTests
@@ -28,11 +30,6 @@ namespace Evrenia.PayrollDAL.Tests
                     (20201, 20001, 20101, 20011, 'ADV-201', '2026-01-10', 1000, 500, 10, 5, 100, 0, 3, 0),
                     (20202, 20001, 20101, 20011, 'ADV-202', '2026-03-05', 400, 0, 4, 0, 100, 0, 5, 0),
                     (20203, 20002, 20102, 20011, 'ADV-203', '2026-01-20', 600, 300, 6, 3, 100, 0, 3, 0);");
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         private static string[] Numbers(string Json)

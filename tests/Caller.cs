@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using System.Linq;
 using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
@@ -11,6 +13,18 @@ namespace Evrenia.PayrollDAL.Tests
         public static LoginDTO Login(int OUId = 1)
         {
             return new LoginDTO { UserId = 1, ClientId = 1, WorkOUId = OUId, WorkPeriodId = 1, DatabaseName = "payroll" };
+        }
+
+        // Dates go to the DAL as epoch milliseconds.
+        public static long Epoch(int Year, int Month, int Day)
+        {
+            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        }
+
+        // The statement text that some DAL calls hand back, run by their caller through the generic DAL.
+        public static void Run(string Sql)
+        {
+            new GenericNhibernateFrameDAL().ExceuteUpdateQuery(Sql, Login());
         }
 
         public static CriteriaDTO Criteria(params (string Name, object Value)[] Fields)

@@ -15,9 +15,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteCasteCategoryDetailsRemovesOnlyTheRowsOfTheOneGiven()
         {
-            var frame = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
-            frame.ExceuteUpdateQuery(new CasteCategoryDAL().DeleteCasteCategoryDetails(32000), Caller.Login());
-            frame.Commit();
+            Caller.Run(new CasteCategoryDAL().DeleteCasteCategoryDetails(32000));
             Assert.Equal(0L, Db.Scalar("select count(*) from MCASTECATEGORYDETAIL where CASTECATEGORYID = 32000"));
             Assert.Equal(1L, Db.Scalar("select count(*) from MCASTECATEGORYDETAIL where CASTECATEGORYID = 32001"));
         }

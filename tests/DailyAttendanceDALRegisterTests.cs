@@ -4,6 +4,8 @@ using Evrenia.PayrollDAL.CustomeCode.DailyAttendance;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class DailyAttendanceDALRegisterTests
@@ -48,11 +50,6 @@ namespace Evrenia.PayrollDAL.Tests
                     (60001, 60001, 60001, '2026-05-04', 60001, 0, 'P', 60002, -1, -1, 540, 1080, 480, 0, 0, -1, 0, 60001, 10, 60001, 'ADJ-2'),
                     (60002, 60001, 60001, '2026-05-05', 60001, 4, 'CL', 60001, -1, -1, 0, 0, 0, 0, 0, -1, 4, 60001, 0, 60003, 'ADJ-3'),
                     (60003, 60001, 60002, '2026-05-04', 60001, 1, 'HD', 60002, -1, -1, 540, 780, 240, 0, 0, -1, 1, 60001, 5, 60002, 'ADJ-1');");
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         private static readonly Evrenia.FrameworkDAL.DTO.Criteria.CriteriaDTO May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", 60001));

@@ -6,6 +6,8 @@ using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class DailyAttendanceDALReportsTests
@@ -92,11 +94,6 @@ namespace Evrenia.PayrollDAL.Tests
             var other = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login(56001));
             dal.RunErrorLog("2026/05/04", "2026/05/05", Caller.Login(56001), other);
             Assert.Empty(dal.GetErorLogFromTemp(other, "", Caller.Login(56001)));
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         // The employees an applied report query keeps over this class's rows.

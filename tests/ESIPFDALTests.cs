@@ -4,6 +4,8 @@ using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.PayrollDAL.CustomeCode.Statutory;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class ESIPFDALTests
@@ -64,8 +66,6 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TPERQDETAIL (PERQDETAILID, PERQID, PERQNATUREID, PERQVALUE, CHARGED, PERQNETVALUE) values
                     (42291, 42290, 42297, 20000, 0, 20000), (42292, 42290, 42296, 30000, 0, 30000);");
         }
-
-        private static long Epoch(int Year, int Month, int Day) => new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
 
         [Fact]
         public void ESIReportSumsThePeriodsContributionsByDispensaryAndCountsThem()

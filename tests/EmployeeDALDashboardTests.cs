@@ -3,6 +3,8 @@ using System.Linq;
 using Evrenia.PayrollDAL.CustomeCode.Employee;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class EmployeeDALDashboardTests
@@ -187,10 +189,6 @@ namespace Evrenia.PayrollDAL.Tests
                 dal.EmployeeDailyAttendanceLoad(-1, -1, Caller.Criteria(("employeeid", 58001), ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login()));
         }
 
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
-        }
     
 
         [Fact]

@@ -7,6 +7,8 @@ using Evrenia.PayrollDAL.DTO.Employee;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class EmployeeDALHeadCountTests
@@ -85,11 +87,6 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MGBPERIOD (GBPERIODID, GBPERIODCODE, GBPERIODNAME) values (54001, 'B26', 'Budget 2026');
                 insert into MGBPERIODDETAIL (GBPERIODDETAILID, GBPERIODID, SLNO, SUBPERIODNAME, SUBPERIODFROMDATE, SUBPERIODTODATE) values
                     (54001, 54001, 1, 'Q1', '2026-01-01', '2026-03-31'), (54002, 54001, 2, 'Q2', '2026-04-01', '2026-06-30');", ("born", DateTime.Today.AddMonths(-360)));
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         private static object Employee(string Column, int Id = 54001)

@@ -5,6 +5,8 @@ using Evrenia.PayrollDAL.CustomeCode.Employee;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class EmployeeDALProfileTests
@@ -162,11 +164,6 @@ namespace Evrenia.PayrollDAL.Tests
                     (52002, 52001, 52001, 52001, '2026-03-05', 52011, 52012, 0, 52001, 52001, 52001, 52001, 540),
                     (52003, 52002, -1, -1, '2026-03-05', 52011, 52012, 0, 52001, 52001, 52001, 52001, 500),
                     (52004, 52002, -1, -1, '2026-03-06', 52011, 52012, 0, 52001, 52001, 52001, 52001, 0);");
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         [Fact]

@@ -15,9 +15,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteGratuityGroupDetailRemovesOnlyTheRowsOfTheOneGiven()
         {
-            var frame = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
-            frame.ExceuteUpdateQuery(new GratuityGroupDAL().DeleteGratuityGroupDetail(32000), Caller.Login());
-            frame.Commit();
+            Caller.Run(new GratuityGroupDAL().DeleteGratuityGroupDetail(32000));
             Assert.Equal(0L, Db.Scalar("select count(*) from MGRATUITYGROUPDETAIL where GRATUITYGROUPID = 32000"));
             Assert.Equal(1L, Db.Scalar("select count(*) from MGRATUITYGROUPDETAIL where GRATUITYGROUPID = 32001"));
         }

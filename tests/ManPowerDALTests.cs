@@ -3,6 +3,8 @@ using System.Linq;
 using Evrenia.PayrollDAL.CustomeCode.ManPower;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class ManPowerDALTests
@@ -42,11 +44,6 @@ namespace Evrenia.PayrollDAL.Tests
                     (34000, 34000, 34010, '2026-01-01', '2026-12-31', '2026-01-01', '2099-12-31', 0),
                     (34001, 34000, 34011, '2026-01-01', '2026-12-31', '2026-01-01', '2099-12-31', 1),
                     (34002, 34000, 34012, '2026-01-01', '2026-12-31', '2026-01-01', '2026-01-15', 2);");
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         private static Evrenia.FrameworkDAL.DTO.Criteria.CriteriaDTO January(params (string, object)[] More)

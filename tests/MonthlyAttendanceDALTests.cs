@@ -120,7 +120,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteMonthlyAttendnaceDetailsGivesStatementsThatDropTheRowAndItsAddons()
         {
-            new GenericNhibernateFrameDAL().ExceuteQuery(dal.DeleteMonthlyAttendnaceDetails(47001, Login()), Login());
+            Caller.Run(dal.DeleteMonthlyAttendnaceDetails(47001, Login()));
             Assert.Null(Days(47001));
             Assert.Equal(0L, Db.Scalar("select count(*) from TMONTHLYATTENDANCEADDON where MONTHLYATTENDANCEID = 47001"));
             Assert.Equal(18.0, Days(47002));
@@ -130,7 +130,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void BulkDeleteTMonthlyAttendanceDropsThePeriodsRowsOfOnePayConfiguration()
         {
             var sql = dal.BulkDeleteTMonthlyAttendance(new List<MonthlyAttendanceDTO> { new MonthlyAttendanceDTO { PayPeriodId = 47001, PayConfigurationId = 47001 } });
-            new GenericNhibernateFrameDAL().ExceuteQuery(sql, Login());
+            Caller.Run(sql);
             Assert.Null(Days(47001));
             Assert.Null(Days(47011));
             Assert.Equal(15.0, Days(47003));

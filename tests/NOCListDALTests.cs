@@ -15,9 +15,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteNOCListDetailsRemovesOnlyTheRowsOfTheOneGiven()
         {
-            var frame = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
-            frame.ExceuteUpdateQuery(new NOCListDAL().DeleteNOCListDetails(32000), Caller.Login());
-            frame.Commit();
+            Caller.Run(new NOCListDAL().DeleteNOCListDetails(32000));
             Assert.Equal(0L, Db.Scalar("select count(*) from MNOCLISTDETAIL where NOCLISTID = 32000"));
             Assert.Equal(1L, Db.Scalar("select count(*) from MNOCLISTDETAIL where NOCLISTID = 32001"));
         }

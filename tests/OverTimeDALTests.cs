@@ -6,6 +6,8 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.PayrollDAL.CustomeCode.OverTime;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class OverTimeDALTests
@@ -49,16 +51,6 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TDAILYATTENDANCE (DAILYATTENDANCEID, ATTENDANCEDATE, EMPLOYEEID, SHIFTID, WORKTYPEID, OUID, INTIME, OUTTIME, OTHOURS, OTFACTORHOURS) values
                     (40001, '2026-05-03', 40001, 40001, 40002, 40001, 540, 1215, 135, 270),
                     (40002, '2026-05-03', 40002, 40001, 40002, 40001, 540, 1140, 300, 600);");
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
-        }
-
-        private static void Run(string Sql)
-        {
-            new GenericNhibernateFrameDAL().ExceuteUpdateQuery(Sql, Caller.Login(40001));
         }
 
         private static object Count(string Table, string Where)

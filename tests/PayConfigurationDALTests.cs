@@ -2,6 +2,8 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.PayrollDAL.CustomeCode.PayConfiguration;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class PayConfigurationDALTests
@@ -16,13 +18,6 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE) values (32000, 'PC1'), (32001, 'PC2');
                 insert into MPAYCONFIGURATIONDETAIL (PAYCONFIGURATIONDETAILID, PAYCONFIGURATIONID, SLNO) values (32000, 32000, 1), (32001, 32000, 2), (32002, 32001, 1);
                 insert into MPAYCONFIGURATIONADDON (PAYCONFIGURATIONADDONID, PAYCONFIGURATIONID) values (32000, 32000), (32001, 32001);");
-        }
-
-        private static void Run(string Sql)
-        {
-            var frame = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
-            frame.ExceuteUpdateQuery(Sql, Caller.Login());
-            frame.Commit();
         }
 
         private static string Left()

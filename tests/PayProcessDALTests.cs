@@ -4,6 +4,8 @@ using Evrenia.PayrollDAL.CustomeCode.PayProcess;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class PayProcessDALTests
@@ -142,11 +144,6 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TRELIEVINGSETTLEMENT (SETTLEMENTID, RELIEVINGID, SLNO, OPERATIONTYPE, SETTLEMENTAMOUNTTYPEID, AMOUNT) values
                     (50001, 50001, 1, 0, 50004, 1500), (50002, 50001, 2, 1, 50005, 500);
                 insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, F_ITAMOUNT, JQBONUS, F_JQBONUS) values (50001, 50001, 2000, 500, 600), (50002, 50002, 1000, 0, 0);");
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         private static readonly (string, object)[] March = { ("PayPeriodId", 50001), ("PayConfigurationId", 50001), ("OUId", "50001"),

@@ -38,7 +38,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeletePayProductionGivesTheStatementsThatRemoveTheEntryAndItsLines()
         {
-            new GenericNhibernateFrameDAL().ExceuteQuery(dal.DeletePayProduction(44001), Caller.Login());
+            Caller.Run(dal.DeletePayProduction(44001));
             Assert.Equal(0L, Db.Scalar("select count(*) from TPAYPRODUCTIONDETAIL where PAYPRODUCTIONID = 44001"));
             Assert.Equal(2L, Db.Scalar("select count(*) from TPAYPRODUCTION where PAYPRODUCTIONID between 44001 and 44003"));
         }

@@ -7,6 +7,8 @@ using Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL;
 using Evrenia.PayrollDAL.DTO.PayRevision;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class PayRevisionDALTests
@@ -67,8 +69,6 @@ namespace Evrenia.PayrollDAL.Tests
 
         private static object EffectiveTo(int Id) => Db.Scalar("select EFFECTIVETO from TPAYREVISION where PAYREVISIONID = " + Id);
 
-        private static long Epoch(int Year, int Month, int Day) => new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
-
         [Fact]
         public void GetPayRevisionGivesTheEmployeesLatestRevisionWithItsAddons()
         {
@@ -82,7 +82,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeletePayRevisionDetailsRemovesTheAddons()
         {
-            new GenericNhibernateFrameDAL().ExceuteQuery(dal.DeletePayRevisionDetails(42151), Caller.Login(42101));
+            Caller.Run(dal.DeletePayRevisionDetails(42151));
             Assert.Equal(0L, Db.Scalar("select count(*) from TPAYREVISIONADDON where PAYREVISIONID = 42151"));
         }
 

@@ -2,6 +2,8 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.PayrollDAL.CustomeCode.PayrollAddon;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class PayrollAddonDALTests
@@ -14,13 +16,6 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MPAYROLLADDON where PAYROLLADDONID between 32000 and 33999;
                 insert into MPAYROLLADDON (PAYROLLADDONID, REVISION) values (32000, 'R1'), (32001, 'R2');
                 insert into MPAYROLLADDONADDON (PAYROLLADDONADDONID, PAYROLLADDONID) values (32000, 32000), (32001, 32000), (32002, 32001);");
-        }
-
-        private static void Run(string Sql)
-        {
-            var frame = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
-            frame.ExceuteUpdateQuery(Sql, Caller.Login());
-            frame.Commit();
         }
 
         private static string Left()

@@ -7,6 +7,8 @@ using Evrenia.PayrollDAL.CustomeCode.Periodic;
 using Evrenia.PayrollDAL.DTO.Periodic;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class PeriodicDALTests
@@ -54,11 +56,7 @@ namespace Evrenia.PayrollDAL.Tests
                     (42060, 'FY26', '2026-27', '2026-04-01', '2027-03-31'), (42061, 'FY25', '2025-26', '2025-04-01', '2026-03-31');");
         }
 
-        private static void Run(string Sql) => new GenericNhibernateFrameDAL().ExceuteQuery(Sql, Caller.Login(42001));
-
         private static long Count(string Sql) => Convert.ToInt64(Db.Scalar(Sql));
-
-        private static long Epoch(int Year, int Month, int Day) => new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
 
         [Fact]
         public void DeletePeriodicRemovesOnlyTheAddons()

@@ -5,6 +5,8 @@ using Evrenia.PayrollDAL.CustomeCode.Relieving;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class RelievingDALTests
@@ -64,15 +66,10 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, BASIC) values (36001, 36001, 12000);");
         }
 
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
-        }
-
         [Fact]
         public void DeleteRelievingDetailsGivesTheStatementThatRemovesTheClearanceLines()
         {
-            new GenericNhibernateFrameDAL().ExceuteQuery(dal.DeleteRelievingDetails(36001), Caller.Login());
+            Caller.Run(dal.DeleteRelievingDetails(36001));
             Assert.Equal(0L, Db.Scalar("select count(*) from TRELIEVINGDETAIL where RELIEVINGID = 36001"));
         }
 

@@ -4,6 +4,8 @@ using Evrenia.PayrollDAL.CustomeCode.ServiceRule;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class ServiceRuleDALTests
@@ -80,11 +82,6 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TMONTHLYATTENDANCE (MONTHLYATTENDANCEID, MONTHLYATTENDANCENUMBER, EMPLOYEEID, PAYPERIODID, OUID, WORKTYPEID, WORKSUBTYPEID, MMDETAILID,
                     POSTINGPOSITIONID, ATTENDANCEFROMDATE, ATTENDANCETODATE, PRESENTDAYS, WEEKLYOFF, BILLDOCUMENTID) values
                     (45181, 'TS-1', 45201, 45151, 45081, 45011, 45012, 45061, 45101, '2026-01-01', '2026-01-31', 20, 4, 45072);");
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         [Fact]

@@ -26,9 +26,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteShiftPatternRemovesItsDaysAndTheirDetails()
         {
-            var frame = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
-            frame.ExceuteUpdateQuery(dal.DeleteShiftPattern(32000), Caller.Login());
-            frame.Commit();
+            Caller.Run(dal.DeleteShiftPattern(32000));
             Assert.Equal("32001 32002", Db.Scalar(@"select concat_ws(' ',
                 (select string_agg(SHIFTPATTERNDAYSID::text, ',') from MSHIFTPATTERNDAYS where SHIFTPATTERNDAYSID between 32000 and 33999),
                 (select string_agg(SHIFTPATTERNDETAILID::text, ',') from MSHIFTPATTERNDETAIL where SHIFTPATTERNDETAILID between 32000 and 33999))"));

@@ -3,6 +3,8 @@ using System.Linq;
 using Evrenia.PayrollDAL.CustomeCode.TDSChallan;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class TDSChallanDALTests
@@ -69,11 +71,6 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TTDSCHALLANDETAIL (TDSCHALLANDETAILID, TDSCHALLANID, SLNO, EMPLOYEEID, IT, SC, CESS, TOTALTDS, TAXDEPOSITED, AMOUNTPAID,
                     DATEPAYCREDIT, DATEDEDUCT, RATETAXDEDUCTED, TDSSECTIONID, NONDEDUCTIONCERTIFICATE, CODEFORLOWERRATE) values
                     (45511, 45501, 1, 45101, 5000, 0, 200, 5200, 5200, 50000, '2026-01-31', '2026-01-31', 10, 45604, '', '');");
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         [Fact]

@@ -5,6 +5,8 @@ using Evrenia.PayrollDAL.CustomeCode.TLeave;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class TLeaveDALTests
@@ -39,15 +41,10 @@ namespace Evrenia.PayrollDAL.Tests
                     (36003, 36002, 36001, 36001, '2026-03-10', '2026-03-10', 1, 0, 0);");
         }
 
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
-        }
-
         [Fact]
         public void DeleteTLeaveDetailsGivesTheStatementThatRemovesOneLeavesLines()
         {
-            new GenericNhibernateFrameDAL().ExceuteQuery(dal.DeleteTLeaveDetails(36001), Caller.Login());
+            Caller.Run(dal.DeleteTLeaveDetails(36001));
             Assert.Equal(1L, Db.Scalar("select count(*) from TLEAVEDETAIL where LEAVEDETAILID between 36000 and 37999"));
             Assert.Equal(2L, Db.Scalar("select count(*) from TLEAVE where LEAVEID between 36000 and 37999"));
         }

@@ -3,6 +3,8 @@ using System.Linq;
 using Evrenia.PayrollDAL.CustomeCode.TimeSlip;
 using Xunit;
 
+using static Evrenia.PayrollDAL.Tests.Caller;
+
 namespace Evrenia.PayrollDAL.Tests
 {
     public class TimeSlipDALTests
@@ -36,11 +38,6 @@ namespace Evrenia.PayrollDAL.Tests
                     (36002, 36011, 36001, 'TS-36002', '2026-02-10', 36001, '2026-02-10', 36001, 1, 60, 36002, 900, 960, 0),
                     (36003, 36011, 36001, 'TS-36003', '2026-02-20', 36001, '2026-02-20', 36001, 1, 45, 36002, 960, 1005, 3),
                     (36004, 36011, 36001, 'TS-36004', '2026-03-05', 36002, '2026-03-05', 36001, 1, 30, 36002, 600, 630, 1);");
-        }
-
-        private static long Epoch(int Year, int Month, int Day)
-        {
-            return new DateTimeOffset(Year, Month, Day, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         [Fact]

@@ -65,7 +65,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteVisitorPassRemovesThePassAndItsPunches()
         {
-            new GenericNhibernateFrameDAL().ExceuteUpdateQuery(dal.DeleteVisitorPass(40601), Caller.Login(40601));
+            Caller.Run(dal.DeleteVisitorPass(40601));
             Assert.Equal(0L, Count("TVISITORPUNCH", "VISITORPASSID = 40601"));
             Assert.Equal(0L, Count("TVISITORPASS", "VISITORPASSID = 40601"));
             Assert.Equal(1L, Count("TVISITORPASS", "VISITORPASSID = 40603"));

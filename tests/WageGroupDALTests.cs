@@ -51,9 +51,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteWageGroupRemovesItsDetailsAndTheirWorkTypes()
         {
-            var frame = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
-            frame.ExceuteUpdateQuery(dal.DeleteWageGroup(32000), Caller.Login());
-            frame.Commit();
+            Caller.Run(dal.DeleteWageGroup(32000));
             Assert.Equal("32001 32002", Db.Scalar(@"select concat_ws(' ',
                 (select string_agg(WAGEGROUPDETAILID::text, ',') from MWAGEGROUPDETAIL where WAGEGROUPDETAILID between 32000 and 33999),
                 (select string_agg(WAGEGROUPWORKTYPEID::text, ',') from MWAGEGROUPWORKTYPE where WAGEGROUPWORKTYPEID between 32000 and 33999))"));

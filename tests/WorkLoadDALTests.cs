@@ -85,7 +85,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteWorkLoadDetailsRemovesOnlyThatWorkLoadsDetails()
         {
-            new GenericNhibernateFrameDAL().ExceuteUpdateQuery(dal.DeleteWorkLoadDetails(41201), Login);
+            Caller.Run(dal.DeleteWorkLoadDetails(41201));
             Assert.Equal(0L, Db.Scalar("select count(*) from MWORKLOADDETAIL where WORKLOADID = 41201"));
             Assert.Equal(1L, Db.Scalar("select count(*) from MWORKLOADDETAIL where WORKLOADID = 41202"));
         }
