@@ -11,5 +11,3 @@ create table if not exists z_leave (leaveid integer primary key);
 -- Minutes as a duration text hh:mm (hours past 24 kept, e.g. 1500 -> '25:00'; negatives get a leading '-'); null stays null.
 create or replace function minutestoduration(m numeric) returns text language sql immutable as $f$
 select case when m < 0 then '-' else '' end || lpad((trunc(abs(m))::bigint / 60)::text, 2, '0') || ':' || lpad((trunc(abs(m))::bigint % 60)::text, 2, '0') $f$;
--- An attendance day's row version and its day type as text (P, A, WO ...), as the detail and register reports read them.
-alter table tdailyattendance add column if not exists version integer, add column if not exists textdaytype text;

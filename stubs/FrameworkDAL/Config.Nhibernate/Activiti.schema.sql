@@ -22,8 +22,7 @@ from act_hi_varinst group by proc_inst_id_;
 -- LEVELWISESTATUS is the level's decision (PENDING until taken), STATUS the instance's (REJECTED once a level
 -- rejects, APPROVED once all approve); ACTIONDATEANDTIME is the decision's time, 1899-01-01 while pending.
 -- The two statuses compare without regard to case, as under SQL Server's default collation ('Approved' = 'APPROVED').
-create collation if not exists ci (provider = icu, locale = 'und-u-ks-level2', deterministic = false);
-do $$ begin if not exists (select 1 from pg_type where typname = 'ci_text') then create domain ci_text as text collate ci; end if; end $$;
+do $$ begin if not exists (select 1 from pg_type where typname = 'ci_text') then create domain ci_text as text collate sqlserver_ci; end if; end $$;
 drop function if exists fnpendingapproval(text, text, text, integer);
 create function fnpendingapproval(p_usercode text, p_dbname text, p_type text, p_objectid integer)
 returns table (proc_inst_id_ varchar, objectid varchar, documentnumber varchar, type varchar, status ci_text, levelwisestatus ci_text,
