@@ -35,8 +35,6 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             get
             {
-                // Entities are read, never saved by dirty checking (this DAL has no save call): a NULL column read as 0
-                // would otherwise write the row back over SQL run in between.
                 if (session == null)
                 {
                     // Callers that never commit leave their session to the garbage collector; reclaim those
@@ -48,6 +46,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
                     }
                     // One connection for the session's life, so that its #tables outlive each transaction.
                     session = NhibernateConfig.SessionFactory.WithOptions().ConnectionReleaseMode(ConnectionReleaseMode.OnClose).OpenSession();
+                    // Entities are read, never saved by dirty checking (this DAL has no save call): a NULL column
+                    // read as 0 would otherwise write the row back over SQL run in between.
                     session.DefaultReadOnly = true;
                 }
                 if (transaction == null || !transaction.IsActive)
