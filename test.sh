@@ -13,7 +13,7 @@ for _ in $(seq 30); do su postgres -c "psql -qAtc 'select 1'" >/dev/null 2>&1 &&
 psql_admin() { su postgres -c "psql -qAt -c \"$1\""; }
 [ "$(psql_admin "select 1 from pg_roles where rolname = 'payroll'")" = 1 ] \
   || psql_admin "create role payroll login superuser password 'payroll'" >/dev/null
-su postgres -c "dropdb --if-exists payroll_test && createdb -O payroll payroll_test"
+su postgres -c "dropdb --if-exists --force payroll_test && createdb -O payroll payroll_test"
 export PAYROLL_DB="${PAYROLL_DB:-Host=localhost;Username=payroll;Password=payroll;Database=payroll_test}"
 
 log=$(mktemp)
