@@ -660,7 +660,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
             {
                 CommonFunction = null;
                 Hql = null;
-                GenericExc?.CloseConnection();
                 GenericExc = null;
                 Payexceptionemployees = null;
             }
