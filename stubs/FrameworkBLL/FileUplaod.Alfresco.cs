@@ -62,7 +62,7 @@ namespace Evrenia.FrameworkBLL.FileUplaod.Alfresco
                 foreach (string file in Directory.GetFiles(folder))
                 {
                     string name = Path.GetFileName(file);
-                    files.Add(new FileDownloadDTO { FileId = DocumentFolder.Id(LoginDTO.ClientId, EntityId, ObjectId, name), FileName = name });
+                    files.Add(new FileDownloadDTO { FileName = name });
                 }
             return JsonConvert.SerializeObject(files);
         }

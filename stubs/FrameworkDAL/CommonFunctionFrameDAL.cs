@@ -233,20 +233,18 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
         private static readonly string[] Units = { "", "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve", "Thirteen", "Fourteen", "Fifteen", "Sixteen", "Seventeen", "Eighteen", "Nineteen" };
         private static readonly string[] Tens = { "", "", "Twenty", "Thirty", "Forty", "Fifty", "Sixty", "Seventy", "Eighty", "Ninety" };
 
-        private static string Words(long Number, bool Indian)
+        private static string Words(long Number)
         {
             if (Number < 20)
                 return Units[Number];
             if (Number < 100)
                 return (Tens[Number / 10] + " " + Units[Number % 10]).Trim();
             if (Number < 1000)
-                return (Units[Number / 100] + " Hundred " + Words(Number % 100, Indian)).Trim();
-            (long size, string name)[] scales = Indian
-                ? new[] { (10000000L, "Crore"), (100000L, "Lakh"), (1000L, "Thousand") }
-                : new[] { (1000000000L, "Billion"), (1000000L, "Million"), (1000L, "Thousand") };
+                return (Units[Number / 100] + " Hundred " + Words(Number % 100)).Trim();
+            (long size, string name)[] scales = { (10000000L, "Crore"), (100000L, "Lakh"), (1000L, "Thousand") };
             foreach (var (size, name) in scales)
                 if (Number >= size)
-                    return (Words(Number / size, Indian) + " " + name + " " + Words(Number % size, Indian)).Trim();
+                    return (Words(Number / size) + " " + name + " " + Words(Number % size)).Trim();
             return "";
         }
 
@@ -257,9 +255,9 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
             long whole = (long)Math.Truncate(amount);
             long fraction = (long)((amount - whole) * 100);
             bool inr = string.Equals(Currency, "INR", StringComparison.OrdinalIgnoreCase);
-            string words = whole == 0 ? "Zero" : Words(whole, true);
+            string words = whole == 0 ? "Zero" : Words(whole);
             if (inr)
-                words = "Rupees " + words + (fraction > 0 ? " and " + Words(fraction, true) + " Paise" : "");
+                words = "Rupees " + words + (fraction > 0 ? " and " + Words(fraction) + " Paise" : "");
             else if (fraction > 0)
                 words += " and " + fraction + "/100";
             return words + " Only";

@@ -5,7 +5,6 @@ namespace Evrenia.FrameworkDAL.DTO.UploadDownloadFile
     // One stored document of an object, as the document store lists it (FileListWithMetaData).
     public class FileDownloadDTO
     {
-        public string FileId { get; set; }
         public string FileName { get; set; }
     }
 }

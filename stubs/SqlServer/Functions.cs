@@ -6,8 +6,8 @@ namespace Evrenia.Stubs.SqlServer
     {
         public static readonly string[] Names =
         {
-            "isnull", "iif", "getdate", "newid", "dateadd", "datediff", "datepart", "datename", "year", "month", "day", "eomonth",
-            "len", "charindex", "replicate", "space", "quotename", "stuff", "left", "right", "round", "object_id"
+            "isnull", "getdate", "dateadd", "datediff", "datepart", "datename", "year", "month", "day", "eomonth",
+            "len", "charindex", "replicate", "quotename", "stuff", "left", "right", "round", "object_id"
         };
 
         public const string Sql = @"
@@ -23,30 +23,19 @@ CREATE OR REPLACE FUNCTION isnull(bpchar, integer) RETURNS text LANGUAGE sql IMM
 -- ISNULL(datetime, 0): a number as a date is days after 1900-01-01 (the text form keeps ISNULL(datetime, '01-Jan-1899') a date).
 CREATE OR REPLACE FUNCTION isnull(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, timestamp ''1900-01-01'' + $2 * interval ''1 day'')';
 CREATE OR REPLACE FUNCTION isnull(timestamp, text) RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT coalesce($1, $2::timestamp)';
-CREATE OR REPLACE FUNCTION iif(boolean, anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $1 THEN $2 ELSE $3 END';
 CREATE OR REPLACE FUNCTION getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT statement_timestamp()::timestamp';
-CREATE OR REPLACE FUNCTION newid() RETURNS uuid LANGUAGE sql VOLATILE AS 'SELECT gen_random_uuid()';
 CREATE OR REPLACE FUNCTION tsql_todate(s text, style integer) RETURNS timestamp LANGUAGE sql STABLE AS $f$
 SELECT CASE WHEN btrim(s) = '' THEN timestamp '1900-01-01'
- WHEN style IN (3, 4, 5, 103, 104, 105) THEN to_timestamp(s, 'DD MM YYYY HH24 MI SS')::timestamp
- WHEN style IN (1, 10, 101, 110) THEN to_timestamp(s, 'MM DD YYYY HH24 MI SS')::timestamp
  ELSE s::timestamp END $f$;
 CREATE OR REPLACE FUNCTION tsql_todate(d timestamp, style integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT d';
 CREATE OR REPLACE FUNCTION tsql_str(d timestamp, style integer) RETURNS text LANGUAGE sql STABLE AS $f$
 SELECT CASE style
- WHEN 1 THEN to_char(d, 'MM/DD/YY') WHEN 101 THEN to_char(d, 'MM/DD/YYYY') WHEN 2 THEN to_char(d, 'YY.MM.DD') WHEN 102 THEN to_char(d, 'YYYY.MM.DD')
- WHEN 3 THEN to_char(d, 'DD/MM/YY') WHEN 103 THEN to_char(d, 'DD/MM/YYYY') WHEN 4 THEN to_char(d, 'DD.MM.YY') WHEN 104 THEN to_char(d, 'DD.MM.YYYY')
- WHEN 5 THEN to_char(d, 'DD-MM-YY') WHEN 105 THEN to_char(d, 'DD-MM-YYYY') WHEN 6 THEN to_char(d, 'DD Mon YY') WHEN 106 THEN to_char(d, 'DD Mon YYYY')
- WHEN 7 THEN to_char(d, 'Mon DD, YY') WHEN 107 THEN to_char(d, 'Mon DD, YYYY') WHEN 10 THEN to_char(d, 'MM-DD-YY') WHEN 110 THEN to_char(d, 'MM-DD-YYYY')
- WHEN 11 THEN to_char(d, 'YY/MM/DD') WHEN 111 THEN to_char(d, 'YYYY/MM/DD') WHEN 12 THEN to_char(d, 'YYMMDD') WHEN 112 THEN to_char(d, 'YYYYMMDD')
- WHEN 8 THEN to_char(d, 'HH24:MI:SS') WHEN 108 THEN to_char(d, 'HH24:MI:SS') WHEN 24 THEN to_char(d, 'HH24:MI:SS')
- WHEN 13 THEN to_char(d, 'DD Mon YYYY HH24:MI:SS:MS') WHEN 113 THEN to_char(d, 'DD Mon YYYY HH24:MI:SS:MS')
- WHEN 14 THEN to_char(d, 'HH24:MI:SS:MS') WHEN 114 THEN to_char(d, 'HH24:MI:SS:MS') WHEN 20 THEN to_char(d, 'YYYY-MM-DD HH24:MI:SS')
- WHEN 120 THEN to_char(d, 'YYYY-MM-DD HH24:MI:SS') WHEN 21 THEN to_char(d, 'YYYY-MM-DD HH24:MI:SS.MS') WHEN 121 THEN to_char(d, 'YYYY-MM-DD HH24:MI:SS.MS')
- WHEN 23 THEN to_char(d, 'YYYY-MM-DD') WHEN 126 THEN to_char(d, 'YYYY-MM-DD""T""HH24:MI:SS.MS')
+ WHEN 1 THEN to_char(d, 'MM/DD/YY') WHEN 105 THEN to_char(d, 'DD-MM-YYYY') WHEN 6 THEN to_char(d, 'DD Mon YY') WHEN 106 THEN to_char(d, 'DD Mon YYYY')
+ WHEN 111 THEN to_char(d, 'YYYY/MM/DD') WHEN 112 THEN to_char(d, 'YYYYMMDD') WHEN 108 THEN to_char(d, 'HH24:MI:SS') WHEN 24 THEN to_char(d, 'HH24:MI:SS')
+ WHEN 23 THEN to_char(d, 'YYYY-MM-DD')
  ELSE to_char(d, 'Mon ') || lpad(to_char(d, 'FMDD'), 2) || to_char(d, ' YYYY ') || lpad(to_char(d, 'FMHH12'), 2) || to_char(d, ':MIAM') END $f$;
 CREATE OR REPLACE FUNCTION tsql_str(d date, style integer) RETURNS text LANGUAGE sql STABLE AS
- 'SELECT CASE WHEN style IN (0, 100) THEN to_char(d, ''YYYY-MM-DD'') ELSE tsql_str(d::timestamp, style) END';
+ 'SELECT CASE WHEN style = 0 THEN to_char(d, ''YYYY-MM-DD'') ELSE tsql_str(d::timestamp, style) END';
 CREATE OR REPLACE FUNCTION tsql_str(s text, style integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT s';
 CREATE OR REPLACE FUNCTION tsql_str(v anyelement, style integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT v::text';
 CREATE OR REPLACE FUNCTION tsql_int(v numeric) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT trunc(v)';
@@ -88,7 +77,6 @@ CREATE OR REPLACE FUNCTION len(v text) RETURNS integer LANGUAGE sql IMMUTABLE AS
 CREATE OR REPLACE FUNCTION charindex(f text, s text, start integer DEFAULT 1) RETURNS integer LANGUAGE sql IMMUTABLE AS
  'SELECT CASE WHEN strpos(substr(s, greatest(start, 1)), f) = 0 THEN 0 ELSE strpos(substr(s, greatest(start, 1)), f) + greatest(start, 1) - 1 END';
 CREATE OR REPLACE FUNCTION replicate(s text, n integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT repeat(s, n)';
-CREATE OR REPLACE FUNCTION space(n integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT repeat('' '', n)';
 CREATE OR REPLACE FUNCTION quotename(s text, q text DEFAULT '[') RETURNS text LANGUAGE sql IMMUTABLE AS $f$
 SELECT CASE WHEN q IN ('[', ']') THEN '[' || replace(s, ']', ']]') || ']' ELSE q || replace(s, q, q || q) || q END $f$;
 CREATE OR REPLACE FUNCTION stuff(s text, start integer, n integer, r text) RETURNS text LANGUAGE sql IMMUTABLE AS

@@ -417,13 +417,9 @@ namespace Evrenia.Stubs.SqlServer
                 List<Tok> count;
                 if (t[end].IsOp("(")) { int c = Close(t, end); count = t.GetRange(end, c - end + 1); end = c + 1; }
                 else count = new List<Tok> { t[end++] };
-                bool percent = end < t.Count && t[end].Is("PERCENT");
-                if (percent) end++;
-                if (end + 1 < t.Count && t[end].Is("WITH") && t[end + 1].Is("TIES")) end += 2;
                 t.RemoveRange(i, end - i);
                 if (i < t.Count && t[i].Ws.Length == 0) t[i].Ws = " ";
                 int k = LevelEnd(t, sel);
-                if (percent) continue;
                 var limit = Tokenize(" LIMIT");
                 limit.AddRange(count);
                 count[0].Ws = " ";
