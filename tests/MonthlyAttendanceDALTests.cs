@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance;
@@ -186,6 +187,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void UpdateTimeSheetStatusInActivitiRecordsTheContactsDecisionOnce()
         {
+            // The crew desk is no assignee of the timesheet's workflow: its decision is refused.
+            var DeskDecision = new CrewTimesheetActivitiRequestDTO { TimeSheetId = 47101, PROC_INST_ID_ = 47201, Status = "Approved" };
+            Assert.Throws<MethodNotAllowedException>(() => dal.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { DeskDecision }, Login(47001)));
             var request = new CrewTimesheetActivitiRequestDTO { TimeSheetId = 47101, PROC_INST_ID_ = 47201, Status = "Rejected", Remarks = "Yard days missing" };
             Assert.Equal("All request processed..", dal.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { request }, Login(47002)));
             Assert.Equal("Yard days missing", Db.Scalar("select MESSAGE_ from ACT_HI_COMMENT where PROC_INST_ID_ = '47201' and ACTION_ = 'Rejected'"));

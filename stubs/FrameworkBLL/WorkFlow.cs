@@ -1,10 +1,11 @@
 // Stand-in for the maker's Evrenia.FrameworkBLL assembly, which is not here: the types and members
 // that the payroll DAL uses from namespace Evrenia.FrameworkBLL.WorkFlow, written from their callers.
 // The workflow engine's stand-in is described in FrameworkDAL/CustomCode.ActivitiWorkflow.cs: a
-// decision is recorded in ACT_HI_COMMENT, in its own transaction, as the engine would.
+// decision of an assignee of the instance is recorded in ACT_HI_COMMENT, in its own transaction, as the engine would.
 using System;
 using System.Collections.Generic;
 using Evrenia.FrameworkDAL.Config.Nhibernate;
+using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.DTO.ActivitiWorkflow;
 using Evrenia.FrameworkDAL.DTO.Login;
 using NHibernate;
@@ -29,7 +30,8 @@ namespace Evrenia.FrameworkBLL.WorkFlow
             Decide(StatusChangeOfEntityDTOs, "Rejected", LoginDTO);
         }
 
-        // The deciding user is the login's, written as "<database>..<user code>" like the engine's assignees.
+        // The deciding user is the login's, written as "<database>..<user code>" like the engine's assignees; a user
+        // who is not an assignee of the instance is refused, as fnpendingapproval counts only the assignees' decisions.
         private static void Decide(List<StatusChangeOfEntityDTO> Entities, string Action, LoginDTO LoginDTO)
         {
             using (ISession session = NhibernateConfig.SessionFactory.OpenSession())
@@ -40,6 +42,12 @@ namespace Evrenia.FrameworkBLL.WorkFlow
                 string user = LoginDTO.DatabaseName + ".." + Convert.ToString(userCode);
                 foreach (StatusChangeOfEntityDTO entity in Entities)
                 {
+                    object Assigned = session.CreateSQLQuery("select count(*) from ACT_HI_TASKINST where PROC_INST_ID_ = :id and upper(ASSIGNEE_) = upper(:user)")
+                        .SetParameter("id", entity.ProcessInstanceId).SetParameter("user", user).UniqueResult();
+                    if (Convert.ToInt64(Assigned) == 0)
+                    {
+                        throw new MethodNotAllowedException("The workflow is not assigned to the user..");
+                    }
                     session.CreateSQLQuery(
                             "insert into ACT_HI_COMMENT (TYPE_, TIME_, USER_ID_, PROC_INST_ID_, ACTION_, MESSAGE_) " +
                             "values ('comment', :time, :user, :id, :action, :message)")

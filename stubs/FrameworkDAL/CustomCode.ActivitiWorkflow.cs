@@ -4,8 +4,8 @@
 // payroll DAL's SQL reads as well: ACT_HI_VARINST (PROC_INST_ID_, NAME_, TEXT_) holds each process
 // instance's variables, ACT_HI_COMMENT (ID_ generated, TYPE_, TIME_, USER_ID_, PROC_INST_ID_, ACTION_,
 // MESSAGE_) the decisions taken on it, ACT_HI_TASKINST its approval levels' assignees. An instance is pending
-// until an Approved or Rejected decision is recorded (Evrenia.FrameworkBLL.WorkFlow). The tables and the SQL's
-// functions over them: Config.Nhibernate/Activiti.schema.sql.
+// until an assignee rejects it or every assignee approves it (recorded by Evrenia.FrameworkBLL.WorkFlow), as
+// fnpendingapproval's STATUS reads it. The tables and the SQL's functions over them: Config.Nhibernate/Activiti.schema.sql.
 using System;
 using System.Collections.Generic;
 using Evrenia.FrameworkDAL.Config.Nhibernate;
@@ -28,8 +28,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.ActivitiWorkflow
             using (ISession session = NhibernateConfig.SessionFactory.OpenSession())
             {
                 long decided = Convert.ToInt64(session.CreateSQLQuery(
-                        "select count(*) from ACT_HI_COMMENT where PROC_INST_ID_ = :id and ACTION_ in ('Approved', 'Rejected')")
-                    .SetParameter("id", ProcessInstanceId).UniqueResult());
+                        "select count(*) from fnpendingapproval('NONE', :db, 'NONE', -1) where PROC_INST_ID_ = :id and STATUS <> 'PENDING'")
+                    .SetParameter("db", LoginDTO.DatabaseName).SetParameter("id", ProcessInstanceId).UniqueResult());
                 if (decided > 0)
                     return response;
 
