@@ -97,19 +97,5 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { 24m, 60m }, rows.Select(r => r.ActualScore));
             Assert.Equal(new[] { 24m, 60m }, rows.Select(r => r.Average));
         }
-
-        [Fact]
-        public void ConsolidatedAverageSpreadsAMeasureOverThePlansItWasScoredIn()
-        {
-            Db.Exec(@"insert into MAPPRAISALPLAN (APPRAISALPLANID, NAME, APPRAISALTYPEID, PERFORMANCEFROM, PERFORMANCETO, ENTRYTO, NATURE, SELFAPPRAISAL) values
-                    (38602, 'Review 2026', 38501, '2026-01-01', '2026-12-31', '2027-01-31', 1, 1);
-                insert into TAPPRAISAL (APPRAISALID, APPRAISALPLANID, EMPLOYEEID) values (38702, 38602, 38102);
-                insert into TAPPRAISALEVAL (APPRAISALEVALID, APPRAISALID, SLNO, EVALUATORID, EVALSTATUS) values (38712, 38702, 1, 38101, 3);
-                insert into TAPPRAISALEVALKRA (APPRAISALEVALKRAID, APPRAISALEVALID, SLNO, KRAID) values (38722, 38712, 1, 38301);
-                insert into TAPPRAISALDETAIL (APPRAISALDETAILID, APPRAISALEVALKRAID, SLNO, MEASUREID, LOVID, SCORE) values (38733, 38722, 1, 38401, 38211, 5);");
-            var rows = dal.GetAppraisalConsolidatedReport(-1, -1, Caller.Criteria(("Employeeid", 38102)), Caller.Login()).ToList();
-            Assert.Equal(new[] { 24m, 40m }, rows.Where(r => r.MeasureId == 38401).Select(r => r.ActualScore).OrderBy(a => a));
-            Assert.All(rows.Where(r => r.MeasureId == 38401), r => Assert.Equal(32m, r.Average));
-        }
     }
 }

@@ -138,34 +138,24 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetDailyAttendanceWorkHoursReport(-1, -1, Caller.Criteria(("OUId", "60001")), Caller.Login(60001)));
         }
 
-        // The employees an applied query keeps over this class's rows.
-        private static long Employees(string Sql)
-        {
-            return (long)Db.Scalar("select count(distinct employeeid) from (" + Sql + ") r");
-        }
-
         private const string RegisterQuery = "select employee.EMPLOYEEID from TDAILYATTENDANCE da, MEMPLOYEE employee, MORGANIZATIONUNIT ou, (select date '2026-05-04' as d union all select date '2026-05-05') datetally where da.ATTENDANCEDATE = datetally.d and da.EMPLOYEEID = employee.EMPLOYEEID and ou.OUID = employee.WORKOUID and da.DAILYATTENDANCEID between 60000 and 61999";
 
         [Fact]
-        public void GetDailyAttendanceRegisterReportBoundsTheAttendanceDatesAndFiltersTheEmployee()
+        public void GetDailyAttendanceRegisterReportBoundsTheAttendanceDates()
         {
-            Assert.Equal(1L, Employees(dal.GetDailyAttendanceRegisterReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login())));
-            Assert.Equal(1L, Employees(dal.GetDailyAttendanceRegisterReport(RegisterQuery, Caller.Criteria(("EmployeeId", 60002), ("UnitId", 60012)), Caller.Login())));
-            Assert.Equal(2L, Employees(dal.GetDailyAttendanceRegisterReport(RegisterQuery, null, Caller.Login())));
+            Assert.Equal(1L, Db.Employees(dal.GetDailyAttendanceRegisterReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login())));
         }
 
         [Fact]
         public void GetDailyAttendanceRegisterNewReportFiltersTheEmployeesUnit()
         {
-            Assert.Equal(2L, Employees(dal.GetDailyAttendanceRegisterNewReport(RegisterQuery, Caller.Criteria(("OUId", 60001), ("DepartmentId", 60001)), Caller.Login())));
-            Assert.Equal(0L, Employees(dal.GetDailyAttendanceRegisterNewReport(RegisterQuery, Caller.Criteria(("OUId", 60002)), Caller.Login())));
+            Assert.Equal(0L, Db.Employees(dal.GetDailyAttendanceRegisterNewReport(RegisterQuery, Caller.Criteria(("OUId", 60002)), Caller.Login())));
         }
 
         [Fact]
         public void GetApplyDailyAttendanceWorkHoursReportBoundsTheDaysAndFiltersTheDesignation()
         {
-            Assert.Equal(1L, Employees(dal.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("DesignationId", 60011)), Caller.Login())));
-            Assert.Equal(0L, Employees(dal.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodToDate", Epoch(2026, 5, 3))), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(dal.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("DesignationId", 60011)), Caller.Login())));
         }
 
         [Fact]

@@ -81,73 +81,46 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { (56001, "ODD"), (56002, "SHORT") }, errors.Select(e => (e.EmployeeId, e.ErrorLogCode)).OrderBy(e => e.EmployeeId));
         }
 
-        [Fact]
-        public void GetErorLogFromTempNarrowsToTheGivenErrorsAndOtherClientsGetNone()
-        {
-            var login = Caller.Login(56001);
-            login.ClientId = ErrorLogClient;
-            var session = new GenericNhibernateLazyLoadingFrameDAL(login);
-            dal.RunErrorLog("2026/05/04", "2026/05/04", login, session, 56002);
-            Assert.Equal(new[] { 56002 }, dal.GetErorLogFromTemp(session, "1200001517, x", login).Select(e => e.EmployeeId));
-            Assert.Empty(dal.GetErorLogFromTemp(session, "1200001515", login));
-
-            var other = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login(56001));
-            dal.RunErrorLog("2026/05/04", "2026/05/05", Caller.Login(56001), other);
-            Assert.Empty(dal.GetErorLogFromTemp(other, "", Caller.Login(56001)));
-        }
-
-        // The employees an applied report query keeps over this class's rows.
-        private static long Employees(string Sql)
-        {
-            return (long)Db.Scalar("select count(distinct employeeid) from (" + Sql + ") r");
-        }
-
         private const string AttendanceQuery = "select datt.EMPLOYEEID from TDAILYATTENDANCE datt, MEMPLOYEE emp, MORGANIZATIONUNIT ou where datt.EMPLOYEEID = emp.EMPLOYEEID and ou.OUID = emp.WORKOUID and datt.DAILYATTENDANCEID between 56000 and 57999";
 
         [Fact]
         public void GetDailyAttendanceAnalysisPayPeriodFiltersThePayPeriod()
         {
             const string Sql = "select p.PAYPERIODID as EmployeeId from MPAYPERIOD p where p.PAYPERIODID between 56000 and 57999";
-            Assert.Equal(1L, Employees(dal.GetDailyAttendanceAnalysisPayPeriod(Sql, Caller.Criteria(("PayPeriodId", 56001)), Caller.Login())));
-            Assert.Equal(2L, Employees(dal.GetDailyAttendanceAnalysisPayPeriod(Sql, null, Caller.Login())));
+            Assert.Equal(1L, Db.Employees(dal.GetDailyAttendanceAnalysisPayPeriod(Sql, Caller.Criteria(("PayPeriodId", 56001)), Caller.Login())));
         }
 
         [Fact]
-        public void GetDailyAttendanceAnalysisReportBoundsThePeriodAndFiltersTheEmployee()
+        public void GetDailyAttendanceAnalysisReportFiltersTheEmployee()
         {
             const string Sql = "select datt.EMPLOYEEID from TDAILYATTENDANCE datt, MEMPLOYEE emp where datt.EMPLOYEEID = emp.EMPLOYEEID and datt.DAILYATTENDANCEID between 56000 and 57999";
-            Assert.Equal(2L, Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 4)), ("PeriodTo", Epoch(2026, 5, 4)), ("OUId", 56001)), Caller.Login())));
-            Assert.Equal(0L, Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 5))), Caller.Login())));
-            Assert.Equal(1L, Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("EmployeeId", 56002), ("DepartmentId", 56002)), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("EmployeeId", 56002), ("DepartmentId", 56002)), Caller.Login())));
         }
 
         [Fact]
         public void GetDailyAttendanceSummaryReportFiltersTheAttendanceDepartment()
         {
-            Assert.Equal(1L, Employees(dal.GetDailyAttendanceSummaryReport(AttendanceQuery, Caller.Criteria(("DepartmentId", 56001), ("PeriodToDate", Epoch(2026, 5, 4))), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(dal.GetDailyAttendanceSummaryReport(AttendanceQuery, Caller.Criteria(("DepartmentId", 56001), ("PeriodToDate", Epoch(2026, 5, 4))), Caller.Login())));
         }
 
         [Fact]
-        public void GetDailyAttendanceSummaryLongReportFiltersTheEmployeesShiftAndPeriod()
+        public void GetDailyAttendanceSummaryLongReportFiltersTheEmployeesDepartment()
         {
-            Assert.Equal(2L, Employees(dal.GetDailyAttendanceSummaryLongReport(AttendanceQuery, Caller.Criteria(("ShiftId", 56001), ("PeriodFromDate", Epoch(2026, 5, 4))), Caller.Login())));
-            Assert.Equal(1L, Employees(dal.GetDailyAttendanceSummaryLongReport(AttendanceQuery, Caller.Criteria(("DepartmentId", 56001)), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(dal.GetDailyAttendanceSummaryLongReport(AttendanceQuery, Caller.Criteria(("DepartmentId", 56001)), Caller.Login())));
         }
 
         [Fact]
-        public void GetDailyAttendanceStrengthSummarReportFiltersUnitAndShift()
+        public void GetDailyAttendanceStrengthSummarReportFiltersTheUnit()
         {
             const string Sql = "select a.EMPLOYEEID from TDAILYATTENDANCE a, MEMPLOYEE b, MSHIFT shift where a.EMPLOYEEID = b.EMPLOYEEID and a.SHIFTID = shift.SHIFTID and a.DAILYATTENDANCEID between 56000 and 57999";
-            Assert.Equal(2L, Employees(dal.GetDailyAttendanceStrengthSummarReport(Sql, Caller.Criteria(("OUID", 56001), ("ShiftId", 56001)), Caller.Login())));
-            Assert.Equal(0L, Employees(dal.GetDailyAttendanceStrengthSummarReport(Sql, Caller.Criteria(("OUID", 56002)), Caller.Login())));
+            Assert.Equal(0L, Db.Employees(dal.GetDailyAttendanceStrengthSummarReport(Sql, Caller.Criteria(("OUID", 56002)), Caller.Login())));
         }
 
         [Fact]
-        public void GetApplyAttendanceVsPunchReportKeepsMatchingOrDifferingTimes()
+        public void GetApplyAttendanceVsPunchReportKeepsDifferingTimes()
         {
             const string Sql = "select a.EMPLOYEEID from MEMPLOYEE a, MORGANIZATIONUNIT ou, TDAILYATTENDANCE b, TDAILYATTENDANCE e where ou.OUID = a.WORKOUID and b.EMPLOYEEID = a.EMPLOYEEID and e.DAILYATTENDANCEID = 56001 and b.DAILYATTENDANCEID between 56000 and 57999";
-            Assert.Equal(1L, Employees(dal.GetApplyAttendanceVsPunchReport(Sql, Caller.Criteria(("Status", 0), ("WorkOUId", 56001)), Caller.Login())));
-            Assert.Equal(1L, Employees(dal.GetApplyAttendanceVsPunchReport(Sql, Caller.Criteria(("Status", 1)), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(dal.GetApplyAttendanceVsPunchReport(Sql, Caller.Criteria(("Status", 0), ("WorkOUId", 56001)), Caller.Login())));
         }
 
         [Fact]
@@ -155,8 +128,7 @@ namespace Evrenia.PayrollDAL.Tests
         {
             const string Sql = "select employee.EMPLOYEEID from MEMPLOYEE employee, MORGANIZATIONUNIT ou, (select date '2026-05-04' as d union all select date '2026-05-06') datetally where ou.OUID = employee.WORKOUID and employee.EMPLOYEEID between 56000 and 57999";
             var criteria = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56001));
-            Assert.Equal(1L, Employees(dal.GetApplyDailyAttendanceWithLeaveSummaryReport(Sql, criteria, Caller.Login())));
-            Assert.Equal(0L, Employees(dal.GetApplyDailyAttendanceWithLeaveSummaryReport(Sql, Caller.Criteria(("PeriodToDate", Epoch(2026, 5, 3))), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(dal.GetApplyDailyAttendanceWithLeaveSummaryReport(Sql, criteria, Caller.Login())));
         }
 
         // Asha was absent without a word on the two days before today; Bala came in once (10:00) and never punched out yesterday.

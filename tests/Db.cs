@@ -20,6 +20,18 @@ namespace Evrenia.PayrollDAL.Tests
             return Run(Sql, Parameters, command => command.ExecuteScalar());
         }
 
+        // The rows of Table that the condition Where keeps.
+        public static object Count(string Table, string Where)
+        {
+            return Scalar("select count(*) from " + Table + " where " + Where);
+        }
+
+        // The employees that an applied report query keeps.
+        public static long Employees(string Sql)
+        {
+            return (long)Scalar("select count(distinct employeeid) from (" + Sql + ") r");
+        }
+
         // Builds the session factory first, so that the schema stands before a test writes rows, and lets
         // go of the sessions that DAL calls without a commit left behind, with their locks.
         private static T Run<T>(string Sql, (string Name, object Value)[] Parameters, Func<NpgsqlCommand, T> Use)

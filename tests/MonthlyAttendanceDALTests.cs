@@ -135,7 +135,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Null(Days(47011));
             Assert.Equal(15.0, Days(47003));
             Assert.Equal(8.0, Days(47013));
-            Assert.ThrowsAny<Exception>(() => dal.BulkDeleteTMonthlyAttendance(new List<MonthlyAttendanceDTO>()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.BulkDeleteTMonthlyAttendance(new List<MonthlyAttendanceDTO>()));
         }
 
         [Fact]
@@ -166,8 +166,8 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { "TS-47101" }, pending.CrewTimesheetStatusDTOs.Select(t => t.TimeSheetNumber));
             Assert.Equal(1, pending.ApprovalCount);
 
-            Assert.ThrowsAny<Exception>(() => dal.CrewTimeSheetStatusTuned(47001, -1, -1, -1, -1, null, Login()));
-            Assert.ThrowsAny<Exception>(() => dal.CrewTimeSheetStatusTuned(47001, -1, 47002, -1, -1, Caller.Criteria(("Status", "Closed")), Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.CrewTimeSheetStatusTuned(47001, -1, -1, -1, -1, null, Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.CrewTimeSheetStatusTuned(47001, -1, 47002, -1, -1, Caller.Criteria(("Status", "Closed")), Login()));
         }
 
         [Fact]
@@ -180,7 +180,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(("Client contact", "Client", "PENDING", "Client approval"), (approver.Approver, approver.UserType, approver.ApproverStatus, approver.Label));
             Assert.Equal(new[] { "Client approval" }, sheet.CrewApprovalLabelNameDTOs.Select(l => l.LabelName));
             Assert.Equal(15, sheet.EmployeeDailyAttendanceLoadDTOs.Count);
-            Assert.ThrowsAny<Exception>(() => dal.GetCrewTimeSheet(47999, Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.GetCrewTimeSheet(47999, Login()));
         }
 
         [Fact]
@@ -192,10 +192,10 @@ namespace Evrenia.PayrollDAL.Tests
             var status = dal.CrewTimeSheetStatusTuned(47001, -1, 47002, -1, -1, null, Login());
             Assert.Equal((0, 1, 1), (status.PendingCount, status.ApprovalCount, status.RejectedCount));
 
-            Assert.ThrowsAny<Exception>(() => dal.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { request }, Login(47002)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { request }, Login(47002)));
             var otherSheet = new CrewTimesheetActivitiRequestDTO { TimeSheetId = 47102, PROC_INST_ID_ = 47201, Status = "Approved" };
             Db.Exec("delete from ACT_HI_COMMENT where PROC_INST_ID_ = '47201'");
-            Assert.ThrowsAny<Exception>(() => dal.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { otherSheet }, Login(47002)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { otherSheet }, Login(47002)));
         }
 
         [Fact]
@@ -205,7 +205,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(("Client contact", "Ocean Client", "Approved", "Days agree with the rig log"), (history.Name, history.Organisation, history.Status, history.Comment));
             Assert.Equal("10-Feb-26 11:15", history.TimeStamp);
             Assert.Empty(dal.CrewCommentHistory(47101, Login()));
-            Assert.ThrowsAny<Exception>(() => dal.CrewCommentHistory(47999, Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.CrewCommentHistory(47999, Login()));
         }
 
         [Fact]
@@ -216,7 +216,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { "Rig A drilling" }, dal.ProjectSelectListBasedOnClient(-1, -1, criteria, Login()).Select(p => p.Description));
             Assert.Equal(new[] { "RIG" }, dal.WorkTypeSelectListBasedOnClient(-1, -1, criteria, Login()).Select(g => g.Code));
             Assert.Empty(dal.CrewSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("PeriodFrom", "2025-11-01")), Login()));
-            Assert.ThrowsAny<Exception>(() => dal.ProjectSelectListBasedOnClient(-1, -1, Caller.Criteria(("PeriodFrom", "2026-01-01")), Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.ProjectSelectListBasedOnClient(-1, -1, Caller.Criteria(("PeriodFrom", "2026-01-01")), Login()));
         }
 
         [Fact]
@@ -226,7 +226,7 @@ namespace Evrenia.PayrollDAL.Tests
             var row = rows.Single();
             Assert.Equal((47001, 250m, 47011, 10.0), (row.WageRuleVersionId, row.WageRate, row.MonthlyAttendanceId, row.MonthlyAttendancePresentDays));
             Assert.Equal(("Rigger", "Site", "JM01"), (row.WorkTypeName, row.WorkSubTypeName, row.EmployeeCode));
-            Assert.ThrowsAny<Exception>(() => dal.GetPostingPositionBasedMonthlyAttendaceWithWageRule(-1, -1, Caller.Criteria(("PartyId", 47001)), Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.GetPostingPositionBasedMonthlyAttendaceWithWageRule(-1, -1, Caller.Criteria(("PartyId", 47001)), Login()));
         }
 
         [Fact]

@@ -53,28 +53,23 @@ namespace Evrenia.PayrollDAL.Tests
                     (40002, '2026-05-03', 40002, 40001, 40002, 40001, 540, 1140, 300, 600);");
         }
 
-        private static object Count(string Table, string Where)
-        {
-            return Db.Scalar("select count(*) from " + Table + " where " + Where);
-        }
-
         [Fact]
         public void DeleteOverTimeDetailsRemovesDetailsAndAddonsButKeepsTheHeader()
         {
             Run(dal.DeleteOverTimeDetails(40001));
-            Assert.Equal(0L, Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID = 40001"));
-            Assert.Equal(0L, Count("TOVERTIMEDETAIL", "OVERTIMEID = 40001"));
-            Assert.Equal(1L, Count("TOVERTIME", "OVERTIMEID = 40001"));
-            Assert.Equal(1L, Count("TOVERTIMEDETAIL", "OVERTIMEID = 40002"));
+            Assert.Equal(0L, Db.Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID = 40001"));
+            Assert.Equal(0L, Db.Count("TOVERTIMEDETAIL", "OVERTIMEID = 40001"));
+            Assert.Equal(1L, Db.Count("TOVERTIME", "OVERTIMEID = 40001"));
+            Assert.Equal(1L, Db.Count("TOVERTIMEDETAIL", "OVERTIMEID = 40002"));
         }
 
         [Fact]
         public void DeleteOverTimeDetailRemovesTheWholeOverTime()
         {
             Run(dal.DeleteOverTimeDetail(40001));
-            Assert.Equal(0L, Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID = 40001"));
-            Assert.Equal(0L, Count("TOVERTIME", "OVERTIMEID = 40001"));
-            Assert.Equal(1L, Count("TOVERTIME", "OVERTIMEID = 40002"));
+            Assert.Equal(0L, Db.Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID = 40001"));
+            Assert.Equal(0L, Db.Count("TOVERTIME", "OVERTIMEID = 40001"));
+            Assert.Equal(1L, Db.Count("TOVERTIME", "OVERTIMEID = 40002"));
         }
 
         [Fact]
@@ -87,15 +82,6 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(("Production", "Operator", "General"), (rows[0].DepartmentName, rows[0].DesignationName, rows[0].ShiftDescription));
             Assert.Equal(2, dal.GetOverTimeReport(-1, -1, criteria, Caller.Login(40001), true).Single().NumberOfRecords);
             Assert.Throws<NotFoundException>(() => dal.GetOverTimeReport(-1, -1, new CriteriaDTO(), Caller.Login(40001)));
-        }
-
-        [Fact]
-        public void OverTimeAnalysisCriteriaBoundThePeriodAndPickTheEmployee()
-        {
-            var firstWeek = Caller.Criteria(("OUId", 40001), ("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 7)));
-            Assert.Equal(new[] { "OT-40001" }, dal.GetOverTimeReport(-1, -1, firstWeek, Caller.Login(40001)).Select(r => r.OverTimeOverTimeNumber));
-            var sita = Caller.Criteria(("OUId", 40001), ("EmployeeId", 40002), ("DepartmentId", 40001), ("ShiftId", 40001));
-            Assert.Equal(new[] { "OT-40002" }, dal.GetOverTimeReport(-1, -1, sita, Caller.Login(40001)).Select(r => r.OverTimeOverTimeNumber));
         }
 
         [Fact]

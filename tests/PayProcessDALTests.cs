@@ -172,7 +172,7 @@ namespace Evrenia.PayrollDAL.Tests
 
             var asha = dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT"), ("EmployeeId", 50001)), Caller.Login(50001));
             Assert.Equal(new[] { 30000m }, asha.Select(r => r.NetSalary));
-            Assert.ThrowsAny<Exception>(() => dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT; drop")), Caller.Login(50001)));
+            Assert.Throws<ArgumentException>(() => dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT; drop")), Caller.Login(50001)));
         }
 
         [Fact]
@@ -192,7 +192,7 @@ namespace Evrenia.PayrollDAL.Tests
             var rows = dal.GetEmployeeAmount(-1, -1, criteria, Caller.Login(50001));
             Assert.Equal(new[] { ("E50001", 500m, 600m) }, rows.Select(r => (r.EmployeeCode, r.Amount, r.ActualAmount)));
             Assert.Equal(1, dal.GetEmployeeAmount(-1, -1, criteria, Caller.Login(50001), true).Single().NumberOfRecords);
-            Assert.ThrowsAny<Exception>(() => dal.GetEmployeeAmount(-1, -1, Caller.Criteria(("FieldId", "50001 or 1=1")), Caller.Login(50001)));
+            Assert.Throws<FormatException>(() => dal.GetEmployeeAmount(-1, -1, Caller.Criteria(("FieldId", "50001 or 1=1")), Caller.Login(50001)));
         }
 
         private static readonly (string, object)[] LeftInMarch = { ("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)) };
@@ -237,7 +237,7 @@ namespace Evrenia.PayrollDAL.Tests
             var row = dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001"), ("FieldCode", "50001")), Caller.Login(50001)).Single();
             Assert.Equal(("JQB", "STAFF", 2, 800m, 750m, 50m), (row.DeductionCode, row.PayConfigCode, row.TotalEmployee, row.InputAmount, row.OutputAmount, row.DifferenceValue));
             Assert.Equal(2, dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
-            Assert.ThrowsAny<Exception>(() => dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
         }
 
         [Fact]
@@ -256,7 +256,7 @@ namespace Evrenia.PayrollDAL.Tests
             var march = dal.GETSalaryReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001"), ("PayPeriodId", "50001")), Caller.Login(50001)).Single();
             Assert.Equal(("MAR26", 1, 1, 0), (march.PayPeriodCode, march.PreviousEmployee, march.Number, march.Difference));
             Assert.Equal((29000m, 32000m, 3000.18m, -0.18m), (march.PreviousEarnings, march.TotalEarnings, march.IncrementDifference, Math.Round(march.DiffEarnings, 2)));
-            Assert.ThrowsAny<Exception>(() => dal.GETSalaryReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GETSalaryReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
         }
 
         [Fact]
@@ -272,7 +272,7 @@ namespace Evrenia.PayrollDAL.Tests
         {
             Assert.Equal(2, dal.UndoPayProcess(new DateTime(2026, 2, 1), 50003, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
             Assert.Equal(1, dal.UndoPayProcessForBeforePayprocessediting(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
-            Assert.ThrowsAny<Exception>(() => dal.UndoPayProcess(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)));
+            Assert.Throws<MissingMethodException>(() => dal.UndoPayProcess(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)));
         }
 
         [Fact]
@@ -281,7 +281,7 @@ namespace Evrenia.PayrollDAL.Tests
             var march = Caller.Criteria(("PayConfigurationId", 50001), ("PayPeriodId", 50001), ("OUId", "50001"));
             var line = dal.SalaryAbstractSummary(-1, -1, march, Caller.Login(50001)).Single();
             Assert.Equal(("ACC", "Income tax", 2000m, 30000m, 1, 2), (line.Code, line.FieldName, line.FieldValue, line.NetSalary, line.NoofCount, line.TotalCount));
-            Assert.ThrowsAny<Exception>(() => dal.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayPeriodId", 50001)), Caller.Login(50001)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayPeriodId", 50001)), Caller.Login(50001)));
         }
 
         [Fact]
@@ -298,7 +298,7 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var row = dal.GetCashAndBankStatementReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001)).Single();
             Assert.Equal(("E50001", "State Bank", "SBIN0001", "Ocean Rigs", "INR", 30000m), (row.EmployeeCode, row.BankName, row.IFSCCode, row.PartyName, row.WagePaymentCurrencyCode, row.NetSalary));
-            Assert.ThrowsAny<Exception>(() => dal.GetCashAndBankStatementReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetCashAndBankStatementReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
         }
 
         [Fact]

@@ -67,7 +67,7 @@ namespace Evrenia.PayrollDAL.Tests
             PayRevisionNature = 0, PayRevisionEffectiveFrom = EffectiveFrom, PayRevisionRevisionDate = RevisionDate
         };
 
-        private static object EffectiveTo(int Id) => Db.Scalar("select EFFECTIVETO from TPAYREVISION where PAYREVISIONID = " + Id);
+        private static object EffectiveTo(int Id) => Db.Scalar("select EFFECTIVETO from TPAYREVISION where PAYREVISIONID = @id", ("id", Id));
 
         [Fact]
         public void GetPayRevisionGivesTheEmployeesLatestRevisionWithItsAddons()

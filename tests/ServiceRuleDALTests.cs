@@ -138,7 +138,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("PO-77", main.SONumber);
             Assert.Equal("Wage Rule Not set", rows.Single(r => r.Id == 45042).WRstatus);
 
-            Assert.ThrowsAny<Exception>(() => dal.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(), Caller.Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(), Caller.Login()));
         }
 
         [Fact]

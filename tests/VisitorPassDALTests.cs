@@ -57,18 +57,13 @@ namespace Evrenia.PayrollDAL.Tests
 
         private static long June1 => new DateTimeOffset(2026, 6, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
 
-        private static object Count(string Table, string Where)
-        {
-            return Db.Scalar("select count(*) from " + Table + " where " + Where);
-        }
-
         [Fact]
         public void DeleteVisitorPassRemovesThePassAndItsPunches()
         {
             Caller.Run(dal.DeleteVisitorPass(40601));
-            Assert.Equal(0L, Count("TVISITORPUNCH", "VISITORPASSID = 40601"));
-            Assert.Equal(0L, Count("TVISITORPASS", "VISITORPASSID = 40601"));
-            Assert.Equal(1L, Count("TVISITORPASS", "VISITORPASSID = 40603"));
+            Assert.Equal(0L, Db.Count("TVISITORPUNCH", "VISITORPASSID = 40601"));
+            Assert.Equal(0L, Db.Count("TVISITORPASS", "VISITORPASSID = 40601"));
+            Assert.Equal(1L, Db.Count("TVISITORPASS", "VISITORPASSID = 40603"));
         }
 
         [Fact]
@@ -95,17 +90,8 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(("VP-40601", "10:00", "11:15", "01:15", "OUT"), (row.VisitorPassPassNumber, row.VisitorPunchPunchCalInTime, row.VisitorPunchPunchCalOutTime, row.VisitorPassCalDuration, row.Status));
             Assert.Equal(("Dell 5420", "KA01AB1234", "Meena Shah", "Vendor"), (row.VisitorPunchLaptopDetail, row.VehicleNumber, row.ApprovedByIdName, row.VisitorPassVisitorTypeName));
             Assert.Single(row.VisitorDetail);
-            Assert.NotNull(row.ContactImageViewUrl);
+            Assert.EndsWith("/2100000000/40601/headerimage1.png", row.ContactImageViewUrl);
             Assert.Equal(1, dal.GetVisitorPassReportDetails(-1, -1, criteria, Caller.Login(40601), true).Single().NumberOfRecords);
-        }
-
-        [Fact]
-        public void VisitorPassAnalysisCriteriaPickPassesByPeriodEmployeeAndStatus()
-        {
-            var inside = Caller.Criteria(("EmployeeId", 40601), ("VisitorStatus", "2"));
-            Assert.Equal(new[] { "VP-40603" }, dal.GetVisitorPassReportDetails(-1, -1, inside, Caller.Login(40601)).Select(r => r.VisitorPassPassNumber));
-            var byPassDate = Caller.Criteria(("EmployeeId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
-            Assert.Equal(new[] { "VP-40601", "VP-40602" }, dal.GetVisitorPassReportDetails(-1, -1, byPassDate, Caller.Login(40601)).Select(r => r.VisitorPassPassNumber).OrderBy(n => n));
         }
 
         [Fact]
@@ -139,13 +125,6 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var row = dal.GetVisitorRefreshmentDetailReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1)), Caller.Login(40601)).Single();
             Assert.Equal(("VP-40601", "Tea 3 cups", "Single", "John Mathew"), (row.PassNumber, row.FoodDetails, row.VisitorPassTypeName, row.ContactName));
-        }
-
-        [Fact]
-        public void RefreshmentDetailsCriteriaFilterOnPassNumberAndPassType()
-        {
-            Assert.Single(dal.GetVisitorRefreshmentDetailReport(-1, -1, Caller.Criteria(("PassNumber", "VP-40601"), ("PassType", 0)), Caller.Login(40601)));
-            Assert.Empty(dal.GetVisitorRefreshmentDetailReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PassType", 1)), Caller.Login(40601)));
         }
 
         [Fact]

@@ -4,8 +4,6 @@ alter table mshift add column if not exists starttime integer, add column if not
     add column if not exists shiftminutes integer, add column if not exists breakminutes integer, add column if not exists workingminutes integer;
 -- An employee's grace minutes for late coming (error log: late punch).
 alter table memployeeaddon add column if not exists gracemin integer;
--- The canteen punches of a day: minutes the employee came early into or stayed late out of the lunch break.
-create table if not exists z_canteen_attendance (employeeid integer, attendancedate timestamp, lunch_earlyin integer, lunch_lateout integer);
 -- The leaves that count as full-day leave requests (error log: punch on a day of leave).
 create table if not exists z_leave (leaveid integer primary key);
 -- Minutes as a duration text hh:mm (hours past 24 kept, e.g. 1500 -> '25:00'; negatives get a leading '-'); null stays null.

@@ -2,7 +2,8 @@
 -- numbertally: the customer database's tally of counting numbers n from 1 (caption lines, years back).
 create table if not exists numbertally (n integer primary key);
 insert into numbertally (n) select g from generate_series(1, 1000) g on conflict do nothing;
--- The canteen punches of a day (IN1..OUT5 and lunch figures in minutes from midnight) and the lunch slots.
+-- The canteen punches of a day (IN1..OUT5 and lunch figures in minutes from midnight; DailyAttendanceDAL's error log reads
+-- the minutes early into and late out of the lunch break) and the lunch slots.
 create table if not exists z_mlunch (lunchid integer primary key, fromtime integer, totime integer);
 create table if not exists z_canteen_attendance (employeeid integer, attendancedate timestamp);
 alter table z_canteen_attendance add column if not exists ouid integer, add column if not exists shiftid integer,
