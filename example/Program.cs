@@ -6,13 +6,15 @@ using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.PayrollDAL.CustomeCode.Advance;
 
-var login = new LoginDTO { UserId = 1, ClientId = 1, WorkOUId = 1, WorkPeriodId = 1, DatabaseName = "payroll" };
-var section = new SectionCriteriaDTO();
-section.AttributesCriteriaList.Add(new AttributesCriteriaDTO { FieldName = "AdvanceNumber", FieldValue = args.Length > 0 ? args[0] : "" });
-var criteria = new CriteriaDTO();
-criteria.SectionCriteriaList.Add(section);
+var Login = new LoginDTO { UserId = 1, ClientId = 1, WorkOUId = 1, WorkPeriodId = 1, DatabaseName = "payroll" };
+var Section = new SectionCriteriaDTO();
+Section.AttributesCriteriaList.Add(new AttributesCriteriaDTO { FieldName = "AdvanceNumber", FieldValue = args.Length > 0 ? args[0] : "" });
+var Criteria = new CriteriaDTO();
+Criteria.SectionCriteriaList.Add(Section);
 
-var advances = new AdvanceDAL().GetSelectListAdvanceEmployee(criteria, login);
-Console.WriteLine($"{advances.Count} advance(s) match \"{(args.Length > 0 ? args[0] : "")}\"");
-foreach (var advance in advances)
-    Console.WriteLine($"{advance.AdvanceNumber}  {advance.EmployeeCode} {advance.EmployeeName}  {advance.AdvanceAmount:0.00} (remaining {advance.AdvanceAmountRemaining:0.00})  {advance.PaymentStatus}");
+var Advances = new AdvanceDAL().GetSelectListAdvanceEmployee(Criteria, Login);
+Console.WriteLine($"{Advances.Count} advance(s) match \"{(args.Length > 0 ? args[0] : "")}\"");
+foreach (var Advance in Advances)
+{
+    Console.WriteLine($"{Advance.AdvanceNumber}  {Advance.EmployeeCode} {Advance.EmployeeName}  {Advance.AdvanceAmount:0.00} (remaining {Advance.AdvanceAmountRemaining:0.00})  {Advance.PaymentStatus}");
+}

@@ -9,7 +9,7 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public TLeaveMapping()
         {
-            Property(x => x.BiztransactionClassId, m => m.Formula("(select t.BIZTRANSACTIONCLASSID from MBIZTRANSACTIONTYPE t where t.BIZTRANSACTIONTYPEID = BIZTRANSACTIONTYPEID)"));
+            Property(Entity => Entity.BiztransactionClassId, Mapper => Mapper.Formula("(select t.BIZTRANSACTIONCLASSID from MBIZTRANSACTIONTYPE t where t.BIZTRANSACTIONTYPEID = BIZTRANSACTIONTYPEID)"));
         }
     }
 }

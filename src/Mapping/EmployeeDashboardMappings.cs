@@ -8,8 +8,8 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public PayRequestMapping()
         {
-            Property(x => x.RequestNumber, m => m.Column("PAYREQUESTNUMBER"));
-            Property(x => x.RequestDate, m => m.Column("PAYREQUESTDATE"));
+            Property(Entity => Entity.RequestNumber, Mapper => Mapper.Column("PAYREQUESTNUMBER"));
+            Property(Entity => Entity.RequestDate, Mapper => Mapper.Column("PAYREQUESTDATE"));
         }
     }
 }

@@ -6,6 +6,6 @@ namespace Evrenia.PayrollDAL.Mapping
     // MSHIFTPATTERN.PATTERNTYPE (EmployeeDAL.UpdateEmployeeShiftPattern, DailyAttendanceDAL: d.PATTERNTYPE = 5)
     public class ShiftPatternMapping : ClassMapping<ShiftPattern>
     {
-        public ShiftPatternMapping() { Property(x => x.Type, m => m.Column("PATTERNTYPE")); }
+        public ShiftPatternMapping() { Property(Entity => Entity.Type, Mapper => Mapper.Column("PATTERNTYPE")); }
     }
 }

@@ -10,8 +10,8 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public TLeaveDetailMapping()
         {
-            ManyToOne(x => x.TLeave, m => m.Column("LEAVEID"));
-            Property(x => x.LeaveDayType, m => m.Column("DAYTYPE"));
+            ManyToOne(Entity => Entity.TLeave, Mapper => Mapper.Column("LEAVEID"));
+            Property(Entity => Entity.LeaveDayType, Mapper => Mapper.Column("DAYTYPE"));
         }
     }
 
@@ -20,9 +20,9 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public TimeSlipMapping()
         {
-            Property(x => x.Number, m => m.Column("TIMESLIPNUMBER"));
-            Property(x => x.Date, m => m.Column("TIMESLIPDATE"));
-            ManyToOne(x => x.OrganizationUnit, m => m.Column("OUID"));
+            Property(Entity => Entity.Number, Mapper => Mapper.Column("TIMESLIPNUMBER"));
+            Property(Entity => Entity.Date, Mapper => Mapper.Column("TIMESLIPDATE"));
+            ManyToOne(Entity => Entity.OrganizationUnit, Mapper => Mapper.Column("OUID"));
         }
     }
 
@@ -31,15 +31,15 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public RelievingMapping()
         {
-            Property(x => x.DateOfRelieving, m => m.Column("DATEOFRELIVING"));
-            Property(x => x.RelivingStatus, m => m.Column("RELIEVINGSTATUS"));
+            Property(Entity => Entity.DateOfRelieving, Mapper => Mapper.Column("DATEOFRELIVING"));
+            Property(Entity => Entity.RelivingStatus, Mapper => Mapper.Column("RELIEVINGSTATUS"));
         }
     }
 
     // b.SETTLEMENTID as RelievingSettlementId
     public class RelievingSettlementMapping : ClassMapping<RelievingSettlement>
     {
-        public RelievingSettlementMapping() { Id(x => x.Id, m => m.Column("SETTLEMENTID")); }
+        public RelievingSettlementMapping() { Id(Entity => Entity.Id, Mapper => Mapper.Column("SETTLEMENTID")); }
     }
 
     // a.PAYCONFIGID=payconfigurationdetail.PAYCONFIGURATIONID; payprocess.PFEMPLOYERACTUALPERCENTAGE as PFActualEmployerPercentage
@@ -47,19 +47,19 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public PayProcessMapping()
         {
-            Property(x => x.PayConfigurationId, m => m.Column("PAYCONFIGID"));
-            Property(x => x.PFActualEmployerPercentage, m => m.Column("PFEMPLOYERACTUALPERCENTAGE"));
+            Property(Entity => Entity.PayConfigurationId, Mapper => Mapper.Column("PAYCONFIGID"));
+            Property(Entity => Entity.PFActualEmployerPercentage, Mapper => Mapper.Column("PFEMPLOYERACTUALPERCENTAGE"));
         }
     }
 
     // a.policydescription; mpolicyversiondetail c: b.policyversionid = c.policyversionid
     public class PolicyMapping : ClassMapping<Policy>
     {
-        public PolicyMapping() { Property(x => x.Description, m => m.Column("POLICYDESCRIPTION")); }
+        public PolicyMapping() { Property(Entity => Entity.Description, Mapper => Mapper.Column("POLICYDESCRIPTION")); }
     }
 
     public class PolicyVersionDetailMapping : ClassMapping<PolicyVersionDetail>
     {
-        public PolicyVersionDetailMapping() { Property(x => x.PolicyVersionParentId, m => m.Column("POLICYVERSIONID")); }
+        public PolicyVersionDetailMapping() { Property(Entity => Entity.PolicyVersionParentId, Mapper => Mapper.Column("POLICYVERSIONID")); }
     }
 }

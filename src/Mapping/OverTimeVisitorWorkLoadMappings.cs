@@ -6,7 +6,7 @@ namespace Evrenia.PayrollDAL.Mapping
     // overtimedetail.ACTUALOTHOURS
     public class OverTimeDetailMapping : ClassMapping<OverTimeDetail>
     {
-        public OverTimeDetailMapping() { Property(x => x.ActualHours, m => m.Column("ACTUALOTHOURS")); }
+        public OverTimeDetailMapping() { Property(Entity => Entity.ActualHours, Mapper => Mapper.Column("ACTUALOTHOURS")); }
     }
 
     // visitorpass.ApprovedById = employee.employeeId, a.VISITORPURPOSEID = h.GCMID
@@ -14,14 +14,14 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public VisitorPassMapping()
         {
-            ManyToOne(x => x.ApprovedById, m => m.Column("APPROVEDBYID"));
-            ManyToOne(x => x.VisitPurpose, m => m.Column("VISITORPURPOSEID"));
+            ManyToOne(Entity => Entity.ApprovedById, Mapper => Mapper.Column("APPROVEDBYID"));
+            ManyToOne(Entity => Entity.VisitPurpose, Mapper => Mapper.Column("VISITORPURPOSEID"));
         }
     }
 
     // A.WORKLOADVERSION as WorkLoadWorkLoadingVersion
     public class WorkLoadMapping : ClassMapping<WorkLoad>
     {
-        public WorkLoadMapping() { Property(x => x.WorkLoadingVersion, m => m.Column("WORKLOADVERSION")); }
+        public WorkLoadMapping() { Property(Entity => Entity.WorkLoadingVersion, Mapper => Mapper.Column("WORKLOADVERSION")); }
     }
 }

@@ -10,10 +10,10 @@ namespace Evrenia.PayrollDAL.Mapping
         public EmployeePayProcessReportMapping()
         {
             Table("MEMPLOYEE");
-            Id(x => x.Id, m => m.Column("EMPLOYEEID"));
+            Id(Entity => Entity.Id, Mapper => Mapper.Column("EMPLOYEEID"));
             SchemaAction(NHibernate.Mapping.ByCode.SchemaAction.All);
-            Property(x => x.Code, m => m.Column("EMPLOYEECODE"));
-            Property(x => x.Name, m => m.Column("EMPLOYEENAME"));
+            Property(Entity => Entity.Code, Mapper => Mapper.Column("EMPLOYEECODE"));
+            Property(Entity => Entity.Name, Mapper => Mapper.Column("EMPLOYEENAME"));
         }
     }
 }

@@ -8,8 +8,8 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public PayTaxTypeDetailMapping()
         {
-            Property(x => x.Type, m => m.Column("DETAILTYPE"));
-            Property(x => x.Size, m => m.Column("DETAILSIZE"));
+            Property(Entity => Entity.Type, Mapper => Mapper.Column("DETAILTYPE"));
+            Property(Entity => Entity.Size, Mapper => Mapper.Column("DETAILSIZE"));
         }
     }
 
@@ -18,8 +18,8 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public PayTaxTypeCalculationMapping()
         {
-            Property(x => x.Code, m => m.Column("CODE"));
-            Property(x => x.Type, m => m.Column("PHASE"));
+            Property(Entity => Entity.Code, Mapper => Mapper.Column("CODE"));
+            Property(Entity => Entity.Type, Mapper => Mapper.Column("PHASE"));
         }
     }
 }

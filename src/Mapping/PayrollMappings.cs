@@ -12,8 +12,8 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public EmployeeMapping()
         {
-            Property(x => x.EmployerStatus, m => m.Column("EMPLOYEESTATUS"));
-            ManyToOne(x => x.ReportInttoEmployee, m => m.Column("REPORTINGTOEMPLOYEEID"));
+            Property(Entity => Entity.EmployerStatus, Mapper => Mapper.Column("EMPLOYEESTATUS"));
+            ManyToOne(Entity => Entity.ReportInttoEmployee, Mapper => Mapper.Column("REPORTINGTOEMPLOYEEID"));
         }
     }
 
@@ -22,10 +22,10 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public EmployeeVersionMapping()
         {
-            Property(x => x.Code, m => m.Column("EMPLOYEECODE"));
-            Property(x => x.Name, m => m.Column("EMPLOYEENAME"));
-            Property(x => x.EmployerStatus, m => m.Column("EMPLOYEESTATUS"));
-            ManyToOne(x => x.ReportInttoEmployee, m => m.Column("REPORTINGTOEMPLOYEEID"));
+            Property(Entity => Entity.Code, Mapper => Mapper.Column("EMPLOYEECODE"));
+            Property(Entity => Entity.Name, Mapper => Mapper.Column("EMPLOYEENAME"));
+            Property(Entity => Entity.EmployerStatus, Mapper => Mapper.Column("EMPLOYEESTATUS"));
+            ManyToOne(Entity => Entity.ReportInttoEmployee, Mapper => Mapper.Column("REPORTINGTOEMPLOYEEID"));
         }
     }
 
@@ -34,8 +34,8 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public AdvanceRepaymentMapping()
         {
-            Id(x => x.Id, m => m.Column("REPAYMENTID"));
-            Property(x => x.BalanceInstallment, m => m.Column("NOOFINSTALLMENTSREPAID"));
+            Id(Entity => Entity.Id, Mapper => Mapper.Column("REPAYMENTID"));
+            Property(Entity => Entity.BalanceInstallment, Mapper => Mapper.Column("NOOFINSTALLMENTSREPAID"));
         }
     }
 
@@ -72,8 +72,8 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public PayProductionMapping()
         {
-            Property(x => x.Number, m => m.Column("PAYPRODUCTIONNUMBER"));
-            Property(x => x.Date, m => m.Column("PAYPRODUCTIONDATE"));
+            Property(Entity => Entity.Number, Mapper => Mapper.Column("PAYPRODUCTIONNUMBER"));
+            Property(Entity => Entity.Date, Mapper => Mapper.Column("PAYPRODUCTIONDATE"));
         }
     }
 
@@ -82,8 +82,8 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public ApplicantMapping()
         {
-            Property(x => x.AlternameMailId, m => m.Column("ALTERNATEEMAILID"));
-            Property(x => x.AadharNumber, m => m.Column("AADHAARNUMBER"));
+            Property(Entity => Entity.AlternameMailId, Mapper => Mapper.Column("ALTERNATEEMAILID"));
+            Property(Entity => Entity.AadharNumber, Mapper => Mapper.Column("AADHAARNUMBER"));
         }
     }
 
@@ -92,20 +92,20 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public JobMapping()
         {
-            Property(x => x.Number, m => m.Column("JOBNUMBER"));
-            Property(x => x.Date, m => m.Column("JOBDATE"));
-            Property(x => x.Benifits, m => m.Column("BENEFITS"));
-            ManyToOne(x => x.EmployementType, m => m.Column("EMPLOYMENTTYPE"));
-            ManyToOne(x => x.Experiance, m => m.Column("EXPERIENCE"));
-            ManyToOne(x => x.DesignationLevel, m => m.Column("DESIGNATIONLEVEL"));
-            ManyToOne(x => x.JobFunction, m => m.Column("JOBFUNCTION"));
-            ManyToOne(x => x.EducationLevel, m => m.Column("EDUCATIONLEVEL"));
+            Property(Entity => Entity.Number, Mapper => Mapper.Column("JOBNUMBER"));
+            Property(Entity => Entity.Date, Mapper => Mapper.Column("JOBDATE"));
+            Property(Entity => Entity.Benifits, Mapper => Mapper.Column("BENEFITS"));
+            ManyToOne(Entity => Entity.EmployementType, Mapper => Mapper.Column("EMPLOYMENTTYPE"));
+            ManyToOne(Entity => Entity.Experiance, Mapper => Mapper.Column("EXPERIENCE"));
+            ManyToOne(Entity => Entity.DesignationLevel, Mapper => Mapper.Column("DESIGNATIONLEVEL"));
+            ManyToOne(Entity => Entity.JobFunction, Mapper => Mapper.Column("JOBFUNCTION"));
+            ManyToOne(Entity => Entity.EducationLevel, Mapper => Mapper.Column("EDUCATIONLEVEL"));
         }
     }
 
     // b.WAGERULEVERSION as RuleVersion, a.WAGERULEVERSION AS WageRuleVersionOVersion
     public class WageRuleVersionMapping : ClassMapping<WageRuleVersion>
     {
-        public WageRuleVersionMapping() { Property(x => x.OVersion, m => m.Column("WAGERULEVERSION")); }
+        public WageRuleVersionMapping() { Property(Entity => Entity.OVersion, Mapper => Mapper.Column("WAGERULEVERSION")); }
     }
 }

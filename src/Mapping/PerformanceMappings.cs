@@ -11,7 +11,7 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public TAppraisalMapping()
         {
-            Bag(x => x.TAppraisalEvalDetailArray, m => m.Key(k => k.Column("APPRAISALID")), r => r.OneToMany());
+            Bag(Entity => Entity.TAppraisalEvalDetailArray, Mapper => Mapper.Key(KeyMapper => KeyMapper.Column("APPRAISALID")), Relation => Relation.OneToMany());
         }
     }
 
@@ -20,9 +20,9 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public TAppraisalEvalMapping()
         {
-            ManyToOne(x => x.TAppraisal, m => m.Column("APPRAISALID"));
-            Property(x => x.MeasureWeigtedScore, m => m.Column("MEASUREWEIGHTEDSCORE"));
-            Bag(x => x.TAppraisalEvalKRADetailArray, m => m.Key(k => k.Column("APPRAISALEVALID")), r => r.OneToMany());
+            ManyToOne(Entity => Entity.TAppraisal, Mapper => Mapper.Column("APPRAISALID"));
+            Property(Entity => Entity.MeasureWeigtedScore, Mapper => Mapper.Column("MEASUREWEIGHTEDSCORE"));
+            Bag(Entity => Entity.TAppraisalEvalKRADetailArray, Mapper => Mapper.Key(KeyMapper => KeyMapper.Column("APPRAISALEVALID")), Relation => Relation.OneToMany());
         }
     }
 
@@ -31,26 +31,26 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public TAppraisalEvalKRAMapping()
         {
-            ManyToOne(x => x.TAppraisalEval, m => m.Column("APPRAISALEVALID"));
-            Bag(x => x.TAppraisalDetailDetailArray, m => m.Key(k => k.Column("APPRAISALEVALKRAID")), r => r.OneToMany());
+            ManyToOne(Entity => Entity.TAppraisalEval, Mapper => Mapper.Column("APPRAISALEVALID"));
+            Bag(Entity => Entity.TAppraisalDetailDetailArray, Mapper => Mapper.Key(KeyMapper => KeyMapper.Column("APPRAISALEVALKRAID")), Relation => Relation.OneToMany());
         }
     }
 
     public class TAppraisalDetailMapping : ClassMapping<TAppraisalDetail>
     {
-        public TAppraisalDetailMapping() { ManyToOne(x => x.TAppraisalEvalKRA, m => m.Column("APPRAISALEVALKRAID")); }
+        public TAppraisalDetailMapping() { ManyToOne(Entity => Entity.TAppraisalEvalKRA, Mapper => Mapper.Column("APPRAISALEVALKRAID")); }
     }
 
     // g.NAME as AppraisalPlanName
     public class AppraisalPlanMapping : ClassMapping<AppraisalPlan>
     {
-        public AppraisalPlanMapping() { Property(x => x.Name, m => m.Column("NAME")); }
+        public AppraisalPlanMapping() { Property(Entity => Entity.Name, Mapper => Mapper.Column("NAME")); }
     }
 
     // m.NAME as MeasureName
     public class MeasureMapping : ClassMapping<Measure>
     {
-        public MeasureMapping() { Property(x => x.Name, m => m.Column("NAME")); }
+        public MeasureMapping() { Property(Entity => Entity.Name, Mapper => Mapper.Column("NAME")); }
     }
 
     // a.MISSIONID =b.MISSIONID, b.MISSIONCODE, b.MISSIONNAME
@@ -58,16 +58,16 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public PerformanceMissionMapping()
         {
-            Id(x => x.Id, m => m.Column("MISSIONID"));
-            Property(x => x.Code, m => m.Column("MISSIONCODE"));
-            Property(x => x.Name, m => m.Column("MISSIONNAME"));
+            Id(Entity => Entity.Id, Mapper => Mapper.Column("MISSIONID"));
+            Property(Entity => Entity.Code, Mapper => Mapper.Column("MISSIONCODE"));
+            Property(Entity => Entity.Name, Mapper => Mapper.Column("MISSIONNAME"));
         }
     }
 
     // b.GOALSTATUS
     public class GoalMapping : ClassMapping<Goal>
     {
-        public GoalMapping() { Property(x => x.GoalOStatus, m => m.Column("GOALSTATUS")); }
+        public GoalMapping() { Property(Entity => Entity.GoalOStatus, Mapper => Mapper.Column("GOALSTATUS")); }
     }
 
     // encashpostfield.FIELDID, FIELDCODE, FIELDNAME of MADDITIONDEDUCTION
@@ -75,9 +75,9 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public AdditionDeductionMapping()
         {
-            Id(x => x.Id, m => m.Column("FIELDID"));
-            Property(x => x.Code, m => m.Column("FIELDCODE"));
-            Property(x => x.Name, m => m.Column("FIELDNAME"));
+            Id(Entity => Entity.Id, Mapper => Mapper.Column("FIELDID"));
+            Property(Entity => Entity.Code, Mapper => Mapper.Column("FIELDCODE"));
+            Property(Entity => Entity.Name, Mapper => Mapper.Column("FIELDNAME"));
         }
     }
 
@@ -86,16 +86,16 @@ namespace Evrenia.PayrollDAL.Mapping
     {
         public OULevelSettingMapping()
         {
-            Id(x => x.Id, m => m.Column("OUID"));
-            ManyToOne(x => x.RepaymentPostingType, m => m.Column("REPAYMENTBIZTRANSACTIONTYPEID"));
-            ManyToOne(x => x.MRPBizTransaction, m => m.Column("MRPBUYBIZTRANSACTIONID"));
-            ManyToOne(x => x.ToDoBiztransaction, m => m.Column("TASKBIZTRANSACTIONID"));
-            ManyToOne(x => x.BranchTransferBiztransaction, m => m.Column("BRANCHTRANSFERINDENTBIZTRANSACTIONID"));
-            ManyToOne(x => x.ESIVolSharp, m => m.Column("ESIVOLSHARPFID"));
-            ManyToOne(x => x.GratutiDaysFormula, m => m.Column("GRATUITYDAYSFORMULAID"));
-            Property(x => x.IsLoadSimpleBooking, m => m.Column("LOADSIMPLEBOOKING"));
-            Property(x => x.MaxAllowedOTForMale, m => m.Column("MAXALLOWEDTIMEFORMALE"));
-            Property(x => x.MaxAllowedOTForFemale, m => m.Column("MAXALLOWEDTIMEFORFEMALE"));
+            Id(Entity => Entity.Id, Mapper => Mapper.Column("OUID"));
+            ManyToOne(Entity => Entity.RepaymentPostingType, Mapper => Mapper.Column("REPAYMENTBIZTRANSACTIONTYPEID"));
+            ManyToOne(Entity => Entity.MRPBizTransaction, Mapper => Mapper.Column("MRPBUYBIZTRANSACTIONID"));
+            ManyToOne(Entity => Entity.ToDoBiztransaction, Mapper => Mapper.Column("TASKBIZTRANSACTIONID"));
+            ManyToOne(Entity => Entity.BranchTransferBiztransaction, Mapper => Mapper.Column("BRANCHTRANSFERINDENTBIZTRANSACTIONID"));
+            ManyToOne(Entity => Entity.ESIVolSharp, Mapper => Mapper.Column("ESIVOLSHARPFID"));
+            ManyToOne(Entity => Entity.GratutiDaysFormula, Mapper => Mapper.Column("GRATUITYDAYSFORMULAID"));
+            Property(Entity => Entity.IsLoadSimpleBooking, Mapper => Mapper.Column("LOADSIMPLEBOOKING"));
+            Property(Entity => Entity.MaxAllowedOTForMale, Mapper => Mapper.Column("MAXALLOWEDTIMEFORMALE"));
+            Property(Entity => Entity.MaxAllowedOTForFemale, Mapper => Mapper.Column("MAXALLOWEDTIMEFORFEMALE"));
         }
     }
 }

@@ -6,18 +6,18 @@ namespace Evrenia.PayrollDAL.Mapping
     // JOBPROFILE.JobProfileType, JOBP.JobProfileType
     public class JobProfileMapping : ClassMapping<JobProfile>
     {
-        public JobProfileMapping() { Property(x => x.Type, m => m.Column("JOBPROFILETYPE")); }
+        public JobProfileMapping() { Property(Entity => Entity.Type, Mapper => Mapper.Column("JOBPROFILETYPE")); }
     }
 
     // b.DECLARATIONTYPE of tdeclarationdetail
     public class DeclarationDetailMapping : ClassMapping<DeclarationDetail>
     {
-        public DeclarationDetailMapping() { Property(x => x.Type, m => m.Column("DECLARATIONTYPE")); }
+        public DeclarationDetailMapping() { Property(Entity => Entity.Type, Mapper => Mapper.Column("DECLARATIONTYPE")); }
     }
 
     // d.name, d.PAN of mtdscontact
     public class TDSContactMapping : ClassMapping<TDSContact>
     {
-        public TDSContactMapping() { Property(x => x.Name, m => m.Column("NAME")); }
+        public TDSContactMapping() { Property(Entity => Entity.Name, Mapper => Mapper.Column("NAME")); }
     }
 }

@@ -6,6 +6,6 @@ namespace Evrenia.PayrollDAL.Mapping
     // Form 12BA: isnull(p.ProfitinLieuofsalary,0) of TPERQ p
     public class PerqMapping : ClassMapping<Perq>
     {
-        public PerqMapping() { Property(x => x.ProfitInLiueOfSalary, m => m.Column("PROFITINLIEUOFSALARY")); }
+        public PerqMapping() { Property(Entity => Entity.ProfitInLiueOfSalary, Mapper => Mapper.Column("PROFITINLIEUOFSALARY")); }
     }
 }

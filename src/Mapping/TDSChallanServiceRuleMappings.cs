@@ -6,6 +6,6 @@ namespace Evrenia.PayrollDAL.Mapping
     // b.SERVICERULEVERSION as ServiceRuleVersion
     public class ServiceRuleVersionMapping : ClassMapping<ServiceRuleVersion>
     {
-        public ServiceRuleVersionMapping() { Property(x => x.Version, m => m.Column("SERVICERULEVERSION")); }
+        public ServiceRuleVersionMapping() { Property(Entity => Entity.Version, Mapper => Mapper.Column("SERVICERULEVERSION")); }
     }
 }

@@ -30,41 +30,53 @@ namespace Evrenia.FrameworkBLL.FileUplaod.Alfresco
         // A file URL of the stored document; empty when there is no document.
         public string GetAlfrescoViewUrl(string DocumentId, int Option, string Token)
         {
-            string path = string.IsNullOrEmpty(DocumentId) ? null : DocumentFolder.FullPath(DocumentId);
-            return path != null && File.Exists(path) ? new Uri(path).AbsoluteUri : "";
+            string DocumentPath = string.IsNullOrEmpty(DocumentId) ? null : DocumentFolder.FullPath(DocumentId);
+            return DocumentPath != null && File.Exists(DocumentPath) ? new Uri(DocumentPath).AbsoluteUri : "";
         }
 
         // Copies FolderPath/FileName into the store under the object and returns the document's id.
         public string FileUploadWebWithMetaData(string FolderPath, string FileName, string Extension, long ObjectId, long EntityId, LoginDTO LoginDTO, int Option)
         {
             // Callers build their paths with '\', which is a plain character on Linux.
-            string source = null;
-            foreach (string candidate in new[] { Path.Combine(FolderPath, FileName), FolderPath + FileName, FolderPath + "\\" + FileName })
-                if (File.Exists(candidate)) { source = candidate; break; }
-            if (source == null)
+            string Source = null;
+            foreach (string Candidate in new[] { Path.Combine(FolderPath, FileName), FolderPath + FileName, FolderPath + "\\" + FileName })
+            {
+                if (File.Exists(Candidate))
+                {
+                    Source = Candidate;
+                    break;
+                }
+            }
+            if (Source == null)
+            {
                 throw new FileNotFoundException("File to upload not found: " + FileName);
+            }
 
-            string name = Path.GetFileName(FileName.Replace('\\', '/'));
-            if (!string.IsNullOrEmpty(Extension) && !name.EndsWith(Extension, StringComparison.OrdinalIgnoreCase))
-                name += Extension;
-            string folder = DocumentFolder.Path(LoginDTO.ClientId, EntityId, ObjectId);
-            Directory.CreateDirectory(folder);
-            File.Copy(source, Path.Combine(folder, name), true);
-            return DocumentFolder.Id(LoginDTO.ClientId, EntityId, ObjectId, name);
+            string Name = Path.GetFileName(FileName.Replace('\\', '/'));
+            if (!string.IsNullOrEmpty(Extension) && !Name.EndsWith(Extension, StringComparison.OrdinalIgnoreCase))
+            {
+                Name += Extension;
+            }
+            string Folder = DocumentFolder.Path(LoginDTO.ClientId, EntityId, ObjectId);
+            Directory.CreateDirectory(Folder);
+            File.Copy(Source, Path.Combine(Folder, Name), true);
+            return DocumentFolder.Id(LoginDTO.ClientId, EntityId, ObjectId, Name);
         }
 
         // The documents of one object as a JSON list of FileDownloadDTO.
         public string FileListWithMetaData(int ObjectId, int EntityId, LoginDTO LoginDTO)
         {
-            var files = new List<FileDownloadDTO>();
-            string folder = DocumentFolder.Path(LoginDTO.ClientId, EntityId, ObjectId);
-            if (Directory.Exists(folder))
-                foreach (string file in Directory.GetFiles(folder))
+            var Files = new List<FileDownloadDTO>();
+            string Folder = DocumentFolder.Path(LoginDTO.ClientId, EntityId, ObjectId);
+            if (Directory.Exists(Folder))
+            {
+                foreach (string FilePath in Directory.GetFiles(Folder))
                 {
-                    string name = Path.GetFileName(file);
-                    files.Add(new FileDownloadDTO { FileId = DocumentFolder.Id(LoginDTO.ClientId, EntityId, ObjectId, name), FileName = name });
+                    string Name = Path.GetFileName(FilePath);
+                    Files.Add(new FileDownloadDTO { FileId = DocumentFolder.Id(LoginDTO.ClientId, EntityId, ObjectId, Name), FileName = Name });
                 }
-            return JsonConvert.SerializeObject(files);
+            }
+            return JsonConvert.SerializeObject(Files);
         }
     }
 }

@@ -13,17 +13,17 @@ namespace Evrenia.FrameworkDAL.CustomCode.DBLevelSetting
         // The settings row of the login's database, in its own session.
         public List<DBLevelSettingDTO> GetYarnCalculationType(LoginDTO LoginDTO)
         {
-            IGenericLazyLoadingFrameDAL dal = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
+            IGenericLazyLoadingFrameDAL GenericFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
             try
             {
-                List<DBLevelSettingDTO> rows = new List<DBLevelSettingDTO>(
-                    dal.ExceuteSelectQuery<DBLevelSettingDTO>("select BILLDAYSFORMULAID as BillDaysFormulaId from MDBLEVELSETTING", LoginDTO));
-                dal.Commit();
-                return rows;
+                List<DBLevelSettingDTO> Rows = new List<DBLevelSettingDTO>(
+                    GenericFrameDAL.ExceuteSelectQuery<DBLevelSettingDTO>("select BILLDAYSFORMULAID as BillDaysFormulaId from MDBLEVELSETTING", LoginDTO));
+                GenericFrameDAL.Commit();
+                return Rows;
             }
             catch
             {
-                dal.Rollback();
+                GenericFrameDAL.Rollback();
                 throw;
             }
         }

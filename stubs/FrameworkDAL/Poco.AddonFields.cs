@@ -19,19 +19,21 @@ namespace Evrenia.FrameworkDAL.Poco.AddonFields
 
         public override IEnumerable<string> GetDynamicMemberNames()
         {
-            foreach (object key in attributes.Keys)
-                yield return System.Convert.ToString(key);
+            foreach (object Key in attributes.Keys)
+            {
+                yield return System.Convert.ToString(Key);
+            }
         }
 
-        public override bool TryGetMember(GetMemberBinder binder, out object result)
+        public override bool TryGetMember(GetMemberBinder Binder, out object Result)
         {
-            result = attributes.Contains(binder.Name) ? attributes[binder.Name] : null;
+            Result = attributes.Contains(Binder.Name) ? attributes[Binder.Name] : null;
             return true;
         }
 
-        public override bool TrySetMember(SetMemberBinder binder, object value)
+        public override bool TrySetMember(SetMemberBinder Binder, object Value)
         {
-            attributes[binder.Name] = value;
+            attributes[Binder.Name] = Value;
             return true;
         }
     }

@@ -14,76 +14,106 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
     {
         private static readonly ConcurrentDictionary<Type, PropertyInfo[]> properties = new ConcurrentDictionary<Type, PropertyInfo[]>();
 
-        public static object Value(object value)
+        public static object Value(object RawValue)
         {
-            return value is DBNull ? null : value;
+            return RawValue is DBNull ? null : RawValue;
         }
 
-        public static T To<T>(DataRow row)
+        public static T To<T>(DataRow Row)
         {
-            return (T)Fill(typeof(T), row.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray(), row.ItemArray);
+            return (T)Fill(typeof(T), Row.Table.Columns.Cast<DataColumn>().Select(Column => Column.ColumnName).ToArray(), Row.ItemArray);
         }
 
         // An HQL row: the entity itself when the query selects one, else its values by alias.
-        public static T To<T>(object row, string[] aliases)
+        public static T To<T>(object Row, string[] Aliases)
         {
-            if (row == null || row is T)
-                return (T)row;
-            object[] values = row as object[] ?? new[] { row };
-            if (values.Length > 0 && values[0] is T first)
-                return first;
-            return (T)Fill(typeof(T), aliases ?? new string[0], values);
+            if (Row == null || Row is T)
+            {
+                return (T)Row;
+            }
+            object[] Values = Row as object[] ?? new[] { Row };
+            if (Values.Length > 0 && Values[0] is T First)
+            {
+                return First;
+            }
+            return (T)Fill(typeof(T), Aliases ?? new string[0], Values);
         }
 
-        private static bool IsBean(Type type)
+        private static bool IsBean(Type BeanType)
         {
             // A DTO may be a struct (ApplicantPicklistDTO): a value type of the product's own assemblies.
-            return (type.IsClass && type != typeof(string) && !type.IsArray)
-                || (type.IsValueType && !type.IsEnum && type.Assembly.GetName().Name.StartsWith("Evrenia"));
+            return (BeanType.IsClass && BeanType != typeof(string) && !BeanType.IsArray)
+                || (BeanType.IsValueType && !BeanType.IsEnum && BeanType.Assembly.GetName().Name.StartsWith("Evrenia"));
         }
 
-        private static object Fill(Type type, string[] names, object[] values)
+        private static object Fill(Type BeanType, string[] Names, object[] Values)
         {
-            if (!IsBean(type))
-                return Convert(values.Length == 0 ? null : values[0], type);
-            object target = Activator.CreateInstance(type);
-            PropertyInfo[] props = properties.GetOrAdd(type, t => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanWrite && p.GetIndexParameters().Length == 0).ToArray());
-            for (int i = 0; i < names.Length && i < values.Length; i++)
+            if (!IsBean(BeanType))
             {
-                PropertyInfo property = props.FirstOrDefault(p => string.Equals(p.Name, names[i], StringComparison.OrdinalIgnoreCase));
-                if (property != null)
-                    property.SetValue(target, Convert(Value(values[i]), property.PropertyType));
-                else if (type.GetField(names[i], BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) is FieldInfo field)
-                    field.SetValue(target, Convert(Value(values[i]), field.FieldType)); // DTOs with public fields (workflow rows)
+                return Convert(Values.Length == 0 ? null : Values[0], BeanType);
             }
-            return target;
+            object Target = Activator.CreateInstance(BeanType);
+            PropertyInfo[] WritableProperties = properties.GetOrAdd(BeanType, Bean => Bean.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(Property => Property.CanWrite && Property.GetIndexParameters().Length == 0).ToArray());
+            for (int i = 0; i < Names.Length && i < Values.Length; i++)
+            {
+                PropertyInfo Property = WritableProperties.FirstOrDefault(Candidate => string.Equals(Candidate.Name, Names[i], StringComparison.OrdinalIgnoreCase));
+                if (Property != null)
+                {
+                    Property.SetValue(Target, Convert(Value(Values[i]), Property.PropertyType));
+                }
+                else if (BeanType.GetField(Names[i], BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) is FieldInfo Field)
+                {
+                    Field.SetValue(Target, Convert(Value(Values[i]), Field.FieldType)); // DTOs with public fields (workflow rows)
+                }
+            }
+            return Target;
         }
 
-        public static object Convert(object value, Type type)
+        public static object Convert(object Value, Type TargetType)
         {
-            Type underlying = Nullable.GetUnderlyingType(type);
-            if (value == null)
-                return type.IsValueType && underlying == null ? Activator.CreateInstance(type) : null;
-            Type target = underlying ?? type;
-            if (target.IsInstanceOfType(value))
-                return value;
-            if (target == typeof(string))
-                return value is DateTime date ? date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : System.Convert.ToString(value, CultureInfo.InvariantCulture);
-            if (target.IsEnum)
-                return Enum.ToObject(target, System.Convert.ChangeType(value, Enum.GetUnderlyingType(target), CultureInfo.InvariantCulture));
-            if (target == typeof(bool) && value is string text)
-                return text == "1" || text.Equals("true", StringComparison.OrdinalIgnoreCase);
-            if (target == typeof(DateTime) && value is DateOnly day)
-                return day.ToDateTime(TimeOnly.MinValue);
-            if (target == typeof(DateTime) && value is DateTimeOffset offset)
-                return offset.DateTime;
-            if (target == typeof(TimeSpan) && value is TimeOnly time)
-                return time.ToTimeSpan();
-            if (target == typeof(Guid))
-                return Guid.Parse(value.ToString());
-            if (value is string number && string.IsNullOrWhiteSpace(number) && target.IsValueType)
-                return Activator.CreateInstance(target);
-            return System.Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
+            Type Underlying = Nullable.GetUnderlyingType(TargetType);
+            if (Value == null)
+            {
+                return TargetType.IsValueType && Underlying == null ? Activator.CreateInstance(TargetType) : null;
+            }
+            Type Target = Underlying ?? TargetType;
+            if (Target.IsInstanceOfType(Value))
+            {
+                return Value;
+            }
+            if (Target == typeof(string))
+            {
+                return Value is DateTime Date ? Date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : System.Convert.ToString(Value, CultureInfo.InvariantCulture);
+            }
+            if (Target.IsEnum)
+            {
+                return Enum.ToObject(Target, System.Convert.ChangeType(Value, Enum.GetUnderlyingType(Target), CultureInfo.InvariantCulture));
+            }
+            if (Target == typeof(bool) && Value is string Text)
+            {
+                return Text == "1" || Text.Equals("true", StringComparison.OrdinalIgnoreCase);
+            }
+            if (Target == typeof(DateTime) && Value is DateOnly Day)
+            {
+                return Day.ToDateTime(TimeOnly.MinValue);
+            }
+            if (Target == typeof(DateTime) && Value is DateTimeOffset Offset)
+            {
+                return Offset.DateTime;
+            }
+            if (Target == typeof(TimeSpan) && Value is TimeOnly Time)
+            {
+                return Time.ToTimeSpan();
+            }
+            if (Target == typeof(Guid))
+            {
+                return Guid.Parse(Value.ToString());
+            }
+            if (Value is string Number && string.IsNullOrWhiteSpace(Number) && Target.IsValueType)
+            {
+                return Activator.CreateInstance(Target);
+            }
+            return System.Convert.ChangeType(Value, Target, CultureInfo.InvariantCulture);
         }
     }
 }

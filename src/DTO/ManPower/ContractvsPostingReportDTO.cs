@@ -11,39 +11,74 @@ namespace Evrenia.PayrollDAL.DTO.ManPower
     /// </summary>
     public class ContractvsPostingReportDTO : ReportPaginationDTO
     {
-        public int DocumentId { get; set; }
-        public string DocumentNumber { get; set; }
-        public DateTime DocumentDate { get; set; }
-        public int PartyId { get; set; }
-        public string PartyCode { get; set; }
-        public string PartyName { get; set; }
-        public string PartyShortName { get; set; }
-        public string PartyBranchCode { get; set; }
-        public string PartyBranchName { get; set; }
-        public string PartyBranchShortName { get; set; }
-        public int SlNo { get; set; }
-        public int ItemId { get; set; }
-        public int SKUId { get; set; }
-        public string ItemCode { get; set; }
-        public string ItemName { get; set; }
-        public string ItemDescription { get; set; }
-        public decimal Quantity { get; set; }
-        public decimal Relivers { get; set; }
-        public int Posted { get; set; }
-        public decimal CalculatedDays { get; set; }
-        public decimal PaidDays { get; set; }
-        public decimal Shortage { get; set; }
-        public decimal Rate { get; set; }
-        public decimal RateFc { get; set; }
-        public int CurrencyId { get; set; }
-        public string Remarks { get; set; }
-        public DateTime ApplicableFrom { get; set; }
-        public DateTime ApplicableTo { get; set; }
-        public DateTime ProcessedTill { get; set; }
-        public int BillingType { get; set; }
-        public int Frequency { get; set; }
-        public string TextBillingType { get; set; }
-        public string TextFrequency { get; set; }
-        public DateTime NextDate { get; set; }
+        int documentid;
+        string documentnumber;
+        DateTime documentdate;
+        int partyid;
+        string partycode;
+        string partyname;
+        string partyshortname;
+        string partybranchcode;
+        string partybranchname;
+        string partybranchshortname;
+        int slno;
+        int itemid;
+        int skuid;
+        string itemcode;
+        string itemname;
+        string itemdescription;
+        decimal quantity;
+        decimal relivers;
+        int posted;
+        decimal calculateddays;
+        decimal paiddays;
+        decimal shortage;
+        decimal rate;
+        decimal ratefc;
+        int currencyid;
+        string remarks;
+        DateTime applicablefrom;
+        DateTime applicableto;
+        DateTime processedtill;
+        int billingtype;
+        int frequency;
+        string textbillingtype;
+        string textfrequency;
+        DateTime nextdate;
+
+        public int DocumentId { get { return documentid; } set { documentid = value; } }
+        public string DocumentNumber { get { return documentnumber; } set { documentnumber = value; } }
+        public DateTime DocumentDate { get { return documentdate; } set { documentdate = value; } }
+        public int PartyId { get { return partyid; } set { partyid = value; } }
+        public string PartyCode { get { return partycode; } set { partycode = value; } }
+        public string PartyName { get { return partyname; } set { partyname = value; } }
+        public string PartyShortName { get { return partyshortname; } set { partyshortname = value; } }
+        public string PartyBranchCode { get { return partybranchcode; } set { partybranchcode = value; } }
+        public string PartyBranchName { get { return partybranchname; } set { partybranchname = value; } }
+        public string PartyBranchShortName { get { return partybranchshortname; } set { partybranchshortname = value; } }
+        public int SlNo { get { return slno; } set { slno = value; } }
+        public int ItemId { get { return itemid; } set { itemid = value; } }
+        public int SKUId { get { return skuid; } set { skuid = value; } }
+        public string ItemCode { get { return itemcode; } set { itemcode = value; } }
+        public string ItemName { get { return itemname; } set { itemname = value; } }
+        public string ItemDescription { get { return itemdescription; } set { itemdescription = value; } }
+        public decimal Quantity { get { return quantity; } set { quantity = value; } }
+        public decimal Relivers { get { return relivers; } set { relivers = value; } }
+        public int Posted { get { return posted; } set { posted = value; } }
+        public decimal CalculatedDays { get { return calculateddays; } set { calculateddays = value; } }
+        public decimal PaidDays { get { return paiddays; } set { paiddays = value; } }
+        public decimal Shortage { get { return shortage; } set { shortage = value; } }
+        public decimal Rate { get { return rate; } set { rate = value; } }
+        public decimal RateFc { get { return ratefc; } set { ratefc = value; } }
+        public int CurrencyId { get { return currencyid; } set { currencyid = value; } }
+        public string Remarks { get { return remarks; } set { remarks = value; } }
+        public DateTime ApplicableFrom { get { return applicablefrom; } set { applicablefrom = value; } }
+        public DateTime ApplicableTo { get { return applicableto; } set { applicableto = value; } }
+        public DateTime ProcessedTill { get { return processedtill; } set { processedtill = value; } }
+        public int BillingType { get { return billingtype; } set { billingtype = value; } }
+        public int Frequency { get { return frequency; } set { frequency = value; } }
+        public string TextBillingType { get { return textbillingtype; } set { textbillingtype = value; } }
+        public string TextFrequency { get { return textfrequency; } set { textfrequency = value; } }
+        public DateTime NextDate { get { return nextdate; } set { nextdate = value; } }
     }
 }

@@ -9,21 +9,38 @@ namespace Evrenia.PayrollDAL.DTO.ManPower
     /// </summary>
     public class PostingSummaryStatusReportDTO : ReportPaginationDTO
     {
-        public int OUId { get; set; }
-        public int Id { get; set; }
-        public string Code { get; set; }
-        public string Name { get; set; }
-        public int SiteId { get; set; }
-        public string SiteCode { get; set; }
-        public string SiteName { get; set; }
-        public int Type { get; set; }
-        public int NoofClients { get; set; }
-        public int NoofSites { get; set; }
-        public int NoofRoles { get; set; }
-        public decimal NoofPosts { get; set; }
-        public int NoofEmployeesPosted { get; set; }
-        public int NoofMalePosted { get; set; }
-        public int NoofFemalePosted { get; set; }
-        public int NoofTemporaryPosting { get; set; }
+        int ouid;
+        int id;
+        string code;
+        string name;
+        int siteid;
+        string sitecode;
+        string sitename;
+        int type;
+        int noofclients;
+        int noofsites;
+        int noofroles;
+        decimal noofposts;
+        int noofemployeesposted;
+        int noofmaleposted;
+        int nooffemaleposted;
+        int nooftemporaryposting;
+
+        public int OUId { get { return ouid; } set { ouid = value; } }
+        public int Id { get { return id; } set { id = value; } }
+        public string Code { get { return code; } set { code = value; } }
+        public string Name { get { return name; } set { name = value; } }
+        public int SiteId { get { return siteid; } set { siteid = value; } }
+        public string SiteCode { get { return sitecode; } set { sitecode = value; } }
+        public string SiteName { get { return sitename; } set { sitename = value; } }
+        public int Type { get { return type; } set { type = value; } }
+        public int NoofClients { get { return noofclients; } set { noofclients = value; } }
+        public int NoofSites { get { return noofsites; } set { noofsites = value; } }
+        public int NoofRoles { get { return noofroles; } set { noofroles = value; } }
+        public decimal NoofPosts { get { return noofposts; } set { noofposts = value; } }
+        public int NoofEmployeesPosted { get { return noofemployeesposted; } set { noofemployeesposted = value; } }
+        public int NoofMalePosted { get { return noofmaleposted; } set { noofmaleposted = value; } }
+        public int NoofFemalePosted { get { return nooffemaleposted; } set { nooffemaleposted = value; } }
+        public int NoofTemporaryPosting { get { return nooftemporaryposting; } set { nooftemporaryposting = value; } }
     }
 }

@@ -11,40 +11,76 @@ namespace Evrenia.PayrollDAL.DTO.PayProcess
     /// </summary>
     public class SalaryReconcillationReportDTO : ReportPaginationDTO
     {
-        public int OUId { get; set; }
-        public string OUCode { get; set; }
-        public long SlNo { get; set; }
-        public string PayPeriodCode { get; set; }
-        public int PreviousEmployee { get; set; }
-        public int NewJoineeEmployee { get; set; }
-        public int PreviousResigned { get; set; }
-        public int Number { get; set; }
-        public int Calculated { get; set; }
-        public int Difference { get; set; }
-        public int Resigned { get; set; }
-        public decimal PreviousEarnings { get; set; }
-        public decimal NewJoineeEarnings { get; set; }
-        public decimal PreviousResignedEarnings { get; set; }
-        public decimal ResignedEarnings { get; set; }
-        public decimal TotalEarnings { get; set; }
-        public decimal CalculatedEarnings { get; set; }
-        public decimal DiffEarnings { get; set; }
-        public decimal IncrementDifference { get; set; }
-        public decimal LeaveLossDiff { get; set; }
-        public int EmployeeId { get; set; }
-        public string EmployeeCode { get; set; }
-        public string EmployeeName { get; set; }
-        public DateTime DOJ { get; set; }
-        public DateTime DOR { get; set; }
-        public byte EmployeeStatus { get; set; }
-        public decimal LeaveLossDays { get; set; }
-        public decimal LeaveLoss { get; set; }
-        public decimal PreWorkingDays { get; set; }
-        public decimal PreAttendanceDays { get; set; }
-        public decimal PreLeaveLossDays { get; set; }
-        public decimal PreLeaveLoss { get; set; }
-        public decimal NetSalary { get; set; }
-        public string BeforeDOJ { get; set; }
-        public string AfterDOR { get; set; }
+        int ouid;
+        string oucode;
+        long slno;
+        string payperiodcode;
+        int previousemployee;
+        int newjoineeemployee;
+        int previousresigned;
+        int number;
+        int calculated;
+        int difference;
+        int resigned;
+        decimal previousearnings;
+        decimal newjoineeearnings;
+        decimal previousresignedearnings;
+        decimal resignedearnings;
+        decimal totalearnings;
+        decimal calculatedearnings;
+        decimal diffearnings;
+        decimal incrementdifference;
+        decimal leavelossdiff;
+        int employeeid;
+        string employeecode;
+        string employeename;
+        DateTime doj;
+        DateTime dor;
+        byte employeestatus;
+        decimal leavelossdays;
+        decimal leaveloss;
+        decimal preworkingdays;
+        decimal preattendancedays;
+        decimal preleavelossdays;
+        decimal preleaveloss;
+        decimal netsalary;
+        string beforedoj;
+        string afterdor;
+
+        public int OUId { get { return ouid; } set { ouid = value; } }
+        public string OUCode { get { return oucode; } set { oucode = value; } }
+        public long SlNo { get { return slno; } set { slno = value; } }
+        public string PayPeriodCode { get { return payperiodcode; } set { payperiodcode = value; } }
+        public int PreviousEmployee { get { return previousemployee; } set { previousemployee = value; } }
+        public int NewJoineeEmployee { get { return newjoineeemployee; } set { newjoineeemployee = value; } }
+        public int PreviousResigned { get { return previousresigned; } set { previousresigned = value; } }
+        public int Number { get { return number; } set { number = value; } }
+        public int Calculated { get { return calculated; } set { calculated = value; } }
+        public int Difference { get { return difference; } set { difference = value; } }
+        public int Resigned { get { return resigned; } set { resigned = value; } }
+        public decimal PreviousEarnings { get { return previousearnings; } set { previousearnings = value; } }
+        public decimal NewJoineeEarnings { get { return newjoineeearnings; } set { newjoineeearnings = value; } }
+        public decimal PreviousResignedEarnings { get { return previousresignedearnings; } set { previousresignedearnings = value; } }
+        public decimal ResignedEarnings { get { return resignedearnings; } set { resignedearnings = value; } }
+        public decimal TotalEarnings { get { return totalearnings; } set { totalearnings = value; } }
+        public decimal CalculatedEarnings { get { return calculatedearnings; } set { calculatedearnings = value; } }
+        public decimal DiffEarnings { get { return diffearnings; } set { diffearnings = value; } }
+        public decimal IncrementDifference { get { return incrementdifference; } set { incrementdifference = value; } }
+        public decimal LeaveLossDiff { get { return leavelossdiff; } set { leavelossdiff = value; } }
+        public int EmployeeId { get { return employeeid; } set { employeeid = value; } }
+        public string EmployeeCode { get { return employeecode; } set { employeecode = value; } }
+        public string EmployeeName { get { return employeename; } set { employeename = value; } }
+        public DateTime DOJ { get { return doj; } set { doj = value; } }
+        public DateTime DOR { get { return dor; } set { dor = value; } }
+        public byte EmployeeStatus { get { return employeestatus; } set { employeestatus = value; } }
+        public decimal LeaveLossDays { get { return leavelossdays; } set { leavelossdays = value; } }
+        public decimal LeaveLoss { get { return leaveloss; } set { leaveloss = value; } }
+        public decimal PreWorkingDays { get { return preworkingdays; } set { preworkingdays = value; } }
+        public decimal PreAttendanceDays { get { return preattendancedays; } set { preattendancedays = value; } }
+        public decimal PreLeaveLossDays { get { return preleavelossdays; } set { preleavelossdays = value; } }
+        public decimal PreLeaveLoss { get { return preleaveloss; } set { preleaveloss = value; } }
+        public decimal NetSalary { get { return netsalary; } set { netsalary = value; } }
+        public string BeforeDOJ { get { return beforedoj; } set { beforedoj = value; } }
+        public string AfterDOR { get { return afterdor; } set { afterdor = value; } }
     }
 }

@@ -8,15 +8,26 @@ namespace Evrenia.PayrollDAL.DTO.PayProcess
     /// </summary>
     public class SettlementDTO
     {
-        public int EmployeeId { get; set; }
-        public int SettlementId { get; set; }
-        public int RelivingId { get; set; }
-        public int Slno { get; set; }
-        public string OperationType { get; set; }
-        public int SetllementAmountTypeId { get; set; }
-        public string SetllementAmountTypeCode { get; set; }
-        public string SetllementAmountTypeName { get; set; }
-        public decimal Amount { get; set; }
-        public string Remarks { get; set; }
+        int employeeid;
+        int settlementid;
+        int relivingid;
+        int slno;
+        string operationtype;
+        int setllementamounttypeid;
+        string setllementamounttypecode;
+        string setllementamounttypename;
+        decimal amount;
+        string remarks;
+
+        public int EmployeeId { get { return employeeid; } set { employeeid = value; } }
+        public int SettlementId { get { return settlementid; } set { settlementid = value; } }
+        public int RelivingId { get { return relivingid; } set { relivingid = value; } }
+        public int Slno { get { return slno; } set { slno = value; } }
+        public string OperationType { get { return operationtype; } set { operationtype = value; } }
+        public int SetllementAmountTypeId { get { return setllementamounttypeid; } set { setllementamounttypeid = value; } }
+        public string SetllementAmountTypeCode { get { return setllementamounttypecode; } set { setllementamounttypecode = value; } }
+        public string SetllementAmountTypeName { get { return setllementamounttypename; } set { setllementamounttypename = value; } }
+        public decimal Amount { get { return amount; } set { amount = value; } }
+        public string Remarks { get { return remarks; } set { remarks = value; } }
     }
 }

@@ -7,10 +7,16 @@ namespace Evrenia.PayrollDAL.DTO.PayProcess
     /// </summary>
     public class SettlementRelatedOtherDetailsDTO
     {
-        public int RelievingId { get; set; }
-        public int EmployeeId { get; set; }
-        public decimal SettlementAmount { get; set; }
-        public DateTime RelievingDate { get; set; }
-        public DateTime SeparationDate { get; set; }
+        int relievingid;
+        int employeeid;
+        decimal settlementamount;
+        DateTime relievingdate;
+        DateTime separationdate;
+
+        public int RelievingId { get { return relievingid; } set { relievingid = value; } }
+        public int EmployeeId { get { return employeeid; } set { employeeid = value; } }
+        public decimal SettlementAmount { get { return settlementamount; } set { settlementamount = value; } }
+        public DateTime RelievingDate { get { return relievingdate; } set { relievingdate = value; } }
+        public DateTime SeparationDate { get { return separationdate; } set { separationdate = value; } }
     }
 }

@@ -9,19 +9,34 @@ namespace Evrenia.PayrollDAL.DTO.PayProcess
     /// </summary>
     public class TAdditionDeductionDetailReportDTO : ReportPaginationDTO
     {
-        public int Id { get; set; }
-        public string Code { get; set; }
-        public string Name { get; set; }
-        public string DeductionCode { get; set; }
-        public string DeductionName { get; set; }
-        public string PayConfigCode { get; set; }
-        public string PayConfigName { get; set; }
-        public int PayPeriodId { get; set; }
-        public string PayPeriodCode { get; set; }
-        public string PayPeriodName { get; set; }
-        public int TotalEmployee { get; set; }
-        public decimal OutputAmount { get; set; }
-        public decimal InputAmount { get; set; }
-        public decimal DifferenceValue { get; set; }
+        int id;
+        string code;
+        string name;
+        string deductioncode;
+        string deductionname;
+        string payconfigcode;
+        string payconfigname;
+        int payperiodid;
+        string payperiodcode;
+        string payperiodname;
+        int totalemployee;
+        decimal outputamount;
+        decimal inputamount;
+        decimal differencevalue;
+
+        public int Id { get { return id; } set { id = value; } }
+        public string Code { get { return code; } set { code = value; } }
+        public string Name { get { return name; } set { name = value; } }
+        public string DeductionCode { get { return deductioncode; } set { deductioncode = value; } }
+        public string DeductionName { get { return deductionname; } set { deductionname = value; } }
+        public string PayConfigCode { get { return payconfigcode; } set { payconfigcode = value; } }
+        public string PayConfigName { get { return payconfigname; } set { payconfigname = value; } }
+        public int PayPeriodId { get { return payperiodid; } set { payperiodid = value; } }
+        public string PayPeriodCode { get { return payperiodcode; } set { payperiodcode = value; } }
+        public string PayPeriodName { get { return payperiodname; } set { payperiodname = value; } }
+        public int TotalEmployee { get { return totalemployee; } set { totalemployee = value; } }
+        public decimal OutputAmount { get { return outputamount; } set { outputamount = value; } }
+        public decimal InputAmount { get { return inputamount; } set { inputamount = value; } }
+        public decimal DifferenceValue { get { return differencevalue; } set { differencevalue = value; } }
     }
 }

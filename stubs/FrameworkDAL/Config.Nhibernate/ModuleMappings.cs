@@ -8,7 +8,7 @@ namespace Evrenia.FrameworkDAL.Config.Nhibernate
     // ou.OUID, emp.WORKOUID = ou.OUID
     public class OrganizationUnitMapping : ClassMapping<Evrenia.AdminDAL.Poco.OrganizationUnit>
     {
-        public OrganizationUnitMapping() { Id(x => x.Id, m => m.Column("OUID")); }
+        public OrganizationUnitMapping() { Id(Entity => Entity.Id, Mapper => Mapper.Column("OUID")); }
     }
 
     // biztransactiontype.BIZTRANSACTIONCLASSID = biztransactionclass.BIZTRANSACTIONCLASSID, BIZTRANSACTIONSUBCLASSID
@@ -16,8 +16,8 @@ namespace Evrenia.FrameworkDAL.Config.Nhibernate
     {
         public BIZTransactionTypeMapping()
         {
-            Property(x => x.BIZTransactionTypeClassId, m => m.Column("BIZTRANSACTIONCLASSID"));
-            Property(x => x.BIZTransactionTypeSubClassId, m => m.Column("BIZTRANSACTIONSUBCLASSID"));
+            Property(Entity => Entity.BIZTransactionTypeClassId, Mapper => Mapper.Column("BIZTRANSACTIONCLASSID"));
+            Property(Entity => Entity.BIZTransactionTypeSubClassId, Mapper => Mapper.Column("BIZTRANSACTIONSUBCLASSID"));
         }
     }
 
@@ -30,25 +30,25 @@ namespace Evrenia.FrameworkDAL.Config.Nhibernate
     // a.PARTYID of MPARTYBRANCH
     public class PartyBranchMapping : ClassMapping<Evrenia.AccountsDAL.Poco.PartyBranch>
     {
-        public PartyBranchMapping() { ManyToOne(x => x.PartyBranchParty, m => m.Column("PARTYID")); }
+        public PartyBranchMapping() { ManyToOne(Entity => Entity.PartyBranchParty, Mapper => Mapper.Column("PARTYID")); }
     }
 
     // TMMHEAD th, th.DOCUMENTID = td.DOCUMENTID
     public class MMHeadMapping : ClassMapping<Evrenia.MMDAL.Poco.MMHead>
     {
-        public MMHeadMapping() { Table("TMMHEAD"); Id(x => x.Id, m => m.Column("DOCUMENTID")); }
+        public MMHeadMapping() { Table("TMMHEAD"); Id(Entity => Entity.Id, Mapper => Mapper.Column("DOCUMENTID")); }
     }
 
     // TMMDETAIL td, td.DOCUMENTDETAILID
     public class MMDetailMapping : ClassMapping<Evrenia.MMDAL.Poco.MMDetail>
     {
-        public MMDetailMapping() { Table("TMMDETAIL"); Id(x => x.Id, m => m.Column("DOCUMENTDETAILID")); }
+        public MMDetailMapping() { Table("TMMDETAIL"); Id(Entity => Entity.Id, Mapper => Mapper.Column("DOCUMENTDETAILID")); }
     }
 
     // s.SHIFTDESCRIPTION
     public class ShiftMapping : ClassMapping<Evrenia.MMDAL.Poco.Shift>
     {
-        public ShiftMapping() { Property(x => x.Description, m => m.Column("SHIFTDESCRIPTION")); }
+        public ShiftMapping() { Property(Entity => Entity.Description, Mapper => Mapper.Column("SHIFTDESCRIPTION")); }
     }
 
     // madd.addressline1 .. c.ADDRESSLINE3 of MADDRESS
@@ -56,11 +56,11 @@ namespace Evrenia.FrameworkDAL.Config.Nhibernate
     {
         public AddressMapping()
         {
-            Property(x => x.Line1, m => m.Column("ADDRESSLINE1"));
-            Property(x => x.Line2, m => m.Column("ADDRESSLINE2"));
-            Property(x => x.Line3, m => m.Column("ADDRESSLINE3"));
-            Property(x => x.Line4, m => m.Column("ADDRESSLINE4"));
-            Property(x => x.Line5, m => m.Column("ADDRESSLINE5"));
+            Property(Entity => Entity.Line1, Mapper => Mapper.Column("ADDRESSLINE1"));
+            Property(Entity => Entity.Line2, Mapper => Mapper.Column("ADDRESSLINE2"));
+            Property(Entity => Entity.Line3, Mapper => Mapper.Column("ADDRESSLINE3"));
+            Property(Entity => Entity.Line4, Mapper => Mapper.Column("ADDRESSLINE4"));
+            Property(Entity => Entity.Line5, Mapper => Mapper.Column("ADDRESSLINE5"));
         }
     }
 }

@@ -33,73 +33,89 @@ namespace Evrenia.FrameworkDAL.Config.Nhibernate
             AppContext.SetSwitch("Npgsql.DisableDateTimeInfinityConversions", true);
         }
 
-        public static string ConnectionString =>
-            System.Environment.GetEnvironmentVariable("PAYROLL_DB")
-            ?? "Host=localhost;Username=payroll;Password=payroll;Database=payroll";
+        public static string ConnectionString
+        {
+            get
+            {
+                return System.Environment.GetEnvironmentVariable("PAYROLL_DB")
+                    ?? "Host=localhost;Username=payroll;Password=payroll;Database=payroll";
+            }
+        }
 
-        public static ISessionFactory SessionFactory => factory.Value;
+        public static ISessionFactory SessionFactory
+        {
+            get { return factory.Value; }
+        }
 
         private static ISessionFactory Build()
         {
-            var cfg = new Configuration();
-            cfg.DataBaseIntegration(db =>
+            var NhibernateConfiguration = new Configuration();
+            NhibernateConfiguration.DataBaseIntegration(Database =>
             {
-                db.Dialect<PayrollPostgreSQLDialect>();
-                db.Driver<NpgsqlDriver>();
-                db.ConnectionString = ConnectionString;
-                db.KeywordsAutoImport = Hbm2DDLKeyWords.None;
+                Database.Dialect<PayrollPostgreSQLDialect>();
+                Database.Driver<NpgsqlDriver>();
+                Database.ConnectionString = ConnectionString;
+                Database.KeywordsAutoImport = Hbm2DDLKeyWords.None;
             });
             // Poco classes keep some non-virtual helpers; lazy proxies only intercept the virtual members.
-            cfg.SetProperty(NHibernate.Cfg.Environment.UseProxyValidator, "false");
-            var assemblies = PocoMapping.Assemblies();
-            new PocoMapping(assemblies).AddTo(cfg);
+            NhibernateConfiguration.SetProperty(NHibernate.Cfg.Environment.UseProxyValidator, "false");
+            var Assemblies = PocoMapping.Assemblies();
+            new PocoMapping(Assemblies).AddTo(NhibernateConfiguration);
 
-            using (var connection = new NpgsqlConnection(ConnectionString))
+            using (var Connection = new NpgsqlConnection(ConnectionString))
             {
-                connection.Open();
-                Execute(connection, "select pg_advisory_lock(74201)");
+                Connection.Open();
+                Execute(Connection, "select pg_advisory_lock(74201)");
                 try
                 {
-                    CreateSchema(cfg, connection);
+                    CreateSchema(NhibernateConfiguration, Connection);
                     // SQL Server's built-ins for the given SQL, before the scripts that may use them.
-                    SqlServerStandIn.InstallFunctions(connection);
-                    foreach (Assembly assembly in assemblies.OrderBy(a => a.GetName().Name == "Evrenia.Stubs" ? 0 : 1))
-                        foreach (string name in assembly.GetManifestResourceNames().Where(n => n.EndsWith(".schema.sql")).OrderBy(n => n))
-                            using (var reader = new System.IO.StreamReader(assembly.GetManifestResourceStream(name)))
-                                Execute(connection, reader.ReadToEnd());
-                    Execute(connection, SyncIdSequences);
+                    SqlServerStandIn.InstallFunctions(Connection);
+                    foreach (Assembly Assembly in Assemblies.OrderBy(Candidate => Candidate.GetName().Name == "Evrenia.Stubs" ? 0 : 1))
+                    {
+                        foreach (string Name in Assembly.GetManifestResourceNames().Where(Resource => Resource.EndsWith(".schema.sql")).OrderBy(Resource => Resource))
+                        {
+                            using (var Reader = new System.IO.StreamReader(Assembly.GetManifestResourceStream(Name)))
+                            {
+                                Execute(Connection, Reader.ReadToEnd());
+                            }
+                        }
+                    }
+                    Execute(Connection, SyncIdSequences);
                 }
                 finally
                 {
-                    Execute(connection, "select pg_advisory_unlock(74201)");
+                    Execute(Connection, "select pg_advisory_unlock(74201)");
                 }
             }
-            return cfg.BuildSessionFactory();
+            return NhibernateConfiguration.BuildSessionFactory();
         }
 
-        private static void CreateSchema(Configuration cfg, DbConnection connection)
+        private static void CreateSchema(Configuration NhibernateConfiguration, DbConnection Connection)
         {
-            using (DbCommand command = connection.CreateCommand())
+            using (DbCommand Command = Connection.CreateCommand())
             {
-                command.CommandText = "select count(*) from information_schema.tables where table_schema = current_schema()";
-                if (Convert.ToInt64(command.ExecuteScalar()) == 0)
+                Command.CommandText = "select count(*) from information_schema.tables where table_schema = current_schema()";
+                if (Convert.ToInt64(Command.ExecuteScalar()) == 0)
                 {
-                    new SchemaExport(cfg).Execute(false, true, false, connection, null);
+                    new SchemaExport(NhibernateConfiguration).Execute(false, true, false, Connection, null);
                     return;
                 }
             }
-            var update = new SchemaUpdate(cfg);
-            update.Execute(false, true);
-            if (update.Exceptions.Count > 0)
-                throw new HibernateException("Schema update failed: " + string.Join("; ", update.Exceptions.Select(e => e.Message)), update.Exceptions[0]);
+            var Update = new SchemaUpdate(NhibernateConfiguration);
+            Update.Execute(false, true);
+            if (Update.Exceptions.Count > 0)
+            {
+                throw new HibernateException("Schema update failed: " + string.Join("; ", Update.Exceptions.Select(Error => Error.Message)), Update.Exceptions[0]);
+            }
         }
 
-        private static void Execute(DbConnection connection, string sql)
+        private static void Execute(DbConnection Connection, string Sql)
         {
-            using (DbCommand command = connection.CreateCommand())
+            using (DbCommand Command = Connection.CreateCommand())
             {
-                command.CommandText = sql;
-                command.ExecuteNonQuery();
+                Command.CommandText = Sql;
+                Command.ExecuteNonQuery();
             }
         }
 
@@ -137,8 +153,13 @@ end $d$;";
     {
         public PayrollPostgreSQLDialect()
         {
-            foreach (string name in SqlServerStandIn.FunctionNames)
-                if (!Functions.ContainsKey(name)) RegisterFunction(name, new StandardSQLFunction(name));
+            foreach (string Name in SqlServerStandIn.FunctionNames)
+            {
+                if (!Functions.ContainsKey(Name))
+                {
+                    RegisterFunction(Name, new StandardSQLFunction(Name));
+                }
+            }
         }
     }
 }

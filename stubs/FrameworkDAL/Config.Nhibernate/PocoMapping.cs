@@ -32,6 +32,7 @@ namespace Evrenia.FrameworkDAL.Config.Nhibernate
     /// </summary>
     internal sealed class PocoMapping
     {
+        #region Variables
         // PostgreSQL's reserved words; such a column is quoted, in lower case like the unquoted names.
         private static readonly HashSet<string> Reserved = new HashSet<string>((
             "ALL ANALYSE ANALYZE AND ANY ARRAY AS ASC ASYMMETRIC AUTHORIZATION BINARY BOTH CASE CAST CHECK COLLATE " +
@@ -47,234 +48,308 @@ namespace Evrenia.FrameworkDAL.Config.Nhibernate
         private readonly HashSet<Type> entities = new HashSet<Type>();
         private readonly Dictionary<Type, Type> reports = new Dictionary<Type, Type>();
         private readonly Dictionary<Type, PersistentClass> bound = new Dictionary<Type, PersistentClass>();
+        #endregion
 
         public static List<Assembly> Assemblies()
         {
             try { Assembly.Load("Evrenia.PayrollDAL"); } catch (FileNotFoundException) { }
             return AppDomain.CurrentDomain.GetAssemblies()
-                .Where(a => !a.IsDynamic && a.GetName().Name.StartsWith("Evrenia"))
-                .OrderBy(a => a.GetName().Name == "Evrenia.PayrollDAL" ? 0 : 1).ThenBy(a => a.GetName().Name).ToList();
+                .Where(LoadedAssembly => !LoadedAssembly.IsDynamic && LoadedAssembly.GetName().Name.StartsWith("Evrenia"))
+                .OrderBy(LoadedAssembly => LoadedAssembly.GetName().Name == "Evrenia.PayrollDAL" ? 0 : 1).ThenBy(LoadedAssembly => LoadedAssembly.GetName().Name).ToList();
         }
 
-        public PocoMapping(IEnumerable<Assembly> assemblies)
+        public PocoMapping(IEnumerable<Assembly> Assemblies)
         {
-            List<Type> types = assemblies.SelectMany(TypesOf).ToList();
-            classMappings = types.Where(t => !t.IsAbstract && typeof(IConformistHoldersProvider).IsAssignableFrom(t)).ToList();
-            foreach (Type t in types.Where(IsPoco))
+            List<Type> Types = Assemblies.SelectMany(TypesOf).ToList();
+            classMappings = Types.Where(Candidate => !Candidate.IsAbstract && typeof(IConformistHoldersProvider).IsAssignableFrom(Candidate)).ToList();
+            foreach (Type Poco in Types.Where(IsPoco))
             {
-                if (t.Namespace.EndsWith(".Reporting")) reports[t] = null;
-                else entities.Add(t);
-            }
-            foreach (Type report in reports.Keys.ToList())
-            {
-                string home = report.Namespace.Substring(0, report.Namespace.Length - ".Reporting".Length);
-                reports[report] = entities.Where(e => e.Name == EntityName(report))
-                    .OrderBy(e => e.Namespace == home ? 0 : 1).FirstOrDefault();
-            }
-        }
-
-        public void AddTo(Configuration cfg)
-        {
-            var inspector = new SimpleModelInspector();
-            inspector.IsEntity((t, declared) => declared || IsMapped(t));
-            inspector.IsRootEntity((t, declared) => declared || IsMapped(t));
-            inspector.IsComponent((t, declared) => declared);
-            inspector.IsPersistentId((m, declared) => declared || m.Name == "Id");
-            inspector.IsPersistentProperty((m, declared) => declared || IsPersistent(m));
-            inspector.IsProperty((m, declared) => declared || IsSimple(TypeOf(m)));
-            inspector.IsManyToOne((m, declared) => declared || IsMapped(TypeOf(m)));
-            inspector.IsOneToMany((m, declared) => declared || ElementOf(TypeOf(m)) != null);
-            inspector.IsSet((m, declared) => declared || IsCollection(m, typeof(ISet<>)));
-            inspector.IsBag((m, declared) => declared || (ElementOf(TypeOf(m)) != null && !IsCollection(m, typeof(ISet<>))));
-
-            var mapper = new ModelMapper(inspector);
-            mapper.BeforeMapClass += MapClass;
-            mapper.BeforeMapProperty += (insp, member, map) =>
-            {
-                Type type = TypeOf(member.LocalMember);
-                map.Column(c =>
+                if (Poco.Namespace.EndsWith(".Reporting"))
                 {
-                    c.Name(ColumnOf(member.GetContainerEntity(insp), member.LocalMember.Name, false));
-                    if (type == typeof(string)) c.SqlType("text");
-                });
-                if (type.IsValueType && Nullable.GetUnderlyingType(type) == null) map.Access(typeof(NullAsDefaultAccessor));
-            };
-            mapper.BeforeMapManyToOne += (insp, member, map) =>
+                    reports[Poco] = null;
+                }
+                else
+                {
+                    entities.Add(Poco);
+                }
+            }
+            foreach (Type Report in reports.Keys.ToList())
             {
-                map.Column(ColumnOf(member.GetContainerEntity(insp), member.LocalMember.Name, true));
-                map.ForeignKey("none");
+                string Home = Report.Namespace.Substring(0, Report.Namespace.Length - ".Reporting".Length);
+                reports[Report] = entities.Where(Entity => Entity.Name == EntityName(Report))
+                    .OrderBy(Entity => Entity.Namespace == Home ? 0 : 1).FirstOrDefault();
+            }
+        }
+
+        public void AddTo(Configuration NhibernateConfiguration)
+        {
+            var Inspector = new SimpleModelInspector();
+            Inspector.IsEntity((PocoType, Declared) => Declared || IsMapped(PocoType));
+            Inspector.IsRootEntity((PocoType, Declared) => Declared || IsMapped(PocoType));
+            Inspector.IsComponent((PocoType, Declared) => Declared);
+            Inspector.IsPersistentId((Member, Declared) => Declared || Member.Name == "Id");
+            Inspector.IsPersistentProperty((Member, Declared) => Declared || IsPersistent(Member));
+            Inspector.IsProperty((Member, Declared) => Declared || IsSimple(TypeOf(Member)));
+            Inspector.IsManyToOne((Member, Declared) => Declared || IsMapped(TypeOf(Member)));
+            Inspector.IsOneToMany((Member, Declared) => Declared || ElementOf(TypeOf(Member)) != null);
+            Inspector.IsSet((Member, Declared) => Declared || IsCollection(Member, typeof(ISet<>)));
+            Inspector.IsBag((Member, Declared) => Declared || (ElementOf(TypeOf(Member)) != null && !IsCollection(Member, typeof(ISet<>))));
+
+            var Mapper = new ModelMapper(Inspector);
+            Mapper.BeforeMapClass += MapClass;
+            Mapper.BeforeMapProperty += (ModelInspector, Member, Map) =>
+            {
+                Type PropertyType = TypeOf(Member.LocalMember);
+                Map.Column(ColumnMapper =>
+                {
+                    ColumnMapper.Name(ColumnOf(Member.GetContainerEntity(ModelInspector), Member.LocalMember.Name, false));
+                    if (PropertyType == typeof(string))
+                    {
+                        ColumnMapper.SqlType("text");
+                    }
+                });
+                if (PropertyType.IsValueType && Nullable.GetUnderlyingType(PropertyType) == null)
+                {
+                    Map.Access(typeof(NullAsDefaultAccessor));
+                }
             };
-            mapper.BeforeMapBag += (insp, member, map) => MapCollection(member.GetContainerEntity(insp), member.LocalMember, map);
-            mapper.BeforeMapSet += (insp, member, map) => MapCollection(member.GetContainerEntity(insp), member.LocalMember, map);
-            mapper.AddMappings(classMappings);
+            Mapper.BeforeMapManyToOne += (ModelInspector, Member, Map) =>
+            {
+                Map.Column(ColumnOf(Member.GetContainerEntity(ModelInspector), Member.LocalMember.Name, true));
+                Map.ForeignKey("none");
+            };
+            Mapper.BeforeMapBag += (ModelInspector, Member, Map) => MapCollection(Member.GetContainerEntity(ModelInspector), Member.LocalMember, Map);
+            Mapper.BeforeMapSet += (ModelInspector, Member, Map) => MapCollection(Member.GetContainerEntity(ModelInspector), Member.LocalMember, Map);
+            Mapper.AddMappings(classMappings);
 
             // Entities first: the reports then read the tables and columns their entities ended up with.
-            var imported = new HashSet<string>();
-            foreach (Type entity in entities.OrderBy(Preference))
-                Add(cfg, mapper, entity, imported);
-            foreach (Type entity in entities)
-                bound[entity] = cfg.GetClassMapping(entity);
-            foreach (Type report in reports.Keys.OrderBy(Preference))
-                Add(cfg, mapper, report, imported);
-            ReadOnlyRepeatedColumns(cfg);
-        }
-
-        private static void Add(Configuration cfg, ModelMapper mapper, Type type, HashSet<string> imported)
-        {
-            var mapping = mapper.CompileMappingFor(new[] { type });
-            // Two classes of one short name (CityReport of two modules): HQL's short name is the payroll one's.
-            mapping.autoimport = imported.Add(type.Name);
-            cfg.AddMapping(mapping);
-        }
-
-        private void MapClass(IModelInspector inspector, Type type, IClassAttributesMapper map)
-        {
-            bool isReport = reports.TryGetValue(type, out Type entity);
-            string table, key;
-            if (isReport && entity != null)
+            var Imported = new HashSet<string>();
+            foreach (Type Entity in entities.OrderBy(Preference))
             {
-                PersistentClass target = bound[entity];
-                table = target.Table.Name;
-                key = Name(target.Key.ColumnIterator.OfType<Column>().First());
+                Add(NhibernateConfiguration, Mapper, Entity, Imported);
+            }
+            foreach (Type Entity in entities)
+            {
+                bound[Entity] = NhibernateConfiguration.GetClassMapping(Entity);
+            }
+            foreach (Type Report in reports.Keys.OrderBy(Preference))
+            {
+                Add(NhibernateConfiguration, Mapper, Report, Imported);
+            }
+            ReadOnlyRepeatedColumns(NhibernateConfiguration);
+        }
+
+        private static void Add(Configuration NhibernateConfiguration, ModelMapper Mapper, Type PocoType, HashSet<string> Imported)
+        {
+            var Mapping = Mapper.CompileMappingFor(new[] { PocoType });
+            // Two classes of one short name (CityReport of two modules): HQL's short name is the payroll one's.
+            Mapping.autoimport = Imported.Add(PocoType.Name);
+            NhibernateConfiguration.AddMapping(Mapping);
+        }
+
+        private void MapClass(IModelInspector Inspector, Type PocoType, IClassAttributesMapper Map)
+        {
+            bool IsReport = reports.TryGetValue(PocoType, out Type Entity);
+            string Table, Key;
+            if (IsReport && Entity != null)
+            {
+                PersistentClass Target = bound[Entity];
+                Table = Target.Table.Name;
+                Key = Name(Target.Key.ColumnIterator.OfType<Column>().First());
             }
             else
             {
-                table = isReport ? "M" + EntityName(type).ToUpperInvariant() : TableOf(type);
-                key = ShortName(isReport ? EntityName(type) : type.Name).ToUpperInvariant() + "ID";
+                Table = IsReport ? "M" + EntityName(PocoType).ToUpperInvariant() : TableOf(PocoType);
+                Key = ShortName(IsReport ? EntityName(PocoType) : PocoType.Name).ToUpperInvariant() + "ID";
             }
-            map.Table(table);
-            bool named = type.GetProperty("Id") != null;
-            map.Id(id =>
+            Map.Table(Table);
+            bool Named = PocoType.GetProperty("Id") != null;
+            Map.Id(IdMapper =>
             {
-                id.Column(key);
-                id.Generator(Generators.Identity);
-                if (!named) id.Type((IIdentifierType)NHibernateUtil.Int32);
+                IdMapper.Column(Key);
+                IdMapper.Generator(Generators.Identity);
+                if (!Named)
+                {
+                    IdMapper.Type((IIdentifierType)NHibernateUtil.Int32);
+                }
             });
-            map.Polymorphism(PolymorphismType.Explicit);
-            if (type.IsSealed) map.Lazy(false);
-            if (isReport)
+            Map.Polymorphism(PolymorphismType.Explicit);
+            if (PocoType.IsSealed)
             {
-                map.Mutable(false);
-                if (entity == null) map.SchemaAction(NHibernate.Mapping.ByCode.SchemaAction.None);
+                Map.Lazy(false);
+            }
+            if (IsReport)
+            {
+                Map.Mutable(false);
+                if (Entity == null)
+                {
+                    Map.SchemaAction(NHibernate.Mapping.ByCode.SchemaAction.None);
+                }
             }
         }
 
-        private void MapCollection(Type owner, MemberInfo member, ICollectionPropertiesMapper map)
+        private void MapCollection(Type Owner, MemberInfo Member, ICollectionPropertiesMapper Map)
         {
-            Type child = ElementOf(TypeOf(member));
-            PropertyInfo back = child.GetProperties().FirstOrDefault(p => p.PropertyType == owner && IsPersistent(p));
-            string column = back != null ? ColumnOf(child, back.Name, true)
-                : ShortName(reports.ContainsKey(owner) ? EntityName(owner) : owner.Name).ToUpperInvariant() + "ID";
-            map.Key(k => { k.Column(column); k.ForeignKey("none"); });
-            map.Inverse(true);
+            Type Child = ElementOf(TypeOf(Member));
+            PropertyInfo Back = Child.GetProperties().FirstOrDefault(ChildProperty => ChildProperty.PropertyType == Owner && IsPersistent(ChildProperty));
+            string ColumnName = Back != null ? ColumnOf(Child, Back.Name, true)
+                : ShortName(reports.ContainsKey(Owner) ? EntityName(Owner) : Owner.Name).ToUpperInvariant() + "ID";
+            Map.Key(KeyMapper => { KeyMapper.Column(ColumnName); KeyMapper.ForeignKey("none"); });
+            Map.Inverse(true);
         }
 
-        private string ColumnOf(Type owner, string property, bool reference)
+        private string ColumnOf(Type Owner, string PropertyName, bool Reference)
         {
-            string prefix = owner.Name;
-            if (reports.TryGetValue(owner, out Type entity))
+            string Prefix = Owner.Name;
+            if (reports.TryGetValue(Owner, out Type Entity))
             {
-                if (entity != null)
+                if (Entity != null)
                 {
                     // The entity's column for the same member, or for its id member (BIZTransactionTypeClassId).
-                    string column = ColumnIn(bound[entity], property) ?? (reference ? ColumnIn(bound[entity], property + "Id") : null);
-                    if (column != null) return column;
+                    string ColumnName = ColumnIn(bound[Entity], PropertyName) ?? (Reference ? ColumnIn(bound[Entity], PropertyName + "Id") : null);
+                    if (ColumnName != null)
+                    {
+                        return ColumnName;
+                    }
                 }
-                prefix = EntityName(owner);
+                Prefix = EntityName(Owner);
             }
-            string name = property.ToUpperInvariant();
-            if (property == "Code" || property == "Name") name = ShortName(prefix).ToUpperInvariant() + name;
-            else if (reference) name += "ID";
-            return Reserved.Contains(name) ? "`" + name.ToLowerInvariant() + "`" : name;
-        }
-
-        private static string ColumnIn(PersistentClass pc, string property)
-        {
-            Property match = pc.PropertyIterator.FirstOrDefault(p => p.Name == property);
-            Column column = match?.ColumnIterator.OfType<Column>().FirstOrDefault();
-            return column == null ? null : Name(column);
-        }
-
-        private static string Name(Column column) => column.IsQuoted ? "`" + column.Name + "`" : column.Name;
-
-        private string TableOf(Type type)
-        {
-            string name = type.Name;
-            if (ShortName(name) != name) return name.ToUpperInvariant();
-            for (Type b = type.BaseType; b != null; b = b.BaseType)
+            string UpperName = PropertyName.ToUpperInvariant();
+            if (PropertyName == "Code" || PropertyName == "Name")
             {
-                if (b.Name == "GB4Master") return "M" + name.ToUpperInvariant();
-                if (b.Name == "GB4Transaction" || b.Name == "GB4StandardTransaction") return "T" + name.ToUpperInvariant();
+                UpperName = ShortName(Prefix).ToUpperInvariant() + UpperName;
             }
-            Type parent = entities.Where(e => e != type && e.Namespace == type.Namespace && name.StartsWith(e.Name))
-                .OrderByDescending(e => e.Name.Length).FirstOrDefault();
-            return (parent != null ? TableOf(parent).Substring(0, 1) : "M") + name.ToUpperInvariant();
+            else if (Reference)
+            {
+                UpperName += "ID";
+            }
+            return Reserved.Contains(UpperName) ? "`" + UpperName.ToLowerInvariant() + "`" : UpperName;
+        }
+
+        private static string ColumnIn(PersistentClass PersistentClass, string PropertyName)
+        {
+            Property Match = PersistentClass.PropertyIterator.FirstOrDefault(Candidate => Candidate.Name == PropertyName);
+            Column FirstColumn = Match?.ColumnIterator.OfType<Column>().FirstOrDefault();
+            return FirstColumn == null ? null : Name(FirstColumn);
+        }
+
+        private static string Name(Column Column)
+        {
+            return Column.IsQuoted ? "`" + Column.Name + "`" : Column.Name;
+        }
+
+        private string TableOf(Type PocoType)
+        {
+            string ClassName = PocoType.Name;
+            if (ShortName(ClassName) != ClassName)
+            {
+                return ClassName.ToUpperInvariant();
+            }
+            for (Type BaseType = PocoType.BaseType; BaseType != null; BaseType = BaseType.BaseType)
+            {
+                if (BaseType.Name == "GB4Master")
+                {
+                    return "M" + ClassName.ToUpperInvariant();
+                }
+                if (BaseType.Name == "GB4Transaction" || BaseType.Name == "GB4StandardTransaction")
+                {
+                    return "T" + ClassName.ToUpperInvariant();
+                }
+            }
+            Type Parent = entities.Where(Entity => Entity != PocoType && Entity.Namespace == PocoType.Namespace && ClassName.StartsWith(Entity.Name))
+                .OrderByDescending(Entity => Entity.Name.Length).FirstOrDefault();
+            return (Parent != null ? TableOf(Parent).Substring(0, 1) : "M") + ClassName.ToUpperInvariant();
         }
 
         // Two classes may map one column (OU and OUId both OUID): the later one only reads it.
-        private static void ReadOnlyRepeatedColumns(Configuration cfg)
+        private static void ReadOnlyRepeatedColumns(Configuration NhibernateConfiguration)
         {
-            foreach (PersistentClass pc in cfg.ClassMappings)
+            foreach (PersistentClass PersistentClass in NhibernateConfiguration.ClassMappings)
             {
-                var seen = new HashSet<string>(pc.Key.ColumnIterator.OfType<Column>().Select(c => c.Name.ToUpperInvariant()));
-                foreach (Property property in pc.PropertyIterator.Where(p => !(p.Value is Collection)))
+                var Seen = new HashSet<string>(PersistentClass.Key.ColumnIterator.OfType<Column>().Select(Column => Column.Name.ToUpperInvariant()));
+                foreach (Property Property in PersistentClass.PropertyIterator.Where(Candidate => !(Candidate.Value is Collection)))
                 {
-                    List<string> columns = property.ColumnIterator.OfType<Column>().Select(c => c.Name.ToUpperInvariant()).ToList();
-                    if (columns.Any(seen.Contains))
+                    List<string> Columns = Property.ColumnIterator.OfType<Column>().Select(Column => Column.Name.ToUpperInvariant()).ToList();
+                    if (Columns.Any(Seen.Contains))
                     {
-                        property.IsInsertable = false;
-                        property.IsUpdateable = false;
+                        Property.IsInsertable = false;
+                        Property.IsUpdateable = false;
                     }
-                    else seen.UnionWith(columns);
+                    else
+                    {
+                        Seen.UnionWith(Columns);
+                    }
                 }
             }
         }
 
-        private static string ShortName(string name) =>
-            name.Length > 2 && (name[0] == 'T' || name[0] == 'M') && char.IsUpper(name[1]) && char.IsLower(name[2]) ? name.Substring(1) : name;
-
-        private static string EntityName(Type report) => Regex.Replace(report.Name, "Reports?$", "");
-
-        private static int Preference(Type type) => type.Assembly.GetName().Name == "Evrenia.PayrollDAL" ? 0 : 1;
-
-        private bool IsMapped(Type type) => type != null && (entities.Contains(type) || reports.ContainsKey(type));
-
-        private static bool IsPoco(Type t) =>
-            t.IsClass && t.IsPublic && !t.IsAbstract && !t.IsGenericTypeDefinition && t.Namespace != null
-            && t.Namespace.Contains(".Poco") && !t.Namespace.EndsWith(".Poco.Base") && !t.Name.StartsWith("GB4")
-            && !t.Name.EndsWith("DTO") && t.GetConstructor(Type.EmptyTypes) != null;
-
-        private bool IsPersistent(MemberInfo member) =>
-            member is PropertyInfo p && p.GetGetMethod() != null && p.GetSetMethod() != null
-            && p.GetIndexParameters().Length == 0 && p.DeclaringType.Namespace != null && p.DeclaringType.Namespace.Contains(".Poco")
-            && (IsSimple(p.PropertyType) || IsMapped(p.PropertyType) || ElementOf(p.PropertyType) != null);
-
-        private static bool IsSimple(Type type)
+        private static string ShortName(string ClassName)
         {
-            type = Nullable.GetUnderlyingType(type) ?? type;
-            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(DateTime) || type == typeof(decimal)
-                || type == typeof(Guid) || type == typeof(TimeSpan) || type == typeof(DateTimeOffset) || type == typeof(byte[]);
+            return ClassName.Length > 2 && (ClassName[0] == 'T' || ClassName[0] == 'M') && char.IsUpper(ClassName[1]) && char.IsLower(ClassName[2]) ? ClassName.Substring(1) : ClassName;
         }
 
-        private Type ElementOf(Type type)
+        private static string EntityName(Type Report)
         {
-            if (!type.IsGenericType || !type.IsInterface) return null;
-            Type definition = type.GetGenericTypeDefinition();
-            bool collection = definition == typeof(IList<>) || definition == typeof(ICollection<>)
-                || definition == typeof(IEnumerable<>) || definition == typeof(ISet<>);
-            return collection && IsMapped(type.GetGenericArguments()[0]) ? type.GetGenericArguments()[0] : null;
+            return Regex.Replace(Report.Name, "Reports?$", "");
         }
 
-        private static bool IsCollection(MemberInfo member, Type definition) =>
-            TypeOf(member) is Type t && t.IsGenericType && t.GetGenericTypeDefinition() == definition;
-
-        private static Type TypeOf(MemberInfo member) =>
-            member is PropertyInfo p ? p.PropertyType : member is FieldInfo f ? f.FieldType : typeof(void);
-
-        private static IEnumerable<Type> TypesOf(Assembly assembly)
+        private static int Preference(Type PocoType)
         {
-            try { return assembly.GetTypes(); }
-            catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); }
+            return PocoType.Assembly.GetName().Name == "Evrenia.PayrollDAL" ? 0 : 1;
+        }
+
+        private bool IsMapped(Type PocoType)
+        {
+            return PocoType != null && (entities.Contains(PocoType) || reports.ContainsKey(PocoType));
+        }
+
+        private static bool IsPoco(Type Candidate)
+        {
+            return Candidate.IsClass && Candidate.IsPublic && !Candidate.IsAbstract && !Candidate.IsGenericTypeDefinition && Candidate.Namespace != null
+                && Candidate.Namespace.Contains(".Poco") && !Candidate.Namespace.EndsWith(".Poco.Base") && !Candidate.Name.StartsWith("GB4")
+                && !Candidate.Name.EndsWith("DTO") && Candidate.GetConstructor(Type.EmptyTypes) != null;
+        }
+
+        private bool IsPersistent(MemberInfo Member)
+        {
+            return Member is PropertyInfo MemberProperty && MemberProperty.GetGetMethod() != null && MemberProperty.GetSetMethod() != null
+                && MemberProperty.GetIndexParameters().Length == 0 && MemberProperty.DeclaringType.Namespace != null && MemberProperty.DeclaringType.Namespace.Contains(".Poco")
+                && (IsSimple(MemberProperty.PropertyType) || IsMapped(MemberProperty.PropertyType) || ElementOf(MemberProperty.PropertyType) != null);
+        }
+
+        private static bool IsSimple(Type MemberType)
+        {
+            MemberType = Nullable.GetUnderlyingType(MemberType) ?? MemberType;
+            return MemberType.IsPrimitive || MemberType.IsEnum || MemberType == typeof(string) || MemberType == typeof(DateTime) || MemberType == typeof(decimal)
+                || MemberType == typeof(Guid) || MemberType == typeof(TimeSpan) || MemberType == typeof(DateTimeOffset) || MemberType == typeof(byte[]);
+        }
+
+        private Type ElementOf(Type MemberType)
+        {
+            if (!MemberType.IsGenericType || !MemberType.IsInterface)
+            {
+                return null;
+            }
+            Type Definition = MemberType.GetGenericTypeDefinition();
+            bool IsCollectionType = Definition == typeof(IList<>) || Definition == typeof(ICollection<>)
+                || Definition == typeof(IEnumerable<>) || Definition == typeof(ISet<>);
+            return IsCollectionType && IsMapped(MemberType.GetGenericArguments()[0]) ? MemberType.GetGenericArguments()[0] : null;
+        }
+
+        private static bool IsCollection(MemberInfo Member, Type Definition)
+        {
+            return TypeOf(Member) is Type MemberType && MemberType.IsGenericType && MemberType.GetGenericTypeDefinition() == Definition;
+        }
+
+        private static Type TypeOf(MemberInfo Member)
+        {
+            return Member is PropertyInfo MemberProperty ? MemberProperty.PropertyType : Member is FieldInfo Field ? Field.FieldType : typeof(void);
+        }
+
+        private static IEnumerable<Type> TypesOf(Assembly Assembly)
+        {
+            try { return Assembly.GetTypes(); }
+            catch (ReflectionTypeLoadException LoadException) { return LoadException.Types.Where(LoadedType => LoadedType != null); }
         }
     }
 
@@ -286,11 +361,20 @@ namespace Evrenia.FrameworkDAL.Config.Nhibernate
     {
         private readonly BasicPropertyAccessor basic = new BasicPropertyAccessor();
 
-        public bool CanAccessThroughReflectionOptimizer => false;
+        public bool CanAccessThroughReflectionOptimizer
+        {
+            get { return false; }
+        }
 
-        public IGetter GetGetter(Type theClass, string propertyName) => basic.GetGetter(theClass, propertyName);
+        public IGetter GetGetter(Type TheClass, string PropertyName)
+        {
+            return basic.GetGetter(TheClass, PropertyName);
+        }
 
-        public ISetter GetSetter(Type theClass, string propertyName) => new Setter(basic.GetSetter(theClass, propertyName));
+        public ISetter GetSetter(Type TheClass, string PropertyName)
+        {
+            return new Setter(basic.GetSetter(TheClass, PropertyName));
+        }
 
         [Serializable]
         private sealed class Setter : ISetter
@@ -298,17 +382,26 @@ namespace Evrenia.FrameworkDAL.Config.Nhibernate
             private readonly ISetter inner;
             private readonly object empty;
 
-            public Setter(ISetter inner)
+            public Setter(ISetter Inner)
             {
-                this.inner = inner;
-                empty = Activator.CreateInstance(inner.Method.GetParameters()[0].ParameterType);
+                inner = Inner;
+                empty = Activator.CreateInstance(Inner.Method.GetParameters()[0].ParameterType);
             }
 
-            public string PropertyName => inner.PropertyName;
+            public string PropertyName
+            {
+                get { return inner.PropertyName; }
+            }
 
-            public MethodInfo Method => inner.Method;
+            public MethodInfo Method
+            {
+                get { return inner.Method; }
+            }
 
-            public void Set(object target, object value) => inner.Set(target, value ?? empty);
+            public void Set(object Target, object Value)
+            {
+                inner.Set(Target, Value ?? empty);
+            }
         }
     }
 }
