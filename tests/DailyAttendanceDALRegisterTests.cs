@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Evrenia.PayrollDAL.CustomeCode.DailyAttendance;
+using Evrenia.PayrollDAL.DTO.DailyAttendance;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -22,6 +23,7 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from TDAILYATTENDANCE where DAILYATTENDANCEID between 60000 and 61999;
                 delete from MEMPLOYEE where EMPLOYEEID between 60000 and 61999;
                 delete from MSHIFT where SHIFTID between 60000 and 61999;
+                delete from MOULEVELSETTING where OUID between 60000 and 61999;
                 delete from MORGANIZATIONUNIT where OUID between 60000 and 61999;
                 delete from MCALENDARDETAIL where CALENDARDETAILID between 60000 and 61999;
                 delete from MCALENDAR where CALENDARID between 60000 and 61999;
@@ -236,6 +238,58 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { ("R001", 0, 540, 0), ("R002", 1, 240, 300) }, rows.OrderBy(r => r.EmployeeCode).Select(r => (r.EmployeeCode, r.DailyAttendanceDayType, r.DailyAttendanceWorkedHours, r.DailyAttendanceEarlyOut)));
             Assert.All(rows, r => Assert.Equal(("Chennai", "GEN"), (r.DailyAttendanceLocation, r.ShiftCode)));
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.LoadDailyAttendanceFromPunch(new Evrenia.PayrollDAL.DTO.DailyAttendance.DailyAttendanceFilterDTO(), Caller.Login(60001), -1, -1, false));
+        }
+
+        // The 4 May days of both employees (punch type 1, a 480-minute day or 240 for half) with their worked minutes and
+        // TEXTDAYTYPE cleared, and the unit's level setting: OT formula OTFormulaId, every other reference 60001 (the break
+        // time formula: the day's extra minutes).
+        private static DailyAttendanceFilterDTO Recompute(int OTFormulaId)
+        {
+            Db.Exec(@"delete from MFORMULA where FORMULAID = 60001; delete from MPARTYBRANCH where PARTYBRANCHID = 60001; delete from MPARTY where PARTYID = 60001;
+                insert into MFORMULA (FORMULAID, FORMULATYPE, EXPRESSION) values (60001, 0, '{EXTRAHOURS}'), (-1, 0, null) on conflict do nothing;
+                insert into MPARTY (PARTYID) values (60001); insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID) values (60001, 60001); insert into MGCM (GCMID) values (60001);
+                insert into MBIZTRANSACTION (BIZTRANSACTIONID) values (60001) on conflict do nothing; insert into MACCOUNT (ACCOUNTID) values (60001) on conflict do nothing;
+                insert into MCITY (CITYID) values (60001) on conflict do nothing; insert into MADDITIONDEDUCTION (FIELDID) values (60001) on conflict do nothing;
+                insert into MOULEVELSETTING (OUID) values (60001);
+                do $$ declare c text; begin for c in select column_name from information_schema.columns where table_name = 'moulevelsetting' and column_name like '%id' and column_name <> 'ouid'
+                    loop execute format('update MOULEVELSETTING set %I = 60001 where OUID = 60001', c); end loop; end $$;
+                update MORGANIZATIONUNIT set STATUS = 1 where OUID = 60001;
+                update MSHIFT set FULLDAYMINUTES = 480, HALFDAYMINUTES = 240, GRACEMINUTES = 0 where SHIFTID = 60001;
+                update MEMPLOYEE set PUNCHTYPE = 1 where EMPLOYEEID between 60000 and 61999;
+                update TDAILYATTENDANCE set WORKEDHOURS = 0, TEXTDAYTYPE = null where DAILYATTENDANCEID between 60000 and 61999;");
+            Db.Exec("update MOULEVELSETTING set OTEXPRESSIONFORMULAID = @Formula where OUID = 60001", ("Formula", OTFormulaId));
+            return new DailyAttendanceFilterDTO { AttendanceDate = Epoch(2026, 5, 4), OuId = 60001 };
+        }
+
+        // Worked minutes, day type and TEXTDAYTYPE of Asha's and Bala's 4 May.
+        private static object Days()
+        {
+            return Db.Scalar("select string_agg(WORKEDHOURS || ':' || DAYTYPE || ':' || TEXTDAYTYPE, ' ' order by EMPLOYEEID) from TDAILYATTENDANCE where DAILYATTENDANCEID in (60001, 60003)");
+        }
+
+        [Fact]
+        public void UpdateDailyattendanceforSameAndAcrossDateWorksOutEachDayFromItsPunchesToItsTextDayType()
+        {
+            var filter = Recompute(60001);
+            Db.Exec("update TDAILYATTENDANCE set DAYTYPE = 8 where DAILYATTENDANCEID between 60000 and 61999");
+            dal.UpdateDailyattendanceforSameAndAcrossDate(filter, Caller.Login(60001));
+            Assert.Equal("Daily attendance updated from punches.", dal.LoadandUpdateDailyAttendanceFromPunch(filter, Caller.Login(60001)));
+            Assert.Equal("480:0:PP 240:1:PA", Days());
+        }
+
+        [Fact]
+        public void UpdateDailyattendanceforSameAndAcrossDateRunsTheBatchOvertimeOfAUnitWithoutOTFormulaAndEnds()
+        {
+            dal.UpdateDailyattendanceforSameAndAcrossDate(Recompute(-1), Caller.Login(60001));
+            Assert.Equal("480:0:PP 240:1:PA", Days());
+        }
+
+        [Fact]
+        public void UpdateDailyattendanceforSameAndAcrossDateFineTunedWorksOutEachDaysMinutesToItsTextDayType()
+        {
+            var day = new DateTime(2026, 5, 4);
+            dal.UpdateDailyattendanceforSameAndAcrossDateFineTuned(day, day, Recompute(-1), Caller.Login(60001));
+            Assert.Equal("480:0:PP 240:1:PA", Days());
         }
 
         [Fact]

@@ -26,3 +26,23 @@ alter table ttimeslip add column if not exists fromtime smallint generated alway
     add column if not exists totime smallint generated always as (timeslipendtime) stored;
 -- The address an employee lives at now (daily attendance report).
 alter table memployee add column if not exists presentaddressid integer;
+-- FNDAILYATTENDANCEDETAIL(payconfigurationid, ouid, employeeid, from, to): each employee's day of the range as its daily
+-- attendance stands, with the day type as text (TEXTDAYTYPE, as cdaytype gives it from the day type and the day's leave).
+-- -1 for any of the first three means all: they are the ids that the attendance recompute hands PROCAFTERTDAILYATTENDANCE.
+create or replace function fndailyattendancedetail(p_payconfigurationid integer, p_ouid integer, p_employeeid integer, p_fromdate timestamp, p_todate timestamp)
+returns table (employeeid integer, attendancedate timestamp, textdaytype text) language sql stable as $f$
+select distinct on (a.employeeid, a.attendancedate) a.employeeid, a.attendancedate, cdaytype(a.daytype, l.leavecode)
+from tdailyattendance a join memployee e on e.employeeid = a.employeeid left join mleave l on l.leaveid = a.leaveid
+where a.attendancedate between p_fromdate and p_todate and p_payconfigurationid in (-1, e.payconfigurationid)
+    and p_ouid in (-1, e.workouid) and p_employeeid in (-1, a.employeeid)
+order by a.employeeid, a.attendancedate, a.dailyattendanceid $f$;
+-- Stand-in for the customer database's procedure PROCAFTERTDAILYATTENDANCE, which the daily attendance recompute runs once the
+-- days' minutes and day types are worked out: nothing in the repository shows what it does, so it takes its arguments and
+-- changes nothing.
+create or replace procedure procaftertdailyattendance(payconfigurationid integer, fromdate text, todate text, ouid integer, employeeid integer)
+language sql as $$ $$;
+-- Stand-in for the customer database's procedure BATCHOTANDPI, which the recompute runs for a unit without an OT formula
+-- (-1): nothing in the repository shows what it does, so it takes its arguments and changes nothing.
+create or replace procedure batchotandpi(ouid integer, startdateofmonth text, attendancedate text, enddateofmonth text, oteligableminutes integer,
+    maxallowedotformale integer, maxallowedotforfemale integer, maximumotinmonth integer, femaleothoursinevendays integer,
+    femaleothoursinodddays integer, maleothoursinodddays integer, maleothoursinevendays integer) language sql as $$ $$;

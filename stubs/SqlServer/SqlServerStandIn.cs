@@ -298,8 +298,14 @@ namespace Evrenia.Stubs.SqlServer
         }
 
         // EXEC (@sql) / EXEC sp_executesql @sql: the string runs as a batch of its own (its own variables, same session).
+        // EXEC proc a, b: a procedure that the database holds (a stand-in of the schema) is CALLed; any other is refused.
         void ExecString(List<Tok> t)
         {
+            if (t.Count > 0 && t[0].Kind == TokKind.Word && Rows(TSql.Tokenize("SELECT 1 FROM pg_proc WHERE prokind = 'p' AND proname = lower('" + t[0].Text + "')"), false).Count > 1)
+            {
+                Execute(TSql.Tokenize("CALL " + t[0].Text + "(").Concat(t.Skip(1)).Concat(TSql.Tokenize(")")).ToList());
+                return;
+            }
             if (t.Count > 0 && t[0].Is("sp_executesql")) t = t.Skip(1).ToList();
             else if (t.Count == 0 || !t[0].IsOp("(")) throw new NotSupportedException("EXEC of a stored procedure is not supported: " + TSql.Text(t));
             var args = TSql.Split(t, 0, t.Count);

@@ -1,5 +1,3 @@
-using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers;
-using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.PayrollDAL.DTO.DailyAttendance;
 
@@ -15,10 +13,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
         /// </summary>
         public string LoadandUpdateDailyAttendanceFromPunch(DailyAttendanceFilterDTO DailyAttendanceFilterDTO, LoginDTO LoginDTO)
         {
-            if (DailyAttendanceFilterDTO == null)
-            {
-                throw new NotFoundException(ExceptionMessages.UNID0157);
-            }
             UpdateDailyattendanceforSameAndAcrossDate(DailyAttendanceFilterDTO, LoginDTO);
             return "Daily attendance updated from punches.";
         }
