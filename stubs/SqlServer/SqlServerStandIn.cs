@@ -301,7 +301,7 @@ namespace Evrenia.Stubs.SqlServer
         // EXEC proc a, b: a procedure that the database holds (a stand-in of the schema) is CALLed; any other is refused.
         void ExecString(List<Tok> t)
         {
-            if (t.Count > 0 && t[0].Kind == TokKind.Word && Rows(TSql.Tokenize("SELECT 1 FROM pg_proc WHERE prokind = 'p' AND proname = lower('" + t[0].Text + "')"), false).Count > 1)
+            if (t.Count > 0 && t[0].Kind == TokKind.Word && Rows(TSql.Tokenize("SELECT proname FROM pg_proc WHERE prokind = 'p'"), false).Skip(1).Any(Row => t[0].Is((string)Row[0])))
             {
                 Execute(TSql.Tokenize("CALL " + t[0].Text + "(").Concat(t.Skip(1)).Concat(TSql.Tokenize(")")).ToList());
                 return;
