@@ -34,31 +34,31 @@ namespace Evrenia.FrameworkBLL.WorkFlow
         // who is not an assignee of the instance is refused, as fnpendingapproval counts only the assignees' decisions.
         private static void Decide(List<StatusChangeOfEntityDTO> Entities, string Action, LoginDTO LoginDTO)
         {
-            using (ISession session = NhibernateConfig.SessionFactory.OpenSession())
-            using (ITransaction transaction = session.BeginTransaction())
+            using (ISession Session = NhibernateConfig.SessionFactory.OpenSession())
+            using (ITransaction Transaction = Session.BeginTransaction())
             {
-                object userCode = session.CreateSQLQuery("select USERCODE from MUSER where USERID = :id")
+                object UserCode = Session.CreateSQLQuery("select USERCODE from MUSER where USERID = :id")
                     .SetParameter("id", LoginDTO.UserId).UniqueResult();
-                string user = LoginDTO.DatabaseName + ".." + Convert.ToString(userCode);
-                foreach (StatusChangeOfEntityDTO entity in Entities)
+                string User = LoginDTO.DatabaseName + ".." + Convert.ToString(UserCode);
+                foreach (StatusChangeOfEntityDTO Entity in Entities)
                 {
-                    object Assigned = session.CreateSQLQuery("select count(*) from ACT_HI_TASKINST where PROC_INST_ID_ = :id and upper(ASSIGNEE_) = upper(:user)")
-                        .SetParameter("id", entity.ProcessInstanceId).SetParameter("user", user).UniqueResult();
+                    object Assigned = Session.CreateSQLQuery("select count(*) from ACT_HI_TASKINST where PROC_INST_ID_ = :id and upper(ASSIGNEE_) = upper(:user)")
+                        .SetParameter("id", Entity.ProcessInstanceId).SetParameter("user", User).UniqueResult();
                     if (Convert.ToInt64(Assigned) == 0)
                     {
                         throw new MethodNotAllowedException("The workflow is not assigned to the user..");
                     }
-                    session.CreateSQLQuery(
+                    Session.CreateSQLQuery(
                             "insert into ACT_HI_COMMENT (TYPE_, TIME_, USER_ID_, PROC_INST_ID_, ACTION_, MESSAGE_) " +
                             "values ('comment', :time, :user, :id, :action, :message)")
                         .SetParameter("time", DateTime.Now)
-                        .SetParameter("user", user)
-                        .SetParameter("id", entity.ProcessInstanceId)
+                        .SetParameter("user", User)
+                        .SetParameter("id", Entity.ProcessInstanceId)
                         .SetParameter("action", Action)
-                        .SetParameter("message", entity.Remarks ?? "", NHibernateUtil.String)
+                        .SetParameter("message", Entity.Remarks ?? "", NHibernateUtil.String)
                         .ExecuteUpdate();
                 }
-                transaction.Commit();
+                Transaction.Commit();
             }
         }
     }

@@ -18,6 +18,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
 {
     public class CommonFunctionFrameDAL : ICommonFunctionFrameDAL
     {
+        #region Named Parameters and Criteria
+
         // ":name" placeholders are swapped for the values as plain text, in the order given.
         public string ChangedByNamedParam(string Query, string[] Names, object[] Values)
         {
@@ -28,20 +30,22 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
         {
             for (int i = 0; Names != null && i < Names.Length; i++)
             {
-                string token = Names[i].StartsWith(":") ? Names[i] : ":" + Names[i];
-                string text = Query.ToString();
-                int at = text.IndexOf(token, StringComparison.OrdinalIgnoreCase);
-                if (at < 0)
-                    continue;
-                string value = Values != null && i < Values.Length ? Text(Values[i]) : "";
-                var result = new StringBuilder();
-                int from = 0;
-                for (; at >= 0; at = text.IndexOf(token, from, StringComparison.OrdinalIgnoreCase))
+                string Token = Names[i].StartsWith(":") ? Names[i] : ":" + Names[i];
+                string QueryText = Query.ToString();
+                int Position = QueryText.IndexOf(Token, StringComparison.OrdinalIgnoreCase);
+                if (Position < 0)
                 {
-                    result.Append(text, from, at - from).Append(value);
-                    from = at + token.Length;
+                    continue;
                 }
-                Query.Clear().Append(result).Append(text, from, text.Length - from);
+                string Value = Values != null && i < Values.Length ? Text(Values[i]) : "";
+                var Result = new StringBuilder();
+                int From = 0;
+                for (; Position >= 0; Position = QueryText.IndexOf(Token, From, StringComparison.OrdinalIgnoreCase))
+                {
+                    Result.Append(QueryText, From, Position - From).Append(Value);
+                    From = Position + Token.Length;
+                }
+                Query.Clear().Append(Result).Append(QueryText, From, QueryText.Length - From);
             }
             return Query;
         }
@@ -55,18 +59,24 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
         public StringBuilder ApplyCriteriaSb(StringBuilder Query, string[,] Name_PropertyMapping, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
             if (CriteriaDTO == null || CriteriaDTO.SectionCriteriaList == null || Name_PropertyMapping == null)
-                return Query;
-            foreach (AttributesCriteriaDTO attribute in CriteriaDTO.SectionCriteriaList.Where(s => s?.AttributesCriteriaList != null).SelectMany(s => s.AttributesCriteriaList))
             {
-                string value = Convert.ToString(attribute.FieldValue, CultureInfo.InvariantCulture);
-                if (attribute.FieldName == null || string.IsNullOrWhiteSpace(value))
-                    continue;
-                for (int row = 0; row < Name_PropertyMapping.GetLength(0); row++)
+                return Query;
+            }
+            foreach (AttributesCriteriaDTO Attribute in CriteriaDTO.SectionCriteriaList.Where(Section => Section?.AttributesCriteriaList != null).SelectMany(Section => Section.AttributesCriteriaList))
+            {
+                string Value = Convert.ToString(Attribute.FieldValue, CultureInfo.InvariantCulture);
+                if (Attribute.FieldName == null || string.IsNullOrWhiteSpace(Value))
                 {
-                    if (!string.Equals(Name_PropertyMapping[row, 0], attribute.FieldName, StringComparison.OrdinalIgnoreCase))
+                    continue;
+                }
+                for (int Row = 0; Row < Name_PropertyMapping.GetLength(0); Row++)
+                {
+                    if (!string.Equals(Name_PropertyMapping[Row, 0], Attribute.FieldName, StringComparison.OrdinalIgnoreCase))
+                    {
                         continue;
-                    Query.Append(" and ").Append(Name_PropertyMapping[row, 1]).Append(' ')
-                         .Append(Operator(attribute, Name_PropertyMapping)).Append(' ').Append(Literal(attribute.FieldName, value));
+                    }
+                    Query.Append(" and ").Append(Name_PropertyMapping[Row, 1]).Append(' ')
+                         .Append(Operator(Attribute, Name_PropertyMapping)).Append(' ').Append(Literal(Attribute.FieldName, Value));
                     break;
                 }
             }
@@ -86,15 +96,21 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
                 case CriteriaDTO.OperationType.GreaterThanEqual: return ">=";
                 case CriteriaDTO.OperationType.Like: return "like";
             }
-            foreach (var (word, other, op) in new[] { ("From", "To", ">="), ("To", "From", "<=") })
+            foreach (var (Word, Other, Comparison) in new[] { ("From", "To", ">="), ("To", "From", "<=") })
             {
-                int at = Attribute.FieldName.IndexOf(word, StringComparison.OrdinalIgnoreCase);
-                if (at < 0)
+                int Position = Attribute.FieldName.IndexOf(Word, StringComparison.OrdinalIgnoreCase);
+                if (Position < 0)
+                {
                     continue;
-                string counterpart = Attribute.FieldName.Remove(at, word.Length).Insert(at, other);
-                for (int row = 0; row < Name_PropertyMapping.GetLength(0); row++)
-                    if (string.Equals(Name_PropertyMapping[row, 0], counterpart, StringComparison.OrdinalIgnoreCase))
-                        return op;
+                }
+                string Counterpart = Attribute.FieldName.Remove(Position, Word.Length).Insert(Position, Other);
+                for (int Row = 0; Row < Name_PropertyMapping.GetLength(0); Row++)
+                {
+                    if (string.Equals(Name_PropertyMapping[Row, 0], Counterpart, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return Comparison;
+                    }
+                }
             }
             return "=";
         }
@@ -102,19 +118,27 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
         // Dates come as epoch milliseconds, in fields named for a date or a period's bound.
         private string Literal(string FieldName, string Value)
         {
-            bool date = FieldName.IndexOf("Date", StringComparison.OrdinalIgnoreCase) >= 0
-                || new[] { "From", "To" }.Any(end => FieldName.EndsWith(end, StringComparison.OrdinalIgnoreCase));
-            if (date && long.TryParse(Value, out long epoch) && Math.Abs(epoch) >= 100000000000)
-                return "'" + FromEpoch(epoch).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "'";
+            bool IsDate = FieldName.IndexOf("Date", StringComparison.OrdinalIgnoreCase) >= 0
+                || new[] { "From", "To" }.Any(Ending => FieldName.EndsWith(Ending, StringComparison.OrdinalIgnoreCase));
+            if (IsDate && long.TryParse(Value, out long Epoch) && Math.Abs(Epoch) >= 100000000000)
+            {
+                return "'" + FromEpoch(Epoch).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "'";
+            }
             if (decimal.TryParse(Value, NumberStyles.Number, CultureInfo.InvariantCulture, out _))
+            {
                 return Value;
+            }
             return "'" + Value.Replace("'", "''") + "'";
         }
 
         private static string Text(object Value)
         {
-            return Value is DateTime date ? date.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) : Convert.ToString(Value, CultureInfo.InvariantCulture);
+            return Value is DateTime Date ? Date.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) : Convert.ToString(Value, CultureInfo.InvariantCulture);
         }
+
+        #endregion
+
+        #region Json
 
         private static readonly JsonSerializerSettings JsonSettings = new JsonSerializerSettings
         {
@@ -126,22 +150,28 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
         private class PocoContractResolver : DefaultContractResolver
         {
             // A proxy is written as the class it stands for.
-            public override JsonContract ResolveContract(Type type) =>
-                base.ResolveContract(typeof(NHibernate.Proxy.INHibernateProxy).IsAssignableFrom(type) ? type.BaseType : type);
-
-            protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
+            public override JsonContract ResolveContract(Type Type)
             {
-                JsonProperty property = base.CreateProperty(member, memberSerialization);
-                if (property.PropertyName == "HibernateLazyInitializer")
-                    property.Ignored = true;
+                return base.ResolveContract(typeof(NHibernate.Proxy.INHibernateProxy).IsAssignableFrom(Type) ? Type.BaseType : Type);
+            }
+
+            protected override JsonProperty CreateProperty(MemberInfo Member, MemberSerialization MemberSerialization)
+            {
+                JsonProperty Property = base.CreateProperty(Member, MemberSerialization);
+                if (Property.PropertyName == "HibernateLazyInitializer")
+                {
+                    Property.Ignored = true;
+                }
                 else
-                    property.ShouldSerialize = owner =>
+                {
+                    Property.ShouldSerialize = Owner =>
                     {
-                        object value = property.ValueProvider.GetValue(owner);
-                        return NHibernate.NHibernateUtil.IsInitialized(value)
-                            || (value is NHibernate.Proxy.INHibernateProxy proxy && proxy.HibernateLazyInitializer.Session?.IsOpen == true);
+                        object Value = Property.ValueProvider.GetValue(Owner);
+                        return NHibernate.NHibernateUtil.IsInitialized(Value)
+                            || (Value is NHibernate.Proxy.INHibernateProxy Proxy && Proxy.HibernateLazyInitializer.Session?.IsOpen == true);
                     };
-                return property;
+                }
+                return Property;
             }
         }
 
@@ -165,35 +195,49 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
             return JsonConvert.DeserializeObject<T>(Json);
         }
 
+        #endregion
+
+        #region Conversions
+
         // Copies the properties of the same name (any case) or named with the Poco's class in front (PayRevisionEffectiveFrom);
         // a DTO's XId takes the Id of the Poco's X.
         public T GenericConversionPocoToDTo<T>(object Poco) where T : new()
         {
-            T dto = new T();
+            T Result = new T();
             if (Poco == null)
-                return dto;
-            PropertyInfo[] source = Poco.GetType().GetProperties();
-            foreach (PropertyInfo target in typeof(T).GetProperties().Where(p => p.CanWrite))
             {
-                PropertyInfo from = source.FirstOrDefault(p => string.Equals(p.Name, target.Name, StringComparison.OrdinalIgnoreCase))
-                    ?? source.FirstOrDefault(p => string.Equals(NHibernate.NHibernateUtil.GetClass(Poco).Name + p.Name, target.Name, StringComparison.OrdinalIgnoreCase));
-                object value = null;
-                if (from != null)
-                    value = from.GetValue(Poco);
-                else if (target.Name.EndsWith("Id", StringComparison.OrdinalIgnoreCase))
-                {
-                    PropertyInfo reference = source.FirstOrDefault(p => string.Equals(p.Name, target.Name.Substring(0, target.Name.Length - 2), StringComparison.OrdinalIgnoreCase));
-                    object referenced = reference?.GetValue(Poco);
-                    value = referenced?.GetType().GetProperty("Id")?.GetValue(referenced);
-                }
-                if (value == null)
-                    continue;
-                if (target.PropertyType.IsInstanceOfType(value))
-                    target.SetValue(dto, value);
-                else if (value is IConvertible && (Nullable.GetUnderlyingType(target.PropertyType) ?? target.PropertyType) is Type simple && (simple.IsPrimitive || simple == typeof(string) || simple == typeof(decimal) || simple == typeof(DateTime)))
-                    target.SetValue(dto, Convert.ChangeType(value, simple, CultureInfo.InvariantCulture));
+                return Result;
             }
-            return dto;
+            PropertyInfo[] Source = Poco.GetType().GetProperties();
+            foreach (PropertyInfo Target in typeof(T).GetProperties().Where(Property => Property.CanWrite))
+            {
+                PropertyInfo From = Source.FirstOrDefault(Property => string.Equals(Property.Name, Target.Name, StringComparison.OrdinalIgnoreCase))
+                    ?? Source.FirstOrDefault(Property => string.Equals(NHibernate.NHibernateUtil.GetClass(Poco).Name + Property.Name, Target.Name, StringComparison.OrdinalIgnoreCase));
+                object Value = null;
+                if (From != null)
+                {
+                    Value = From.GetValue(Poco);
+                }
+                else if (Target.Name.EndsWith("Id", StringComparison.OrdinalIgnoreCase))
+                {
+                    PropertyInfo Reference = Source.FirstOrDefault(Property => string.Equals(Property.Name, Target.Name.Substring(0, Target.Name.Length - 2), StringComparison.OrdinalIgnoreCase));
+                    object Referenced = Reference?.GetValue(Poco);
+                    Value = Referenced?.GetType().GetProperty("Id")?.GetValue(Referenced);
+                }
+                if (Value == null)
+                {
+                    continue;
+                }
+                if (Target.PropertyType.IsInstanceOfType(Value))
+                {
+                    Target.SetValue(Result, Value);
+                }
+                else if (Value is IConvertible && (Nullable.GetUnderlyingType(Target.PropertyType) ?? Target.PropertyType) is Type SimpleType && (SimpleType.IsPrimitive || SimpleType == typeof(string) || SimpleType == typeof(decimal) || SimpleType == typeof(DateTime)))
+                {
+                    Target.SetValue(Result, Convert.ChangeType(Value, SimpleType, CultureInfo.InvariantCulture));
+                }
+            }
+            return Result;
         }
 
         public List<T> GenericConversionPocoListToDToList<T>(IEnumerable Pocos) where T : new()
@@ -215,8 +259,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
         // An add-on field's value: an epoch number becomes its date, anything else stays as it is.
         public object FromEpochToDateTime(object Value, LoginDTO LoginDTO)
         {
-            return long.TryParse(Convert.ToString(Value, CultureInfo.InvariantCulture), out long epoch) && epoch > 100000000000
-                ? FromEpoch(epoch).AddMinutes(LoginDTO?.DatabaseOffset ?? 0) : Value;
+            return long.TryParse(Convert.ToString(Value, CultureInfo.InvariantCulture), out long Epoch) && Epoch > 100000000000
+                ? FromEpoch(Epoch).AddMinutes(LoginDTO?.DatabaseOffset ?? 0) : Value;
         }
 
         // Minutes from midnight as HH:mm.
@@ -236,37 +280,55 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
         private static string Words(long Number)
         {
             if (Number < 20)
+            {
                 return Units[Number];
+            }
             if (Number < 100)
+            {
                 return (Tens[Number / 10] + " " + Units[Number % 10]).Trim();
+            }
             if (Number < 1000)
+            {
                 return (Units[Number / 100] + " Hundred " + Words(Number % 100)).Trim();
-            (long size, string name)[] scales = { (10000000L, "Crore"), (100000L, "Lakh"), (1000L, "Thousand") };
-            foreach (var (size, name) in scales)
-                if (Number >= size)
-                    return (Words(Number / size) + " " + name + " " + Words(Number % size)).Trim();
+            }
+            (long Size, string Name)[] Scales = { (10000000L, "Crore"), (100000L, "Lakh"), (1000L, "Thousand") };
+            foreach (var (Size, Name) in Scales)
+            {
+                if (Number >= Size)
+                {
+                    return (Words(Number / Size) + " " + Name + " " + Words(Number % Size)).Trim();
+                }
+            }
             return "";
         }
 
         // An amount in words: rupees and paise in the Indian system for INR, the amount alone otherwise.
         public string ChangeToWords(string Amount, string Currency)
         {
-            decimal amount = Math.Round(Math.Abs(decimal.Parse(string.IsNullOrWhiteSpace(Amount) ? "0" : Amount, NumberStyles.Any, CultureInfo.InvariantCulture)), 2);
-            long whole = (long)Math.Truncate(amount);
-            long fraction = (long)((amount - whole) * 100);
-            bool inr = string.Equals(Currency, "INR", StringComparison.OrdinalIgnoreCase);
-            string words = whole == 0 ? "Zero" : Words(whole);
-            if (inr)
-                words = "Rupees " + words + (fraction > 0 ? " and " + Words(fraction) + " Paise" : "");
-            else if (fraction > 0)
-                words += " and " + fraction + "/100";
-            return words + " Only";
+            decimal RoundedAmount = Math.Round(Math.Abs(decimal.Parse(string.IsNullOrWhiteSpace(Amount) ? "0" : Amount, NumberStyles.Any, CultureInfo.InvariantCulture)), 2);
+            long Whole = (long)Math.Truncate(RoundedAmount);
+            long Fraction = (long)((RoundedAmount - Whole) * 100);
+            bool IsRupees = string.Equals(Currency, "INR", StringComparison.OrdinalIgnoreCase);
+            string AmountInWords = Whole == 0 ? "Zero" : Words(Whole);
+            if (IsRupees)
+            {
+                AmountInWords = "Rupees " + AmountInWords + (Fraction > 0 ? " and " + Words(Fraction) + " Paise" : "");
+            }
+            else if (Fraction > 0)
+            {
+                AmountInWords += " and " + Fraction + "/100";
+            }
+            return AmountInWords + " Only";
         }
 
         public string ChangeToWordsDynamic(string Amount, string CurrencyCode, LoginDTO LoginDTO)
         {
             return ChangeToWords(Amount, CurrencyCode);
         }
+
+        #endregion
+
+        #region Settings and Events
 
         // Settings come from environment variables named PAYROLL_<KEY>; LogPath defaults to the temp folder.
         public string ReadValueFromCommonConfig(string Key)
@@ -279,5 +341,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction
         public void PostEventTrigger(object DTO, int EventType, LoginDTO LoginDTO)
         {
         }
+
+        #endregion
     }
 }

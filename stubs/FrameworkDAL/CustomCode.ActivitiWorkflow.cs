@@ -24,24 +24,30 @@ namespace Evrenia.FrameworkDAL.CustomCode.ActivitiWorkflow
     {
         public ProcessInstanceDetailsResponseDTO GetProcessInstanceForSpecificId(string ProcessInstanceId, LoginDTO LoginDTO)
         {
-            var response = new ProcessInstanceDetailsResponseDTO();
-            using (ISession session = NhibernateConfig.SessionFactory.OpenSession())
+            var Response = new ProcessInstanceDetailsResponseDTO();
+            using (ISession Session = NhibernateConfig.SessionFactory.OpenSession())
             {
-                long decided = Convert.ToInt64(session.CreateSQLQuery(
+                long Decided = Convert.ToInt64(Session.CreateSQLQuery(
                         "select count(*) from fnpendingapproval('NONE', :db, 'NONE', -1) where PROC_INST_ID_ = :id and STATUS <> 'PENDING'")
                     .SetParameter("db", LoginDTO.DatabaseName).SetParameter("id", ProcessInstanceId).UniqueResult());
-                if (decided > 0)
-                    return response;
+                if (Decided > 0)
+                {
+                    return Response;
+                }
 
-                IList<object[]> rows = session.CreateSQLQuery("select NAME_, TEXT_ from ACT_HI_VARINST where PROC_INST_ID_ = :id")
+                IList<object[]> Rows = Session.CreateSQLQuery("select NAME_, TEXT_ from ACT_HI_VARINST where PROC_INST_ID_ = :id")
                     .SetParameter("id", ProcessInstanceId).List<object[]>();
-                if (rows.Count == 0)
-                    return response;
-                response.variables = new List<ProcessInstanceVariableDTO>();
-                foreach (object[] row in rows)
-                    response.variables.Add(new ProcessInstanceVariableDTO { variableName = Convert.ToString(row[0]), variableValue = row[1] });
+                if (Rows.Count == 0)
+                {
+                    return Response;
+                }
+                Response.variables = new List<ProcessInstanceVariableDTO>();
+                foreach (object[] Row in Rows)
+                {
+                    Response.variables.Add(new ProcessInstanceVariableDTO { variableName = Convert.ToString(Row[0]), variableValue = Row[1] });
+                }
             }
-            return response;
+            return Response;
         }
     }
 }

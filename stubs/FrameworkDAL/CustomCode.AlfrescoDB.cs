@@ -21,19 +21,25 @@ namespace Evrenia.FrameworkDAL.CustomCode.AlfrescoDB
         // The documents attached to one object of an entity, or to all its objects when ObjectId is -1.
         public List<AlfrescoAttachmentDTO> AttachmentInDB(int ObjectId, int EntityId, int ClientId, LoginDTO LoginDTO)
         {
-            var result = new List<AlfrescoAttachmentDTO>();
-            string entityFolder = DocumentFolder.Path(ClientId, EntityId);
-            if (!Directory.Exists(entityFolder))
-                return result;
-            foreach (string objectFolder in Directory.GetDirectories(entityFolder))
+            var Result = new List<AlfrescoAttachmentDTO>();
+            string EntityFolder = DocumentFolder.Path(ClientId, EntityId);
+            if (!Directory.Exists(EntityFolder))
             {
-                string objectId = System.IO.Path.GetFileName(objectFolder);
-                if (ObjectId != -1 && objectId != ObjectId.ToString())
-                    continue;
-                foreach (string file in Directory.GetFiles(objectFolder))
-                    result.Add(new AlfrescoAttachmentDTO { ObjectId = objectId, FileName = System.IO.Path.GetFileName(file) });
+                return Result;
             }
-            return result;
+            foreach (string ObjectFolder in Directory.GetDirectories(EntityFolder))
+            {
+                string FolderObjectId = System.IO.Path.GetFileName(ObjectFolder);
+                if (ObjectId != -1 && FolderObjectId != ObjectId.ToString())
+                {
+                    continue;
+                }
+                foreach (string FilePath in Directory.GetFiles(ObjectFolder))
+                {
+                    Result.Add(new AlfrescoAttachmentDTO { ObjectId = FolderObjectId, FileName = System.IO.Path.GetFileName(FilePath) });
+                }
+            }
+            return Result;
         }
     }
 
@@ -43,8 +49,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.AlfrescoDB
         {
             get
             {
-                string root = Environment.GetEnvironmentVariable("PAYROLL_DOCUMENTS");
-                return string.IsNullOrEmpty(root) ? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "payroll-documents") : root;
+                string Folder = Environment.GetEnvironmentVariable("PAYROLL_DOCUMENTS");
+                return string.IsNullOrEmpty(Folder) ? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "payroll-documents") : Folder;
             }
         }
 
