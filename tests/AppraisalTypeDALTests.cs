@@ -96,6 +96,7 @@ namespace Evrenia.PayrollDAL.Tests
             var rows = dal.GetAppraisalConsolidatedReport(-1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).OrderBy(r => r.MeasureId).ToList();
             Assert.Equal(new[] { 24m, 60m }, rows.Select(r => r.ActualScore));
             Assert.Equal(new[] { 24m, 60m }, rows.Select(r => r.Average));
+            Assert.All(rows, r => Assert.Equal(("E38101", "Asha Rao"), (r.EvaluatorCode, r.EvalutorName)));
         }
 
         [Fact]

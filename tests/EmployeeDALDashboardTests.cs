@@ -66,6 +66,7 @@ namespace Evrenia.PayrollDAL.Tests
                 rows.Select(r => $"{r.Designation} {r.Male}/{r.Female}/{r.Total} {r.SharePercent:0.00}").OrderBy(r => r));
             var engineer = rows.Single(r => r.DesignationId == 58001);
             Assert.Equal(new[] { 50.0, 50.0, 30.0, 0.0 }, new[] { engineer.MalePercent, engineer.FemalePercent, engineer.AvgAgeYears, engineer.AvgAgeMonths });
+            Assert.Equal(4, dal.GetDesignationWiseBreakUpEmployees(Caller.Criteria(("OUId", 58001)), Caller.Login()).Single(r => r.DesignationId == -1).Total);
         }
 
         [Fact]
@@ -103,6 +104,11 @@ namespace Evrenia.PayrollDAL.Tests
 
             var year = dal.GetEmployeesYearlySalaryCost(Caller.Criteria(("ouid", "58001")), Caller.Login()).Single();
             Assert.Equal((700000m, 1, "0.70 M"), (year.C2C, year.HeadCount, year.C2CValue));
+
+            Db.Exec("insert into MEMPLOYEESALARY (EMPLOYEESALARYID, EMPLOYEEID, YEAR, MONTH, C2C) values (58004, 58001, @year, @month, 300000), (58005, 58004, @year, @month, 410000)",
+                ("year", Year), ("month", Today.Month));
+            var current = dal.GetEmployeesPayCost(Caller.Criteria(("ouid", "58001")), Caller.Login()).Single(m => m.Year == Year && m.Month == Today.Month);
+            Assert.Equal((300000m, 1), (current.C2C, current.HeadCount));
         }
     
 

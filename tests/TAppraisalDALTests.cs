@@ -46,9 +46,14 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void EvaluatorLoadingRebuildsTheTreeWithWeightedScores()
         {
-            var appraisal = dal.AppraisalEvaluatorLoading(Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).Single();
-            var details = appraisal.TAppraisalEvalDetailArray.Single().TAppraisalEvalKRADetailArray.Single().TAppraisalDetailDetailArray;
-            Assert.Equal(new[] { 24.0, 60.0 }, details.OrderBy(d => d.MeasureId).Select(d => d.TAppraisalDetailWeightedScore));
+            // Asha also rates Chitra, "On time" 5 of 5: each appraisal keeps its own scores.
+            Db.Exec(@"insert into TAPPRAISAL (APPRAISALID, APPRAISALPLANID, EMPLOYEEID) values (38702, 38601, 38103);
+                insert into TAPPRAISALEVAL (APPRAISALEVALID, APPRAISALID, SLNO, EVALUATORID) values (38712, 38702, 1, 38101);
+                insert into TAPPRAISALEVALKRA (APPRAISALEVALKRAID, APPRAISALEVALID, SLNO, KRAID) values (38722, 38712, 1, 38301);
+                insert into TAPPRAISALDETAIL (APPRAISALDETAILID, APPRAISALEVALKRAID, SLNO, MEASUREID, LOVID, SCORE) values (38733, 38722, 1, 38401, 38211, 5);");
+            var appraisals = dal.AppraisalEvaluatorLoading(Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).OrderBy(a => a.EmployeeId);
+            Assert.Equal(new[] { new[] { 24.0, 60.0 }, new[] { 40.0 } }, appraisals.Select(a => a.TAppraisalEvalDetailArray.Single().TAppraisalEvalKRADetailArray.Single()
+                .TAppraisalDetailDetailArray.OrderBy(d => d.MeasureId).Select(d => d.TAppraisalDetailWeightedScore).ToArray()));
         }
 
         [Fact]

@@ -358,6 +358,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 Sql = Sql + "   a.designationid = b.gcmid\r\n";
                 Sql = Sql + "   and a.employeestatus in (0)\r\n";
                 Sql = Sql + "   and a.EMPLOYEEID <> -1\r\n";
+                Sql = ApplyHrmsDashBoardFilter(Sql, CriteriaDTO, LoginDTO);
                 if (DepartmentId != "-1")
                 {
                     Sql = Sql + " and a.departmentid =:departmentid\r\n";

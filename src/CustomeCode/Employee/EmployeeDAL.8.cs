@@ -435,10 +435,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
  from 
    memployeesalary a,MEMPLOYEE b
  where 
-   ((year(getdate()) = a.year) and (month(getdate()) >= a.month))
+   (((year(getdate()) = a.year) and (month(getdate()) >= a.month))
    or  ( 
    (year(getdate())-1 = a.year) and (month(getdate()) <= a.month)
-   )
+   ))
  and a.EMPLOYEEID=b.EMPLOYEEID
  :replacefields
  group by a.year,a.month

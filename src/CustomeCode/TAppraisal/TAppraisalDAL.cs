@@ -647,11 +647,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                         TAppraisalEvalDTO.AppraisalPlanNature = UniqueEvaluator[j].AppraisalPlanNature;
                         TAppraisalEvalDTO.AppraisalPlanSelfAppraisal = UniqueEvaluator[j].AppraisalPlanSelfAppraisal;
 
-                        // Evaluator KRAs are taken from the whole result set, not just this
-                        // appraisal's rows. If one evaluator rates several employees, or a KRA
-                        // appears under several evaluators, rows from other appraisals can be
-                        // merged in.
-                        List<AppraisalEvaluatorDTO> EvaluatorKRAs = AppraisalEvaluatorDTOs.FindAll(DTO1 => DTO1.EvaluatorId == UniqueEvaluator[j].EvaluatorId);
+                        List<AppraisalEvaluatorDTO> EvaluatorKRAs = AppraisalEvaluators.FindAll(DTO1 => DTO1.EvaluatorId == UniqueEvaluator[j].EvaluatorId);
 
                         var UiqueKRADTOs = EvaluatorKRAs.
                           GroupBy(EmployeeRecords => new { EmployeeRecords.KRAId }).
@@ -674,10 +670,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                             TAppraisalEvalKRADTO.TAppraisalEvalKRAKRAMeasureWeightedScore = Convert.ToDouble(UiqueKRADTOs[k].TAppraisalEvalKRAKRAMeasureWeightedScore);
 
                             TAppraisalEvalKRADTO.NewKRAMeasaureWeightage = Convert.ToDecimal(UiqueKRADTOs[k].NewKRAMeasaureWeightage);
-                            // KRA measures are likewise matched only on KRAId across all rows. The
-                            // first row per measure supplies the detail, whichever evaluator or
-                            // appraisal it came from.
-                            List<AppraisalEvaluatorDTO> KRAMeasures = AppraisalEvaluatorDTOs.FindAll(DTO1 => DTO1.KRAId == UiqueKRADTOs[k].KRAId);
+                            List<AppraisalEvaluatorDTO> KRAMeasures = EvaluatorKRAs.FindAll(DTO1 => DTO1.KRAId == UiqueKRADTOs[k].KRAId);
 
                             var UnqiueMeasures = KRAMeasures.
                               GroupBy(EmployeeRecords => new { EmployeeRecords.MeasureId }).
