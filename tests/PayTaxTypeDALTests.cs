@@ -34,7 +34,7 @@ namespace Evrenia.PayrollDAL.Tests
                     (31042, 31031, 2, 'Salary', 'HRA', 'H.R.A', 4, 2, 12, 1, 1, 1, 0),
                     (31043, 31031, 3, 'Deduction', 'RENT', 'Rent', 2, 2, 12, 1, 0, 3, 100);
                 insert into MPAYTAXTYPEDETAILSETTING (PAYTAXTYPEDETAILSETTINGID, PAYTAXTYPEDETAILID, TYPE, FIELDTYPE, FIELDCODE, POSTTYPE, ISSAMEPERIOD, ISREADONLY)
-                    values (31051, 31042, 1, 1, 'HRA', 1, 0, 1);
+                    values (31051, 31042, 1, 1, 'HRA', 2, 0, 1);
                 insert into MPAYTAXTYPECALCULATION (PAYTAXTYPECALCULATIONID, PAYTAXTYPEID, SLNO, CODE, PHASE, PARTICULARS, FIELDNAME, FORMULA, NATURE,
                     MAXLIMIT, VIEWTYPE, DATASOURCE, ISZEROSUPPRESS) values (31056, 31031, 1, 'C1', 2, 'Taxable income', 'TAXABLE', 'BASIC+HRA', 0, 500000, 2, 1, 0);
                 insert into TPAYTAXEMPLOYEE (PAYTAXEMPLOYEEID, PERIODID, PAYTAXTYPEID, EMPLOYEEID, STATUS, VERSION) values (31061, 31001, 31031, 31021, 1, 1);
@@ -90,7 +90,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(("BASIC+HRA", 2, 500000m, "Formula", "N"), (calculation.CalculationFormula, calculation.Phase, calculation.MaxLimit, calculation.ViewType, calculation.DataSource));
 
             var map = dal.GetPayTaxTypeReports(2, -1, -1, criteria, Caller.Login()).Single();
-            Assert.Equal(("H.R.A", "PayProcess Map", "No"), (map.DisplayName, map.SettingType, map.IsReadOnly));
+            Assert.Equal(("H.R.A", "PayProcess Map", "To Payroll", "No"), (map.DisplayName, map.SettingType, map.PostType, map.IsReadOnly));
 
             Assert.Equal(3, dal.GetPayTaxTypeReports(0, -1, -1, criteria, Caller.Login(), true).Single().NumberOfRecords);
         }

@@ -13,7 +13,7 @@ namespace Evrenia.PayrollDAL.Tests
 
         // Unit 45001 (with its company, branch and address) pays employees 45101 and 45102 in January 2026 and 45101 in
         // February; only 45101's pay carries TDS. Challan 45501 (period 45801, form 24Q, Q4) deposits 45101's tax;
-        // challan 45502 belongs to another period.
+        // challan 45502 (period 45802, Q3) deposits nothing for 45102.
         public TDSChallanDALTests()
         {
             Db.Exec(@"delete from TTDSSECTION16 where TDSSALARYDETAILID between 45000 and 46999;
@@ -70,7 +70,8 @@ namespace Evrenia.PayrollDAL.Tests
                     (45502, 45001, 45802, 'CH-2', '2025-11-07', 0, 2, 45601, 45602, 45603, 45701, '2025-11-07', '2025-11-07', 0, 0, 0, 0, 0, 0, 0, 0, -1);
                 insert into TTDSCHALLANDETAIL (TDSCHALLANDETAILID, TDSCHALLANID, SLNO, EMPLOYEEID, IT, SC, CESS, TOTALTDS, TAXDEPOSITED, AMOUNTPAID,
                     DATEPAYCREDIT, DATEDEDUCT, RATETAXDEDUCTED, TDSSECTIONID, NONDEDUCTIONCERTIFICATE, CODEFORLOWERRATE) values
-                    (45511, 45501, 1, 45101, 5000, 0, 200, 5200, 5200, 50000, '2026-01-31', '2026-01-31', 10, 45604, '', '');");
+                    (45511, 45501, 1, 45101, 5000, 0, 200, 5200, 5200, 50000, '2026-01-31', '2026-01-31', 10, 45604, '', ''),
+                    (45512, 45502, 1, 45102, 0, 0, 0, 0, 0, 30000, '2025-12-31', '2025-12-31', 0, 45604, '', '');");
         }
 
         [Fact]
@@ -127,6 +128,11 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(1L, Db.Scalar(@"select count(*) from TTDSSALARYDETAIL d join TTDSRETURNEMPLOYEE e on e.TDSRETURNEMPLOYEEID = d.TDSRETURNEMPLOYEEID
                 and e.TDSRETURNCHALLANID = d.TDSRETURNCHALLANID where d.TDSRETURNID = 45900"));
             Assert.Equal("192", Db.Scalar("select s.SECTIONID from TTDSSECTION16 s join TTDSSALARYDETAIL d using (TDSSALARYDETAILID) where d.TDSRETURNID = 45900"));
+            Assert.Equal("G", Db.Scalar("select ECATEGORY from TTDSSALARYDETAIL where TDSRETURNID = 45900"));
+
+            // Challan 45502 comes second in the table, first in its own posting.
+            dal.PostingFromTDSToETDS(Caller.Criteria(("OUId", 45001), ("PeriodId", 45802), ("FormType", 0), ("PeriodType", 2)), Caller.Login(45001));
+            Assert.Equal("E45102", Db.Scalar("select e.ECODE from TTDSRETURNEMPLOYEE e join TTDSRETURN r using (TDSRETURNID) where r.PERIODID = 45802"));
         }
 
         [Fact]

@@ -507,9 +507,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxType
                       when d.FIELDTYPE =1 then 'PayProcess Map'
                       when d.FIELDTYPE =2 then 'HR Map' end as FieldType,
                  d.FIELDCODE as SettingFieldCode,
-                 case when d.FIELDTYPE =0 then 'No '
-                      when d.FIELDTYPE =1 then 'From Payroll'
-                      when d.FIELDTYPE =2 then 'To Payroll' end as PostType,
+                 case when d.POSTTYPE =0 then 'No '
+                      when d.POSTTYPE =1 then 'From Payroll'
+                      when d.POSTTYPE =2 then 'To Payroll' end as PostType,
                  case when d.ISSAMEPERIOD =0 then 'Yes' else 'No' end as IsSamePeriod,
                  case when d.ISREADONLY  =0 then 'Yes' else 'No' end as IsReadOnly
            from MPAYTAXTYPE a,MPAYTAXTYPEDETAIL b,MPERIOD c,MPAYTAXTYPEDETAILSETTING d

@@ -634,8 +634,8 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                chdet.EMPLOYEEID as EmployeeId,
                emp.EMPLOYEENAME as EName,
                Case when emp.SEX = 1 then 'W' 
-                   when DATEDIFF (y,emp.DATEOFBIRTH,GETDATE())>= 60 and DATEDIFF (y,emp.DATEOFBIRTH,GETDATE())< 80  then 'S' 
-                   when DATEDIFF (y,emp.DATEOFBIRTH,GETDATE())>= 80 then 'O' 
+                   when DATEDIFF (year,emp.DATEOFBIRTH,GETDATE())>= 60 and DATEDIFF (year,emp.DATEOFBIRTH,GETDATE())< 80  then 'S' 
+                   when DATEDIFF (year,emp.DATEOFBIRTH,GETDATE())>= 80 then 'O' 
                    else 'G' end AS ECategory,
                emp.DATEOFJOINING AS EmploymentFrom,
                GETDATE() AS EmploymentTo,
@@ -1039,7 +1039,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                 ch.TDSCHALLANID  as    TdsChallanId 
              From 
                TTDSCHALLAN ch,         
-               (select tdschallanid,ouid,PeriodId,FORMTYPE,PERIODTYPE,ROW_NUMBER() over (order by CHALLANNUMBER ) as total from TTDSCHALLAN Where TDSCHALLANID <> -1) chcount,
+               (select tdschallanid,ouid,PeriodId,FORMTYPE,PERIODTYPE,ROW_NUMBER() over (partition by ouid,PeriodId,FORMTYPE,PERIODTYPE order by CHALLANNUMBER ) as total from TTDSCHALLAN Where TDSCHALLANID <> -1) chcount,
                TTDSCHALLANDETAIL  chdet,MEMPLOYEE emp
                where 1=1
                and ch.TDSCHALLANID = chcount.TDSCHALLANID
@@ -1153,8 +1153,8 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                chdet.EMPLOYEEID as EmployeeId,
                emp.EMPLOYEENAME as EName,
                Case when emp.SEX = 1 then 'W' 
-                   when DATEDIFF (y,emp.DATEOFBIRTH,GETDATE())>= 60 and DATEDIFF (y,emp.DATEOFBIRTH,GETDATE())< 80  then 'S' 
-                   when DATEDIFF (y,emp.DATEOFBIRTH,GETDATE())>= 80 then 'O' 
+                   when DATEDIFF (year,emp.DATEOFBIRTH,GETDATE())>= 60 and DATEDIFF (year,emp.DATEOFBIRTH,GETDATE())< 80  then 'S' 
+                   when DATEDIFF (year,emp.DATEOFBIRTH,GETDATE())>= 80 then 'O' 
                    else 'G' end AS ECategory,
                emp.DATEOFJOINING AS EmploymentFrom,
                GETDATE() AS EmploymentTo,
