@@ -217,6 +217,8 @@ namespace Evrenia.PayrollDAL.Tests
             var shares = dal.GetEmployeeVsCostCenterReport(1, -1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login());
             Assert.Equal(new[] { ("CC1", 60m), ("CC2", 40m) }, shares.Select(r => (r.CostCenterCode, Convert.ToDecimal(r.AllocationPercentage))).OrderBy(r => r.Item1));
             Assert.Equal(2, dal.GetEmployeeVsCostCenterReport(1, -1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login(), true).Single().NumberOfRecords);
+            var byCentre = dal.GetEmployeeVsCostCenterReport(2, -1, -1, Caller.Criteria(("EmployeeId", 52001)), Caller.Login()).Single();
+            Assert.Equal(("EA1", "CC1", "SPLIT"), (byCentre.EmployeeCode, byCentre.CostCenterCode, byCentre.CostCenterPatternCode));
         }
     
         [Fact]

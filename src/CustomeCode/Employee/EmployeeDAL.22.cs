@@ -163,7 +163,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 "\r\nleft outer join MEMPLOYEE a on (a.COSTCENTERID=b.COSTCENTERID) " +
                 "\r\nleft outer join MCOSTCENTERPATTERN c on (a.COSTCENTERPATTERNID=c.COSTCENTERPATTERNID) " +
                 "\r\nleft outer join MCOSTCENTERPATTERNDETAIL d on (b.COSTCENTERID=d.COSTCENTERID) " +
-                "\r\nleft outer join MCOSTCENTERTYPE e on (b.COSTCENTERTYPEID=e.COSTCENTERTYPEID)\r\n";
+                "\r\nleft outer join MCOSTCENTERTYPE e on (b.COSTCENTERTYPEID=e.COSTCENTERTYPEID)\r\nwhere 1=1\r\n";
             }
                 Hql = ApplyEmployeeVsCostCenterReport(Hql, CriteriaDTO, LoginDTO);
                 Hql = ApplyEmployeeVsCostCenterReport(Hql, LoginDTO.UserCriteriaDTO, LoginDTO);

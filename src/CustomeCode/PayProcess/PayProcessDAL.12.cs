@@ -611,7 +611,7 @@ and e.PAYCONFIGURATIONID=mp.PAYCONFIGURATIONID
     count(a.ouid )as Id
 from 
 TADDITIONDEDUCTIONDETAIL a
-left outer join MADDITIONDEDUCTION b on( a.FIELDCODE = b.FIELDCODE)
+left outer join MADDITIONDEDUCTION b on( a.FIELDCODE = b.displaycode)
 ,MEMPLOYEE e,
 MORGANIZATIONUNIT c,mpayconfiguration mp
 where 1=1
