@@ -236,8 +236,8 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var row = dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001"), ("FieldCode", "50001")), Caller.Login(50001)).Single();
             Assert.Equal(("JQB", "STAFF", 2, 800m, 750m, 50m), (row.DeductionCode, row.PayConfigCode, row.TotalEmployee, row.InputAmount, row.OutputAmount, row.DifferenceValue));
-            Assert.Equal(2, dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
             Assert.Equal(2, dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("FieldCode", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
+            Assert.Equal(2, dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
             Assert.ThrowsAny<Exception>(() => dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
         }
 
