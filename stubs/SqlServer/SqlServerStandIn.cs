@@ -17,23 +17,32 @@ namespace Evrenia.Stubs.SqlServer
 
     public static class SqlServerStandIn
     {
-        public static IReadOnlyList<string> FunctionNames => Functions.Names;
-
-        public static void InstallFunctions(DbConnection connection)
+        public static IReadOnlyList<string> FunctionNames
         {
-            if (connection.State != ConnectionState.Open) connection.Open();
-            using (var command = connection.CreateCommand())
+            get
             {
-                command.CommandText = Functions.Sql;
-                command.ExecuteNonQuery();
+                return Functions.Names;
             }
         }
 
-        public static SqlResult Run(Func<DbCommand> newCommand, string batch)
+        public static void InstallFunctions(DbConnection Connection)
         {
-            var run = new Batch(newCommand, new SqlResult());
-            run.Exec(Batch.Parse(TSql.Tokenize(batch ?? "")));
-            return run.Result;
+            if (Connection.State != ConnectionState.Open)
+            {
+                Connection.Open();
+            }
+            using (var Command = Connection.CreateCommand())
+            {
+                Command.CommandText = Functions.Sql;
+                Command.ExecuteNonQuery();
+            }
+        }
+
+        public static SqlResult Run(Func<DbCommand> NewCommand, string BatchText)
+        {
+            var Interpreter = new Batch(NewCommand, new SqlResult());
+            Interpreter.Exec(Batch.Parse(TSql.Tokenize(BatchText ?? "")));
+            return Interpreter.Result;
         }
     }
 
@@ -47,6 +56,8 @@ namespace Evrenia.Stubs.SqlServer
 
     internal sealed class Batch
     {
+        #region Variables
+
         enum Flow { Next, Break, Continue, Return }
         sealed class Var { public string Type; public object Value; }
 
@@ -56,184 +67,317 @@ namespace Evrenia.Stubs.SqlServer
         readonly Dictionary<string, List<Tok>> cursorQueries = new Dictionary<string, List<Tok>>(StringComparer.OrdinalIgnoreCase);
         public readonly SqlResult Result;
 
-        public Batch(Func<DbCommand> newCommand, SqlResult result) { this.newCommand = newCommand; Result = result; }
+        #endregion
+
+        #region Constructor
+
+        public Batch(Func<DbCommand> NewCommand, SqlResult BatchResult)
+        {
+            this.newCommand = NewCommand;
+            Result = BatchResult;
+        }
+
+        #endregion
+
+        #region Parsing
 
         static readonly string[] Starters = { "SELECT", "INSERT", "UPDATE", "DELETE", "MERGE", "CREATE", "ALTER", "DROP", "TRUNCATE", "DECLARE", "SET", "IF",
             "ELSE", "WHILE", "BEGIN", "END", "EXEC", "EXECUTE", "OPEN", "FETCH", "CLOSE", "DEALLOCATE", "PRINT", "RETURN", "BREAK", "CONTINUE" };
 
         // Where the statement that begins at start ends: at ";" or where the next statement begins.
-        static int End(List<Tok> t, int start)
+        static int End(List<Tok> Tokens, int Start)
         {
-            int depth = 0, cases = 0;
-            bool select = t[start].Is("INSERT"), set = t[start].Is("UPDATE"), dml = t[start].Is("WITH");
-            for (int k = start; k < t.Count; k++)
+            int Depth = 0, Cases = 0;
+            bool Select = Tokens[Start].Is("INSERT"), Set = Tokens[Start].Is("UPDATE"), DataManipulation = Tokens[Start].Is("WITH");
+            for (int Position = Start; Position < Tokens.Count; Position++)
             {
-                var x = t[k];
-                if (x.IsOp("(")) depth++;
-                else if (x.IsOp(")")) depth--;
-                else if (depth == 0 && x.IsOp(";")) return k;
-                if (k == start || depth > 0 || x.Kind != TokKind.Word || t[k - 1].IsOp(".") || t[k - 1].Is("AS")) continue;
-                if (x.Is("CASE")) cases++;
-                else if (x.Is("END") && cases > 0) cases--;
-                else if (cases > 0 || !x.Is(Starters)) continue;
-                else if (x.Is("SELECT") && (select || t[k - 1].Is("UNION", "ALL", "EXCEPT", "INTERSECT"))) select = false;
-                else if (x.Is("SET") && set) set = false;
-                else if (dml && x.Is("SELECT", "INSERT", "UPDATE", "DELETE")) { dml = false; select = x.Is("INSERT"); set = x.Is("UPDATE"); }
-                else return k;
-            }
-            return t.Count;
-        }
-
-        public static List<Node> Parse(List<Tok> t)
-        {
-            var list = new List<Node>();
-            for (int i = 0; i < t.Count;)
-            {
-                if (t[i].IsOp(";")) i++;
-                else list.Add(ParseOne(t, ref i));
-            }
-            return list;
-        }
-
-        static Tok At(List<Tok> t, int k) => k < t.Count ? t[k] : new Tok(TokKind.Op, "");
-
-        // The statement at i (tokens from i + skip to its end).
-        static Node Take(List<Tok> t, ref int i, string kind, int skip)
-        {
-            int end = End(t, i);
-            var node = new Node { Kind = kind, Toks = t.GetRange(i + skip, end - i - skip) };
-            i = end;
-            return node;
-        }
-
-        static Node ParseOne(List<Tok> t, ref int i)
-        {
-            var k = t[i];
-            if (k.Is("BEGIN") && !At(t, i + 1).Is("TRAN", "TRANSACTION", "TRY", "CATCH"))
-            {
-                var block = new Node { Kind = "BLOCK" };
-                for (i++; i < t.Count && !t[i].Is("END");)
+                var Token = Tokens[Position];
+                if (Token.IsOp("("))
                 {
-                    if (t[i].IsOp(";")) i++;
-                    else block.Body.Add(ParseOne(t, ref i));
+                    Depth++;
                 }
-                i++;
-                return block;
+                else if (Token.IsOp(")"))
+                {
+                    Depth--;
+                }
+                else if (Depth == 0 && Token.IsOp(";"))
+                {
+                    return Position;
+                }
+                if (Position == Start || Depth > 0 || Token.Kind != TokKind.Word || Tokens[Position - 1].IsOp(".") || Tokens[Position - 1].Is("AS"))
+                {
+                    continue;
+                }
+                if (Token.Is("CASE"))
+                {
+                    Cases++;
+                }
+                else if (Token.Is("END") && Cases > 0)
+                {
+                    Cases--;
+                }
+                else if (Cases > 0 || !Token.Is(Starters))
+                {
+                    continue;
+                }
+                else if (Token.Is("SELECT") && (Select || Tokens[Position - 1].Is("UNION", "ALL", "EXCEPT", "INTERSECT")))
+                {
+                    Select = false;
+                }
+                else if (Token.Is("SET") && Set)
+                {
+                    Set = false;
+                }
+                else if (DataManipulation && Token.Is("SELECT", "INSERT", "UPDATE", "DELETE"))
+                {
+                    DataManipulation = false;
+                    Select = Token.Is("INSERT");
+                    Set = Token.Is("UPDATE");
+                }
+                else
+                {
+                    return Position;
+                }
             }
-            if (k.Is("IF", "WHILE"))
+            return Tokens.Count;
+        }
+
+        public static List<Node> Parse(List<Tok> Tokens)
+        {
+            var Nodes = new List<Node>();
+            for (int i = 0; i < Tokens.Count;)
             {
-                var node = Take(t, ref i, k.Text.ToUpperInvariant(), 1);
-                while (i < t.Count && t[i].IsOp(";")) i++;
-                node.Body.Add(ParseOne(t, ref i));
-                int at = i;
-                while (at < t.Count && t[at].IsOp(";")) at++;
-                if (k.Is("IF") && at < t.Count && t[at].Is("ELSE")) { i = at + 1; node.Body.Add(ParseOne(t, ref i)); }
-                return node;
+                if (Tokens[i].IsOp(";"))
+                {
+                    i++;
+                }
+                else
+                {
+                    Nodes.Add(ParseOne(Tokens, ref i));
+                }
             }
-            if (k.Is("DECLARE") && At(t, i + 2).Is("CURSOR"))
+            return Nodes;
+        }
+
+        static Tok At(List<Tok> Tokens, int Position)
+        {
+            return Position < Tokens.Count ? Tokens[Position] : new Tok(TokKind.Op, "");
+        }
+
+        // The statement at Position (tokens from Position + Skip to its end).
+        static Node Take(List<Tok> Tokens, ref int Position, string NodeKind, int Skip)
+        {
+            int EndPosition = End(Tokens, Position);
+            var Statement = new Node { Kind = NodeKind, Toks = Tokens.GetRange(Position + Skip, EndPosition - Position - Skip) };
+            Position = EndPosition;
+            return Statement;
+        }
+
+        static Node ParseOne(List<Tok> Tokens, ref int Position)
+        {
+            var Keyword = Tokens[Position];
+            if (Keyword.Is("BEGIN") && !At(Tokens, Position + 1).Is("TRAN", "TRANSACTION", "TRY", "CATCH"))
             {
-                string name = At(t, i + 1).Raw;
-                while (!t[i].Is("FOR")) i++;
-                i++;
-                var node = Take(t, ref i, "CURSOR", 0);
-                node.Name = name;
-                return node;
+                var Block = new Node { Kind = "BLOCK" };
+                for (Position++; Position < Tokens.Count && !Tokens[Position].Is("END");)
+                {
+                    if (Tokens[Position].IsOp(";"))
+                    {
+                        Position++;
+                    }
+                    else
+                    {
+                        Block.Body.Add(ParseOne(Tokens, ref Position));
+                    }
+                }
+                Position++;
+                return Block;
             }
-            if (k.Is("DECLARE")) return Take(t, ref i, "DECLARE", 1);
-            if (k.Is("SET")) return Take(t, ref i, At(t, i + 1).Kind == TokKind.Var ? "SET" : "NOOP", 1);
-            if (k.Is("SELECT") && At(t, i + 1).Kind == TokKind.Var && (At(t, i + 2).IsOp("=") || At(t, i + 2).IsOp("+=") || At(t, i + 2).IsOp("-="))) return Take(t, ref i, "SELECTSET", 1);
-            if (k.Is("EXEC", "EXECUTE")) return Take(t, ref i, "EXEC", 1);
-            if (k.Is("OPEN", "CLOSE", "DEALLOCATE")) { var node = Take(t, ref i, k.Is("OPEN") ? "OPEN" : "CLOSE", 1); node.Name = node.Toks.Last().Raw; return node; }
-            if (k.Is("FETCH")) return Take(t, ref i, "FETCH", 1);
-            if (k.Is("PRINT", "BEGIN", "COMMIT", "ROLLBACK")) return Take(t, ref i, "NOOP", 1);
-            if (k.Is("BREAK", "CONTINUE", "RETURN")) return Take(t, ref i, k.Text.ToUpperInvariant(), 1);
+            if (Keyword.Is("IF", "WHILE"))
+            {
+                var Statement = Take(Tokens, ref Position, Keyword.Text.ToUpperInvariant(), 1);
+                while (Position < Tokens.Count && Tokens[Position].IsOp(";"))
+                {
+                    Position++;
+                }
+                Statement.Body.Add(ParseOne(Tokens, ref Position));
+                int Next = Position;
+                while (Next < Tokens.Count && Tokens[Next].IsOp(";"))
+                {
+                    Next++;
+                }
+                if (Keyword.Is("IF") && Next < Tokens.Count && Tokens[Next].Is("ELSE"))
+                {
+                    Position = Next + 1;
+                    Statement.Body.Add(ParseOne(Tokens, ref Position));
+                }
+                return Statement;
+            }
+            if (Keyword.Is("DECLARE") && At(Tokens, Position + 2).Is("CURSOR"))
+            {
+                string CursorName = At(Tokens, Position + 1).Raw;
+                while (!Tokens[Position].Is("FOR"))
+                {
+                    Position++;
+                }
+                Position++;
+                var Statement = Take(Tokens, ref Position, "CURSOR", 0);
+                Statement.Name = CursorName;
+                return Statement;
+            }
+            if (Keyword.Is("DECLARE"))
+            {
+                return Take(Tokens, ref Position, "DECLARE", 1);
+            }
+            if (Keyword.Is("SET"))
+            {
+                return Take(Tokens, ref Position, At(Tokens, Position + 1).Kind == TokKind.Var ? "SET" : "NOOP", 1);
+            }
+            if (Keyword.Is("SELECT") && At(Tokens, Position + 1).Kind == TokKind.Var && (At(Tokens, Position + 2).IsOp("=") || At(Tokens, Position + 2).IsOp("+=") || At(Tokens, Position + 2).IsOp("-=")))
+            {
+                return Take(Tokens, ref Position, "SELECTSET", 1);
+            }
+            if (Keyword.Is("EXEC", "EXECUTE"))
+            {
+                return Take(Tokens, ref Position, "EXEC", 1);
+            }
+            if (Keyword.Is("OPEN", "CLOSE", "DEALLOCATE"))
+            {
+                var Statement = Take(Tokens, ref Position, Keyword.Is("OPEN") ? "OPEN" : "CLOSE", 1);
+                Statement.Name = Statement.Toks.Last().Raw;
+                return Statement;
+            }
+            if (Keyword.Is("FETCH"))
+            {
+                return Take(Tokens, ref Position, "FETCH", 1);
+            }
+            if (Keyword.Is("PRINT", "BEGIN", "COMMIT", "ROLLBACK"))
+            {
+                return Take(Tokens, ref Position, "NOOP", 1);
+            }
+            if (Keyword.Is("BREAK", "CONTINUE", "RETURN"))
+            {
+                return Take(Tokens, ref Position, Keyword.Text.ToUpperInvariant(), 1);
+            }
             // INSERT INTO t (...) EXEC proc 'a', 'b': the procedure stands as a set-returning function → INSERT ... SELECT * FROM proc('a', 'b').
-            if (k.Is("INSERT") && At(t, End(t, i)).Is("EXEC", "EXECUTE"))
+            if (Keyword.Is("INSERT") && At(Tokens, End(Tokens, Position)).Is("EXEC", "EXECUTE"))
             {
-                int exec = End(t, i), name = exec + 1, stop = End(t, exec);
-                while (name < stop && (t[name].Kind == TokKind.Name || t[name].Kind == TokKind.Word || t[name].IsOp("."))) name++;
-                var toks = t.GetRange(i, exec - i).Concat(TSql.Tokenize(" SELECT * FROM")).Concat(t.GetRange(exec + 1, name - exec - 1))
-                    .Concat(new[] { new Tok(TokKind.Op, "(", ws: "") }).Concat(t.GetRange(name, stop - name)).Concat(new[] { new Tok(TokKind.Op, ")", ws: "") }).ToList();
-                i = stop;
-                return new Node { Kind = "SQL", Toks = toks };
+                int ExecPosition = End(Tokens, Position), NameEnd = ExecPosition + 1, Stop = End(Tokens, ExecPosition);
+                while (NameEnd < Stop && (Tokens[NameEnd].Kind == TokKind.Name || Tokens[NameEnd].Kind == TokKind.Word || Tokens[NameEnd].IsOp(".")))
+                {
+                    NameEnd++;
+                }
+                var InsertSelect = Tokens.GetRange(Position, ExecPosition - Position).Concat(TSql.Tokenize(" SELECT * FROM")).Concat(Tokens.GetRange(ExecPosition + 1, NameEnd - ExecPosition - 1))
+                    .Concat(new[] { new Tok(TokKind.Op, "(", ws: "") }).Concat(Tokens.GetRange(NameEnd, Stop - NameEnd)).Concat(new[] { new Tok(TokKind.Op, ")", ws: "") }).ToList();
+                Position = Stop;
+                return new Node { Kind = "SQL", Toks = InsertSelect };
             }
-            return Take(t, ref i, "SQL", 0);
+            return Take(Tokens, ref Position, "SQL", 0);
         }
 
-        public void Exec(List<Node> nodes)
+        #endregion
+
+        #region Running
+
+        public void Exec(List<Node> Nodes)
         {
-            foreach (var node in nodes)
-                if (Exec(node) != Flow.Next) return;
+            foreach (var Statement in Nodes)
+            {
+                if (Exec(Statement) != Flow.Next)
+                {
+                    return;
+                }
+            }
         }
 
-        Flow Exec(Node node)
+        Flow Exec(Node Statement)
         {
-            switch (node.Kind)
+            switch (Statement.Kind)
             {
                 case "SQL":
-                    Execute(node.Toks);
+                    Execute(Statement.Toks);
                     return Flow.Next;
                 case "BLOCK":
-                    foreach (var child in node.Body)
+                    foreach (var Child in Statement.Body)
                     {
-                        var flow = Exec(child);
-                        if (flow != Flow.Next) return flow;
+                        var Outcome = Exec(Child);
+                        if (Outcome != Flow.Next)
+                        {
+                            return Outcome;
+                        }
                     }
                     return Flow.Next;
                 case "IF":
-                    if (Test(node.Toks)) return Exec(node.Body[0]);
-                    return node.Body.Count > 1 ? Exec(node.Body[1]) : Flow.Next;
-                case "WHILE":
-                    while (Test(node.Toks))
+                    if (Test(Statement.Toks))
                     {
-                        var flow = Exec(node.Body[0]);
-                        if (flow == Flow.Break) break;
-                        if (flow == Flow.Return) return flow;
+                        return Exec(Statement.Body[0]);
+                    }
+                    return Statement.Body.Count > 1 ? Exec(Statement.Body[1]) : Flow.Next;
+                case "WHILE":
+                    while (Test(Statement.Toks))
+                    {
+                        var Outcome = Exec(Statement.Body[0]);
+                        if (Outcome == Flow.Break)
+                        {
+                            break;
+                        }
+                        if (Outcome == Flow.Return)
+                        {
+                            return Outcome;
+                        }
                     }
                     return Flow.Next;
                 case "DECLARE":
-                    foreach (var part in TSql.Split(node.Toks, 0, node.Toks.Count))
+                    foreach (var Part in TSql.Split(Statement.Toks, 0, Statement.Toks.Count))
                     {
-                        int eq = part.FindIndex(x => x.IsOp("="));
-                        var type = part.GetRange(1, (eq < 0 ? part.Count : eq) - 1).Where(x => !x.Is("AS")).ToList();
-                        var v = vars[part[0].Text] = new Var { Type = TSql.MapType(type, false) };
-                        if (eq > 0) v.Value = Scalar(part.GetRange(eq + 1, part.Count - eq - 1), v.Type);
+                        int EqualSign = Part.FindIndex(Token => Token.IsOp("="));
+                        var TypeTokens = Part.GetRange(1, (EqualSign < 0 ? Part.Count : EqualSign) - 1).Where(Token => !Token.Is("AS")).ToList();
+                        var Variable = vars[Part[0].Text] = new Var { Type = TSql.MapType(TypeTokens, false) };
+                        if (EqualSign > 0)
+                        {
+                            Variable.Value = Scalar(Part.GetRange(EqualSign + 1, Part.Count - EqualSign - 1), Variable.Type);
+                        }
                     }
                     return Flow.Next;
                 case "SET":
                 {
-                    var v = Lookup(node.Toks[0]);
-                    var expr = node.Toks.GetRange(2, node.Toks.Count - 2);
-                    if (!node.Toks[1].IsOp("="))
-                        expr = new[] { node.Toks[0], new Tok(TokKind.Op, node.Toks[1].Text.Substring(0, 1)), new Tok(TokKind.Op, "(") }
-                            .Concat(expr).Concat(new[] { new Tok(TokKind.Op, ")") }).ToList();
-                    v.Value = Scalar(expr, v.Type);
+                    var Variable = Lookup(Statement.Toks[0]);
+                    var Expression = Statement.Toks.GetRange(2, Statement.Toks.Count - 2);
+                    if (!Statement.Toks[1].IsOp("="))
+                    {
+                        Expression = new[] { Statement.Toks[0], new Tok(TokKind.Op, Statement.Toks[1].Text.Substring(0, 1)), new Tok(TokKind.Op, "(") }
+                            .Concat(Expression).Concat(new[] { new Tok(TokKind.Op, ")") }).ToList();
+                    }
+                    Variable.Value = Scalar(Expression, Variable.Type);
                     return Flow.Next;
                 }
                 case "SELECTSET":
-                    SelectSet(node.Toks);
+                    SelectSet(Statement.Toks);
                     return Flow.Next;
                 case "EXEC":
-                    ExecString(node.Toks);
+                    ExecString(Statement.Toks);
                     return Flow.Next;
                 case "CURSOR":
-                    cursorQueries[node.Name] = node.Toks;
+                    cursorQueries[Statement.Name] = Statement.Toks;
                     return Flow.Next;
                 case "OPEN":
-                    cursors[node.Name] = new Queue<object[]>(Rows(cursorQueries[node.Name]).Skip(1));
+                    cursors[Statement.Name] = new Queue<object[]>(Rows(cursorQueries[Statement.Name]).Skip(1));
                     return Flow.Next;
                 case "FETCH":
                 {
-                    int into = node.Toks.FindIndex(x => x.Is("INTO"));
-                    var queue = cursors[node.Toks[into - 1].Raw];
-                    var row = queue.Count > 0 ? queue.Dequeue() : null;
-                    vars["@@fetch_status"].Value = row == null ? -1 : 0;
-                    var targets = node.Toks.Skip(into + 1).Where(x => x.Kind == TokKind.Var).ToList();
-                    for (int c = 0; row != null && c < targets.Count; c++) Lookup(targets[c]).Value = row[c];
+                    int IntoPosition = Statement.Toks.FindIndex(Token => Token.Is("INTO"));
+                    var Pending = cursors[Statement.Toks[IntoPosition - 1].Raw];
+                    var Row = Pending.Count > 0 ? Pending.Dequeue() : null;
+                    vars["@@fetch_status"].Value = Row == null ? -1 : 0;
+                    var Targets = Statement.Toks.Skip(IntoPosition + 1).Where(Token => Token.Kind == TokKind.Var).ToList();
+                    for (int Column = 0; Row != null && Column < Targets.Count; Column++)
+                    {
+                        Lookup(Targets[Column]).Value = Row[Column];
+                    }
                     return Flow.Next;
                 }
                 case "CLOSE":
-                    cursors.Remove(node.Name);
+                    cursors.Remove(Statement.Name);
                     return Flow.Next;
                 case "BREAK": return Flow.Break;
                 case "CONTINUE": return Flow.Continue;
@@ -242,152 +386,217 @@ namespace Evrenia.Stubs.SqlServer
             }
         }
 
-        Var Lookup(Tok var)
+        Var Lookup(Tok VariableToken)
         {
-            if (!vars.TryGetValue(var.Text, out var v)) throw new InvalidOperationException("Must declare the scalar variable \"" + var.Text + "\".");
-            return v;
+            if (!vars.TryGetValue(VariableToken.Text, out var Variable))
+            {
+                throw new InvalidOperationException("Must declare the scalar variable \"" + VariableToken.Text + "\".");
+            }
+            return Variable;
         }
 
-        static List<Tok> Wrap(string before, List<Tok> inner, string after) =>
-            TSql.Tokenize(before).Concat(inner).Concat(TSql.Tokenize(" " + after)).ToList();
-
-        bool Test(List<Tok> condition) => Convert.ToInt32(Scalar(Wrap("SELECT CASE WHEN (", condition, ") THEN 1 ELSE 0 END"), null)) == 1;
-
-        object Scalar(List<Tok> expr, string type)
+        static List<Tok> Wrap(string Before, List<Tok> Inner, string After)
         {
-            var rows = Rows(type == null ? expr : Wrap("SELECT CAST((", expr, ") AS " + type + ")"));
-            return rows.Count > 1 ? rows[1][0] : null;
+            return TSql.Tokenize(Before).Concat(Inner).Concat(TSql.Tokenize(" " + After)).ToList();
+        }
+
+        bool Test(List<Tok> Condition)
+        {
+            return Convert.ToInt32(Scalar(Wrap("SELECT CASE WHEN (", Condition, ") THEN 1 ELSE 0 END"), null)) == 1;
+        }
+
+        object Scalar(List<Tok> Expression, string TypeName)
+        {
+            var ResultRows = Rows(TypeName == null ? Expression : Wrap("SELECT CAST((", Expression, ") AS " + TypeName + ")"));
+            return ResultRows.Count > 1 ? ResultRows[1][0] : null;
         }
 
         // SELECT @a = x, @b += y FROM ...: the row values go to the variables (each row in turn, as SQL Server does).
-        void SelectSet(List<Tok> t)
+        void SelectSet(List<Tok> Tokens)
         {
-            var targets = new List<(Var Var, string Op)>();
-            var select = new List<Tok>(TSql.Tokenize("SELECT"));
-            int from = t.Count, depth = 0;
-            for (int k = 0; k < t.Count; k++)
+            var Targets = new List<(Var Var, string Op)>();
+            var Select = new List<Tok>(TSql.Tokenize("SELECT"));
+            int From = Tokens.Count, Depth = 0;
+            for (int Position = 0; Position < Tokens.Count; Position++)
             {
-                if (t[k].IsOp("(")) depth++; else if (t[k].IsOp(")")) depth--;
-                if (depth == 0 && t[k].Is("FROM", "WHERE", "GROUP", "ORDER", "HAVING", "UNION")) { from = k; break; }
+                if (Tokens[Position].IsOp("("))
+                {
+                    Depth++;
+                }
+                else if (Tokens[Position].IsOp(")"))
+                {
+                    Depth--;
+                }
+                if (Depth == 0 && Tokens[Position].Is("FROM", "WHERE", "GROUP", "ORDER", "HAVING", "UNION"))
+                {
+                    From = Position;
+                    break;
+                }
             }
-            foreach (var item in TSql.Split(t, 0, from))
+            foreach (var Item in TSql.Split(Tokens, 0, From))
             {
-                var v = Lookup(item[0]);
-                string op = item[1].Text.Substring(0, 1);
-                var expr = item.Skip(2).ToList();
-                if (op == "=" && expr.Count > 2 && expr[0].Kind == TokKind.Var && expr[0].Text == item[0].Text && (expr[1].IsOp("+") || expr[1].IsOp("-")))
+                var Variable = Lookup(Item[0]);
+                string Operator = Item[1].Text.Substring(0, 1);
+                var Expression = Item.Skip(2).ToList();
+                if (Operator == "=" && Expression.Count > 2 && Expression[0].Kind == TokKind.Var && Expression[0].Text == Item[0].Text && (Expression[1].IsOp("+") || Expression[1].IsOp("-")))
                 {
-                    op = expr[1].Text;
-                    expr = expr.Skip(2).ToList();
+                    Operator = Expression[1].Text;
+                    Expression = Expression.Skip(2).ToList();
                 }
-                if (targets.Count > 0) select.Add(new Tok(TokKind.Op, ","));
-                select.AddRange(Wrap("CAST((", expr, ") AS " + v.Type + ")"));
-                targets.Add((v, op));
+                if (Targets.Count > 0)
+                {
+                    Select.Add(new Tok(TokKind.Op, ","));
+                }
+                Select.AddRange(Wrap("CAST((", Expression, ") AS " + Variable.Type + ")"));
+                Targets.Add((Variable, Operator));
             }
-            select.AddRange(t.Skip(from));
-            foreach (var row in Rows(select).Skip(1))
-                for (int c = 0; c < targets.Count; c++)
+            Select.AddRange(Tokens.Skip(From));
+            foreach (var Row in Rows(Select).Skip(1))
+            {
+                for (int Column = 0; Column < Targets.Count; Column++)
                 {
-                    var (v, op) = targets[c];
-                    object now = row[c];
-                    if (op != "=") now = v.Value == null || now == null ? null
-                        : v.Value is string s ? s + now
-                        : (object)(Convert.ToDecimal(v.Value) + (op == "+" ? 1 : -1) * Convert.ToDecimal(now));
-                    v.Value = now;
+                    var (Variable, Operator) = Targets[Column];
+                    object Current = Row[Column];
+                    if (Operator != "=")
+                    {
+                        Current = Variable.Value == null || Current == null ? null
+                            : Variable.Value is string Text ? Text + Current
+                            : (object)(Convert.ToDecimal(Variable.Value) + (Operator == "+" ? 1 : -1) * Convert.ToDecimal(Current));
+                    }
+                    Variable.Value = Current;
                 }
+            }
         }
 
         // EXEC (@sql) / EXEC sp_executesql @sql: the string runs as a batch of its own (its own variables, same session).
         // EXEC proc a, b: a procedure that the database holds (a stand-in of the schema) is CALLed; any other is refused.
-        void ExecString(List<Tok> t)
+        void ExecString(List<Tok> Tokens)
         {
-            if (t.Count > 0 && t[0].Kind == TokKind.Word && Rows(TSql.Tokenize("SELECT proname FROM pg_proc WHERE prokind = 'p'"), false).Skip(1).Any(Row => t[0].Is((string)Row[0])))
+            if (Tokens.Count > 0 && Tokens[0].Kind == TokKind.Word && Rows(TSql.Tokenize("SELECT proname FROM pg_proc WHERE prokind = 'p'"), false).Skip(1).Any(Row => Tokens[0].Is((string)Row[0])))
             {
-                Execute(TSql.Tokenize("CALL " + t[0].Text + "(").Concat(t.Skip(1)).Concat(TSql.Tokenize(")")).ToList());
+                Execute(TSql.Tokenize("CALL " + Tokens[0].Text + "(").Concat(Tokens.Skip(1)).Concat(TSql.Tokenize(")")).ToList());
                 return;
             }
-            if (t.Count > 0 && t[0].Is("sp_executesql")) t = t.Skip(1).ToList();
-            else if (t.Count == 0 || !t[0].IsOp("(")) throw new NotSupportedException("EXEC of a stored procedure is not supported: " + TSql.Text(t));
-            var args = TSql.Split(t, 0, t.Count);
-            if (args.Count > 1) throw new NotSupportedException("sp_executesql with parameters is not supported");
-            string sql = Convert.ToString(Scalar(args[0], "text"));
-            new Batch(newCommand, Result).Exec(Parse(TSql.Tokenize(sql)));
+            if (Tokens.Count > 0 && Tokens[0].Is("sp_executesql"))
+            {
+                Tokens = Tokens.Skip(1).ToList();
+            }
+            else if (Tokens.Count == 0 || !Tokens[0].IsOp("("))
+            {
+                throw new NotSupportedException("EXEC of a stored procedure is not supported: " + TSql.Text(Tokens));
+            }
+            var Arguments = TSql.Split(Tokens, 0, Tokens.Count);
+            if (Arguments.Count > 1)
+            {
+                throw new NotSupportedException("sp_executesql with parameters is not supported");
+            }
+            string Sql = Convert.ToString(Scalar(Arguments[0], "text"));
+            new Batch(newCommand, Result).Exec(Parse(TSql.Tokenize(Sql)));
         }
 
+        #endregion
+
+        #region Commands
+
         // Variables become parameters: @v → CAST($n AS type).
-        string Bind(List<Tok> t, List<object> args)
+        string Bind(List<Tok> Tokens, List<object> Arguments)
         {
-            var index = new Dictionary<string, int>();
-            return string.Concat(t.Select(x =>
+            var Numbers = new Dictionary<string, int>();
+            return string.Concat(Tokens.Select(Token =>
             {
-                if (x.Kind != TokKind.Var) return x.ToString();
-                var v = Lookup(x);
-                if (!index.TryGetValue(x.Text, out int n)) { args.Add(v.Value); index[x.Text] = n = args.Count; }
-                return x.Ws + "CAST($" + n + " AS " + v.Type + ")";
+                if (Token.Kind != TokKind.Var)
+                {
+                    return Token.ToString();
+                }
+                var Variable = Lookup(Token);
+                if (!Numbers.TryGetValue(Token.Text, out int Number))
+                {
+                    Arguments.Add(Variable.Value);
+                    Numbers[Token.Text] = Number = Arguments.Count;
+                }
+                return Token.Ws + "CAST($" + Number + " AS " + Variable.Type + ")";
             })).Trim();
         }
 
-        DbDataReader Open(List<Tok> statement, out DbCommand command, bool rewrite = true)
+        DbDataReader Open(List<Tok> Statement, out DbCommand Command, bool Rewrite = true)
         {
-            var args = new List<object>();
-            string sql = Bind(rewrite ? TSql.Rewrite(statement, ColumnsOf) : statement, args);
-            command = newCommand();
-            command.CommandText = sql;
-            foreach (var arg in args)
+            var Arguments = new List<object>();
+            string Sql = Bind(Rewrite ? TSql.Rewrite(Statement, ColumnsOf) : Statement, Arguments);
+            Command = newCommand();
+            Command.CommandText = Sql;
+            foreach (var Argument in Arguments)
             {
-                var p = command.CreateParameter();
-                p.Value = arg ?? DBNull.Value;
-                command.Parameters.Add(p);
+                var Parameter = Command.CreateParameter();
+                Parameter.Value = Argument ?? DBNull.Value;
+                Command.Parameters.Add(Parameter);
             }
-            try { return command.ExecuteReader(); }
-            catch (Exception e) { command.Dispose(); throw new InvalidOperationException(e.Message + "\nSQL: " + sql, e); }
+            try
+            {
+                return Command.ExecuteReader();
+            }
+            catch (Exception Error)
+            {
+                Command.Dispose();
+                throw new InvalidOperationException(Error.Message + "\nSQL: " + Sql, Error);
+            }
         }
 
         // Rows of a query; the first entry holds the column names.
-        List<object[]> Rows(List<Tok> statement, bool rewrite = true)
+        List<object[]> Rows(List<Tok> Statement, bool Rewrite = true)
         {
-            var rows = new List<object[]>();
-            using (var reader = Open(statement, out var command, rewrite))
-            using (command)
+            var ResultRows = new List<object[]>();
+            using (var Reader = Open(Statement, out var Command, Rewrite))
+            using (Command)
             {
-                rows.Add(Enumerable.Range(0, reader.FieldCount).Select(c => (object)reader.GetName(c)).ToArray());
-                while (reader.Read())
+                ResultRows.Add(Enumerable.Range(0, Reader.FieldCount).Select(Column => (object)Reader.GetName(Column)).ToArray());
+                while (Reader.Read())
                 {
-                    var row = new object[reader.FieldCount];
-                    reader.GetValues(row);
-                    rows.Add(row.Select(x => x == DBNull.Value ? null : x).ToArray());
+                    var Row = new object[Reader.FieldCount];
+                    Reader.GetValues(Row);
+                    ResultRows.Add(Row.Select(Value => Value == DBNull.Value ? null : Value).ToArray());
                 }
             }
-            return rows;
+            return ResultRows;
         }
 
-        List<string> ColumnsOf(List<Tok> source) => Rows(Wrap("SELECT * FROM", source, "LIMIT 0"), false)[0].Select(x => (string)x).ToList();
-
-        void Execute(List<Tok> statement)
+        List<string> ColumnsOf(List<Tok> Source)
         {
-            using (var reader = Open(statement, out var command))
-            using (command)
+            return Rows(Wrap("SELECT * FROM", Source, "LIMIT 0"), false)[0].Select(Name => (string)Name).ToList();
+        }
+
+        void Execute(List<Tok> Statement)
+        {
+            using (var Reader = Open(Statement, out var Command))
+            using (Command)
             {
-                if (reader.FieldCount == 0)
+                if (Reader.FieldCount == 0)
                 {
-                    if (reader.RecordsAffected > 0) Result.RowsAffected += reader.RecordsAffected;
+                    if (Reader.RecordsAffected > 0)
+                    {
+                        Result.RowsAffected += Reader.RecordsAffected;
+                    }
                     return;
                 }
-                var table = new DataTable();
-                for (int c = 0; c < reader.FieldCount; c++)
+                var Table = new DataTable();
+                for (int Column = 0; Column < Reader.FieldCount; Column++)
                 {
-                    string name = reader.GetName(c), unique = name;
-                    for (int n = 1; table.Columns.Contains(unique); n++) unique = name + n;
-                    table.Columns.Add(unique, reader.GetFieldType(c));
+                    string Name = Reader.GetName(Column), UniqueName = Name;
+                    for (int Suffix = 1; Table.Columns.Contains(UniqueName); Suffix++)
+                    {
+                        UniqueName = Name + Suffix;
+                    }
+                    Table.Columns.Add(UniqueName, Reader.GetFieldType(Column));
                 }
-                while (reader.Read())
+                while (Reader.Read())
                 {
-                    var row = new object[reader.FieldCount];
-                    reader.GetValues(row);
-                    table.Rows.Add(row);
+                    var Row = new object[Reader.FieldCount];
+                    Reader.GetValues(Row);
+                    Table.Rows.Add(Row);
                 }
-                Result.Table = table;
+                Result.Table = Table;
             }
         }
+
+        #endregion
     }
 }
