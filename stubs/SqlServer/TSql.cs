@@ -16,286 +16,471 @@ namespace Evrenia.Stubs.SqlServer
         public string Raw;    // the value: string contents, unquoted name, variable name
         public string Ws;     // white space before the token (a comment counts as a space)
 
-        public Tok(TokKind kind, string text, string raw = null, string ws = " ")
+        public Tok(TokKind TokenKind, string TokenText, string RawValue = null, string ws = " ")
         {
-            Kind = kind; Text = text; Raw = raw ?? text; Ws = ws;
+            Kind = TokenKind; Text = TokenText; Raw = RawValue ?? TokenText; Ws = ws;
         }
 
-        public bool Is(params string[] words) => Kind == TokKind.Word && words.Any(w => string.Equals(Text, w, StringComparison.OrdinalIgnoreCase));
-        public bool IsOp(string op) => Kind == TokKind.Op && Text == op;
-        public override string ToString() => Ws + Text;
+        public bool Is(params string[] Words)
+        {
+            return Kind == TokKind.Word && Words.Any(Word => string.Equals(Text, Word, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public bool IsOp(string Operator)
+        {
+            return Kind == TokKind.Op && Text == Operator;
+        }
+
+        public override string ToString()
+        {
+            return Ws + Text;
+        }
     }
 
     internal static class TSql
     {
-        public static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
-        public static string Text(IEnumerable<Tok> toks) => string.Concat(toks).Trim();
-        public static Tok W(string text) => new Tok(TokKind.Word, text);
+        #region Tokens
 
-        public static List<Tok> Tokenize(string sql)
+        public static string Quote(string Name)
         {
-            var list = new List<Tok>();
-            var ws = new StringBuilder();
-            int i = 0, n = sql.Length;
-            while (i < n)
+            return "\"" + Name.Replace("\"", "\"\"") + "\"";
+        }
+
+        public static string Text(IEnumerable<Tok> Tokens)
+        {
+            return string.Concat(Tokens).Trim();
+        }
+
+        public static Tok Keyword(string Word)
+        {
+            return new Tok(TokKind.Word, Word);
+        }
+
+        public static List<Tok> Tokenize(string Sql)
+        {
+            var Tokens = new List<Tok>();
+            var WhiteSpace = new StringBuilder();
+            int Position = 0, Length = Sql.Length;
+            while (Position < Length)
             {
-                char c = sql[i], d = i + 1 < n ? sql[i + 1] : '\0';
-                if (char.IsWhiteSpace(c)) { ws.Append(c); i++; continue; }
-                if (c == '-' && d == '-') { while (i < n && sql[i] != '\n') i++; ws.Append(' '); continue; }
-                if (c == '/' && d == '*')
+                char Current = Sql[Position], Following = Position + 1 < Length ? Sql[Position + 1] : '\0';
+                if (char.IsWhiteSpace(Current))
                 {
-                    int depth = 0;
-                    do
-                    {
-                        if (sql[i] == '/' && i + 1 < n && sql[i + 1] == '*') { depth++; i += 2; }
-                        else if (sql[i] == '*' && i + 1 < n && sql[i + 1] == '/') { depth--; i += 2; }
-                        else i++;
-                    } while (i < n && depth > 0);
-                    ws.Append(' ');
+                    WhiteSpace.Append(Current);
+                    Position++;
                     continue;
                 }
-                if ((c == 'N' || c == 'n') && d == '\'') { i++; c = '\''; }
-                int s = i;
-                Tok tok;
-                if (c == '\'' || c == '[' || c == '"')
+                if (Current == '-' && Following == '-')
                 {
-                    char close = c == '[' ? ']' : c;
-                    var value = new StringBuilder();
-                    for (i++; i < n; i++)
+                    while (Position < Length && Sql[Position] != '\n')
                     {
-                        if (sql[i] != close) { value.Append(sql[i]); continue; }
-                        if (i + 1 < n && sql[i + 1] == close) { value.Append(close); i++; continue; }
+                        Position++;
+                    }
+                    WhiteSpace.Append(' ');
+                    continue;
+                }
+                if (Current == '/' && Following == '*')
+                {
+                    int Nesting = 0;
+                    do
+                    {
+                        if (Sql[Position] == '/' && Position + 1 < Length && Sql[Position + 1] == '*')
+                        {
+                            Nesting++;
+                            Position += 2;
+                        }
+                        else if (Sql[Position] == '*' && Position + 1 < Length && Sql[Position + 1] == '/')
+                        {
+                            Nesting--;
+                            Position += 2;
+                        }
+                        else
+                        {
+                            Position++;
+                        }
+                    } while (Position < Length && Nesting > 0);
+                    WhiteSpace.Append(' ');
+                    continue;
+                }
+                if ((Current == 'N' || Current == 'n') && Following == '\'')
+                {
+                    Position++;
+                    Current = '\'';
+                }
+                int Start = Position;
+                Tok Token;
+                if (Current == '\'' || Current == '[' || Current == '"')
+                {
+                    char Closing = Current == '[' ? ']' : Current;
+                    var Value = new StringBuilder();
+                    for (Position++; Position < Length; Position++)
+                    {
+                        if (Sql[Position] != Closing)
+                        {
+                            Value.Append(Sql[Position]);
+                            continue;
+                        }
+                        if (Position + 1 < Length && Sql[Position + 1] == Closing)
+                        {
+                            Value.Append(Closing);
+                            Position++;
+                            continue;
+                        }
                         break;
                     }
-                    i++;
-                    string raw = value.ToString();
-                    tok = c == '\'' ? new Tok(TokKind.Str, "'" + raw.Replace("'", "''") + "'", raw)
-                                    : new Tok(TokKind.Name, Quote(raw.ToLowerInvariant()), raw);
+                    Position++;
+                    string RawValue = Value.ToString();
+                    Token = Current == '\'' ? new Tok(TokKind.Str, "'" + RawValue.Replace("'", "''") + "'", RawValue)
+                                            : new Tok(TokKind.Name, Quote(RawValue.ToLowerInvariant()), RawValue);
                 }
-                else if (c == '#' || c == '@' || char.IsLetter(c) || c == '_')
+                else if (Current == '#' || Current == '@' || char.IsLetter(Current) || Current == '_')
                 {
-                    for (i++; i < n && (char.IsLetterOrDigit(sql[i]) || "_$#@".IndexOf(sql[i]) >= 0); i++) { }
-                    string word = sql.Substring(s, i - s);
-                    tok = c == '#' ? new Tok(TokKind.Name, Quote(word.ToLowerInvariant()), word)
-                        : c == '@' ? new Tok(TokKind.Var, word.ToLowerInvariant())
-                        : new Tok(TokKind.Word, word);
+                    for (Position++; Position < Length && (char.IsLetterOrDigit(Sql[Position]) || "_$#@".IndexOf(Sql[Position]) >= 0); Position++) { }
+                    string Word = Sql.Substring(Start, Position - Start);
+                    Token = Current == '#' ? new Tok(TokKind.Name, Quote(Word.ToLowerInvariant()), Word)
+                        : Current == '@' ? new Tok(TokKind.Var, Word.ToLowerInvariant())
+                        : new Tok(TokKind.Word, Word);
                 }
-                else if (char.IsDigit(c) || (c == '.' && char.IsDigit(d)))
+                else if (char.IsDigit(Current) || (Current == '.' && char.IsDigit(Following)))
                 {
-                    for (i++; i < n && (char.IsDigit(sql[i]) || sql[i] == '.'); i++) { }
-                    if (i + 1 < n && (sql[i] == 'e' || sql[i] == 'E') && (char.IsDigit(sql[i + 1]) || sql[i + 1] == '-' || sql[i + 1] == '+'))
-                        for (i += 2; i < n && char.IsDigit(sql[i]); i++) { }
-                    tok = new Tok(TokKind.Num, sql.Substring(s, i - s));
+                    for (Position++; Position < Length && (char.IsDigit(Sql[Position]) || Sql[Position] == '.'); Position++) { }
+                    if (Position + 1 < Length && (Sql[Position] == 'e' || Sql[Position] == 'E') && (char.IsDigit(Sql[Position + 1]) || Sql[Position + 1] == '-' || Sql[Position + 1] == '+'))
+                    {
+                        for (Position += 2; Position < Length && char.IsDigit(Sql[Position]); Position++) { }
+                    }
+                    Token = new Tok(TokKind.Num, Sql.Substring(Start, Position - Start));
                 }
                 else
                 {
-                    string two = sql.Substring(i, Math.Min(2, n - i));
-                    string op = new[] { "<>", "!=", ">=", "<=", "!<", "!>", "+=", "-=", "||" }.Contains(two) ? two : c.ToString();
-                    i += op.Length;
-                    int j = i;
-                    while (op.Length == 1 && "<>!".Contains(c) && j < n && char.IsWhiteSpace(sql[j])) j++;
-                    if (j > i && j < n && (sql[j] == '=' || (c == '<' && sql[j] == '>'))) { op += sql[j]; i = j + 1; } // "> =" is ">="
-                    tok = new Tok(TokKind.Op, op == "!=" ? "<>" : op == "!<" ? ">=" : op == "!>" ? "<=" : op);
+                    string Pair = Sql.Substring(Position, Math.Min(2, Length - Position));
+                    string Operator = new[] { "<>", "!=", ">=", "<=", "!<", "!>", "+=", "-=", "||" }.Contains(Pair) ? Pair : Current.ToString();
+                    Position += Operator.Length;
+                    int NextPosition = Position;
+                    while (Operator.Length == 1 && "<>!".Contains(Current) && NextPosition < Length && char.IsWhiteSpace(Sql[NextPosition]))
+                    {
+                        NextPosition++;
+                    }
+                    if (NextPosition > Position && NextPosition < Length && (Sql[NextPosition] == '=' || (Current == '<' && Sql[NextPosition] == '>'))) // "> =" is ">="
+                    {
+                        Operator += Sql[NextPosition];
+                        Position = NextPosition + 1;
+                    }
+                    Token = new Tok(TokKind.Op, Operator == "!=" ? "<>" : Operator == "!<" ? ">=" : Operator == "!>" ? "<=" : Operator);
                 }
-                tok.Ws = ws.Length == 0 && tok.Kind == TokKind.Word && list.Count > 0 && list[list.Count - 1].Kind == TokKind.Num ? " " : ws.ToString();
-                ws.Clear();
-                list.Add(tok);
+                Token.Ws = WhiteSpace.Length == 0 && Token.Kind == TokKind.Word && Tokens.Count > 0 && Tokens[Tokens.Count - 1].Kind == TokKind.Num ? " " : WhiteSpace.ToString();
+                WhiteSpace.Clear();
+                Tokens.Add(Token);
             }
             // dbo.name and database..name lose their prefixes.
-            for (int k = 0; k + 1 < list.Count; k++)
+            for (int Index = 0; Index + 1 < Tokens.Count; Index++)
             {
-                bool owner = (list[k].Kind == TokKind.Word || list[k].Kind == TokKind.Name) && list[k + 1].IsOp(".");
-                if (owner && string.Equals(list[k].Raw, "dbo", StringComparison.OrdinalIgnoreCase)) { list[k + 2 < list.Count ? k + 2 : k + 1].Ws = list[k].Ws; list.RemoveRange(k, 2); k--; }
-                else if (owner && k + 2 < list.Count && list[k + 2].IsOp(".") && (k == 0 || !list[k - 1].IsOp("."))) { list[k + 3 < list.Count ? k + 3 : k + 2].Ws = list[k].Ws; list.RemoveRange(k, 3); k--; }
+                bool Owner = (Tokens[Index].Kind == TokKind.Word || Tokens[Index].Kind == TokKind.Name) && Tokens[Index + 1].IsOp(".");
+                if (Owner && string.Equals(Tokens[Index].Raw, "dbo", StringComparison.OrdinalIgnoreCase))
+                {
+                    Tokens[Index + 2 < Tokens.Count ? Index + 2 : Index + 1].Ws = Tokens[Index].Ws;
+                    Tokens.RemoveRange(Index, 2);
+                    Index--;
+                }
+                else if (Owner && Index + 2 < Tokens.Count && Tokens[Index + 2].IsOp(".") && (Index == 0 || !Tokens[Index - 1].IsOp(".")))
+                {
+                    Tokens[Index + 3 < Tokens.Count ? Index + 3 : Index + 2].Ws = Tokens[Index].Ws;
+                    Tokens.RemoveRange(Index, 3);
+                    Index--;
+                }
             }
-            return list;
+            return Tokens;
         }
 
-        // Index of the ")" that closes the "(" at open.
-        public static int Close(List<Tok> t, int open)
+        // Index of the ")" that closes the "(" at Opening.
+        public static int Close(List<Tok> Tokens, int Opening)
         {
-            int depth = 0;
-            for (int i = open; i < t.Count; i++)
+            int Nesting = 0;
+            for (int i = Opening; i < Tokens.Count; i++)
             {
-                if (t[i].IsOp("(")) depth++;
-                else if (t[i].IsOp(")") && --depth == 0) return i;
+                if (Tokens[i].IsOp("("))
+                {
+                    Nesting++;
+                }
+                else if (Tokens[i].IsOp(")") && --Nesting == 0)
+                {
+                    return i;
+                }
             }
-            throw new InvalidOperationException("Unbalanced parentheses in: " + Text(t));
+            throw new InvalidOperationException("Unbalanced parentheses in: " + Text(Tokens));
         }
 
-        // Index of the "(" that encloses position at.
-        public static int Open(List<Tok> t, int at)
+        // Index of the "(" that encloses Position.
+        public static int Open(List<Tok> Tokens, int Position)
         {
-            for (int depth = 0, i = at - 1; i >= 0; i--)
+            for (int Nesting = 0, i = Position - 1; i >= 0; i--)
             {
-                if (t[i].IsOp(")")) depth++;
-                else if (t[i].IsOp("(") && depth-- == 0) return i;
+                if (Tokens[i].IsOp(")"))
+                {
+                    Nesting++;
+                }
+                else if (Tokens[i].IsOp("(") && Nesting-- == 0)
+                {
+                    return i;
+                }
             }
-            throw new InvalidOperationException("No enclosing parenthesis in: " + Text(t));
+            throw new InvalidOperationException("No enclosing parenthesis in: " + Text(Tokens));
         }
 
-        // The pieces of t[from..to) separated by commas outside parentheses.
-        public static List<List<Tok>> Split(List<Tok> t, int from, int to, string sep = ",")
+        // The pieces of Tokens[From..To) separated by commas outside parentheses.
+        public static List<List<Tok>> Split(List<Tok> Tokens, int From, int To, string Separator = ",")
         {
-            var parts = new List<List<Tok>> { new List<Tok>() };
-            int depth = 0;
-            for (int i = from; i < to; i++)
+            var Parts = new List<List<Tok>> { new List<Tok>() };
+            int Nesting = 0;
+            for (int i = From; i < To; i++)
             {
-                if (t[i].IsOp("(")) depth++;
-                if (t[i].IsOp(")")) depth--;
-                if (depth == 0 && t[i].IsOp(sep)) { parts.Add(new List<Tok>()); continue; }
-                parts[parts.Count - 1].Add(t[i]);
+                if (Tokens[i].IsOp("("))
+                {
+                    Nesting++;
+                }
+                if (Tokens[i].IsOp(")"))
+                {
+                    Nesting--;
+                }
+                if (Nesting == 0 && Tokens[i].IsOp(Separator))
+                {
+                    Parts.Add(new List<Tok>());
+                    continue;
+                }
+                Parts[Parts.Count - 1].Add(Tokens[i]);
             }
-            return parts;
+            return Parts;
         }
 
         static readonly string[] Clause = { "FROM", "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "INTO", "ON", "JOIN", "LEFT", "RIGHT",
             "INNER", "OUTER", "CROSS", "FULL", "FOR", "PIVOT", "WITH", "OPTION", "SELECT", "SET", "AND", "OR", "WHEN", "THEN", "ELSE", "END", "AS" };
 
-        // T-SQL type (tokens) → PostgreSQL type. inCast: a CAST/CONVERT target, where a char type without a length has 30.
-        public static string MapType(List<Tok> type, bool inCast)
+        #endregion
+
+        #region Types
+
+        // T-SQL type (tokens) → PostgreSQL type. InCast: a CAST/CONVERT target, where a char type without a length has 30.
+        public static string MapType(List<Tok> TypeTokens, bool InCast)
         {
-            string name = string.Join(" ", type.TakeWhile(x => x.Kind == TokKind.Word || x.Kind == TokKind.Name).Select(x => x.Raw.ToLowerInvariant()));
-            int open = type.FindIndex(x => x.IsOp("("));
-            string args = open < 0 ? "" : Text(type.Skip(open + 1).Take(type.Count - open - 2));
-            bool max = args.Equals("max", StringComparison.OrdinalIgnoreCase);
-            switch (name)
+            string Name = string.Join(" ", TypeTokens.TakeWhile(Token => Token.Kind == TokKind.Word || Token.Kind == TokKind.Name).Select(Token => Token.Raw.ToLowerInvariant()));
+            int Opening = TypeTokens.FindIndex(Token => Token.IsOp("("));
+            string Arguments = Opening < 0 ? "" : Text(TypeTokens.Skip(Opening + 1).Take(TypeTokens.Count - Opening - 2));
+            bool IsMax = Arguments.Equals("max", StringComparison.OrdinalIgnoreCase);
+            switch (Name)
             {
                 case "varchar": case "nvarchar": case "char": case "nchar": case "character varying":
-                    return max ? "text" : "varchar(" + (args.Length > 0 ? args : inCast ? "30" : "1") + ")";
+                    return IsMax ? "text" : "varchar(" + (Arguments.Length > 0 ? Arguments : InCast ? "30" : "1") + ")";
                 case "text": case "ntext": case "sysname": case "xml": return "text";
                 case "datetime": case "smalldatetime": case "datetime2": return "timestamp";
                 case "datetimeoffset": return "timestamptz";
                 case "tinyint": case "bit": return "smallint";
                 case "int": return "integer";
                 case "money": case "smallmoney": return "numeric(19,4)";
-                case "decimal": case "numeric": return "numeric(" + (args.Length > 0 ? args : "18,0") + ")";
-                case "float": case "real": return name == "real" ? "real" : "double precision";
+                case "decimal": case "numeric": return "numeric(" + (Arguments.Length > 0 ? Arguments : "18,0") + ")";
+                case "float": case "real": return Name == "real" ? "real" : "double precision";
                 case "uniqueidentifier": return "uuid";
                 case "varbinary": case "binary": case "image": return "bytea";
-                default: return Text(type);
+                default: return Text(TypeTokens);
             }
         }
 
-        static bool IsCharType(string pg) => pg == "text" || pg.StartsWith("varchar");
-        static bool IsIntType(string pg) => pg == "integer" || pg == "bigint" || pg == "smallint";
-
-        // Rewrites one statement (or expression). columnsOf gives the column names of a FROM source (for PIVOT).
-        public static List<Tok> Rewrite(List<Tok> t, Func<List<Tok>, List<string>> columnsOf)
+        static bool IsCharType(string PostgresType)
         {
-            t = Functions(t);
-            t = ForXml(t);
-            t = Distinct(t);
-            t = Top(t);
-            t = Apply(t);
-            t = Pivot(t, columnsOf);
-            t = Into(Statement(t));
-            for (int k = 1; k < t.Count; k++)
-                if (t[k].Ws.Length == 0 && t[k].Kind != TokKind.Op && t[k - 1].Kind != TokKind.Op) t[k].Ws = " ";
-            return t;
+            return PostgresType == "text" || PostgresType.StartsWith("varchar");
         }
 
-        static List<Tok> Paren(List<Tok> inner, string before = "", string after = "")
+        static bool IsIntType(string PostgresType)
         {
-            var r = new List<Tok>();
-            if (before.Length > 0) r.AddRange(Tokenize(before));
-            r.Add(new Tok(TokKind.Op, "(", ws: ""));
-            r.AddRange(inner);
-            r.AddRange(Tokenize(after + ")"));
-            return r;
+            return PostgresType == "integer" || PostgresType == "bigint" || PostgresType == "smallint";
+        }
+
+        #endregion
+
+        #region Rewrite and Functions
+
+        // Rewrites one statement (or expression). ColumnsOf gives the column names of a FROM source (for PIVOT).
+        public static List<Tok> Rewrite(List<Tok> Tokens, Func<List<Tok>, List<string>> ColumnsOf)
+        {
+            Tokens = Functions(Tokens);
+            Tokens = ForXml(Tokens);
+            Tokens = Distinct(Tokens);
+            Tokens = Top(Tokens);
+            Tokens = Apply(Tokens);
+            Tokens = Pivot(Tokens, ColumnsOf);
+            Tokens = Into(Statement(Tokens));
+            for (int Index = 1; Index < Tokens.Count; Index++)
+            {
+                if (Tokens[Index].Ws.Length == 0 && Tokens[Index].Kind != TokKind.Op && Tokens[Index - 1].Kind != TokKind.Op)
+                {
+                    Tokens[Index].Ws = " ";
+                }
+            }
+            return Tokens;
+        }
+
+        static List<Tok> Paren(List<Tok> Inner, string Before = "", string After = "")
+        {
+            var Result = new List<Tok>();
+            if (Before.Length > 0)
+            {
+                Result.AddRange(Tokenize(Before));
+            }
+            Result.Add(new Tok(TokKind.Op, "(", ws: ""));
+            Result.AddRange(Inner);
+            Result.AddRange(Tokenize(After + ")"));
+            return Result;
         }
 
         // Built-in calls whose arguments PostgreSQL reads differently: date parts, CONVERT, CAST; and LIKE (case-insensitive).
-        static List<Tok> Functions(List<Tok> t)
+        static List<Tok> Functions(List<Tok> Tokens)
         {
-            var r = new List<Tok>();
-            for (int i = 0; i < t.Count; i++)
+            var Result = new List<Tok>();
+            for (int i = 0; i < Tokens.Count; i++)
             {
-                var tok = t[i];
-                if (tok.Is("LIKE") && (i == 0 || !t[i - 1].IsOp("."))) { r.Add(new Tok(TokKind.Word, "ILIKE", ws: tok.Ws)); continue; }
-                if (tok.Is(PgOnlyKeywords) && (i == 0 || !t[i - 1].IsOp(".")) && !(i + 1 < t.Count && t[i + 1].IsOp("(")))
+                var Token = Tokens[i];
+                if (Token.Is("LIKE") && (i == 0 || !Tokens[i - 1].IsOp(".")))
                 {
-                    r.Add(new Tok(TokKind.Name, Quote(tok.Text.ToLowerInvariant()), tok.Text, tok.Ws));
+                    Result.Add(new Tok(TokKind.Word, "ILIKE", ws: Token.Ws));
                     continue;
                 }
-                bool call = tok.Kind == TokKind.Word && i + 1 < t.Count && t[i + 1].IsOp("(") && (i == 0 || !t[i - 1].IsOp("."));
-                if (call && tok.Is("AVG")) { r.Add(new Tok(TokKind.Word, "tsql_avg", ws: tok.Ws)); continue; }
-                if (call && tok.Is("COUNT") && i + 2 < t.Count && t[i + 2].Is("CASE") && Close(t, i + 1) == CaseEnd(t, i + 2) + 1)
+                if (Token.Is(PgOnlyKeywords) && (i == 0 || !Tokens[i - 1].IsOp(".")) && !(i + 1 < Tokens.Count && Tokens[i + 1].IsOp("(")))
+                {
+                    Result.Add(new Tok(TokKind.Name, Quote(Token.Text.ToLowerInvariant()), Token.Text, Token.Ws));
+                    continue;
+                }
+                bool Call = Token.Kind == TokKind.Word && i + 1 < Tokens.Count && Tokens[i + 1].IsOp("(") && (i == 0 || !Tokens[i - 1].IsOp("."));
+                if (Call && Token.Is("AVG"))
+                {
+                    Result.Add(new Tok(TokKind.Word, "tsql_avg", ws: Token.Ws));
+                    continue;
+                }
+                if (Call && Token.Is("COUNT") && i + 2 < Tokens.Count && Tokens[i + 2].Is("CASE") && Close(Tokens, i + 1) == CaseEnd(Tokens, i + 2) + 1)
                 {
                     // COUNT(CASE ... THEN a ELSE b END) counts the rows whose result is not null; each result is read as that
                     // alone, so results of types that SQL Server converts to one another (a date, ELSE 0) need not match here.
-                    int end = CaseEnd(t, i + 2);
-                    r.Add(tok);
-                    r.Add(t[i + 1]);
-                    var body = new List<Tok>();
-                    for (int k = i + 2, from = -1; k <= end; k++)
+                    int End = CaseEnd(Tokens, i + 2);
+                    Result.Add(Token);
+                    Result.Add(Tokens[i + 1]);
+                    var Body = new List<Tok>();
+                    for (int Index = i + 2, From = -1; Index <= End; Index++)
                     {
-                        bool edge = t[k].Is("WHEN", "ELSE", "END") && Depth(t.GetRange(i + 2, k - i - 2), k - i - 2) == 0 && CaseDepth(t, i + 2, k) == 1;
-                        if (from >= 0 && edge)
+                        bool Edge = Tokens[Index].Is("WHEN", "ELSE", "END") && Depth(Tokens.GetRange(i + 2, Index - i - 2), Index - i - 2) == 0 && CaseDepth(Tokens, i + 2, Index) == 1;
+                        if (From >= 0 && Edge)
                         {
-                            body.AddRange(Tokenize(" CASE WHEN ("));
-                            body.AddRange(t.GetRange(from, k - from));
-                            body.AddRange(Tokenize(") IS NULL THEN NULL ELSE 1 END"));
-                            from = -1;
+                            Body.AddRange(Tokenize(" CASE WHEN ("));
+                            Body.AddRange(Tokens.GetRange(From, Index - From));
+                            Body.AddRange(Tokenize(") IS NULL THEN NULL ELSE 1 END"));
+                            From = -1;
                         }
-                        if (from < 0) body.Add(t[k]);
-                        if ((t[k].Is("THEN", "ELSE")) && CaseDepth(t, i + 2, k) == 1 && Depth(t.GetRange(i + 2, k - i - 2), k - i - 2) == 0) from = k + 1;
+                        if (From < 0)
+                        {
+                            Body.Add(Tokens[Index]);
+                        }
+                        if ((Tokens[Index].Is("THEN", "ELSE")) && CaseDepth(Tokens, i + 2, Index) == 1 && Depth(Tokens.GetRange(i + 2, Index - i - 2), Index - i - 2) == 0)
+                        {
+                            From = Index + 1;
+                        }
                     }
-                    r.AddRange(Functions(body));
-                    i = end;
+                    Result.AddRange(Functions(Body));
+                    i = End;
                     continue;
                 }
-                if (!call || !tok.Is("DATEADD", "DATEDIFF", "DATENAME", "DATEPART", "CONVERT", "CAST")) { r.Add(tok); continue; }
-                int close = Close(t, i + 1);
-                var args = Split(t, i + 2, close);
-                bool part = args[0].Count == 1 && args[0][0].Kind == TokKind.Word;
-                args = args.Select(Functions).ToList();
-                List<Tok> repl;
-                if (tok.Is("CAST"))
+                if (!Call || !Token.Is("DATEADD", "DATEDIFF", "DATENAME", "DATEPART", "CONVERT", "CAST"))
                 {
-                    var inner = t.GetRange(i + 2, close - i - 2);
-                    int cut = Enumerable.Range(0, inner.Count).Last(k => inner[k].Is("AS") && Depth(inner, k) == 0);
-                    repl = Cast(Functions(inner.GetRange(0, cut)), inner.GetRange(cut + 1, inner.Count - cut - 1), null);
+                    Result.Add(Token);
+                    continue;
                 }
-                else if (tok.Is("CONVERT"))
-                    repl = Cast(args[1], args[0], args.Count > 2 ? args[2] : null);
+                int Closing = Close(Tokens, i + 1);
+                var Arguments = Split(Tokens, i + 2, Closing);
+                bool DatePart = Arguments[0].Count == 1 && Arguments[0][0].Kind == TokKind.Word;
+                Arguments = Arguments.Select(Functions).ToList();
+                List<Tok> Replacement;
+                if (Token.Is("CAST"))
+                {
+                    var Inner = Tokens.GetRange(i + 2, Closing - i - 2);
+                    int Cut = Enumerable.Range(0, Inner.Count).Last(Index => Inner[Index].Is("AS") && Depth(Inner, Index) == 0);
+                    Replacement = Cast(Functions(Inner.GetRange(0, Cut)), Inner.GetRange(Cut + 1, Inner.Count - Cut - 1), null);
+                }
+                else if (Token.Is("CONVERT"))
+                {
+                    Replacement = Cast(Arguments[1], Arguments[0], Arguments.Count > 2 ? Arguments[2] : null);
+                }
                 else
                 {
-                    if (part) args[0] = new List<Tok> { new Tok(TokKind.Str, "'" + args[0][0].Raw.ToLowerInvariant() + "'") };
+                    if (DatePart)
+                    {
+                        Arguments[0] = new List<Tok> { new Tok(TokKind.Str, "'" + Arguments[0][0].Raw.ToLowerInvariant() + "'") };
+                    }
                     // A number as a DATEADD / DATEDIFF date is days after 1900-01-01 (DATEADD(yy, DATEDIFF(yy, 0, d), 0): d's year start).
-                    for (int a = tok.Is("DATEADD") ? 2 : 1; a < args.Count && !tok.Is("DATENAME", "DATEPART"); a++)
-                        if (args[a].Count == 1 && args[a][0].Kind == TokKind.Num || args[a].Count == 2 && args[a][0].IsOp("-") && args[a][1].Kind == TokKind.Num)
-                            args[a] = Tokenize("(TIMESTAMP '1900-01-01' + " + string.Concat(args[a].Select(x => x.Text)) + " * INTERVAL '1 day')");
-                    repl = new List<Tok> { tok, new Tok(TokKind.Op, "(", ws: "") };
-                    for (int a = 0; a < args.Count; a++) { if (a > 0) repl.Add(new Tok(TokKind.Op, ",", ws: "")); repl.AddRange(args[a]); }
-                    repl.Add(new Tok(TokKind.Op, ")", ws: ""));
+                    for (int ArgumentIndex = Token.Is("DATEADD") ? 2 : 1; ArgumentIndex < Arguments.Count && !Token.Is("DATENAME", "DATEPART"); ArgumentIndex++)
+                    {
+                        if (Arguments[ArgumentIndex].Count == 1 && Arguments[ArgumentIndex][0].Kind == TokKind.Num || Arguments[ArgumentIndex].Count == 2 && Arguments[ArgumentIndex][0].IsOp("-") && Arguments[ArgumentIndex][1].Kind == TokKind.Num)
+                        {
+                            Arguments[ArgumentIndex] = Tokenize("(TIMESTAMP '1900-01-01' + " + string.Concat(Arguments[ArgumentIndex].Select(Piece => Piece.Text)) + " * INTERVAL '1 day')");
+                        }
+                    }
+                    Replacement = new List<Tok> { Token, new Tok(TokKind.Op, "(", ws: "") };
+                    for (int ArgumentIndex = 0; ArgumentIndex < Arguments.Count; ArgumentIndex++)
+                    {
+                        if (ArgumentIndex > 0)
+                        {
+                            Replacement.Add(new Tok(TokKind.Op, ",", ws: ""));
+                        }
+                        Replacement.AddRange(Arguments[ArgumentIndex]);
+                    }
+                    Replacement.Add(new Tok(TokKind.Op, ")", ws: ""));
                 }
-                repl[0].Ws = tok.Ws;
-                r.AddRange(repl);
-                i = close;
+                Replacement[0].Ws = Token.Ws;
+                Result.AddRange(Replacement);
+                i = Closing;
             }
-            return r;
+            return Result;
         }
 
-        // The END that closes the CASE at start, and how many CASEs are open just before position at.
-        static int CaseEnd(List<Tok> t, int start)
+        // The END that closes the CASE at Start, and how many CASEs are open just before Position.
+        static int CaseEnd(List<Tok> Tokens, int Start)
         {
-            for (int k = start + 1; k < t.Count; k++) if (t[k].Is("END") && CaseDepth(t, start, k) == 1) return k;
+            for (int Index = Start + 1; Index < Tokens.Count; Index++)
+            {
+                if (Tokens[Index].Is("END") && CaseDepth(Tokens, Start, Index) == 1)
+                {
+                    return Index;
+                }
+            }
             return -1;
         }
 
-        static int CaseDepth(List<Tok> t, int start, int at)
+        static int CaseDepth(List<Tok> Tokens, int Start, int Position)
         {
-            int depth = 0;
-            for (int k = start; k < at; k++) { if (t[k].Is("CASE")) depth++; else if (t[k].Is("END")) depth--; }
-            return depth;
+            int Nesting = 0;
+            for (int Index = Start; Index < Position; Index++)
+            {
+                if (Tokens[Index].Is("CASE"))
+                {
+                    Nesting++;
+                }
+                else if (Tokens[Index].Is("END"))
+                {
+                    Nesting--;
+                }
+            }
+            return Nesting;
         }
 
-        static int Depth(List<Tok> t, int at)
+        static int Depth(List<Tok> Tokens, int Position)
         {
-            int depth = 0;
-            for (int i = 0; i < at; i++) { if (t[i].IsOp("(")) depth++; else if (t[i].IsOp(")")) depth--; }
-            return depth;
+            int Nesting = 0;
+            for (int i = 0; i < Position; i++)
+            {
+                if (Tokens[i].IsOp("("))
+                {
+                    Nesting++;
+                }
+                else if (Tokens[i].IsOp(")"))
+                {
+                    Nesting--;
+                }
+            }
+            return Nesting;
         }
 
         // Words that T-SQL lets stand as names but PostgreSQL reads as keywords.
@@ -305,313 +490,567 @@ namespace Evrenia.Stubs.SqlServer
 
         // CAST / CONVERT: char targets format through tsql_str (date styles), integer targets truncate, date targets read styles
         // (and '' as 1900-01-01).
-        static List<Tok> Cast(List<Tok> expr, List<Tok> type, List<Tok> style)
+        static List<Tok> Cast(List<Tok> Expression, List<Tok> TypeTokens, List<Tok> Style)
         {
-            string pg = MapType(type, true);
-            string st = style == null ? "0" : Text(style);
-            if (IsCharType(pg)) expr = Paren(expr, "tsql_str", ", " + st);
-            else if (IsIntType(pg)) expr = Paren(expr, "tsql_int");
-            else if (pg == "timestamp" || pg == "date") expr = Paren(expr, "tsql_todate", ", " + st);
-            return Paren(expr.Concat(Tokenize(" AS " + pg)).ToList(), "CAST");
+            string PostgresType = MapType(TypeTokens, true);
+            string StyleText = Style == null ? "0" : Text(Style);
+            if (IsCharType(PostgresType))
+            {
+                Expression = Paren(Expression, "tsql_str", ", " + StyleText);
+            }
+            else if (IsIntType(PostgresType))
+            {
+                Expression = Paren(Expression, "tsql_int");
+            }
+            else if (PostgresType == "timestamp" || PostgresType == "date")
+            {
+                Expression = Paren(Expression, "tsql_todate", ", " + StyleText);
+            }
+            return Paren(Expression.Concat(Tokenize(" AS " + PostgresType)).ToList(), "CAST");
         }
+
+        #endregion
+
+        #region Queries
 
         // (SELECT x FROM ... FOR XML PATH('')[, TYPE])[.value(...)] → (SELECT string_agg(x, '') FROM (SELECT x ...) s)
-        static List<Tok> ForXml(List<Tok> t)
+        static List<Tok> ForXml(List<Tok> Tokens)
         {
-            for (int i = 0; i + 2 < t.Count; i++)
+            for (int i = 0; i + 2 < Tokens.Count; i++)
             {
-                if (!(t[i].Is("FOR") && t[i + 1].Is("XML") && t[i + 2].Is("PATH"))) continue;
-                int open = Open(t, i), close = Close(t, open), depth = 0;
-                int sel = open + 1;
-                if (!t[sel].Is("SELECT")) throw new NotSupportedException("FOR XML outside a subquery");
-                int k = sel + 1;
-                var head = new List<Tok>();
-                while (t[k].Is("DISTINCT", "ALL") || t[k].Is("TOP"))
+                if (!(Tokens[i].Is("FOR") && Tokens[i + 1].Is("XML") && Tokens[i + 2].Is("PATH")))
                 {
-                    head.Add(t[k]);
-                    if (t[k++].Is("TOP")) { if (t[k].IsOp("(")) { int c = Close(t, k); head.AddRange(t.GetRange(k, c - k + 1)); k = c + 1; } else head.Add(t[k++]); }
+                    continue;
                 }
-                int from = k;
-                for (; from < i; from++)
+                int Opening = Open(Tokens, i), Closing = Close(Tokens, Opening), Nesting = 0;
+                int SelectPosition = Opening + 1;
+                if (!Tokens[SelectPosition].Is("SELECT"))
                 {
-                    if (t[from].IsOp("(")) depth++; else if (t[from].IsOp(")")) depth--;
-                    else if (depth == 0 && t[from].Is("FROM", "WHERE", "GROUP", "ORDER")) break;
+                    throw new NotSupportedException("FOR XML outside a subquery");
                 }
-                var items = Split(t, k, from).Select(StripAlias).ToList();
-                var body = new List<Tok>(Tokenize("SELECT"));
-                body.AddRange(head);
-                body.AddRange(Paren(items.Count == 1 ? items[0] : Join(items), items.Count == 1 ? "" : "concat"));
-                body.AddRange(Tokenize(" AS _x"));
-                body.AddRange(t.GetRange(from, i - from));
-                var agg = Tokenize("(SELECT string_agg(_x::text, '') FROM");
-                agg.AddRange(Paren(body));
-                agg.AddRange(Tokenize(" _xml)"));
-                int end = close + 1;
-                if (end + 1 < t.Count && t[end].IsOp(".") && t[end + 1].Is("value")) end = Close(t, end + 2) + 1;
-                agg[0].Ws = t[open].Ws;
-                t = t.Take(open).Concat(agg).Concat(t.Skip(end)).ToList();
-                i = open;
+                int Position = SelectPosition + 1;
+                var Head = new List<Tok>();
+                while (Tokens[Position].Is("DISTINCT", "ALL") || Tokens[Position].Is("TOP"))
+                {
+                    Head.Add(Tokens[Position]);
+                    if (Tokens[Position++].Is("TOP"))
+                    {
+                        if (Tokens[Position].IsOp("("))
+                        {
+                            int TopClosing = Close(Tokens, Position);
+                            Head.AddRange(Tokens.GetRange(Position, TopClosing - Position + 1));
+                            Position = TopClosing + 1;
+                        }
+                        else
+                        {
+                            Head.Add(Tokens[Position++]);
+                        }
+                    }
+                }
+                int From = Position;
+                for (; From < i; From++)
+                {
+                    if (Tokens[From].IsOp("("))
+                    {
+                        Nesting++;
+                    }
+                    else if (Tokens[From].IsOp(")"))
+                    {
+                        Nesting--;
+                    }
+                    else if (Nesting == 0 && Tokens[From].Is("FROM", "WHERE", "GROUP", "ORDER"))
+                    {
+                        break;
+                    }
+                }
+                var Items = Split(Tokens, Position, From).Select(StripAlias).ToList();
+                var Body = new List<Tok>(Tokenize("SELECT"));
+                Body.AddRange(Head);
+                Body.AddRange(Paren(Items.Count == 1 ? Items[0] : Join(Items), Items.Count == 1 ? "" : "concat"));
+                Body.AddRange(Tokenize(" AS _x"));
+                Body.AddRange(Tokens.GetRange(From, i - From));
+                var Aggregation = Tokenize("(SELECT string_agg(_x::text, '') FROM");
+                Aggregation.AddRange(Paren(Body));
+                Aggregation.AddRange(Tokenize(" _xml)"));
+                int End = Closing + 1;
+                if (End + 1 < Tokens.Count && Tokens[End].IsOp(".") && Tokens[End + 1].Is("value"))
+                {
+                    End = Close(Tokens, End + 2) + 1;
+                }
+                Aggregation[0].Ws = Tokens[Opening].Ws;
+                Tokens = Tokens.Take(Opening).Concat(Aggregation).Concat(Tokens.Skip(End)).ToList();
+                i = Opening;
             }
-            return t;
+            return Tokens;
         }
 
-        static List<Tok> Join(List<List<Tok>> items)
+        static List<Tok> Join(List<List<Tok>> Items)
         {
-            var r = new List<Tok>();
-            foreach (var item in items) { if (r.Count > 0) r.Add(new Tok(TokKind.Op, ",")); r.AddRange(item); }
-            return r;
-        }
-
-        static List<Tok> StripAlias(List<Tok> item)
-        {
-            int n = item.Count;
-            if (n > 2 && item[n - 2].Is("AS")) return item.Take(n - 2).ToList();
-            bool alias = n > 1 && (item[n - 1].Kind == TokKind.Word || item[n - 1].Kind == TokKind.Name) && !item[n - 1].Is("END")
-                && (item[n - 2].Kind != TokKind.Op || item[n - 2].IsOp(")")) && !item[n - 2].IsOp(".");
-            return alias ? item.Take(n - 1).ToList() : item;
-        }
-
-        // End of the query level that starts at sel: a closing ")", UNION / EXCEPT / INTERSECT, ";" or the end.
-        static int LevelEnd(List<Tok> t, int sel)
-        {
-            int depth = 0, k = sel + 1;
-            for (; k < t.Count; k++)
+            var Result = new List<Tok>();
+            foreach (var Item in Items)
             {
-                if (t[k].IsOp("(")) depth++;
-                else if (t[k].IsOp(")") && --depth < 0) break;
-                else if (depth == 0 && (t[k].Is("UNION", "EXCEPT", "INTERSECT") || t[k].IsOp(";"))) break;
+                if (Result.Count > 0)
+                {
+                    Result.Add(new Tok(TokKind.Op, ","));
+                }
+                Result.AddRange(Item);
             }
-            return k;
+            return Result;
+        }
+
+        static List<Tok> StripAlias(List<Tok> Item)
+        {
+            int Count = Item.Count;
+            if (Count > 2 && Item[Count - 2].Is("AS"))
+            {
+                return Item.Take(Count - 2).ToList();
+            }
+            bool Alias = Count > 1 && (Item[Count - 1].Kind == TokKind.Word || Item[Count - 1].Kind == TokKind.Name) && !Item[Count - 1].Is("END")
+                && (Item[Count - 2].Kind != TokKind.Op || Item[Count - 2].IsOp(")")) && !Item[Count - 2].IsOp(".");
+            return Alias ? Item.Take(Count - 1).ToList() : Item;
+        }
+
+        // End of the query level that starts at SelectPosition: a closing ")", UNION / EXCEPT / INTERSECT, ";" or the end.
+        static int LevelEnd(List<Tok> Tokens, int SelectPosition)
+        {
+            int Nesting = 0, Position = SelectPosition + 1;
+            for (; Position < Tokens.Count; Position++)
+            {
+                if (Tokens[Position].IsOp("("))
+                {
+                    Nesting++;
+                }
+                else if (Tokens[Position].IsOp(")") && --Nesting < 0)
+                {
+                    break;
+                }
+                else if (Nesting == 0 && (Tokens[Position].Is("UNION", "EXCEPT", "INTERSECT") || Tokens[Position].IsOp(";")))
+                {
+                    break;
+                }
+            }
+            return Position;
         }
 
         // SELECT DISTINCT without ORDER BY comes out sorted, as SQL Server's sort-based DISTINCT gives it (callers rely on the order).
-        static List<Tok> Distinct(List<Tok> t)
+        static List<Tok> Distinct(List<Tok> Tokens)
         {
-            for (int i = 0; i + 1 < t.Count; i++)
+            for (int i = 0; i + 1 < Tokens.Count; i++)
             {
-                if (!t[i].Is("SELECT") || !t[i + 1].Is("DISTINCT")) continue;
-                int end = LevelEnd(t, i), from = end;
-                for (int k = i + 2, depth = 0; k < end; k++)
+                if (!Tokens[i].Is("SELECT") || !Tokens[i + 1].Is("DISTINCT"))
                 {
-                    if (t[k].IsOp("(")) depth++; else if (t[k].IsOp(")")) depth--;
-                    else if (depth == 0 && t[k].Is("ORDER")) { from = -1; break; }
-                    else if (depth == 0 && from == end && t[k].Is("FROM", "INTO")) from = k;
+                    continue;
                 }
-                if (from < 0) continue;
-                var items = Split(t, i + 2, from);
-                if (items.Any(x => x.Count == 0 || x[x.Count - 1].IsOp("*") || x[0].Is("TOP"))) continue;
-                t.InsertRange(end, Tokenize(" ORDER BY " + string.Join(", ", Enumerable.Range(1, items.Count))));
+                int End = LevelEnd(Tokens, i), From = End;
+                for (int Position = i + 2, Nesting = 0; Position < End; Position++)
+                {
+                    if (Tokens[Position].IsOp("("))
+                    {
+                        Nesting++;
+                    }
+                    else if (Tokens[Position].IsOp(")"))
+                    {
+                        Nesting--;
+                    }
+                    else if (Nesting == 0 && Tokens[Position].Is("ORDER"))
+                    {
+                        From = -1;
+                        break;
+                    }
+                    else if (Nesting == 0 && From == End && Tokens[Position].Is("FROM", "INTO"))
+                    {
+                        From = Position;
+                    }
+                }
+                if (From < 0)
+                {
+                    continue;
+                }
+                var Items = Split(Tokens, i + 2, From);
+                if (Items.Any(Item => Item.Count == 0 || Item[Item.Count - 1].IsOp("*") || Item[0].Is("TOP")))
+                {
+                    continue;
+                }
+                Tokens.InsertRange(End, Tokenize(" ORDER BY " + string.Join(", ", Enumerable.Range(1, Items.Count))));
             }
-            return t;
+            return Tokens;
         }
 
         // SELECT [DISTINCT] TOP n ... → SELECT [DISTINCT] ... LIMIT n (at the end of that SELECT's query level).
-        static List<Tok> Top(List<Tok> t)
+        static List<Tok> Top(List<Tok> Tokens)
         {
-            for (int i = 0; i < t.Count; i++)
+            for (int i = 0; i < Tokens.Count; i++)
             {
-                if (!t[i].Is("TOP") || i == 0) continue;
-                int sel = t[i - 1].Is("DISTINCT", "ALL") ? i - 2 : i - 1;
-                if (sel < 0 || !t[sel].Is("SELECT")) continue;
-                int end = i + 1;
-                List<Tok> count;
-                if (t[end].IsOp("(")) { int c = Close(t, end); count = t.GetRange(end, c - end + 1); end = c + 1; }
-                else count = new List<Tok> { t[end++] };
-                t.RemoveRange(i, end - i);
-                if (i < t.Count && t[i].Ws.Length == 0) t[i].Ws = " ";
-                int k = LevelEnd(t, sel);
-                var limit = Tokenize(" LIMIT");
-                limit.AddRange(count);
-                count[0].Ws = " ";
-                bool union = k < t.Count && t[k].Is("UNION", "EXCEPT", "INTERSECT");
-                if (union) limit.Add(new Tok(TokKind.Op, ")", ws: ""));
-                t.InsertRange(k, limit);
-                if (union) t.Insert(sel, new Tok(TokKind.Op, "(", ws: t[sel].Ws));
+                if (!Tokens[i].Is("TOP") || i == 0)
+                {
+                    continue;
+                }
+                int SelectPosition = Tokens[i - 1].Is("DISTINCT", "ALL") ? i - 2 : i - 1;
+                if (SelectPosition < 0 || !Tokens[SelectPosition].Is("SELECT"))
+                {
+                    continue;
+                }
+                int End = i + 1;
+                List<Tok> RowCount;
+                if (Tokens[End].IsOp("("))
+                {
+                    int Closing = Close(Tokens, End);
+                    RowCount = Tokens.GetRange(End, Closing - End + 1);
+                    End = Closing + 1;
+                }
+                else
+                {
+                    RowCount = new List<Tok> { Tokens[End++] };
+                }
+                Tokens.RemoveRange(i, End - i);
+                if (i < Tokens.Count && Tokens[i].Ws.Length == 0)
+                {
+                    Tokens[i].Ws = " ";
+                }
+                int Position = LevelEnd(Tokens, SelectPosition);
+                var Limit = Tokenize(" LIMIT");
+                Limit.AddRange(RowCount);
+                RowCount[0].Ws = " ";
+                bool InUnion = Position < Tokens.Count && Tokens[Position].Is("UNION", "EXCEPT", "INTERSECT");
+                if (InUnion)
+                {
+                    Limit.Add(new Tok(TokKind.Op, ")", ws: ""));
+                }
+                Tokens.InsertRange(Position, Limit);
+                if (InUnion)
+                {
+                    Tokens.Insert(SelectPosition, new Tok(TokKind.Op, "(", ws: Tokens[SelectPosition].Ws));
+                }
             }
-            return t;
+            return Tokens;
         }
 
         // CROSS APPLY x → CROSS JOIN LATERAL x; OUTER APPLY x → LEFT JOIN LATERAL x ON true.
-        static List<Tok> Apply(List<Tok> t)
+        static List<Tok> Apply(List<Tok> Tokens)
         {
-            for (int i = 0; i + 1 < t.Count; i++)
+            for (int i = 0; i + 1 < Tokens.Count; i++)
             {
-                if (!(t[i].Is("CROSS", "OUTER") && t[i + 1].Is("APPLY"))) continue;
-                bool outer = t[i].Is("OUTER");
-                var join = Tokenize(outer ? "LEFT JOIN LATERAL" : "CROSS JOIN LATERAL");
-                join[0].Ws = t[i].Ws;
-                t.RemoveRange(i, 2);
-                t.InsertRange(i, join);
-                int k = i + 3;
-                if (!t[k].IsOp("(")) { while (k + 1 < t.Count && !t[k + 1].IsOp("(")) k++; k++; }
-                k = Close(t, k) + 1;
-                if (k < t.Count && t[k].Is("AS")) k++;
-                if (k < t.Count && (t[k].Kind == TokKind.Name || (t[k].Kind == TokKind.Word && !Clause.Any(w => t[k].Is(w))))) k++;
-                if (k < t.Count && t[k].IsOp("(")) k = Close(t, k) + 1;
-                if (outer) t.InsertRange(k, Tokenize(" ON true"));
+                if (!(Tokens[i].Is("CROSS", "OUTER") && Tokens[i + 1].Is("APPLY")))
+                {
+                    continue;
+                }
+                bool Outer = Tokens[i].Is("OUTER");
+                var JoinTokens = Tokenize(Outer ? "LEFT JOIN LATERAL" : "CROSS JOIN LATERAL");
+                JoinTokens[0].Ws = Tokens[i].Ws;
+                Tokens.RemoveRange(i, 2);
+                Tokens.InsertRange(i, JoinTokens);
+                int Position = i + 3;
+                if (!Tokens[Position].IsOp("("))
+                {
+                    while (Position + 1 < Tokens.Count && !Tokens[Position + 1].IsOp("("))
+                    {
+                        Position++;
+                    }
+                    Position++;
+                }
+                Position = Close(Tokens, Position) + 1;
+                if (Position < Tokens.Count && Tokens[Position].Is("AS"))
+                {
+                    Position++;
+                }
+                if (Position < Tokens.Count && (Tokens[Position].Kind == TokKind.Name || (Tokens[Position].Kind == TokKind.Word && !Clause.Any(Word => Tokens[Position].Is(Word)))))
+                {
+                    Position++;
+                }
+                if (Position < Tokens.Count && Tokens[Position].IsOp("("))
+                {
+                    Position = Close(Tokens, Position) + 1;
+                }
+                if (Outer)
+                {
+                    Tokens.InsertRange(Position, Tokenize(" ON true"));
+                }
             }
-            return t;
+            return Tokens;
         }
 
         // src [AS] x PIVOT (agg(v) FOR c IN ([a], [b])) [AS] p → (SELECT others, agg(v) FILTER (WHERE c::text = 'a') AS "a", ... FROM src x GROUP BY others) p
-        static List<Tok> Pivot(List<Tok> t, Func<List<Tok>, List<string>> columnsOf)
+        static List<Tok> Pivot(List<Tok> Tokens, Func<List<Tok>, List<string>> ColumnsOf)
         {
-            int at = t.FindIndex(x => x.Is("PIVOT"));
-            if (at < 0) return t;
-            int from = t[at - 2].Is("AS") ? at - 3 : at - 2; // the source before its alias: a table or a (subquery)
-            if (t[from].IsOp(")")) from = Open(t, from);
-            else while (from >= 2 && t[from - 1].IsOp(".")) from -= 2;
-            var source = t.GetRange(from, at - from);
-            int open = at + 1, close = Close(t, open);
-            int forAt = Enumerable.Range(open, close - open).First(k => t[k].Is("FOR") && Depth(t, k) == Depth(t, open) + 1);
-            int inAt = Enumerable.Range(forAt, close - forAt).First(k => t[k].Is("IN"));
-            var agg = t.GetRange(open + 1, forAt - open - 1);
-            string aggName = agg[0].Text;
-            var value = agg.GetRange(2, agg.Count - 3);
-            var pivotCol = t.GetRange(forAt + 1, inAt - forAt - 1);
-            var values = Split(t, inAt + 2, Close(t, inAt + 1));
-            string Bare(List<Tok> x) => x[x.Count - 1].Raw.ToLowerInvariant();
-            var others = columnsOf(source).Where(c => c != Bare(value) && c != Bare(pivotCol)).Select(Quote).ToList();
-            var sql = new StringBuilder("(SELECT ");
-            foreach (var c in others) sql.Append(c).Append(", ");
-            sql.Append(string.Join(", ", values.Select(v => aggName + "(" + Text(value) + ") FILTER (WHERE (" + Text(pivotCol) + ")::text = '"
-                + v[0].Raw.Replace("'", "''") + "') AS " + Quote(v[0].Raw.ToLowerInvariant()))));
-            sql.Append(" FROM ").Append(Text(source));
-            if (others.Count > 0) sql.Append(" GROUP BY ").Append(string.Join(", ", others)).Append(" ORDER BY ").Append(string.Join(", ", others));
-            sql.Append(")");
-            var repl = Tokenize(sql.ToString());
-            repl[0].Ws = t[from].Ws;
-            return t.Take(from).Concat(repl).Concat(t.Skip(close + 1)).ToList();
+            int PivotPosition = Tokens.FindIndex(Token => Token.Is("PIVOT"));
+            if (PivotPosition < 0)
+            {
+                return Tokens;
+            }
+            int From = Tokens[PivotPosition - 2].Is("AS") ? PivotPosition - 3 : PivotPosition - 2; // the source before its alias: a table or a (subquery)
+            if (Tokens[From].IsOp(")"))
+            {
+                From = Open(Tokens, From);
+            }
+            else
+            {
+                while (From >= 2 && Tokens[From - 1].IsOp("."))
+                {
+                    From -= 2;
+                }
+            }
+            var Source = Tokens.GetRange(From, PivotPosition - From);
+            int Opening = PivotPosition + 1, Closing = Close(Tokens, Opening);
+            int ForPosition = Enumerable.Range(Opening, Closing - Opening).First(Index => Tokens[Index].Is("FOR") && Depth(Tokens, Index) == Depth(Tokens, Opening) + 1);
+            int InPosition = Enumerable.Range(ForPosition, Closing - ForPosition).First(Index => Tokens[Index].Is("IN"));
+            var Aggregation = Tokens.GetRange(Opening + 1, ForPosition - Opening - 1);
+            string AggregateName = Aggregation[0].Text;
+            var Value = Aggregation.GetRange(2, Aggregation.Count - 3);
+            var PivotColumn = Tokens.GetRange(ForPosition + 1, InPosition - ForPosition - 1);
+            var Values = Split(Tokens, InPosition + 2, Close(Tokens, InPosition + 1));
+            string Bare(List<Tok> ColumnTokens)
+            {
+                return ColumnTokens[ColumnTokens.Count - 1].Raw.ToLowerInvariant();
+            }
+            var Others = ColumnsOf(Source).Where(Column => Column != Bare(Value) && Column != Bare(PivotColumn)).Select(Quote).ToList();
+            var Sql = new StringBuilder("(SELECT ");
+            foreach (var Column in Others)
+            {
+                Sql.Append(Column).Append(", ");
+            }
+            Sql.Append(string.Join(", ", Values.Select(PivotValue => AggregateName + "(" + Text(Value) + ") FILTER (WHERE (" + Text(PivotColumn) + ")::text = '"
+                + PivotValue[0].Raw.Replace("'", "''") + "') AS " + Quote(PivotValue[0].Raw.ToLowerInvariant()))));
+            Sql.Append(" FROM ").Append(Text(Source));
+            if (Others.Count > 0)
+            {
+                Sql.Append(" GROUP BY ").Append(string.Join(", ", Others)).Append(" ORDER BY ").Append(string.Join(", ", Others));
+            }
+            Sql.Append(")");
+            var Replacement = Tokenize(Sql.ToString());
+            Replacement[0].Ws = Tokens[From].Ws;
+            return Tokens.Take(From).Concat(Replacement).Concat(Tokens.Skip(Closing + 1)).ToList();
         }
 
+        #endregion
+
+        #region Statements
+
         // WITH cte AS (... cte ...) → WITH RECURSIVE; OPTION (...) dropped; UPDATE / DELETE ... FROM in PostgreSQL's form.
-        static List<Tok> Statement(List<Tok> t)
+        static List<Tok> Statement(List<Tok> Tokens)
         {
-            int option = Enumerable.Range(0, t.Count).LastOrDefault(k => t[k].Is("OPTION") && k + 1 < t.Count && t[k + 1].IsOp("(") && Depth(t, k) == 0);
-            if (option > 0) t.RemoveRange(option, Close(t, option + 1) - option + 1);
-            if (t[0].Is("WITH") && !t[1].Is("RECURSIVE"))
+            int Option = Enumerable.Range(0, Tokens.Count).LastOrDefault(Index => Tokens[Index].Is("OPTION") && Index + 1 < Tokens.Count && Tokens[Index + 1].IsOp("(") && Depth(Tokens, Index) == 0);
+            if (Option > 0)
             {
-                for (int k = 1; k < t.Count;)
+                Tokens.RemoveRange(Option, Close(Tokens, Option + 1) - Option + 1);
+            }
+            if (Tokens[0].Is("WITH") && !Tokens[1].Is("RECURSIVE"))
+            {
+                for (int Position = 1; Position < Tokens.Count;)
                 {
-                    var cte = t[k].Raw;
-                    while (!t[k].IsOp("(") || !t[k - 1].Is("AS")) k = t[k].IsOp("(") ? Close(t, k) + 1 : k + 1;
-                    int close = Close(t, k);
-                    if (t.GetRange(k, close - k).Any(x => string.Equals(x.Raw, cte, StringComparison.OrdinalIgnoreCase) && x.Kind != TokKind.Str)) { t.Insert(1, W("RECURSIVE")); break; }
-                    if (close + 1 >= t.Count || !t[close + 1].IsOp(",")) break;
-                    k = close + 2;
+                    var CommonTableName = Tokens[Position].Raw;
+                    while (!Tokens[Position].IsOp("(") || !Tokens[Position - 1].Is("AS"))
+                    {
+                        Position = Tokens[Position].IsOp("(") ? Close(Tokens, Position) + 1 : Position + 1;
+                    }
+                    int Closing = Close(Tokens, Position);
+                    if (Tokens.GetRange(Position, Closing - Position).Any(Token => string.Equals(Token.Raw, CommonTableName, StringComparison.OrdinalIgnoreCase) && Token.Kind != TokKind.Str))
+                    {
+                        Tokens.Insert(1, Keyword("RECURSIVE"));
+                        break;
+                    }
+                    if (Closing + 1 >= Tokens.Count || !Tokens[Closing + 1].IsOp(","))
+                    {
+                        break;
+                    }
+                    Position = Closing + 2;
                 }
             }
-            if (!t[0].Is("UPDATE", "DELETE")) return t;
-            if (t[0].Is("DELETE") && !t[1].Is("FROM")) t.Insert(1, W("FROM"));
-            int target = t[0].Is("DELETE") ? 2 : 1;
-            int set = t[0].Is("UPDATE") ? target + 1 : -1, from = -1, where = t.Count, depth = 0;
-            for (int k = target + 1; k < t.Count; k++)
+            if (!Tokens[0].Is("UPDATE", "DELETE"))
             {
-                if (t[k].IsOp("(")) depth++; else if (t[k].IsOp(")")) depth--;
-                else if (depth == 0 && t[k].Is("FROM") && from < 0) from = k;
-                else if (depth == 0 && t[k].Is("WHERE")) { where = k; break; }
-                else if (depth == 0 && set > 0 && from < 0 && (t[k - 1].Is("SET") || t[k - 1].IsOp(",")) && k + 3 < t.Count && t[k + 1].IsOp(".") && t[k + 3].IsOp("="))
-                    t.RemoveRange(k, 2); // SET x.col = → SET col =
+                return Tokens;
             }
-            if (from < 0) return t;
-            var head = t.Take(target).ToList();
-            var name = t[target];
-            var items = Split(t, from + 1, where);
-            var conditions = new List<Tok>();
-            for (int n = 0; n < items.Count; n++)
+            if (Tokens[0].Is("DELETE") && !Tokens[1].Is("FROM"))
             {
-                var item = items[n];
-                int alias = item.Count > 1 && item[1].Is("AS") ? 2 : 1;
-                bool aliased = item.Count > alias && (item[alias].Kind == TokKind.Word || item[alias].Kind == TokKind.Name) && !Clause.Any(w => item[alias].Is(w));
-                bool match = aliased ? string.Equals(item[alias].Raw, name.Raw, StringComparison.OrdinalIgnoreCase) || string.Equals(item[0].Raw, name.Raw, StringComparison.OrdinalIgnoreCase)
-                    : string.Equals(item[0].Raw, name.Raw, StringComparison.OrdinalIgnoreCase);
-                if (!match || item[0].Kind == TokKind.Op) continue;
-                int rest = aliased ? alias + 1 : 1;
-                var target2 = item.Take(rest).ToList();
-                var tail = item.Skip(rest).ToList();
-                // Joins after the target become FROM items; their ON conditions go to WHERE.
-                var pieces = new List<List<Tok>>();
-                for (int k = 0; k < tail.Count;)
+                Tokens.Insert(1, Keyword("FROM"));
+            }
+            int Target = Tokens[0].Is("DELETE") ? 2 : 1;
+            int SetPosition = Tokens[0].Is("UPDATE") ? Target + 1 : -1, From = -1, WherePosition = Tokens.Count, Nesting = 0;
+            for (int Position = Target + 1; Position < Tokens.Count; Position++)
+            {
+                if (Tokens[Position].IsOp("("))
                 {
-                    int start = k;
-                    while (k < tail.Count && tail[k].Is("INNER", "JOIN", "CROSS")) k++;
-                    if (start == k) return t; // a LEFT / RIGHT / FULL join on the target: left as written
-                    int on = k, d = 0;
-                    for (; on < tail.Count; on++)
+                    Nesting++;
+                }
+                else if (Tokens[Position].IsOp(")"))
+                {
+                    Nesting--;
+                }
+                else if (Nesting == 0 && Tokens[Position].Is("FROM") && From < 0)
+                {
+                    From = Position;
+                }
+                else if (Nesting == 0 && Tokens[Position].Is("WHERE"))
+                {
+                    WherePosition = Position;
+                    break;
+                }
+                else if (Nesting == 0 && SetPosition > 0 && From < 0 && (Tokens[Position - 1].Is("SET") || Tokens[Position - 1].IsOp(",")) && Position + 3 < Tokens.Count && Tokens[Position + 1].IsOp(".") && Tokens[Position + 3].IsOp("="))
+                {
+                    Tokens.RemoveRange(Position, 2); // SET x.col = → SET col =
+                }
+            }
+            if (From < 0)
+            {
+                return Tokens;
+            }
+            var Head = Tokens.Take(Target).ToList();
+            var Name = Tokens[Target];
+            var Items = Split(Tokens, From + 1, WherePosition);
+            var Conditions = new List<Tok>();
+            for (int ItemIndex = 0; ItemIndex < Items.Count; ItemIndex++)
+            {
+                var Item = Items[ItemIndex];
+                int Alias = Item.Count > 1 && Item[1].Is("AS") ? 2 : 1;
+                bool Aliased = Item.Count > Alias && (Item[Alias].Kind == TokKind.Word || Item[Alias].Kind == TokKind.Name) && !Clause.Any(Word => Item[Alias].Is(Word));
+                bool Match = Aliased ? string.Equals(Item[Alias].Raw, Name.Raw, StringComparison.OrdinalIgnoreCase) || string.Equals(Item[0].Raw, Name.Raw, StringComparison.OrdinalIgnoreCase)
+                    : string.Equals(Item[0].Raw, Name.Raw, StringComparison.OrdinalIgnoreCase);
+                if (!Match || Item[0].Kind == TokKind.Op)
+                {
+                    continue;
+                }
+                int Rest = Aliased ? Alias + 1 : 1;
+                var TargetItem = Item.Take(Rest).ToList();
+                var Tail = Item.Skip(Rest).ToList();
+                // Joins after the target become FROM items; their ON conditions go to WHERE.
+                var Pieces = new List<List<Tok>>();
+                for (int Position = 0; Position < Tail.Count;)
+                {
+                    int Start = Position;
+                    while (Position < Tail.Count && Tail[Position].Is("INNER", "JOIN", "CROSS"))
                     {
-                        if (tail[on].IsOp("(")) d++; else if (tail[on].IsOp(")")) d--;
-                        else if (d == 0 && tail[on].Is("ON", "INNER", "JOIN", "CROSS", "LEFT", "RIGHT", "FULL")) break;
+                        Position++;
                     }
-                    var piece = tail.GetRange(k, on - k);
-                    if (piece[0].Is("LATERAL") && set > 0)
+                    if (Start == Position)
+                    {
+                        return Tokens; // a LEFT / RIGHT / FULL join on the target: left as written
+                    }
+                    int OnPosition = Position, JoinNesting = 0;
+                    for (; OnPosition < Tail.Count; OnPosition++)
+                    {
+                        if (Tail[OnPosition].IsOp("("))
+                        {
+                            JoinNesting++;
+                        }
+                        else if (Tail[OnPosition].IsOp(")"))
+                        {
+                            JoinNesting--;
+                        }
+                        else if (JoinNesting == 0 && Tail[OnPosition].Is("ON", "INNER", "JOIN", "CROSS", "LEFT", "RIGHT", "FULL"))
+                        {
+                            break;
+                        }
+                    }
+                    var Piece = Tail.GetRange(Position, OnPosition - Position);
+                    if (Piece[0].Is("LATERAL") && SetPosition > 0)
                     {
                         // A lateral source may not see the UPDATE target: it gets its own copy of the target, matched on ctid.
-                        string me = Text(target2.Skip(target2.Count - 1)), it = piece[piece.Count - 1].Text;
-                        piece = Tokenize("(SELECT " + me + ".ctid AS _ctid, " + it + ".* FROM " + Text(target2) + " CROSS JOIN " + Text(piece) + ") " + it);
-                        conditions.AddRange(Tokenize(me + ".ctid = " + it + "._ctid AND"));
+                        string TargetName = Text(TargetItem.Skip(TargetItem.Count - 1)), SourceName = Piece[Piece.Count - 1].Text;
+                        Piece = Tokenize("(SELECT " + TargetName + ".ctid AS _ctid, " + SourceName + ".* FROM " + Text(TargetItem) + " CROSS JOIN " + Text(Piece) + ") " + SourceName);
+                        Conditions.AddRange(Tokenize(TargetName + ".ctid = " + SourceName + "._ctid AND"));
                     }
-                    pieces.Add(piece);
-                    k = on;
-                    if (k < tail.Count && tail[k].Is("ON"))
+                    Pieces.Add(Piece);
+                    Position = OnPosition;
+                    if (Position < Tail.Count && Tail[Position].Is("ON"))
                     {
-                        for (k++, d = 0; k < tail.Count; k++)
+                        for (Position++, JoinNesting = 0; Position < Tail.Count; Position++)
                         {
-                            if (tail[k].IsOp("(")) d++; else if (tail[k].IsOp(")")) d--;
-                            else if (d == 0 && tail[k].Is("INNER", "JOIN", "CROSS", "LEFT", "RIGHT", "FULL")) break;
-                            conditions.Add(tail[k]);
+                            if (Tail[Position].IsOp("("))
+                            {
+                                JoinNesting++;
+                            }
+                            else if (Tail[Position].IsOp(")"))
+                            {
+                                JoinNesting--;
+                            }
+                            else if (JoinNesting == 0 && Tail[Position].Is("INNER", "JOIN", "CROSS", "LEFT", "RIGHT", "FULL"))
+                            {
+                                break;
+                            }
+                            Conditions.Add(Tail[Position]);
                         }
-                        conditions.Add(W("AND"));
+                        Conditions.Add(Keyword("AND"));
                     }
                 }
-                items.RemoveAt(n);
-                items.InsertRange(n, pieces);
-                head.AddRange(target2);
-                var result = head.Concat(set > 0 ? t.GetRange(set, from - set) : new List<Tok>()).ToList();
-                if (items.Count > 0) result.AddRange(new[] { W(set > 0 ? "FROM" : "USING") }.Concat(Join(items)));
-                var tailWhere = t.Skip(where + 1).ToList();
-                if (conditions.Count > 0 || tailWhere.Count > 0) result.Add(W("WHERE"));
-                result.AddRange(conditions);
-                if (tailWhere.Count > 0) result.AddRange(Paren(tailWhere));
-                else if (conditions.Count > 0) result.Add(W("true"));
-                return result;
+                Items.RemoveAt(ItemIndex);
+                Items.InsertRange(ItemIndex, Pieces);
+                Head.AddRange(TargetItem);
+                var Result = Head.Concat(SetPosition > 0 ? Tokens.GetRange(SetPosition, From - SetPosition) : new List<Tok>()).ToList();
+                if (Items.Count > 0)
+                {
+                    Result.AddRange(new[] { Keyword(SetPosition > 0 ? "FROM" : "USING") }.Concat(Join(Items)));
+                }
+                var TailWhere = Tokens.Skip(WherePosition + 1).ToList();
+                if (Conditions.Count > 0 || TailWhere.Count > 0)
+                {
+                    Result.Add(Keyword("WHERE"));
+                }
+                Result.AddRange(Conditions);
+                if (TailWhere.Count > 0)
+                {
+                    Result.AddRange(Paren(TailWhere));
+                }
+                else if (Conditions.Count > 0)
+                {
+                    Result.Add(Keyword("true"));
+                }
+                return Result;
             }
-            if (set < 0) t[from].Text = "USING";
-            return t;
+            if (SetPosition < 0)
+            {
+                Tokens[From].Text = "USING";
+            }
+            return Tokens;
         }
 
         // SELECT ... INTO #t FROM ... → CREATE TEMP TABLE "#t" AS SELECT ... FROM ...; CREATE TABLE #t → CREATE TEMP TABLE.
-        static List<Tok> Into(List<Tok> t)
+        static List<Tok> Into(List<Tok> Tokens)
         {
-            if (t[0].Is("CREATE", "ALTER"))
+            if (Tokens[0].Is("CREATE", "ALTER"))
             {
-                for (int i = 1; i < t.Count; i++)
+                for (int i = 1; i < Tokens.Count; i++)
                 {
-                    if (!t[i].Is("nvarchar", "varchar", "nchar", "ntext", "datetime", "smalldatetime", "datetime2", "tinyint", "bit", "money", "uniqueidentifier") || t[i - 1].IsOp(".")) continue;
-                    var type = i + 1 < t.Count && t[i + 1].IsOp("(") ? t.GetRange(i, Close(t, i + 1) - i + 1) : t.GetRange(i, 1);
-                    var pg = new Tok(TokKind.Word, MapType(type, false), ws: t[i].Ws);
-                    t.RemoveRange(i, type.Count);
-                    t.Insert(i, pg);
+                    if (!Tokens[i].Is("nvarchar", "varchar", "nchar", "ntext", "datetime", "smalldatetime", "datetime2", "tinyint", "bit", "money", "uniqueidentifier") || Tokens[i - 1].IsOp("."))
+                    {
+                        continue;
+                    }
+                    var TypeTokens = i + 1 < Tokens.Count && Tokens[i + 1].IsOp("(") ? Tokens.GetRange(i, Close(Tokens, i + 1) - i + 1) : Tokens.GetRange(i, 1);
+                    var TypeToken = new Tok(TokKind.Word, MapType(TypeTokens, false), ws: Tokens[i].Ws);
+                    Tokens.RemoveRange(i, TypeTokens.Count);
+                    Tokens.Insert(i, TypeToken);
                 }
-                if (t[0].Is("CREATE") && t.Count > 2 && t[1].Is("TABLE") && t[2].Raw.StartsWith("#"))
-                    return Tokenize("CREATE TEMP").Concat(t.Skip(1)).ToList();
-                return t;
+                if (Tokens[0].Is("CREATE") && Tokens.Count > 2 && Tokens[1].Is("TABLE") && Tokens[2].Raw.StartsWith("#"))
+                {
+                    return Tokenize("CREATE TEMP").Concat(Tokens.Skip(1)).ToList();
+                }
+                return Tokens;
             }
-            if (!t[0].Is("SELECT", "WITH")) return t;
-            int depth = 0;
-            for (int i = 0; i + 1 < t.Count; i++)
+            if (!Tokens[0].Is("SELECT", "WITH"))
             {
-                if (t[i].IsOp("(")) depth++;
-                else if (t[i].IsOp(")")) depth--;
-                else if (depth == 0 && t[i].Is("INTO"))
+                return Tokens;
+            }
+            int Nesting = 0;
+            for (int i = 0; i + 1 < Tokens.Count; i++)
+            {
+                if (Tokens[i].IsOp("("))
                 {
-                    var name = t[i + 1];
-                    t.RemoveRange(i, 2);
-                    var create = Tokenize((name.Raw.StartsWith("#") ? "CREATE TEMP TABLE " : "CREATE TABLE ") + name.Text + " AS");
-                    t[0].Ws = " ";
-                    return create.Concat(t).ToList();
+                    Nesting++;
+                }
+                else if (Tokens[i].IsOp(")"))
+                {
+                    Nesting--;
+                }
+                else if (Nesting == 0 && Tokens[i].Is("INTO"))
+                {
+                    var Name = Tokens[i + 1];
+                    Tokens.RemoveRange(i, 2);
+                    var Create = Tokenize((Name.Raw.StartsWith("#") ? "CREATE TEMP TABLE " : "CREATE TABLE ") + Name.Text + " AS");
+                    Tokens[0].Ws = " ";
+                    return Create.Concat(Tokens).ToList();
                 }
             }
-            return t;
+            return Tokens;
         }
+
+        #endregion
     }
 }
