@@ -330,5 +330,27 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { "PO-1" }, dal.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001), ("ReportType", "1"), ("Location", "0")), Caller.Login()).Select(r => r.PayOutNumber));
             Assert.Equal(2, dal.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login(), true).Single().NumberOfRecords);
         }
+    
+
+        [Fact]
+        public void CurrentAndPreviousPayReportComparesDetailsAndPayFieldsOfThePeriods()
+        {
+            Db.Exec(@"delete from TPAYPROCESSADDON where PAYPROCESSADDONID between 58000 and 59999;
+                delete from MADDITIONDEDUCTION where FIELDID between 58000 and 59999;
+                delete from MBANKBRANCH where BANKBRANCHID between 58000 and 59999;
+                delete from MCOSTCENTER where COSTCENTERID between 58000 and 59999;
+                insert into MBANKBRANCH (BANKBRANCHID, BANKID, BANKBRANCHNAME, IFSC) values (58001, 58002, 'EC Branch', 'ECB0001');
+                insert into MCOSTCENTER (COSTCENTERID, COSTCENTERCODE, COSTCENTERNAME) values (58001, 'CC1', 'EC Cost');
+                update MORGANIZATIONUNIT set BRANCHID = 58002;
+                update MPAYPERIOD set PERIODTYPE = 1, APPLICABLEPAYCONFIGIDS = '-1' where PAYPERIODID between 58000 and 59999;
+                update MEMPLOYEE set SALARYGRADEID = 58001, PAYGROUPID = 58002, EMPLOYEEBANKBRANCHID = 58001, COSTCENTERID = 58001 where EMPLOYEEID = 58001;
+                insert into MADDITIONDEDUCTION (FIELDID, FIELDCODE, DISPLAYNAME, APPLICABLETYPE, NATURE, SORTORDER) values (58001, 'L_LOP', 'LOP', 5, 0, 1);
+                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, L_LOP) values (58001, 58001, 2), (58002, 58005, 1);");
+            var rows = Newtonsoft.Json.Linq.JArray.Parse(dal.GetCurrentandPreviousPayProcessReport(-1, -1,
+                Caller.Criteria(("PayPeriodId", 58001), ("PayConfigId", 58001), ("OUId", 58001), ("EmployeeId", 58001)), Caller.Login()));
+            Assert.Equal(25, rows.Count);
+            Assert.Equal(new[] { "6 UNIT CODE ECO ECO", "101 LOP 2 1" },
+                rows.Where(r => new[] { 6, 101 }.Contains((int)r["SlNo"])).Select(r => $"{r["SlNo"]} {r["Particulars"]} {r["Details"]} {r["PreviousDetails"]}"));
+        }
     }
 }

@@ -16,3 +16,5 @@ create table if not exists tpaytaxcalculation (paytaxcalculationid serial primar
 alter table mpaytaxtypecalculation add column if not exists displaylevel integer;
 -- The payout that paid a pay request's line (its id, -1 while unpaid, and number).
 alter table tpayrequestdetail add column if not exists payoutid integer default -1, add column if not exists payoutnumber varchar(50);
+-- The order of the pay fields that the current and previous pay process report lists.
+alter table madditiondeduction add column if not exists sortorder integer;
