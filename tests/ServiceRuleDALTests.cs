@@ -137,6 +137,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("Approved", main.PostingStatus);
             Assert.Equal("PO-77", main.SONumber);
             Assert.Equal("Wage Rule Not set", rows.Single(r => r.Id == 45042).WRstatus);
+            Assert.Equal(new[] { 45042 }, dal.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201), ("Id", 45042)), Caller.Login()).Select(r => r.Id));
 
             Assert.ThrowsAny<Exception>(() => dal.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(), Caller.Login()));
         }

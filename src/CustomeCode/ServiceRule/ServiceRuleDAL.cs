@@ -1856,12 +1856,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                     "          AND C.PARTYBRANCHID = PB.PARTYBRANCHID\r\n" +
                     "          AND PB.PARTYID      = P.PARTYID\r\n" +
                     "          AND B.ITEMID = I.ITEMID\r\n" +
-                    "        Order by c.documentdate desc \r\n" +
                     "";
                 // The employee id is an Int32, so the text substituted for :employeeid can hold
                 // only digits and a sign.
                 Hql = Hql.Replace(":employeeid", EmployeeId.ToString());
                 Hql = ApplyServiceRuleEmployeePicklistSQL(Hql, CriteriaDTO, LoginDTO);
+                Hql += "        Order by c.documentdate desc \r\n";
                 entity = (List<ServiceRulePicklistDTO>)Generic.ExceuteSelectQuery<ServiceRulePicklistDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
 
                 Generic.Commit();
