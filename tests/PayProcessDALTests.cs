@@ -169,6 +169,9 @@ namespace Evrenia.PayrollDAL.Tests
             var rows = dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT")), Caller.Login(50001));
             Assert.Equal(new[] { ("E50001", "Mar-2026", 2000m), ("E50002", "Apr-2026", 1000m) }, rows.Select(r => (r.EmployeeCode, r.MonthName, r.AddonFieldValue)));
             Assert.Equal(("Clerk", "F_ITAMOUNT"), (rows[0].DesignationName, rows[0].AddonType));
+            var months = dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT"), ("GBPeriodId", 50001)), Caller.Login(50001));
+            Assert.Equal(new[] { "E50001 Feb  0", "E50001 Mar Mar-2026 2000", "E50001 Apr  0", "E50002 Feb  0", "E50002 Mar  0", "E50002 Apr Apr-2026 1000" },
+                months.Select(r => $"{r.EmployeeCode} {r.SubPeriodName} {r.MonthName} {r.AddonFieldValue:0.##}"));
 
             var asha = dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT"), ("EmployeeId", 50001)), Caller.Login(50001));
             Assert.Equal(new[] { 30000m }, asha.Select(r => r.NetSalary));
