@@ -215,6 +215,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { "JM01" }, dal.CrewSelectListBasedOnClient(-1, -1, criteria, Login()).Select(e => e.Code));
             Assert.Equal(new[] { "Rig A drilling" }, dal.ProjectSelectListBasedOnClient(-1, -1, criteria, Login()).Select(p => p.Description));
             Assert.Equal(new[] { "RIG" }, dal.WorkTypeSelectListBasedOnClient(-1, -1, criteria, Login()).Select(g => g.Code));
+            Assert.Equal(new[] { "RIG" }, dal.WorkTypeSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("ProjectId", 47001)), Login()).Select(g => g.Code));
             Assert.Empty(dal.CrewSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("PeriodFrom", "2025-11-01")), Login()));
             Assert.ThrowsAny<Exception>(() => dal.ProjectSelectListBasedOnClient(-1, -1, Caller.Criteria(("PeriodFrom", "2026-01-01")), Login()));
         }
