@@ -112,6 +112,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void GetPeriodicDetailsWithoutPartialProcessListsThePostedCrewWithTheirWageRates()
         {
             Db.Exec(@"insert into MGCM (GCMID, GCMCODE, GCMNAME) values (42080, 'GUARD', 'Guard');
+                insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (42002, 'JRO', 'JR office');
                 update TMMDETAIL set SERVICERULEID = 42082 where DOCUMENTDETAILID = 42074;
                 insert into MSERVICERULE (SERVICERULEID, PARENTSERVICERULEID) values (42081, 42082);
                 insert into MWAGERULE (WAGERULEID, SERVICERULEID, EMPLOYEEID, WORKTYPEID) values (42083, 42081, 42030, 42080), (42087, 42081, 42031, 42080);
@@ -120,7 +121,7 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, OUID, WORKTYPEID, FROMDATE, TODATE, POSTINGSTATUS) values
                     (42085, 42074, 42030, 42001, 42080, '2025-12-01', '2026-06-30', 1), (42086, 42074, 42031, 42001, 42080, '2025-12-01', '2026-06-30', 1),
                     (42089, 42074, 42031, 42001, 42080, '2026-01-10', '2026-01-20', 3);");
-            var rows = dal.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("PayConfigurationId", 42011), ("OUId", 42001)), Caller.Login(42001)).OrderBy(r => r.EmployeeId).ToList();
+            var rows = dal.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("PayConfigurationId", 42011), ("MMDetailId", 42074)), Caller.Login(42001)).OrderBy(r => r.EmployeeId).ToList();
             Assert.Equal(new[] { (42040, 42030, 650m, 2), (0, 42031, 700m, 0) }, rows.Select(r => (r.PeriodicId, r.EmployeeId, r.WageRate, r.PeriodicAddon?.Count ?? 0)));
             Assert.Equal(("GUARD", "SO-1"), (rows[1].WorkExcelTypeCode, rows[1].OrderNumber));
         }

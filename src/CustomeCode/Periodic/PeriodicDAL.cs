@@ -581,6 +581,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                AND Isnull(wagegroup.WAGERULEVERSIONID, -1) <> -1 
                and postposition.POSTINGSTATUS NOT In(3) --Close        
                AND c.DOCUMENTID = g.DOCUMENTID
+               AND postposition.OUID = ou.OUID
 ";
 
                 Hql = GetPeriodicandaddonCriteriaNew(Hql, CriteriaDTO, LoginDTO);
@@ -668,7 +669,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                                                   { "PayConfiguration.Id", "EMP.PAYCONFIGURATIONID"}    ,
                                                   { "PartyId",             "D.PARTYID"}    , 
                                                   { "PartyBranchId",       "D.PARTYBRANCHID"}    ,
-                                                  { "MMDetailId",          "A.MMDetailId"}    ,
+                                                  { "MMDetailId",          "postposition.MMDETAILID"}    ,
                                                   { "OUId" ,"oU.OUID"      }    ,
                                                   { "CategoryId",       "cat.CATEGORYID"      }    ,
 
