@@ -83,6 +83,8 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var row = dal.GetPostingDetailSummaryStatusReport(1, 0, -1, -1, January(), Caller.Login()).Single();
             Assert.Equal(("Chennai", 1, 1, 2, 1, 1), (row.Name, row.Type, row.NoofRoles, row.NoofEmployeesPosted, row.NoofMalePosted, row.NoofFemalePosted));
+            var site = dal.GetPostingDetailSummaryStatusReport(0, 1, -1, -1, January(), Caller.Login()).Single();
+            Assert.Equal(("Acme Security", "Acme North", 1, 1, 2), (site.Name, site.SiteName, site.NoofClients, site.NoofSites, site.NoofEmployeesPosted));
         }
     }
 }

@@ -805,6 +805,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                     }
                     else
                     {
+                        if (Type == 0)
+                        {
+                            StrQuery += @"group by  cont.ouid,p.partyid,p.partycode,p.partyname,pb.partybranchid ,pb.partybranchcode ,pb.partybranchname  
+";
+                        }
+
                         if (Type == 1)
                         {
                             StrQuery += @"group by  cont.ouid,l.locationid,l.locationcode,l.locationname 
