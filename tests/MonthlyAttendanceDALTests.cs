@@ -114,7 +114,7 @@ namespace Evrenia.PayrollDAL.Tests
             var january = rows.Single(r => r.MonthlyAttendanceId == 47001);
             Assert.Equal((20.0, 2.0), (january.MonthlyAttendancePresentDays, january.MonthlyAttendanceOfficialPermissionHours));
             Assert.Contains("Bonus", january.FeAddon);
-            Assert.Null(rows[3].FeAddon);
+            Assert.Equal(new[] { 47001 }, rows.Where(r => r.FeAddon != null).Select(r => r.MonthlyAttendanceId));
         }
 
         [Fact]

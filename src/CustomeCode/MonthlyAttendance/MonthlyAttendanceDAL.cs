@@ -98,13 +98,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                 queryStr = ICommonFunctionFrameDAL.ChangedByNamedParam(queryStr, param1, values1);
                 IList<Evrenia.PayrollDAL.Poco.MonthlyAttendance> MonthlyAttendances = IGenericLazyLoadingFrameDAL.GetGenericCriteriaLoadQuery<Evrenia.PayrollDAL.Poco.MonthlyAttendance>(queryStr, LoginDTO);
 
-                // This is a nested match on employee id. When an employee has several rows, the
-                // last entity with add-ons sets the value.
                 for (int k = 0; k < MonthlyAttendanceDetailDTOs.Count; k++)
                 {
                     for (int n = 0; n < MonthlyAttendances.Count; n++)
                     {
-                        if (MonthlyAttendanceDetailDTOs[k].EmployeeId == MonthlyAttendances[n].Employee.Id)
+                        if (MonthlyAttendanceDetailDTOs[k].MonthlyAttendanceId == MonthlyAttendances[n].Id)
                         {
                             if (MonthlyAttendances[n].TMonthlyAttendanceAddon.Count > 0)
                             {
