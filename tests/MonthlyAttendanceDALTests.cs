@@ -115,7 +115,7 @@ namespace Evrenia.PayrollDAL.Tests
             var january = rows.Single(r => r.MonthlyAttendanceId == 47001);
             Assert.Equal((20.0, 2.0), (january.MonthlyAttendancePresentDays, january.MonthlyAttendanceOfficialPermissionHours));
             Assert.Contains("Bonus", january.FeAddon);
-            Assert.Null(rows[3].FeAddon);
+            Assert.Equal(new[] { 47001 }, rows.Where(r => r.FeAddon != null).Select(r => r.MonthlyAttendanceId));
         }
 
         [Fact]
@@ -219,6 +219,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { "JM01" }, dal.CrewSelectListBasedOnClient(-1, -1, criteria, Login()).Select(e => e.Code));
             Assert.Equal(new[] { "Rig A drilling" }, dal.ProjectSelectListBasedOnClient(-1, -1, criteria, Login()).Select(p => p.Description));
             Assert.Equal(new[] { "RIG" }, dal.WorkTypeSelectListBasedOnClient(-1, -1, criteria, Login()).Select(g => g.Code));
+            Assert.Equal(new[] { "RIG" }, dal.WorkTypeSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("ProjectId", 47001)), Login()).Select(g => g.Code));
             Assert.Empty(dal.CrewSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("PeriodFrom", "2025-11-01")), Login()));
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.ProjectSelectListBasedOnClient(-1, -1, Caller.Criteria(("PeriodFrom", "2026-01-01")), Login()));
         }
