@@ -69,6 +69,7 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var may = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"));
             var rows = dal.GetEmployeeWiseLateComingSummaryReport(-1, -1, may, Caller.Login(60001)).OrderBy(r => r.EmployeeCode);
+            Assert.Equal(2, dal.GetEmployeeWiseLateComingSummaryReport(-1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
             Assert.Equal(new[] { ("R001", 10, 1, "F"), ("R002", 5, 1, "M") }, rows.Select(r => (r.EmployeeCode, r.TotalMinutes, r.NoofTimes, r.SexName)));
         }
 
@@ -130,7 +131,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetDailyAttendanceWorkHoursReportSpreadsTheChosenHoursOverTheDays()
         {
-            var rows = JArray.Parse(dal.GetDailyAttendanceWorkHoursReport(-1, -1, Caller.Criteria(("HourType", "0"), ("OUId", "60001")), Caller.Login(60001)));
+            var criteria = Caller.Criteria(("HourType", "0"), ("OUId", "60001"));
+            var rows = JArray.Parse(dal.GetDailyAttendanceWorkHoursReport(-1, -1, criteria, Caller.Login(60001)));
+            Assert.Equal("2", dal.GetDailyAttendanceWorkHoursReport(-1, -1, criteria, Caller.Login(60001), true));
             var asha = rows.Single(r => (string)r["EmployeeCode"] == "R001");
             Assert.Equal((480, "08:00", "8:00", "09:00", 480m), ((int)asha["DATE4"], (string)asha["CalllDATE4"], (string)asha["CallDATE4"], (string)asha["CallINTime4"], (decimal)asha["Total"]));
             Assert.Equal("CL", (string)asha["CallDATE5"]);
@@ -256,6 +259,7 @@ namespace Evrenia.PayrollDAL.Tests
                     (60001, 60001, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60015), (60002, 60002, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60015);");
             var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)));
             var rows = dal.GETEmployeePendingTimeSheet(1, -1, -1, may, Caller.Login(60001));
+            Assert.Equal(rows.Count, dal.GETEmployeePendingTimeSheet(1, -1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
             Assert.Equal(("RIG", 2), rows.Where(r => r.PartyCode == "RG-ACME").Select(r => (r.RoleCode, r.NoofEmployees)).Single());
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GETEmployeePendingTimeSheet(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1))), Caller.Login(60001)));
         }

@@ -319,6 +319,7 @@ namespace Evrenia.PayrollDAL.Tests
                     (56001, 56001, 56001, 56002, '2026-04-01', 10), (56002, 56002, 56001, 56002, '2026-05-04', 1);");
             var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "56001"), ("HourType", "0"), ("EmployeeId", 56001));
             var asha = dal.GetDailyAttendanceWithLeaveSummaryReport(-1, -1, may, Caller.Login(56001)).Single(r => r.LeaveCode == "CL");
+            Assert.Equal(1, dal.GetDailyAttendanceWithLeaveSummaryReport(-1, -1, may, Caller.Login(56001), true).Single().NumberOfRecords);
             Assert.Equal((10m, 1m, 9m), (asha.Opening, asha.TakenLeave, asha.LeaveBalance));
             Assert.Equal((480, "08:00", 480m, "Mon"), (asha.DATE4, asha.CallDATE4, asha.Total, asha.DayOfDate4));
             Assert.Throws<NotFoundException>(() => dal.GetDailyAttendanceWithLeaveSummaryReport(-1, -1,

@@ -109,7 +109,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void StrengthReportCountsEachUnitsPayProcessWithJoiningLeavingAndLastPeriod()
         {
-            var json = dal.GetEmployeeStrengthReport(0, 0, -1, -1, Caller.Criteria(("PayPeriodId", "58001"), ("WorkOUId", "58001")), Caller.Login());
+            var march = Caller.Criteria(("PayPeriodId", "58001"), ("WorkOUId", "58001"), ("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
+            var json = dal.GetEmployeeStrengthReport(0, 0, -1, -1, march, Caller.Login());
+            Assert.Equal("4", dal.GetEmployeeStrengthReport(0, 0, -1, -1, march, Caller.Login(), true));
             var unit = Newtonsoft.Json.Linq.JArray.Parse(json).Single();
             Assert.Equal("ECP 4 2 1 1 1 2 2 3 2", string.Join(" ", new[] { "Code", "Total", "Prev", "Deletion", "Cur", "AttendanceCount", "Confirmed", "Trainee", "Bank", "PF" }
                 .Select(f => (string)unit[f])));
@@ -136,7 +138,9 @@ namespace Evrenia.PayrollDAL.Tests
                     REPORTINGTOID, RESOURCETYPEID, EMPLOYEETYPEID, STAFFTYPEID, PAYGROUPID, WORKTYPEID, SEGMENTID, UNITID) values
                     (58001, 58001, 1, 58002, 58001, 58001, 58001, 58002, 58022, 58001, 58001, 58022, 58022, 58001, 58022, 58022, 58022),
                     (58002, 58001, 2, 58002, 58002, 58002, 58002, 58001, 58022, 58001, 58001, 58022, 58022, 58001, 58022, 58022, 58022);");
-            var transfer = dal.GetEmployeeTransferReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
+            var unit = Caller.Criteria(("OUId", 58001));
+            var transfer = dal.GetEmployeeTransferReport(-1, -1, unit, Caller.Login()).Single();
+            Assert.Equal(1, dal.GetEmployeeTransferReport(-1, -1, unit, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal("TR-1 Active Bala Iyer Female: ECO Chennai EC Accounts EC Clerk -> ECP Bengaluru EC Stores EC Engineer, reporting to Asha Rao",
                 $"{transfer.TransferNumber} {transfer.Status} {transfer.EmployeeName} {transfer.Sex}: {transfer.PrevOUcode} {transfer.PrevLocationName} {transfer.PrevDepartmentName} {transfer.PrevDesignationName}"
                 + $" -> {transfer.OUcode} {transfer.LocationName} {transfer.DepartmentName} {transfer.DesignationName}, reporting to {transfer.ReportingName}");
@@ -201,6 +205,7 @@ namespace Evrenia.PayrollDAL.Tests
             var criteria = Caller.Criteria(("periodfromdate", Epoch(2026, 3, 1)), ("periodtodate", Epoch(2026, 3, 31)), ("minutes", 10), ("OUId", 58001));
             Assert.Equal(new[] { "EC01 2/1/1 50", "EC02 1/1/0 0" }, dal.GetRandomAlertReport(1, -1, -1, criteria, Caller.Login())
                 .Select(r => $"{r.EmployeeCode} {r.Total}/{r.Success}/{r.Failure} {r.FailurePercent}").OrderBy(r => r));
+            Assert.Equal(2, dal.GetRandomAlertReport(1, -1, -1, criteria, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal(new[] { "EC01 600 Success 605 Bengaluru", "EC01 700 Failed 0 ", "EC02 800 Success 800 Chennai" }, dal.GetRandomAlertReport(0, -1, -1, criteria, Caller.Login())
                 .Select(r => $"{r.EmployeeCode} {r.PunchTime} {r.SF} {r.VerifiedTime} {r.Locationname}").OrderBy(r => r));
         }

@@ -161,16 +161,19 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void BreakTimeReportPairsThePunchesOfADay()
         {
-            var rows = dal.GetBreakTimeReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 4)), ("OUId", "54001")), Caller.Login())
+            var day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 4)), ("OUId", "54001"));
+            var rows = dal.GetBreakTimeReport(-1, -1, day, Caller.Login())
                 .OrderBy(r => r.EmployeeCode).Select(r => $"{r.EmployeeCode} {r.CallINTIME1}-{r.CallOUTTIME1} {r.CallINTIME2}-{r.CallOUTTIME2} {r.CallBREAKDURATION}");
             Assert.Equal(new[] { "HC01 09:00-13:00 13:45-18:00 00:45", "HC02 09:10-00:00 00:00-17:50 00:00" }, rows);
+            Assert.Equal(2, dal.GetBreakTimeReport(-1, -1, day, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void BreakTimeDetailReportListsTheCanteenDayWithinThePeriod()
         {
-            var rows = dal.GetBreakTimeDetailReport(-1, -1, Caller.Criteria(("OUId", 54001), ("PeriodFrom", Epoch(2026, 5, 5)), ("PeriodTo", Epoch(2026, 5, 31))), Caller.Login());
-            var row = Assert.Single(rows);
+            var may = Caller.Criteria(("OUId", 54001), ("PeriodFrom", Epoch(2026, 5, 5)), ("PeriodTo", Epoch(2026, 5, 31)));
+            var row = Assert.Single(dal.GetBreakTimeDetailReport(-1, -1, may, Caller.Login()));
+            Assert.Equal(1, dal.GetBreakTimeDetailReport(-1, -1, may, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal(("HC02", "HC Plant", "General", "13:10", "13:35", "00:05"), (row.EmployeeCode, row.OUName, row.ShiftName, row.CallOUTTIME1, row.CallINTIME2, row.CallLATEIN));
         }
 
@@ -217,8 +220,10 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void Form12BBReportGivesTheCaptionLinesOfEachSectionWithTheDeclaredAmounts()
         {
-            var rows = dal.GETForm12BBReport(-1, -1, Caller.Criteria(("PeriodId", 54001), ("EmployeeId", 54001)), Caller.Login());
+            var declared = Caller.Criteria(("PeriodId", 54001), ("EmployeeId", 54001));
+            var rows = dal.GETForm12BBReport(-1, -1, declared, Caller.Login());
             Assert.Equal(24, rows.Count);
+            Assert.Equal(24, dal.GETForm12BBReport(-1, -1, declared, Caller.Login(), true).Single().NumberOfRecords);
             var rent = rows.Where(r => r.SectionType == 1).OrderBy(r => r.SlNo).ToList();
             Assert.Equal((60000m, "Latha Menon", "From01 Apr 2026 To 31 Mar 2027 - Metro"), (rent[1].Amount, rent[2].Particulars, rent[5].Particulars));
             Assert.Equal(("Goa trip", 20000m, "1 Lake View Chennai 600001", "Manager"), rows.Where(r => r.SectionType == 2).Select(r => (r.Particulars, r.Amount, r.Address, r.DesignationName)).Single());
@@ -228,8 +233,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void MiscReportListsThePayProcessesWithLossOfPayDays()
         {
-            var rows = JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001)), Caller.Login()));
-            var row = Assert.Single(rows);
+            var april = Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001));
+            var row = Assert.Single(JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, april, Caller.Login())));
+            Assert.Equal("1", dal.GetEmployeeMISCReport(-1, -1, april, Caller.Login(), true));
             Assert.Equal(("HC01", 2m, 0, "Staff pay", "April 2026"), ((string)row["EmployeeCode"], (decimal)row["LOPDays"], (int)row["PrevLOPDays"], (string)row["PayConfigurationName"], (string)row["PayPeriodName"]));
             Assert.Equal(2, JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001), ("LopOnly", 1)), Caller.Login())).Count);
         }

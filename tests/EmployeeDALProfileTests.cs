@@ -169,8 +169,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void CanteenReportCountsEachEmployeesItemsInThePeriod()
         {
-            var rows = dal.GETCanteenDetailReport(2, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)), ("DepartmentId", 52001)), Caller.Login());
-            var tea = Assert.Single(rows);
+            var march = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)), ("DepartmentId", 52001));
+            var tea = Assert.Single(dal.GETCanteenDetailReport(2, -1, -1, march, Caller.Login()));
+            Assert.Equal(1, dal.GETCanteenDetailReport(2, -1, -1, march, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal(("EA1", "Tea", 2m, 8m), (tea.Code, tea.ItemName, Convert.ToDecimal(tea.Quantity), Convert.ToDecimal(tea.EmployerContribution)));
         }
 
@@ -195,8 +196,10 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void IncrementListHoldsEmployeesNotRevisedForMoreThanTheYears()
         {
-            var rows = dal.GetEmployeeIncrementListReport(-1, -1, Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("Minutes", 1), ("DepartmentId", 52001)), Caller.Login());
+            var criteria = Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("Minutes", 1), ("DepartmentId", 52001));
+            var rows = dal.GetEmployeeIncrementListReport(-1, -1, criteria, Caller.Login());
             Assert.Equal(new[] { "EA1" }, rows.Select(r => r.EmployeeCode));
+            Assert.Equal(1, dal.GetEmployeeIncrementListReport(-1, -1, criteria, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal("01 Jan 2023", rows[0].LastRevisionDate);
         }
 
@@ -269,8 +272,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void AllInOneReportListsTimeSlipsWithTheirPendingApprover()
         {
-            var rows = JArray.Parse(dal.GetEmployeeAllInOneReport(-1, -1, Caller.Criteria(("EmployeeId", 52001)), Caller.Login()));
-            var slip = Assert.Single(rows);
+            var employee = Caller.Criteria(("EmployeeId", 52001));
+            var slip = Assert.Single(JArray.Parse(dal.GetEmployeeAllInOneReport(-1, -1, employee, Caller.Login())));
+            Assert.Equal("1", dal.GetEmployeeAllInOneReport(-1, -1, employee, Caller.Login(), true));
             Assert.Equal(("TS-1", "Official", "10:00", "11:30", 1.5m, "Pending", "payroll..EAHR"),
                 ((string)slip["Number"], (string)slip["Type"], (string)slip["InTime"], (string)slip["OutTime"], (decimal)slip["CallDuration"], (string)slip["Status"], (string)slip["PendingApproverName"]));
         }
@@ -278,8 +282,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void LocationWiseEmployeeListGivesEachPostingsWageRuleInThePayPeriod()
         {
-            var rows = dal.GETLocationWiseEmployeeListReport(-1, -1, Caller.Criteria(("PayPeriodId", 52001), ("OUId", 52001)), Caller.Login());
-            var posting = Assert.Single(rows);
+            var period = Caller.Criteria(("PayPeriodId", 52001), ("OUId", 52001));
+            var posting = Assert.Single(dal.GETLocationWiseEmployeeListReport(-1, -1, period, Caller.Login()));
+            Assert.Equal(1, dal.GETLocationWiseEmployeeListReport(-1, -1, period, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal(("EA1", "SR-CREW", "PP-1", "CL", "SVC", "CREW"), (posting.EmployeeCode, posting.ServiceRuleCode, posting.PostingNumber, posting.PartyCode, posting.CategoryCode, posting.SubCategoryCode));
             Assert.Equal((700m, "Loading"), (Convert.ToDecimal(posting.WageRate), posting.WorkSubTypeName));
             Assert.Equal(new DateTime(2026, 3, 1), posting.MonthlyAttendanceAttendanceFromDate);
@@ -288,7 +293,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PTaxSlabSumsTheUnitsFormulaColumnsByMonthOfTheOctoberToMarchHalf()
         {
-            var rows = dal.GetPTaxSlabReport(-1, -1, Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001), ("EmployeeId", 52001)), Caller.Login());
+            var march = Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001), ("EmployeeId", 52001));
+            var rows = dal.GetPTaxSlabReport(-1, -1, march, Caller.Login());
+            Assert.Equal(2, dal.GetPTaxSlabReport(-1, -1, march, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal(new[] { ("EA1", 3, "March", 2026, 15000m, 200m), ("EA1", 10, "October", 2025, 12000m, 150m) },
                 rows.Select(r => (r.EmployeeCode, r.Month, r.MonthName, r.Year, r.PTGross, r.PT)));
         }
@@ -306,6 +313,7 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var year = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 12, 31)), ("EmployeeId", "52001"));
             var total = Assert.Single(dal.GetEmployeeCTCRegisterReport(0, -1, -1, year, Caller.Login()));
+            Assert.Equal(1, dal.GetEmployeeCTCRegisterReport(0, -1, -1, year, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal((2000m, 1500m, 1m, 0m), (Convert.ToDecimal(total.YearCTC), Convert.ToDecimal(total.YearBudget), Convert.ToDecimal(total.YearHeadCount), Convert.ToDecimal(total.PYearCTC)));
         }
     

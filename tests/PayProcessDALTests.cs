@@ -210,13 +210,16 @@ namespace Evrenia.PayrollDAL.Tests
         public void BonusDetailsGiveTheLeaversBonusOnTheUnitsPercent()
         {
             var bonus = dal.GetBonusDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001)).Single();
+            Assert.Equal(1, dal.GetBonusDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001), true).Single().TotalCount);
             Assert.Equal(("E50001", 20000m, 8.33m, 1666m), (bonus.EmployeeCode, bonus.BonusonAmount, bonus.BonusonPercentage, bonus.BonusAmount));
         }
 
         [Fact]
         public void CrewReconciliationComparesEachPeriodsPayWithThePreviousPeriodOfTheContractBranch()
         {
-            var rows = dal.GETCrewReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001));
+            var unit = Caller.Criteria(("OUId", "50001"));
+            var rows = dal.GETCrewReconcillationReport(-1, -1, unit, Caller.Login(50001));
+            Assert.Equal(3, dal.GETCrewReconcillationReport(-1, -1, unit, Caller.Login(50001), true).Single().NumberOfRecords);
             var march = rows.Single(r => r.PayPeriodCode == "MAR26");
             Assert.Equal(("Bergen", "Norway", "Crew"), (march.PartyBranchName, march.CountryName, march.PayGroupName));
             Assert.Equal((28000m, 30000m, 2000m, 30000m), (march.PreviousNetsalary, march.TotalNetSalary, march.DiffNetSalary, march.PreAdditionEarnings));
@@ -253,7 +256,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void SalaryReconciliationExplainsAPeriodsEarningsFromThePreviousPeriods()
         {
-            var march = dal.GETSalaryReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001"), ("PayPeriodId", "50001")), Caller.Login(50001)).Single();
+            var period = Caller.Criteria(("OUId", "50001"), ("PayPeriodId", "50001"));
+            var march = dal.GETSalaryReconcillationReport(-1, -1, period, Caller.Login(50001)).Single();
+            Assert.Equal(1, dal.GETSalaryReconcillationReport(-1, -1, period, Caller.Login(50001), true).Single().NumberOfRecords);
             Assert.Equal(("MAR26", 1, 1, 0), (march.PayPeriodCode, march.PreviousEmployee, march.Number, march.Difference));
             Assert.Equal((29000m, 32000m, 3000.18m, -0.18m), (march.PreviousEarnings, march.TotalEarnings, march.IncrementDifference, Math.Round(march.DiffEarnings, 2)));
             Assert.ThrowsAny<Exception>(() => dal.GETSalaryReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
@@ -296,7 +301,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void CashAndBankStatementListsThePeriodsPayWithTheBankAndContract()
         {
-            var row = dal.GetCashAndBankStatementReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001)).Single();
+            var period = Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001"));
+            var row = dal.GetCashAndBankStatementReport(-1, -1, period, Caller.Login(50001)).Single();
+            Assert.Equal(1, dal.GetCashAndBankStatementReport(-1, -1, period, Caller.Login(50001), true).Single().NumberOfRecords);
             Assert.Equal(("E50001", "State Bank", "SBIN0001", "Ocean Rigs", "INR", 30000m), (row.EmployeeCode, row.BankName, row.IFSCCode, row.PartyName, row.WagePaymentCurrencyCode, row.NetSalary));
             Assert.ThrowsAny<Exception>(() => dal.GetCashAndBankStatementReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
         }

@@ -115,6 +115,7 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var document = Caller.Criteria(("FromDocumentId", 36001), ("ToDocumentId", 36001));
             var report = (JObject)JArray.Parse(dal.GetRelievingPrintingReport(-1, -1, document, Caller.Login())).Single();
+            Assert.Equal("1", dal.GetRelievingPrintingReport(-1, -1, document, Caller.Login(), true));
             Assert.Equal("6 Years 2 Months 16 Days ", (string)report["ServicePeriod"]);
             Assert.Equal(31, (int)report["ServedDays"]);
             Assert.Equal("Rupees One Thousand Five Hundred Only", (string)report["SettlementAmountInWords"]);

@@ -100,8 +100,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetServiceWageRuleRegisterReportListsWageRulesByPayAndByTodaysRevision()
         {
-            var paid = JArray.Parse(dal.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("PayConfigId", 45171)), Caller.Login()));
-            var row = Assert.Single(paid);
+            var pay = Caller.Criteria(("PayConfigId", 45171));
+            var row = Assert.Single(JArray.Parse(dal.GetServiceWageRuleRegisterReport(-1, -1, pay, Caller.Login())));
+            Assert.Equal("1", dal.GetServiceWageRuleRegisterReport(-1, -1, pay, Caller.Login(), true));
             Assert.Equal("W45201", (string)row["EmployeeCode"]);
             Assert.Equal("Site", (string)row["SubTypeName"]);
             Assert.Equal(2880m, (decimal)row["TotalEarnings"]);
@@ -120,7 +121,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetInvoiceAnnexureWithServiceRuleBillsThePeriodsTimesheetsAtTheRuleRate()
         {
-            var row = Assert.Single(dal.GetInvoiceAnnexureWithServiceRule(-1, -1, Caller.Criteria(("PayPeriodId", 45151)), Caller.Login()));
+            var period = Caller.Criteria(("PayPeriodId", 45151));
+            var row = Assert.Single(dal.GetInvoiceAnnexureWithServiceRule(-1, -1, period, Caller.Login()));
+            Assert.Equal(1, dal.GetInvoiceAnnexureWithServiceRule(-1, -1, period, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal("INV-1", row.DocumentNumber);
             Assert.Equal("W45201", row.EmployeeCode);
             Assert.Equal(24m, row.TotalDays);
@@ -144,7 +147,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetMINMAXRateReportListsTheRateVersionsOfActiveRules()
         {
-            var rows = JArray.Parse(dal.GetMINMAXRateReport(-1, -1, Caller.Criteria(("PartyId", 45001)), Caller.Login()));
+            var party = Caller.Criteria(("PartyId", 45001));
+            var rows = JArray.Parse(dal.GetMINMAXRateReport(-1, -1, party, Caller.Login()));
+            Assert.Equal("2", dal.GetMINMAXRateReport(-1, -1, party, Caller.Login(), true));
             Assert.Equal(new[] { 150m, 200m }, rows.Select(r => (decimal)r["BillRate"]).OrderBy(r => r));
             Assert.Equal("Welder", (string)rows[0]["RoleName"]);
         }
@@ -162,6 +167,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("Billed", row.Billedstatus);
 
             var summary = Assert.Single(dal.GetTimeSheetVsPayBillReport(1, -1, -1, january, Caller.Login()));
+            Assert.Equal(1, dal.GetTimeSheetVsPayBillReport(1, -1, -1, january, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal(1, summary.NumberOfEmployees);
             Assert.Equal(1, summary.Billed);
             Assert.Equal(4800m, summary.CalculatedBillValue);

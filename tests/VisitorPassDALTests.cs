@@ -113,6 +113,7 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var criteria = Caller.Criteria(("OUId", "40601"), ("PeriodFromDate", June1), ("PeriodToDate", June1));
             var summary = dal.GetVisitorPassSummaryDashboardReport(-1, -1, criteria, Caller.Login(40601)).Single();
+            Assert.Equal(1, dal.GetVisitorPassSummaryDashboardReport(-1, -1, criteria, Caller.Login(40601), true).Single().NumberOfRecords);
             Assert.Equal((3, 6, 2, 3, 1, 0), (summary.NoOfPasses, summary.NoOfPerson, summary.VisitorPresent, summary.VisitOut, summary.YetToVisit, summary.Delayed));
             Assert.Equal((1, 3, 1), (summary.PassesPresent, summary.VisitorExited, summary.VisitorsYettoArrive));
             Assert.Equal((1, 1), (summary.EmployeesPresent, summary.EmployeeTotal));
@@ -127,6 +128,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { "VP-40603 Ongoing" }, Passes(0));
             Assert.Equal(new[] { "VP-40602 Pending" }, Passes(3));
             Assert.Equal(new[] { "VP-40601 Over" }, Passes(4));
+            Assert.Equal(1, dal.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 4)), Caller.Login(40601), true).Single().NumberOfRecords);
 
             var present = dal.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 6)), Caller.Login(40601));
             Assert.Contains(present, e => e.EmployeeCode == "VP01" && e.EmployeeTypeName == "Staff");
@@ -137,7 +139,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void RefreshmentReportListsFoodOrderedForPassesOfThePeriod()
         {
-            var row = dal.GetVisitorRefreshmentDetailReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1)), Caller.Login(40601)).Single();
+            var june = Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
+            var row = dal.GetVisitorRefreshmentDetailReport(-1, -1, june, Caller.Login(40601)).Single();
+            Assert.Equal(1, dal.GetVisitorRefreshmentDetailReport(-1, -1, june, Caller.Login(40601), true).Single().NumberOfRecords);
             Assert.Equal(("VP-40601", "Tea 3 cups", "Single", "John Mathew"), (row.PassNumber, row.FoodDetails, row.VisitorPassTypeName, row.ContactName));
         }
 
@@ -154,6 +158,7 @@ namespace Evrenia.PayrollDAL.Tests
             var byValidity = Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
             var rows = dal.GetVisitorPassChecklistReport(-1, -1, byValidity, Caller.Login(40601));
             Assert.Equal(new[] { "VP-40601" }, rows.Select(r => r.PassNumber));
+            Assert.Equal(1, dal.GetVisitorPassChecklistReport(-1, -1, byValidity, Caller.Login(40601), true).Single().NumberOfRecords);
             Assert.Equal(("Kiran Rao", "Meena Shah", "Main gate", "Officer"), (rows[0].PersonToMeet, rows[0].ReoprtingTo, rows[0].Location, rows[0].DesignationName));
 
             var byPassDate = Caller.Criteria(("OUId", 40601), ("DateType", "1"), ("PeriodFromDate", June1), ("PeriodToDate", June1));

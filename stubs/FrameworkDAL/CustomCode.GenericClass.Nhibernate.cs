@@ -349,11 +349,27 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
                 SqlResult result = Run(Query);
                 if (result.Table == null)
                     return 0;
-                // The rows are counted unless the text is a count already (callers pass IsCountQuery with row queries too).
-                if ((IsCountQuery && result.Table.Columns.Count == 1) || Regex.IsMatch(Query, @"^\s*select\s+count\s*\(", RegexOptions.IgnoreCase))
+                // The rows are counted unless the text is a count already (callers pass IsCountQuery with row queries too, and
+                // false with counts); a count with a GROUP BY of its own gives a row a group, so its groups are counted.
+                if (!GroupedAtTopLevel(Query) && ((IsCountQuery && result.Table.Columns.Count == 1) || Regex.IsMatch(Query, @"^\s*select\s+count\s*\(", RegexOptions.IgnoreCase)))
                     return result.Table.Rows.Count == 0 ? 0 : Convert.ToInt32(RowMapper.Value(result.Table.Rows[0][0]) ?? 0);
                 return result.Table.Rows.Count;
             });
+        }
+
+        private static bool GroupedAtTopLevel(string Query)
+        {
+            List<Tok> Tokens = TSql.Tokenize(Query);
+            int Depth = 0;
+            for (int Index = 0; Index + 1 < Tokens.Count; Index++)
+            {
+                Depth += Tokens[Index].IsOp("(") ? 1 : Tokens[Index].IsOp(")") ? -1 : 0;
+                if (Depth == 0 && Tokens[Index].Is("GROUP") && Tokens[Index + 1].Is("BY"))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         public int TotalCountSqlNew(string Query, LoginDTO LoginDTO, bool IsCountQuery, bool SameSession = false)

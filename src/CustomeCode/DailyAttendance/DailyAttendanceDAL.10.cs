@@ -52,7 +52,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
         /// "pihourreplace" and "totalreplace" from CriteriaDTO, and "hourtype" is required.
         /// CriteriaDTO and LoginDTO must not be null. With Count false, it returns the page
         /// starting at FirstNumber of at most MaxResult rows, serialized. With Count true, it
-        /// returns "0".
+        /// returns the number of rows.
         /// </summary>
         public string GetDailyAttendanceWorkHoursReport(int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
         {
@@ -1382,8 +1382,8 @@ strQuery = strQuery + ",[dbo].MINUTESTODURATION(OutTime) CallOutTime" + System.E
 
 
                 string strReturn = "";
-                // Count mode still builds #TempWork and runs the first statement, but it never
-                // executes the select below. It always returns the string "0". The non-count
+                // Count mode builds #TempWork and runs the first statement, then counts the rows
+                // of the select below and returns the number as a string. The non-count
                 // branch returns one page of report rows, serialized.
                 if (!Count)
                 {
@@ -1401,9 +1401,9 @@ strQuery = strQuery + ",[dbo].MINUTESTODURATION(OutTime) CallOutTime" + System.E
                 }
                 else
                 {
-                    // Count1 is never set from the data, so this branch always returns "0", even
-                    // though #TempWork was filled.
-                    int Count1 = 0;
+                    // Count1 is the number of rows of the select on #TempWork, returned as a
+                    // string.
+                    int Count1 = qIGenericLazyLoadingFrameDAL.TotalCountSqlSameSession(strQuery, LoginDTO, false);
                     qIGenericLazyLoadingFrameDAL.Commit();
                     return Count1.ToString();
 

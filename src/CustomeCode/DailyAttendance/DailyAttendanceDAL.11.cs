@@ -308,12 +308,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 }
                 else
                 {
-                    // With Count set, a single DTO with NumberOfRecords 0 is returned and the
-                    // report query is never run, although the #templeave query above has already
-                    // executed.
+                    // With Count set, a single DTO is returned whose NumberOfRecords counts the rows
+                    // of the report query, which reads the #templeave table that the query above has
+                    // filled.
                     List<DailyAttendanceWithLeaveSummaryDTO> DailyAttendanceWithLeaveSummaryReportList = new List<DailyAttendanceWithLeaveSummaryDTO>();
                     DailyAttendanceWithLeaveSummaryDTO DailyAttendanceWithLeaveSummaryReportDTO = new DailyAttendanceWithLeaveSummaryDTO();
-                    int Count1 = 0;
+                    int Count1 = GenericNhibernateLazyLoadingFrameDAL.TotalCountSqlSameSession(Hql, LoginDTO, false);
                     DailyAttendanceWithLeaveSummaryReportDTO.NumberOfRecords = Count1;
                     DailyAttendanceWithLeaveSummaryReportList.Add(DailyAttendanceWithLeaveSummaryReportDTO);
                     return DailyAttendanceWithLeaveSummaryReportList;

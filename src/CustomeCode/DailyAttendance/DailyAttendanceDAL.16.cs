@@ -370,11 +370,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 }
                 else
                 {
-                    // In Count mode the summary query is not run. The method returns one row whose
-                    // NumberOfRecords is 0 and commits the session.
+                    // In Count mode the rows of the summary query are counted. The method returns one row
+                    // whose NumberOfRecords is that number and commits the session.
                     List<LateComingSummaryReportDTO> lstLateComingSummaryReportDTO = new List<LateComingSummaryReportDTO>();
                     LateComingSummaryReportDTO objLateComingSummaryReportDTO = new LateComingSummaryReportDTO();
-                    Int64 RecordCount = 0;
+                    Int64 RecordCount = objGLL.TotalCountSqlSameSession(Hql, LoginDTO, false);
                     objLateComingSummaryReportDTO.NumberOfRecords = RecordCount;
                     lstLateComingSummaryReportDTO.Add(objLateComingSummaryReportDTO);
                     objGLL.Commit();

@@ -163,10 +163,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     IListPayPeriodDTO = iGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayPeriodDTO>(strQuery, LoginDTO, -1, -1);
 
                 }
-                // Count mode reuses the Type 0 detail query and only counts its rows; no GROUP BY
-                // or ORDER BY is added, and Type 1 builds no query at all, so strQuery is left
-                // empty there.
-                if (!Count)
+                // Count mode of Type 0 uses its own detail query and only counts its rows; no
+                // ORDER BY is added. Type 1 counts the rows of the same query as its list, so
+                // it is built in both modes.
+                if (!Count || Type == 1)
                 {
                     if (Type == 0)
                     {
@@ -741,7 +741,6 @@ and ib.ouid in (:ouid)
                     // stay in this order for the SQL to stay valid.
                     strQuery = strQuery +  "and h.gcmcode like '%" + strWorkType + "%'" ;
                 }
-                if (!Count)
                 {
                     if (Type == 1)
                     {
@@ -946,7 +945,7 @@ and ib.ouid in (:ouid)
                         IList ilist=iGenericFrameDAL.ExceuteSelectQuery(strQuery, LoginDTO, -1, -1);
                         intCount = ilist.Count;
                     } else {
-                        intCount =0;
+                        intCount = iGenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
                      }
                     RecordEmployeePendingTimeSheetDTO.NumberOfRecords = intCount;
                     IListEmployeePendingTimeSheetDTO.Add(RecordEmployeePendingTimeSheetDTO);

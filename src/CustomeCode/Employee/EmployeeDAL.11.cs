@@ -231,7 +231,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 _SqlText = ApplyRandomAlertReport(_SqlText, CriteriaDTO, LoginDTO);
                 _SqlText = ApplyRandomAlertReport(_SqlText, LoginDTO.UserCriteriaDTO, LoginDTO);
 
-                if(!Count)
                 {
                     if(Type ==1)
                     {
@@ -272,7 +271,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 {
                     List<RandomAlertReportDTO> _RandomAlertReportDTOList= new List<RandomAlertReportDTO>();
                     RandomAlertReportDTO _RandomAlertReportDTO = new RandomAlertReportDTO();
-                    int s =0;
+                    int s = _IGenericFrameDAL.TotalCountSql(_SqlText, LoginDTO);
                     _RandomAlertReportDTO.NumberOfRecords = s;
                     _RandomAlertReportDTOList.Add(_RandomAlertReportDTO);
                     return _RandomAlertReportDTOList;

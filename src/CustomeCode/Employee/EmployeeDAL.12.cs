@@ -153,7 +153,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 {
                     List<CanteenReportDTO> CanteenReportList = new List<CanteenReportDTO>();
                     CanteenReportDTO CanteenReport = new CanteenReportDTO();
-                    int NumberOfRecords = 0;
+                    int NumberOfRecords = GenericLazyLoadingFrameDAL.TotalCountSql(SQLSTR, LoginDTO);
                     CanteenReport.NumberOfRecords = NumberOfRecords;
                     CanteenReportList.Add(CanteenReport);
                     return CanteenReportList;

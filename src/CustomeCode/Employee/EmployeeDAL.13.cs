@@ -718,7 +718,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 {
                     List<EmployeeTransferReportDTO> employeetransferreportdtl = new List<EmployeeTransferReportDTO>();
                     EmployeeTransferReportDTO Empdto = new EmployeeTransferReportDTO();
-                    int totalCount = 0;
+                    int totalCount = GenericLazyLoadingFrameDAL.TotalCountSql(Query, LoginDTO);
                     Empdto.NumberOfRecords = totalCount;
                     employeetransferreportdtl.Add(Empdto);
                     return employeetransferreportdtl;

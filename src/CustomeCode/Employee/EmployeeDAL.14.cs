@@ -422,7 +422,6 @@ and mmhead.partybranchid=partybranch.partybranchid
                 }
                 generic = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
 
-                if (!Count)
                 {
                     HQL = @"select
     d.DEPARTMENTID as DepartmentId,
@@ -450,7 +449,6 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
                 // both sets of restrictions end up in the WHERE clause.
                 HQL = ApplyIncrementList(HQL, CriteriaDTO, LoginDTO);
                 HQL = ApplyIncrementList(HQL, LoginDTO.UserCriteriaDTO, LoginDTO);
-                if (!Count)
                 {
                     HQL += "group by b.EMPLOYEEID,b.EMPLOYEECODE ,b.EMPLOYEENAME,d.DEPARTMENTID,d.DEPARTMENTCODE,d.DEPARTMENTNAME,b.DATEOFJOINING,b.SORTORDER,b.SEX,b.DATEOFBIRTH \r\n";
                     // SQL Server's DATEDIFF(year) counts year boundaries crossed, not whole years.
@@ -478,7 +476,7 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
                 {
                     List<IncrementListDTO> ObjTempLeaveObjectiveList1 = new List<IncrementListDTO>();
                     IncrementListDTO IncrementListDTO = new IncrementListDTO();
-                    int Count1 = 0;
+                    int Count1 = generic.TotalCountSql(HQL, LoginDTO);
                     IncrementListDTO.NumberOfRecords = Count1;
                     ObjTempLeaveObjectiveList1.Add(IncrementListDTO);
 

@@ -459,7 +459,7 @@ left outer join #tempworkflowtadjustment adwo on(b.ADJUSTMENTID=adwo.ObjectId an
                     EmployeeAllInOneReportDTO employeeAllInOneReportDTO = new EmployeeAllInOneReportDTO();
 
 
-                    int count = 0;
+                    int count = iGenericLazyLoadingFrameDAL.TotalCountSqlSameSession(query, LoginDTO, false);
                     iGenericLazyLoadingFrameDAL.Commit();
                     return count.ToString();
                 }

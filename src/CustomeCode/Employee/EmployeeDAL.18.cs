@@ -2863,7 +2863,7 @@ and p.payperiodid=pay.payperiodid
                 else
                 {
 
-                    Int64 x = 0;
+                    Int64 x = LazyDAO.TotalCountSql(query, LoginDTO);
                     output = Convert.ToString(x);
                     return output;
                 }

@@ -505,11 +505,11 @@ FROM   tpayprocess a
                 }
                 else
                 {
-                    // The count path runs no query and always returns "0"; it commits only to
+                    // The count path counts the rows of the same query; it commits only to
                     // close the session.
                     List<GetEmployeeMISCReportDTO> Employe = new List<GetEmployeeMISCReportDTO>();
                     GetEmployeeMISCReportDTO GetEmployeeMISCReportDTO = new GetEmployeeMISCReportDTO();
-                    int Count1 = 0;
+                    int Count1 = GenericNhibernateLazyLoadingFrameDAL.TotalCountSqlSameSession(Hql, LoginDTO, false);
                     GenericNhibernateLazyLoadingFrameDAL.Commit();
                     return Count1.ToString();
                 }

@@ -369,9 +369,9 @@ where 1=1
                     List<CurrentAndPreviousPayDetailsDTO> currentAndPreviousPayDetailsDTOList = new List<CurrentAndPreviousPayDetailsDTO>();
                     CurrentAndPreviousPayDetailsDTO currentAndPreviousPayDetailsDTO = new CurrentAndPreviousPayDetailsDTO();
 
-                    // The count path never runs the report query and always returns "0". The two
+                    // The count path counts the rows of the report query. The two
                     // objects created above are not used.
-                    var resultCount = 0;
+                    var resultCount = generaldal.TotalCountSqlSameSession(sqlstr, LoginDTO, false);
                     generaldal.Commit();
                     return resultCount.ToString();
                 }

@@ -269,7 +269,7 @@ WHERE  1 = 1
                 {
                     List<LocationWiseEmployeeListReportDTO> LocationWiseEmployeeListReportDTOList = new List<LocationWiseEmployeeListReportDTO>();
                     LocationWiseEmployeeListReportDTO LocationWiseEmployeeListReportDTO = new LocationWiseEmployeeListReportDTO();
-                    int Counts = 0;
+                    int Counts = _IGenericNHibernatetLazyLoadingFrameDAO.TotalCountSqlSameSession(Sql, LoginDTO, false);
                     LocationWiseEmployeeListReportDTO.NumberOfRecords = Counts;
                     LocationWiseEmployeeListReportDTOList.Add(LocationWiseEmployeeListReportDTO);
                     _IGenericNHibernatetLazyLoadingFrameDAO.Commit();
@@ -452,7 +452,7 @@ Exec (@ssql )
                 {
                     List<PTaxSlabReportDTO> PTaxSlabReportDTOList = new List<PTaxSlabReportDTO>();
                     PTaxSlabReportDTO PTaxSlabReportDTO = new PTaxSlabReportDTO();
-                    int Counts = 0;
+                    int Counts = _IGenericNHibernatetLazyLoadingFrameDAO.TotalCountSql(Sql, LoginDTO);
                     PTaxSlabReportDTO.NumberOfRecords = Counts;
                     PTaxSlabReportDTOList.Add(PTaxSlabReportDTO);
                     return PTaxSlabReportDTOList;

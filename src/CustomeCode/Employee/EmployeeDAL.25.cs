@@ -199,10 +199,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 }
                 else
                 {
-                    // The count path runs no query and always reports 0 records.
+                    // The count path reports the number of rows of the same query.
                     List<BreakTimeReportDTO> BreakTimeReportDTOList = new List<BreakTimeReportDTO>();
                     BreakTimeReportDTO BreakTimeReportDTOObj = new BreakTimeReportDTO();
-                    Int32 count = 0;
+                    Int32 count = GenericLazyLoadingFrameDAL.TotalCountSql(Sql, LoginDTO);
                     BreakTimeReportDTOObj.NumberOfRecords = count;
                     BreakTimeReportDTOList.Add(BreakTimeReportDTOObj);
                     return BreakTimeReportDTOList;
@@ -461,7 +461,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 {
                     List<BreakTimeReportDTO> BreakTimeDetailReportDTOList = new List<BreakTimeReportDTO>();
                     BreakTimeReportDTO BreakTimeReportDTOObj = new BreakTimeReportDTO();
-                    Int32 count = 0;
+                    Int32 count = GenericLazyLoadingFrameDAL.TotalCountSql(Sql, LoginDTO);
                     BreakTimeReportDTOObj.NumberOfRecords = count;
                     BreakTimeDetailReportDTOList.Add(BreakTimeReportDTOObj);
                     return BreakTimeDetailReportDTOList;

@@ -4744,8 +4744,8 @@ or(a.DATEOFRESIGNATION >=@fromdate
                 // replaces sbQuery and is the one later handed back to the pool.
                 sbQuery = commonFunc.ChangedByNamedParamSb(sbQuery, key, value);
                 sbQuery = commonFunc.ChangedByNamedParamSb(sbQuery, key, value);
-                // When Count is true the report SQL is built but never run. The method returns a
-                // single placeholder row and does not commit.
+                // When Count is true the rows of the report SQL are counted. The method returns a
+                // single row holding the number and does not commit.
                 if (!Count)
                 {
                     // OfType drops any returned element that is not an
@@ -4763,10 +4763,10 @@ or(a.DATEOFRESIGNATION >=@fromdate
                 }
                 else
                 {
-                    // Always a one-element list with NumberOfRecords 0, whatever the criteria.
+                    // A one-element list with the number of rows in NumberOfRecords.
                     List<EmployeeCTCRegisterReportDTO> EmployeeCTCRegisterReportDTOList = new List<EmployeeCTCRegisterReportDTO>();
                     EmployeeCTCRegisterReportDTO EmployeeCTCRegisterReportDTO = new EmployeeCTCRegisterReportDTO();
-                    long count = 0;
+                    long count = genericFunc.TotalCountSql(sbQuery.ToString(), LoginDTO);
                     EmployeeCTCRegisterReportDTO.NumberOfRecords = count;
                     EmployeeCTCRegisterReportDTOList.Add(EmployeeCTCRegisterReportDTO);
 

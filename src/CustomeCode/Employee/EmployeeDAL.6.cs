@@ -102,7 +102,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
         /// <summary>
         /// Builds one flat row set for the declaration form: one query per section, joined with
         /// union all and ordered by employee code. Count returns a single DTO carrying
-        /// NumberOfRecords and does not run the query. A null CriteriaDTO or a missing periodid
+        /// NumberOfRecords, the number of rows of the query. A null CriteriaDTO or a missing periodid
         /// throws NotFoundException.
         /// </summary>
         public List<Employee12BBReportDTO> GETForm12BBReport(int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, 
@@ -642,7 +642,7 @@ and a.status in (0,1)    -- once a new plan is made old should be made as amende
                     List<Employee12BBReportDTO> Form12BBReportDTOS = new List<Employee12BBReportDTO>();
                     Employee12BBReportDTO employee12BBReportDTO = new Employee12BBReportDTO();
 
-                    int Count_ = 0;
+                    int Count_ = GenericLazyLoadingDAL.TotalCountSql(SQLQuery, LoginDTO);
                     employee12BBReportDTO.NumberOfRecords = Count_;
 
                     Form12BBReportDTOS.Add(employee12BBReportDTO);

@@ -592,8 +592,8 @@ and a.payperiodid	=  leaveinc.payperiodid
 
                 List<SalaryReconcillationReportDTO> dtoList = new List<SalaryReconcillationReportDTO>();
                 SalaryReconcillationReportDTO dto = new SalaryReconcillationReportDTO();
-                // Count mode here always reports zero records.
-                int TotalRecordsCount = 0;
+                // Count mode reports the number of rows of the same query.
+                int TotalRecordsCount = CGenericLazyLoadingFrameDAL.TotalCountSqlSameSession(ConvertedFrom, LoginDTO, false);
                 dto.NumberOfRecords = TotalRecordsCount;
                 dtoList.Add(dto);
                 return dtoList;

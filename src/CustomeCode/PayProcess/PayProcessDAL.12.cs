@@ -293,7 +293,7 @@ and mc.countryid=pa.countryid
                     CrewSalaryReconcillationReportDTO ObjCountDTO = new CrewSalaryReconcillationReportDTO();
 
 
-                    int TotalCount = 0;
+                    int TotalCount = GenericObjILazyNHibernateFrameDAL.TotalCountSqlSameSession(Hql, LoginDTO, false);
 
                     ObjCountDTO.NumberOfRecords = TotalCount;
                     CountReturnListDTO.Add(ObjCountDTO);

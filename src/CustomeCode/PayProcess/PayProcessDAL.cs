@@ -258,7 +258,6 @@ where 1=1
 
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false,true);
                 string Hql = "";
-                if (!Count)
                 {
                     // Staff type 0 uses the table-level query limited to internal pay process rows
                     // (IsInternal = 1), with one row per pay process record. Any other staff type
@@ -446,7 +445,7 @@ where 1=1
                   }
                 else
                 {
-                    var TResult = new List<PayoutDTO>(); var NullDTo = new PayoutDTO(); var TotalValue = 0;
+                    var TResult = new List<PayoutDTO>(); var NullDTo = new PayoutDTO(); var TotalValue = GenericLazyLoadingFrameDAL.TotalCountSql(Hql, LoginDTO);
                     NullDTo.NumberOfRecords = TotalValue;
                     TResult.Add(NullDTo);
                     return TResult;

@@ -491,7 +491,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
                 {
                     List<RelievingPrintingReportDTO> RelievingPrintingReportDTOs = new List<RelievingPrintingReportDTO>();
                     RelievingPrintingReportDTO RowCount = new RelievingPrintingReportDTO();
-                    int Count1 = 0;
+                    int Count1 = Generic.TotalCountSql(Hql, LoginDTO);
                     Generic.Commit();
                     string Val = Count1.ToString();
                     return Val;

@@ -473,8 +473,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                 }
                 else
                 {
-                    // The count path returns "0" without running a query.
-                    Int32 entity = 0;
+                    // The count path returns the number of rows of the same query.
+                    Int32 entity = Generic.TotalCountSql(Hql, LoginDTO);
 
                     Generic.Commit();
                     return (entity.ToString());
@@ -1682,7 +1682,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                 {
                     List<InvoiceAnnexureWithServiceRuleDTO> entity = new List<InvoiceAnnexureWithServiceRuleDTO>();
                     InvoiceAnnexureWithServiceRuleDTO EntityPaging = new InvoiceAnnexureWithServiceRuleDTO();
-                    Int32 NumberOFRecords = 0;
+                    Int32 NumberOFRecords = Generic.TotalCountSqlSameSession(Hql, LoginDTO, false);
                     EntityPaging.NumberOfRecords = NumberOFRecords;
                     entity.Add(EntityPaging);
                     Generic.Commit();
@@ -2019,8 +2019,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                 {
                     List<MINMAXRateReportDTO> entity = new List<MINMAXRateReportDTO>();
                     MINMAXRateReportDTO EntityPaging = new MINMAXRateReportDTO();
-                    Int32 NumberOFRecords = 0;
-                    // The count path returns "0" and does not query.
+                    Int32 NumberOFRecords = Generic.TotalCountSql(Hql, LoginDTO);
+                    // The count path returns the number of rows of the same query.
                     Generic.Commit();
                     return NumberOFRecords.ToString();
                 }
@@ -2469,11 +2469,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                 }
                 else
                 {
-                    // The count path does not query. It returns one placeholder row with
-                    // NumberOfRecords 0 and never commits the opened session.
+                    // The count path counts the same query. It returns one row with the number in
+                    // NumberOfRecords and never commits the opened session.
                     List<TimeSheetVsPayBillReportDTO> entity = new List<TimeSheetVsPayBillReportDTO>();
                     TimeSheetVsPayBillReportDTO EntityPaging = new TimeSheetVsPayBillReportDTO();
-                    Int32 NumberOFRecords = 0;
+                    Int32 NumberOFRecords = Generic.TotalCountSql(Hql, LoginDTO);
                     EntityPaging.NumberOfRecords = NumberOFRecords;
                     entity.Add(EntityPaging);
                     return entity;

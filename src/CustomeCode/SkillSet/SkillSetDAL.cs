@@ -54,7 +54,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.SkillSet
                 {
                     List<SkillSetPicklistDTO> oWCPicklistList = new List<SkillSetPicklistDTO>();
                     SkillSetPicklistDTO oWCPicklistDTO = new SkillSetPicklistDTO();
-                    var Number = oLazyLoadingFrameDAL.TotalCountSql(sSql, LoginDTO);
+                    var Number = oLazyLoadingFrameDAL.TotalCountSql(sSql, LoginDTO, true);
                     oWCPicklistDTO.NumberOfRecords = Number;
                     oWCPicklistList.Add(oWCPicklistDTO);
                     oLazyLoadingFrameDAL.Commit();

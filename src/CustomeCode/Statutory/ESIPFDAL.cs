@@ -1011,7 +1011,7 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
                 {
                     List<DTO.Statutory.FORM12BAReportDTO> objCountDTO = new List<DTO.Statutory.FORM12BAReportDTO>();
                     DTO.Statutory.FORM12BAReportDTO FORM12BAReportDTO = new DTO.Statutory.FORM12BAReportDTO();
-                    int CountRecord = FrameDAL.TotalCountSql(Hql, LoginDTO, false);
+                    int CountRecord = FrameDAL.TotalCountSql(Hql, LoginDTO, true);
                     FORM12BAReportDTO.NumberOfRecords = CountRecord;
                     objCountDTO.Add(FORM12BAReportDTO);
                     FrameDAL.Commit();

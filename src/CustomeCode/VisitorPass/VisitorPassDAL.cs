@@ -589,7 +589,7 @@ and visitorpass.visitortypeid=vt.gcmid
         /// Builds one summary row by summing three blocks joined with union all: visitor pass
         /// counts, employees on site by type from their last punch, and active employees by type.
         /// Each block puts 0 in the columns of the other blocks, so the outer sums combine them.
-        /// Count true returns one row with NumberOfRecords 0 and runs no query.
+        /// Count true returns one row whose NumberOfRecords counts the rows of the same query.
         /// </summary>
         public List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassSummaryDashboardDTO> GetVisitorPassSummaryDashboardReport(int FirstNumber, int MaxResult,
         CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
@@ -967,7 +967,7 @@ from
                 {
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassSummaryDashboardDTO> VisitorPassSummaryDashboardReportDTOList = new List<DTO.VisitorPass.VisitorPassSummaryDashboardDTO>();
                     Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassSummaryDashboardDTO VisitorCount = new DTO.VisitorPass.VisitorPassSummaryDashboardDTO();
-                    int Count1 = 0;
+                    int Count1 = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
                     VisitorCount.NumberOfRecords = Count1;
                     VisitorPassSummaryDashboardReportDTOList.Add(VisitorCount);
                     return VisitorPassSummaryDashboardReportDTOList;
@@ -990,8 +990,8 @@ from
         /// <summary>
         /// Returns list rows for one dashboard tile chosen by SubType. Values 0 to 5 filter the
         /// visitor pass query; 6 to 11 replace it with an employee query; any other value throws
-        /// MethodNotAllowedException. Count true returns one row with NumberOfRecords 0 and runs no
-        /// query.
+        /// MethodNotAllowedException. Count true returns one row whose NumberOfRecords counts the rows of
+        /// the same query.
         /// </summary>
         public List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassDetailDashboardDTO> GetVisitorPassDetailDashboardReport(int FirstNumber, int MaxResult,
         CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
@@ -1493,7 +1493,7 @@ TPUNCH A
                 {
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassDetailDashboardDTO> VisitorPassDetailDashboardReportDTOList = new List<DTO.VisitorPass.VisitorPassDetailDashboardDTO>();
                     Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassDetailDashboardDTO VisitorCount = new DTO.VisitorPass.VisitorPassDetailDashboardDTO();
-                    int Count1 = 0;
+                    int Count1 = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
                     VisitorCount.NumberOfRecords = Count1;
                     VisitorPassDetailDashboardReportDTOList.Add(VisitorCount);
                     return VisitorPassDetailDashboardReportDTOList;
@@ -1603,7 +1603,7 @@ TPUNCH A
 
         /// <summary>
         /// Lists refreshment detail rows (detail type 1) with the pass and contact. Count true
-        /// returns one row with NumberOfRecords 0 and runs no query.
+        /// returns one row whose NumberOfRecords counts the rows of the same query.
         /// </summary>
         public List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO> GetVisitorRefreshmentDetailReport(int FirstNumber, int MaxResult,
         CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
@@ -1652,7 +1652,7 @@ TPUNCH A
                 {
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO> CountList = new List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO>();
                     Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO CountRow = new Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO();
-                    int AppealApplicationDTOCount = 0;
+                    int AppealApplicationDTOCount = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
                     CountRow.NumberOfRecords = AppealApplicationDTOCount;
                     CountList.Add(CountRow);
                     return CountList;
@@ -1808,7 +1808,7 @@ TPUNCH A
                 {
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassChecklistReportDTO> CountList = new List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassChecklistReportDTO>();
                     Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassChecklistReportDTO CountRow = new Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassChecklistReportDTO();
-                    int VisitorPassChecklistReportDTOCount = 0;
+                    int VisitorPassChecklistReportDTOCount = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
                     CountRow.NumberOfRecords = VisitorPassChecklistReportDTOCount;
                     CountList.Add(CountRow);
                     return CountList;
