@@ -357,9 +357,10 @@ namespace Evrenia.PayrollDAL.Tests
                 update MEMPLOYEE set SALARYGRADEID = 58001, PAYGROUPID = 58002, EMPLOYEEBANKBRANCHID = 58001, COSTCENTERID = 58001 where EMPLOYEEID = 58001;
                 insert into MADDITIONDEDUCTION (FIELDID, FIELDCODE, DISPLAYNAME, APPLICABLETYPE, NATURE, SORTORDER) values (58001, 'L_LOP', 'LOP', 5, 0, 1);
                 insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, L_LOP) values (58001, 58001, 2), (58002, 58005, 1);");
-            var rows = Newtonsoft.Json.Linq.JArray.Parse(dal.GetCurrentandPreviousPayProcessReport(-1, -1,
-                Caller.Criteria(("PayPeriodId", 58001), ("PayConfigId", 58001), ("OUId", 58001), ("EmployeeId", 58001)), Caller.Login()));
+            var criteria = Caller.Criteria(("PayPeriodId", 58001), ("PayConfigId", 58001), ("OUId", 58001), ("EmployeeId", 58001));
+            var rows = Newtonsoft.Json.Linq.JArray.Parse(dal.GetCurrentandPreviousPayProcessReport(-1, -1, criteria, Caller.Login()));
             Assert.Equal(25, rows.Count);
+            Assert.Equal("25", dal.GetCurrentandPreviousPayProcessReport(-1, -1, criteria, Caller.Login(), true));
             Assert.Equal(new[] { "6 UNIT CODE ECO ECO", "101 LOP 2 1" },
                 rows.Where(r => new[] { 6, 101 }.Contains((int)r["SlNo"])).Select(r => $"{r["SlNo"]} {r["Particulars"]} {r["Details"]} {r["PreviousDetails"]}"));
         }
