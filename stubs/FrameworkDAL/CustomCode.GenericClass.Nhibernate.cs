@@ -24,6 +24,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 {
     public class GenericNhibernateFrameDAL : IGenericFrameDAL
     {
+        #region Session
+
         private ISession session;
         private ITransaction transaction;
 
@@ -51,7 +53,9 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
                     session.DefaultReadOnly = true;
                 }
                 if (transaction == null || !transaction.IsActive)
+                {
                     transaction = session.BeginTransaction();
+                }
                 return session;
             }
         }
@@ -77,7 +81,9 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
             try
             {
                 if (transaction != null && transaction.IsActive)
+                {
                     transaction.Rollback();
+                }
             }
             finally
             {
@@ -91,7 +97,9 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
             transaction = null;
             writes = false;
             if (session != null)
+            {
                 Interlocked.Decrement(ref openSessions);
+            }
             session?.Dispose();
             session = null;
         }
@@ -111,7 +119,13 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         // The lazy-loading DAL keeps its session until Commit, Rollback or CloseConnection; this one commits
         // each call on its own session.
-        protected virtual bool KeepsSession => false;
+        protected virtual bool KeepsSession
+        {
+            get
+            {
+                return false;
+            }
+        }
 
         // Whether the open transaction has written. Until it has, each call ends it (the session and its #tables
         // stay): as on SQL Server, reading holds no lock past the statement, so a session that is never
@@ -122,16 +136,18 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             if (KeepsSession)
             {
-                T kept = Body();
+                T Kept = Body();
                 if (!writes && transaction != null && transaction.IsActive)
+                {
                     transaction.Commit();
-                return kept;
+                }
+                return Kept;
             }
             try
             {
-                T result = Body();
+                T Result = Body();
                 Commit();
-                return result;
+                return Result;
             }
             catch
             {
@@ -146,25 +162,31 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
             return Result;
         }
 
-        // ---- HQL over the Poco classes ----
+        #endregion
+
+        #region HQL over the Poco classes
 
         private IQuery Hql(string Hql, int FirstNumber, int MaxResult)
         {
-            IQuery query = Session.CreateQuery(Hql);
+            IQuery Query = Session.CreateQuery(Hql);
             if (FirstNumber > 0)
-                query.SetFirstResult(FirstNumber);
+            {
+                Query.SetFirstResult(FirstNumber);
+            }
             if (MaxResult > 0)
-                query.SetMaxResults(MaxResult);
-            return query;
+            {
+                Query.SetMaxResults(MaxResult);
+            }
+            return Query;
         }
 
         public List<T> GetDistinctFieldsFromEachTableQuery<T>(string Hql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
         {
             return Work(() =>
             {
-                IQuery query = this.Hql(Hql, FirstNumber, MaxResult);
-                string[] aliases = query.ReturnAliases;
-                return query.List().Cast<object>().Select(row => RowMapper.To<T>(row, aliases)).ToList();
+                IQuery Query = this.Hql(Hql, FirstNumber, MaxResult);
+                string[] Aliases = Query.ReturnAliases;
+                return Query.List().Cast<object>().Select(Row => RowMapper.To<T>(Row, Aliases)).ToList();
             });
         }
 
@@ -188,9 +210,9 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             return Work(() =>
             {
-                IList rows = Session.CreateQuery(Hql).List();
-                return IsCountQuery || (rows.Count == 1 && Hql.TrimStart().StartsWith("select count", StringComparison.OrdinalIgnoreCase))
-                    ? Convert.ToInt32(rows.Count == 0 ? 0 : rows[0]) : rows.Count;
+                IList Rows = Session.CreateQuery(Hql).List();
+                return IsCountQuery || (Rows.Count == 1 && Hql.TrimStart().StartsWith("select count", StringComparison.OrdinalIgnoreCase))
+                    ? Convert.ToInt32(Rows.Count == 0 ? 0 : Rows[0]) : Rows.Count;
             });
         }
 
@@ -203,23 +225,27 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             return Work(() =>
             {
-                ICriterion condition;
+                ICriterion Condition;
                 switch (OperationType)
                 {
-                    case OperationType.NotEqual: condition = Restrictions.Not(Restrictions.Eq(PropertyName, Value)); break;
-                    case OperationType.LessThan: condition = Restrictions.Lt(PropertyName, Value); break;
-                    case OperationType.LessThanEqual: condition = Restrictions.Le(PropertyName, Value); break;
-                    case OperationType.GreaterThan: condition = Restrictions.Gt(PropertyName, Value); break;
-                    case OperationType.GreaterThanEqual: condition = Restrictions.Ge(PropertyName, Value); break;
-                    case OperationType.Like: condition = Restrictions.Like(PropertyName, Convert.ToString(Value), MatchMode.Anywhere); break;
-                    default: condition = Restrictions.Eq(PropertyName, Value); break;
+                    case OperationType.NotEqual: Condition = Restrictions.Not(Restrictions.Eq(PropertyName, Value)); break;
+                    case OperationType.LessThan: Condition = Restrictions.Lt(PropertyName, Value); break;
+                    case OperationType.LessThanEqual: Condition = Restrictions.Le(PropertyName, Value); break;
+                    case OperationType.GreaterThan: Condition = Restrictions.Gt(PropertyName, Value); break;
+                    case OperationType.GreaterThanEqual: Condition = Restrictions.Ge(PropertyName, Value); break;
+                    case OperationType.Like: Condition = Restrictions.Like(PropertyName, Convert.ToString(Value), MatchMode.Anywhere); break;
+                    default: Condition = Restrictions.Eq(PropertyName, Value); break;
                 }
-                ICriteria criteria = Session.CreateCriteria(typeof(T)).Add(condition);
+                ICriteria SessionCriteria = Session.CreateCriteria(typeof(T)).Add(Condition);
                 if (FirstNumber > 0)
-                    criteria.SetFirstResult(FirstNumber);
+                {
+                    SessionCriteria.SetFirstResult(FirstNumber);
+                }
                 if (MaxResult > 0)
-                    criteria.SetMaxResults(MaxResult);
-                return criteria.List<T>();
+                {
+                    SessionCriteria.SetMaxResults(MaxResult);
+                }
+                return SessionCriteria.List<T>();
             });
         }
 
@@ -232,9 +258,11 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             Work(() =>
             {
-                object entity = Session.Get<T>(Id);
-                if (entity != null)
-                    Session.Delete(Wrote(entity));
+                object Entity = Session.Get<T>(Id);
+                if (Entity != null)
+                {
+                    Session.Delete(Wrote(Entity));
+                }
                 return 0;
             });
         }
@@ -245,44 +273,50 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             return Work(() =>
             {
-                var command = Session.Connection.CreateCommand();
-                transaction.Enlist(command);
-                command.CommandText = "insert into AUTONUMBER (CODE, LASTNUMBER) values (@code, @count)"
+                var Command = Session.Connection.CreateCommand();
+                transaction.Enlist(Command);
+                Command.CommandText = "insert into AUTONUMBER (CODE, LASTNUMBER) values (@code, @count)"
                     + " on conflict (CODE) do update set LASTNUMBER = AUTONUMBER.LASTNUMBER + @count returning LASTNUMBER";
-                foreach (var (name, value) in new (string, object)[] { ("code", Code), ("count", (long)Count) })
+                foreach (var (Name, Value) in new (string, object)[] { ("code", Code), ("count", (long)Count) })
                 {
-                    var parameter = command.CreateParameter();
-                    parameter.ParameterName = name;
-                    parameter.Value = value;
-                    command.Parameters.Add(parameter);
+                    var Parameter = Command.CreateParameter();
+                    Parameter.ParameterName = Name;
+                    Parameter.Value = Value;
+                    Command.Parameters.Add(Parameter);
                 }
-                long last = Convert.ToInt64(Wrote(command.ExecuteScalar()));
-                return new AutoNumberDTO { StartNumber = (int)(last - Count), EndNumber = (int)last };
+                long LastNumber = Convert.ToInt64(Wrote(Command.ExecuteScalar()));
+                return new AutoNumberDTO { StartNumber = (int)(LastNumber - Count), EndNumber = (int)LastNumber };
             });
         }
 
-        // ---- SQL in SQL Server's dialect ----
+        #endregion
+
+        #region SQL in SQL Server's dialect
 
         private SqlResult Run(string Sql)
         {
-            ISession current = Session;
-            SqlResult result = SqlServerStandIn.Run(() =>
+            ISession Current = Session;
+            SqlResult Result = SqlServerStandIn.Run(() =>
             {
-                var command = current.Connection.CreateCommand();
-                transaction.Enlist(command);
-                return command;
+                var Command = Current.Connection.CreateCommand();
+                transaction.Enlist(Command);
+                return Command;
             }, Sql);
-            return result.RowsAffected > 0 ? Wrote(result) : result;
+            return Result.RowsAffected > 0 ? Wrote(Result) : Result;
         }
 
-        private static IEnumerable<DataRow> Page(SqlResult result, int FirstNumber, int MaxResult)
+        private static IEnumerable<DataRow> Page(SqlResult Result, int FirstNumber, int MaxResult)
         {
-            IEnumerable<DataRow> rows = result.Table == null ? Enumerable.Empty<DataRow>() : result.Table.Rows.Cast<DataRow>();
+            IEnumerable<DataRow> Rows = Result.Table == null ? Enumerable.Empty<DataRow>() : Result.Table.Rows.Cast<DataRow>();
             if (FirstNumber > 0)
-                rows = rows.Skip(FirstNumber);
+            {
+                Rows = Rows.Skip(FirstNumber);
+            }
             if (MaxResult > 0)
-                rows = rows.Take(MaxResult);
-            return rows;
+            {
+                Rows = Rows.Take(MaxResult);
+            }
+            return Rows;
         }
 
         public List<T> ExceuteSelectQuery<T>(string Sql, LoginDTO LoginDTO, int FirstNumber = -1, int MaxResult = -1, EventLogDTO EventLogDTO = null)
@@ -296,7 +330,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
             return Work(() =>
             {
                 return Page(Run(Sql), FirstNumber, MaxResult)
-                    .Select(row => row.ItemArray.Length == 1 ? RowMapper.Value(row[0]) : row.ItemArray.Select(RowMapper.Value).ToArray())
+                    .Select(Row => Row.ItemArray.Length == 1 ? RowMapper.Value(Row[0]) : Row.ItemArray.Select(RowMapper.Value).ToArray())
                     .ToList();
             });
         }
@@ -346,14 +380,18 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             return Work(() =>
             {
-                SqlResult result = Run(Query);
-                if (result.Table == null)
+                SqlResult Result = Run(Query);
+                if (Result.Table == null)
+                {
                     return 0;
+                }
                 // The rows are counted unless the text is a count already (callers pass IsCountQuery with row queries too, and
                 // false with counts); a count with a GROUP BY of its own gives a row a group, so its groups are counted.
-                if (!GroupedAtTopLevel(Query) && ((IsCountQuery && result.Table.Columns.Count == 1) || Regex.IsMatch(Query, @"^\s*select\s+count\s*\(", RegexOptions.IgnoreCase)))
-                    return result.Table.Rows.Count == 0 ? 0 : Convert.ToInt32(RowMapper.Value(result.Table.Rows[0][0]) ?? 0);
-                return result.Table.Rows.Count;
+                if (!GroupedAtTopLevel(Query) && ((IsCountQuery && Result.Table.Columns.Count == 1) || Regex.IsMatch(Query, @"^\s*select\s+count\s*\(", RegexOptions.IgnoreCase)))
+                {
+                    return Result.Table.Rows.Count == 0 ? 0 : Convert.ToInt32(RowMapper.Value(Result.Table.Rows[0][0]) ?? 0);
+                }
+                return Result.Table.Rows.Count;
             });
         }
 
@@ -381,6 +419,8 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
             return TotalCountSql(Query, LoginDTO, IsCountQuery);
         }
+
+        #endregion
     }
 
     public class GenericNhibernateLazyLoadingFrameDAL : GenericNhibernateFrameDAL, IGenericLazyLoadingFrameDAL
@@ -389,6 +429,12 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         {
         }
 
-        protected override bool KeepsSession => true;
+        protected override bool KeepsSession
+        {
+            get
+            {
+                return true;
+            }
+        }
     }
 }
