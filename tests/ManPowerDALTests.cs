@@ -9,7 +9,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class ManPowerDALTests
     {
-        private readonly ManPowerDAL dal = new ManPowerDAL();
+        private readonly ManPowerDAL ManPowerDAL = new ManPowerDAL();
 
         // Contract 34000 of unit 34001 asks for 8 guards at site A (Chennai) from 2026 on (a 2025 line has ended); two are
         // posted (a man and a woman), a third posting was cancelled and ended.
@@ -54,37 +54,37 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteManPowerDetailDeletesOnlyThatManPowersLines()
         {
-            Assert.True(dal.DeleteManPowerDetail(34000, Caller.Login()));
+            Assert.True(ManPowerDAL.DeleteManPowerDetail(34000, Caller.Login()));
             Assert.Equal(1L, Db.Scalar("select count(*) from MMANPOWERDETAIL where MANPOWERDETAILID between 34000 and 35999"));
         }
 
         [Fact]
         public void ContractVsPostingSetsTheRelieversAndPostedAgainstEachLineInForce()
         {
-            var row = dal.GetContractvsPostingReport(0, -1, -1, January(), Caller.Login()).Single();
-            Assert.Equal(("CON-34000", "Acme North", "Guard"), (row.DocumentNumber, row.PartyBranchName, row.ItemName));
-            Assert.Equal((8m, 2m, 2, 8m), (row.Quantity, row.Relivers, row.Posted, row.Shortage));
-            Assert.Equal(1, dal.GetContractvsPostingReport(0, -1, -1, January(), Caller.Login(), true).Single().NumberOfRecords);
+            var Row = ManPowerDAL.GetContractvsPostingReport(0, -1, -1, January(), Caller.Login()).Single();
+            Assert.Equal(("CON-34000", "Acme North", "Guard"), (Row.DocumentNumber, Row.PartyBranchName, Row.ItemName));
+            Assert.Equal((8m, 2m, 2, 8m), (Row.Quantity, Row.Relivers, Row.Posted, Row.Shortage));
+            Assert.Equal(1, ManPowerDAL.GetContractvsPostingReport(0, -1, -1, January(), Caller.Login(), true).Single().NumberOfRecords);
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(
-                () => dal.GetContractvsPostingReport(0, -1, -1, Caller.Criteria(("OUId", 34001)), Caller.Login()));
+                () => ManPowerDAL.GetContractvsPostingReport(0, -1, -1, Caller.Criteria(("OUId", 34001)), Caller.Login()));
         }
 
         [Fact]
         public void ContractRegisterListsTheLinesInForceWithThePartOfThePeriodTheyCover()
         {
-            var row = dal.GetContractDetailRegister(-1, -1, January(), Caller.Login()).Single();
-            Assert.Equal(("CON-34000", "INR", "Site A", "Guard 8h"), (row.DocumentNumber, row.Currency, row.AllocationName, row.SKUName));
-            Assert.Equal((new DateTime(2026, 1, 1), new DateTime(2026, 1, 31)), (row.PeriodFrom, row.PeriodTo));
-            Assert.Equal(1, dal.GetContractDetailRegister(-1, -1, January(), Caller.Login(), true).Single().NumberOfRecords);
+            var Row = ManPowerDAL.GetContractDetailRegister(-1, -1, January(), Caller.Login()).Single();
+            Assert.Equal(("CON-34000", "INR", "Site A", "Guard 8h"), (Row.DocumentNumber, Row.Currency, Row.AllocationName, Row.SKUName));
+            Assert.Equal((new DateTime(2026, 1, 1), new DateTime(2026, 1, 31)), (Row.PeriodFrom, Row.PeriodTo));
+            Assert.Equal(1, ManPowerDAL.GetContractDetailRegister(-1, -1, January(), Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void PostingStatusSummarisesTheCurrentPostingsByLocation()
         {
-            var row = dal.GetPostingDetailSummaryStatusReport(1, 0, -1, -1, January(), Caller.Login()).Single();
-            Assert.Equal(("Chennai", 1, 1, 2, 1, 1), (row.Name, row.Type, row.NoofRoles, row.NoofEmployeesPosted, row.NoofMalePosted, row.NoofFemalePosted));
-            var site = dal.GetPostingDetailSummaryStatusReport(0, 1, -1, -1, January(), Caller.Login()).Single();
-            Assert.Equal(("Acme Security", "Acme North", 1, 1, 2), (site.Name, site.SiteName, site.NoofClients, site.NoofSites, site.NoofEmployeesPosted));
+            var Row = ManPowerDAL.GetPostingDetailSummaryStatusReport(1, 0, -1, -1, January(), Caller.Login()).Single();
+            Assert.Equal(("Chennai", 1, 1, 2, 1, 1), (Row.Name, Row.Type, Row.NoofRoles, Row.NoofEmployeesPosted, Row.NoofMalePosted, Row.NoofFemalePosted));
+            var Site = ManPowerDAL.GetPostingDetailSummaryStatusReport(0, 1, -1, -1, January(), Caller.Login()).Single();
+            Assert.Equal(("Acme Security", "Acme North", 1, 1, 2), (Site.Name, Site.SiteName, Site.NoofClients, Site.NoofSites, Site.NoofEmployeesPosted));
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class MonthlyAttendanceDALTests
     {
-        private readonly MonthlyAttendanceDAL dal = new MonthlyAttendanceDAL();
+        private readonly MonthlyAttendanceDAL MonthlyAttendanceDAL = new MonthlyAttendanceDAL();
 
         // One unit; crew JM01 and JM02 on pay configuration 47001, JM03 on another. January attendance for all three
         // (47001-47003). JM01 is posted (47001) on a client's rig project and filed two timesheets through the
@@ -97,9 +97,9 @@ namespace Evrenia.PayrollDAL.Tests
 
         private static LoginDTO Login(int UserId = 1)
         {
-            var login = Caller.Login(47001);
-            login.UserId = UserId;
-            return login;
+            var LoginDTO = Caller.Login(47001);
+            LoginDTO.UserId = UserId;
+            return LoginDTO;
         }
 
         private static object Days(int MonthlyAttendanceId)
@@ -110,18 +110,18 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetMonthlyAttendanceDetailListsTheCodeRangeInSortOrderWithAddons()
         {
-            var rows = dal.GetMonthlyAttendanceDetail("JM01", "JM02", 47001, Login());
-            Assert.Equal(new[] { "JM01", "JM01", "JM01", "JM02" }, rows.Select(r => r.EmployeeCode));
-            var january = rows.Single(r => r.MonthlyAttendanceId == 47001);
-            Assert.Equal((20.0, 2.0), (january.MonthlyAttendancePresentDays, january.MonthlyAttendanceOfficialPermissionHours));
-            Assert.Contains("Bonus", january.FeAddon);
-            Assert.Equal(new[] { 47001 }, rows.Where(r => r.FeAddon != null).Select(r => r.MonthlyAttendanceId));
+            var Rows = MonthlyAttendanceDAL.GetMonthlyAttendanceDetail("JM01", "JM02", 47001, Login());
+            Assert.Equal(new[] { "JM01", "JM01", "JM01", "JM02" }, Rows.Select(Row => Row.EmployeeCode));
+            var January = Rows.Single(Row => Row.MonthlyAttendanceId == 47001);
+            Assert.Equal((20.0, 2.0), (January.MonthlyAttendancePresentDays, January.MonthlyAttendanceOfficialPermissionHours));
+            Assert.Contains("Bonus", January.FeAddon);
+            Assert.Equal(new[] { 47001 }, Rows.Where(Row => Row.FeAddon != null).Select(Row => Row.MonthlyAttendanceId));
         }
 
         [Fact]
         public void DeleteMonthlyAttendnaceDetailsGivesStatementsThatDropTheRowAndItsAddons()
         {
-            Caller.Run(dal.DeleteMonthlyAttendnaceDetails(47001, Login()));
+            Caller.Run(MonthlyAttendanceDAL.DeleteMonthlyAttendnaceDetails(47001, Login()));
             Assert.Null(Days(47001));
             Assert.Equal(0L, Db.Scalar("select count(*) from TMONTHLYATTENDANCEADDON where MONTHLYATTENDANCEID = 47001"));
             Assert.Equal(18.0, Days(47002));
@@ -130,58 +130,58 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void BulkDeleteTMonthlyAttendanceDropsThePeriodsRowsOfOnePayConfiguration()
         {
-            var sql = dal.BulkDeleteTMonthlyAttendance(new List<MonthlyAttendanceDTO> { new MonthlyAttendanceDTO { PayPeriodId = 47001, PayConfigurationId = 47001 } });
-            Caller.Run(sql);
+            var Sql = MonthlyAttendanceDAL.BulkDeleteTMonthlyAttendance(new List<MonthlyAttendanceDTO> { new MonthlyAttendanceDTO { PayPeriodId = 47001, PayConfigurationId = 47001 } });
+            Caller.Run(Sql);
             Assert.Null(Days(47001));
             Assert.Null(Days(47011));
             Assert.Equal(15.0, Days(47003));
             Assert.Equal(8.0, Days(47013));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.BulkDeleteTMonthlyAttendance(new List<MonthlyAttendanceDTO>()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => MonthlyAttendanceDAL.BulkDeleteTMonthlyAttendance(new List<MonthlyAttendanceDTO>()));
         }
 
         [Fact]
         public void GetMonthlyAttendanceDetailFormulaBuildsTheDayFormulasFromTheLeaveTypes()
         {
             Db.Exec(@"insert into MLEAVE (LEAVEID, LEAVECODE, LEAVETYPE) values (47001, 'JMCL', 1), (47002, 'JMLOP', 2), (47003, 'JMOD', 0)");
-            var formula = dal.GetMonthlyAttendanceDetailFormula(Login()).Single();
-            Assert.StartsWith("{{PayPeriodTotalDays}}-{{MonthlyAttendanceCompWork}}-", formula.PresentDays);
-            Assert.Contains("{{L_JMOD}}", formula.PresentDays);
-            Assert.StartsWith("{{PayPeriodTotalDays}}+{{MonthlyAttendanceCompWork}}-", formula.WorkDays);
-            Assert.DoesNotContain("{{L_JMOD}}", formula.WorkDays);
-            Assert.Contains("{{L_JMLOP}}", formula.Absent);
-            Assert.DoesNotContain("JMCL", formula.Absent);
-            Assert.Contains("{{L_JMCL}}", formula.LeaveDays);
+            var Formula = MonthlyAttendanceDAL.GetMonthlyAttendanceDetailFormula(Login()).Single();
+            Assert.StartsWith("{{PayPeriodTotalDays}}-{{MonthlyAttendanceCompWork}}-", Formula.PresentDays);
+            Assert.Contains("{{L_JMOD}}", Formula.PresentDays);
+            Assert.StartsWith("{{PayPeriodTotalDays}}+{{MonthlyAttendanceCompWork}}-", Formula.WorkDays);
+            Assert.DoesNotContain("{{L_JMOD}}", Formula.WorkDays);
+            Assert.Contains("{{L_JMLOP}}", Formula.Absent);
+            Assert.DoesNotContain("JMCL", Formula.Absent);
+            Assert.Contains("{{L_JMCL}}", Formula.LeaveDays);
         }
 
         [Fact]
         public void CrewTimeSheetStatusListsTheContactsTimesheetsAndCountsThemByStatus()
         {
-            var all = dal.CrewTimeSheetStatus(47001, 47001, 47002, -1, -1, Caller.Criteria(("SortBy", "sitedays"), ("Sort", "asc")), Login());
-            Assert.Equal(new[] { 47102, 47101 }, all.CrewTimesheetStatusDTOs.Select(t => t.TimeSheetId));
-            var january = all.CrewTimesheetStatusDTOs[1];
-            Assert.Equal(("PENDING", 10m, 5m, 15m), (january.Status, january.SiteDays, january.YardDays, january.TotalDays));
-            Assert.Equal(("Ocean Client", "Norway", "Rigger", 47201), (january.Client, january.ClientLocation, january.RoleName, january.PROC_INST_ID_));
-            Assert.Equal((1, 1, 0), (all.PendingCount, all.ApprovalCount, all.RejectedCount));
+            var All = MonthlyAttendanceDAL.CrewTimeSheetStatus(47001, 47001, 47002, -1, -1, Caller.Criteria(("SortBy", "sitedays"), ("Sort", "asc")), Login());
+            Assert.Equal(new[] { 47102, 47101 }, All.CrewTimesheetStatusDTOs.Select(Timesheet => Timesheet.TimeSheetId));
+            var January = All.CrewTimesheetStatusDTOs[1];
+            Assert.Equal(("PENDING", 10m, 5m, 15m), (January.Status, January.SiteDays, January.YardDays, January.TotalDays));
+            Assert.Equal(("Ocean Client", "Norway", "Rigger", 47201), (January.Client, January.ClientLocation, January.RoleName, January.PROC_INST_ID_));
+            Assert.Equal((1, 1, 0), (All.PendingCount, All.ApprovalCount, All.RejectedCount));
 
-            var pending = dal.CrewTimeSheetStatusTuned(47001, -1, 47002, -1, -1, Caller.Criteria(("Status", "Pending"), ("Search", "Ravi")), Login());
-            Assert.Equal(new[] { "TS-47101" }, pending.CrewTimesheetStatusDTOs.Select(t => t.TimeSheetNumber));
-            Assert.Equal(1, pending.ApprovalCount);
+            var Pending = MonthlyAttendanceDAL.CrewTimeSheetStatusTuned(47001, -1, 47002, -1, -1, Caller.Criteria(("Status", "Pending"), ("Search", "Ravi")), Login());
+            Assert.Equal(new[] { "TS-47101" }, Pending.CrewTimesheetStatusDTOs.Select(Timesheet => Timesheet.TimeSheetNumber));
+            Assert.Equal(1, Pending.ApprovalCount);
 
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.CrewTimeSheetStatusTuned(47001, -1, -1, -1, -1, null, Login()));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.CrewTimeSheetStatusTuned(47001, -1, 47002, -1, -1, Caller.Criteria(("Status", "Closed")), Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => MonthlyAttendanceDAL.CrewTimeSheetStatusTuned(47001, -1, -1, -1, -1, null, Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => MonthlyAttendanceDAL.CrewTimeSheetStatusTuned(47001, -1, 47002, -1, -1, Caller.Criteria(("Status", "Closed")), Login()));
         }
 
         [Fact]
         public void GetCrewTimeSheetGivesTheTimesheetWithItsApproversAndDays()
         {
-            var sheet = dal.GetCrewTimeSheet(47101, Login());
-            Assert.Equal(("TS-47101", "Ravi Crew", 15m), (sheet.TimeSheetNumber, sheet.Crew, sheet.TotalDays));
-            Assert.Equal(1, sheet.NumberofApprover);
-            var approver = sheet.CrewApprovalListDTOs.Single();
-            Assert.Equal(("Client contact", "Client", "PENDING", "Client approval"), (approver.Approver, approver.UserType, approver.ApproverStatus, approver.Label));
-            Assert.Equal(new[] { "Client approval" }, sheet.CrewApprovalLabelNameDTOs.Select(l => l.LabelName));
-            Assert.Equal(15, sheet.EmployeeDailyAttendanceLoadDTOs.Count);
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.GetCrewTimeSheet(47999, Login()));
+            var Sheet = MonthlyAttendanceDAL.GetCrewTimeSheet(47101, Login());
+            Assert.Equal(("TS-47101", "Ravi Crew", 15m), (Sheet.TimeSheetNumber, Sheet.Crew, Sheet.TotalDays));
+            Assert.Equal(1, Sheet.NumberofApprover);
+            var Approver = Sheet.CrewApprovalListDTOs.Single();
+            Assert.Equal(("Client contact", "Client", "PENDING", "Client approval"), (Approver.Approver, Approver.UserType, Approver.ApproverStatus, Approver.Label));
+            Assert.Equal(new[] { "Client approval" }, Sheet.CrewApprovalLabelNameDTOs.Select(Label => Label.LabelName));
+            Assert.Equal(15, Sheet.EmployeeDailyAttendanceLoadDTOs.Count);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => MonthlyAttendanceDAL.GetCrewTimeSheet(47999, Login()));
         }
 
         [Fact]
@@ -189,67 +189,67 @@ namespace Evrenia.PayrollDAL.Tests
         {
             // The crew desk is no assignee of the timesheet's workflow: its decision is refused.
             var DeskDecision = new CrewTimesheetActivitiRequestDTO { TimeSheetId = 47101, PROC_INST_ID_ = 47201, Status = "Approved" };
-            Assert.Throws<MethodNotAllowedException>(() => dal.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { DeskDecision }, Login(47001)));
-            var request = new CrewTimesheetActivitiRequestDTO { TimeSheetId = 47101, PROC_INST_ID_ = 47201, Status = "Rejected", Remarks = "Yard days missing" };
-            Assert.Equal("All request processed..", dal.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { request }, Login(47002)));
+            Assert.Throws<MethodNotAllowedException>(() => MonthlyAttendanceDAL.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { DeskDecision }, Login(47001)));
+            var Request = new CrewTimesheetActivitiRequestDTO { TimeSheetId = 47101, PROC_INST_ID_ = 47201, Status = "Rejected", Remarks = "Yard days missing" };
+            Assert.Equal("All request processed..", MonthlyAttendanceDAL.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { Request }, Login(47002)));
             Assert.Equal("Yard days missing", Db.Scalar("select MESSAGE_ from ACT_HI_COMMENT where PROC_INST_ID_ = '47201' and ACTION_ = 'Rejected'"));
-            var status = dal.CrewTimeSheetStatusTuned(47001, -1, 47002, -1, -1, null, Login());
-            Assert.Equal((0, 1, 1), (status.PendingCount, status.ApprovalCount, status.RejectedCount));
+            var Status = MonthlyAttendanceDAL.CrewTimeSheetStatusTuned(47001, -1, 47002, -1, -1, null, Login());
+            Assert.Equal((0, 1, 1), (Status.PendingCount, Status.ApprovalCount, Status.RejectedCount));
 
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { request }, Login(47002)));
-            var otherSheet = new CrewTimesheetActivitiRequestDTO { TimeSheetId = 47102, PROC_INST_ID_ = 47201, Status = "Approved" };
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => MonthlyAttendanceDAL.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { Request }, Login(47002)));
+            var OtherSheet = new CrewTimesheetActivitiRequestDTO { TimeSheetId = 47102, PROC_INST_ID_ = 47201, Status = "Approved" };
             Db.Exec("delete from ACT_HI_COMMENT where PROC_INST_ID_ = '47201'");
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { otherSheet }, Login(47002)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => MonthlyAttendanceDAL.UpdateTimeSheetStatusInActiviti(new List<CrewTimesheetActivitiRequestDTO> { OtherSheet }, Login(47002)));
         }
 
         [Fact]
         public void CrewCommentHistoryNamesWhoCommentedAndTheirOrganisation()
         {
-            var history = dal.CrewCommentHistory(47102, Login()).Single();
-            Assert.Equal(("Client contact", "Ocean Client", "Approved", "Days agree with the rig log"), (history.Name, history.Organisation, history.Status, history.Comment));
-            Assert.Equal("10-Feb-26 11:15", history.TimeStamp);
-            Assert.Empty(dal.CrewCommentHistory(47101, Login()));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.CrewCommentHistory(47999, Login()));
+            var History = MonthlyAttendanceDAL.CrewCommentHistory(47102, Login()).Single();
+            Assert.Equal(("Client contact", "Ocean Client", "Approved", "Days agree with the rig log"), (History.Name, History.Organisation, History.Status, History.Comment));
+            Assert.Equal("10-Feb-26 11:15", History.TimeStamp);
+            Assert.Empty(MonthlyAttendanceDAL.CrewCommentHistory(47101, Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => MonthlyAttendanceDAL.CrewCommentHistory(47999, Login()));
         }
 
         [Fact]
         public void PickListsBasedOnClientGiveTheCrewProjectsAndWorkTypesOfItsTimesheets()
         {
-            var criteria = Caller.Criteria(("PartyId", 47001), ("PeriodFrom", "2026-01-01"), ("PeriodTo", "2026-03-31"));
-            Assert.Equal(new[] { "JM01" }, dal.CrewSelectListBasedOnClient(-1, -1, criteria, Login()).Select(e => e.Code));
-            Assert.Equal(new[] { "Rig A drilling" }, dal.ProjectSelectListBasedOnClient(-1, -1, criteria, Login()).Select(p => p.Description));
-            Assert.Equal(new[] { "RIG" }, dal.WorkTypeSelectListBasedOnClient(-1, -1, criteria, Login()).Select(g => g.Code));
-            Assert.Equal(new[] { "RIG" }, dal.WorkTypeSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("ProjectId", 47001)), Login()).Select(g => g.Code));
-            Assert.Empty(dal.CrewSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("PeriodFrom", "2025-11-01")), Login()));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.ProjectSelectListBasedOnClient(-1, -1, Caller.Criteria(("PeriodFrom", "2026-01-01")), Login()));
+            var CriteriaDTO = Caller.Criteria(("PartyId", 47001), ("PeriodFrom", "2026-01-01"), ("PeriodTo", "2026-03-31"));
+            Assert.Equal(new[] { "JM01" }, MonthlyAttendanceDAL.CrewSelectListBasedOnClient(-1, -1, CriteriaDTO, Login()).Select(Employee => Employee.Code));
+            Assert.Equal(new[] { "Rig A drilling" }, MonthlyAttendanceDAL.ProjectSelectListBasedOnClient(-1, -1, CriteriaDTO, Login()).Select(Project => Project.Description));
+            Assert.Equal(new[] { "RIG" }, MonthlyAttendanceDAL.WorkTypeSelectListBasedOnClient(-1, -1, CriteriaDTO, Login()).Select(WorkType => WorkType.Code));
+            Assert.Equal(new[] { "RIG" }, MonthlyAttendanceDAL.WorkTypeSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("ProjectId", 47001)), Login()).Select(WorkType => WorkType.Code));
+            Assert.Empty(MonthlyAttendanceDAL.CrewSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("PeriodFrom", "2025-11-01")), Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => MonthlyAttendanceDAL.ProjectSelectListBasedOnClient(-1, -1, Caller.Criteria(("PeriodFrom", "2026-01-01")), Login()));
         }
 
         [Fact]
         public void GetPostingPositionBasedMonthlyAttendaceWithWageRuleGivesThePostingsRateAndStoredDays()
         {
-            var rows = dal.GetPostingPositionBasedMonthlyAttendaceWithWageRule(-1, -1, Caller.Criteria(("PayPeriodId", 47001), ("PartyId", 47001)), Login());
-            var row = rows.Single();
-            Assert.Equal((47001, 250m, 47011, 10.0), (row.WageRuleVersionId, row.WageRate, row.MonthlyAttendanceId, row.MonthlyAttendancePresentDays));
-            Assert.Equal(("Rigger", "Site", "JM01"), (row.WorkTypeName, row.WorkSubTypeName, row.EmployeeCode));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.GetPostingPositionBasedMonthlyAttendaceWithWageRule(-1, -1, Caller.Criteria(("PartyId", 47001)), Login()));
+            var Rows = MonthlyAttendanceDAL.GetPostingPositionBasedMonthlyAttendaceWithWageRule(-1, -1, Caller.Criteria(("PayPeriodId", 47001), ("PartyId", 47001)), Login());
+            var Row = Rows.Single();
+            Assert.Equal((47001, 250m, 47011, 10.0), (Row.WageRuleVersionId, Row.WageRate, Row.MonthlyAttendanceId, Row.MonthlyAttendancePresentDays));
+            Assert.Equal(("Rigger", "Site", "JM01"), (Row.WorkTypeName, Row.WorkSubTypeName, Row.EmployeeCode));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => MonthlyAttendanceDAL.GetPostingPositionBasedMonthlyAttendaceWithWageRule(-1, -1, Caller.Criteria(("PartyId", 47001)), Login()));
         }
 
         [Fact]
         public void GetMonthlyAttendaceStandardDataLoadGivesStoredAttendanceWithItsWageRule()
         {
-            var rows = dal.GetMonthlyAttendaceStandardDataLoad(-1, -1, Caller.Criteria(("PayPeriodId", 47001), ("PartyId", 47001)), Login());
-            var row = rows.Single();
-            Assert.Equal((47011, 250m, "Site"), (row.MonthlyAttendanceId, row.WageRate, row.WorkSubTypeName));
-            Assert.Equal(new DateTime(2026, 6, 30), row.WageGroupEffectiveTo);
+            var Rows = MonthlyAttendanceDAL.GetMonthlyAttendaceStandardDataLoad(-1, -1, Caller.Criteria(("PayPeriodId", 47001), ("PartyId", 47001)), Login());
+            var Row = Rows.Single();
+            Assert.Equal((47011, 250m, "Site"), (Row.MonthlyAttendanceId, Row.WageRate, Row.WorkSubTypeName));
+            Assert.Equal(new DateTime(2026, 6, 30), Row.WageGroupEffectiveTo);
         }
 
         [Fact]
         public void TimeSheetStatusBasedOnDeployerInputGivesEachMonthsPostingWithItsTimesheetStatus()
         {
-            var rows = dal.TimeSheetStatusBasedOnDeployerInput("4700001", "2026-01-05", "2026-02-20", Login());
-            Assert.Equal(new[] { "01-Jan-2026", "01-Feb-2026" }, rows.Select(r => r.FromDate));
-            Assert.Equal(new[] { "Pending Verification", "Approved" }, rows.Select(r => r.TimeSheetStatus));
-            Assert.Equal((901, "Ravi", "31-Jan-2026", "15-Jan-2026"), (rows[0].CrewId, rows[0].FirstName, rows[0].ToDate, rows[0].TimeSheetFilledToDate));
+            var Rows = MonthlyAttendanceDAL.TimeSheetStatusBasedOnDeployerInput("4700001", "2026-01-05", "2026-02-20", Login());
+            Assert.Equal(new[] { "01-Jan-2026", "01-Feb-2026" }, Rows.Select(Row => Row.FromDate));
+            Assert.Equal(new[] { "Pending Verification", "Approved" }, Rows.Select(Row => Row.TimeSheetStatus));
+            Assert.Equal((901, "Ravi", "31-Jan-2026", "15-Jan-2026"), (Rows[0].CrewId, Rows[0].FirstName, Rows[0].ToDate, Rows[0].TimeSheetFilledToDate));
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class OULevelSettingDALTests
     {
-        private readonly OULevelSettingDAL dal = new OULevelSettingDAL();
+        private readonly OULevelSettingDAL OULevelSettingDAL = new OULevelSettingDAL();
 
         // Two active units (38001, 38002) and one closed (38003); every formula, account, business transaction, leave,
         // party, place and field a setting names is row 38001 of its table.
@@ -41,27 +41,29 @@ namespace Evrenia.PayrollDAL.Tests
 
         private static OULevelSettingDTO Setting(int OUId, decimal RetirementAge)
         {
-            var setting = new OULevelSettingDTO { Id = OUId, OULevelSettingRetirementAge = RetirementAge, OULevelSettingPFBankName = "State Bank" };
-            foreach (var reference in typeof(OULevelSettingDTO).GetProperties().Where(p => p.PropertyType == typeof(int) && p.Name.EndsWith("Id") && p.Name != "Id"))
-                reference.SetValue(setting, 38001);
-            return setting;
+            var SettingDTO = new OULevelSettingDTO { Id = OUId, OULevelSettingRetirementAge = RetirementAge, OULevelSettingPFBankName = "State Bank" };
+            foreach (var Reference in typeof(OULevelSettingDTO).GetProperties().Where(Property => Property.PropertyType == typeof(int) && Property.Name.EndsWith("Id") && Property.Name != "Id"))
+            {
+                Reference.SetValue(SettingDTO, 38001);
+            }
+            return SettingDTO;
         }
 
         [Fact]
         public void SaveOULevelSettingInsertsThenReplacesTheUnitsRowAndGetReadsIt()
         {
-            Assert.True(dal.SaveOULevelSetting(Setting(38001, 58), Caller.Login(38001)));
-            var saved = dal.GetOULevelSetting(38001, Caller.Login(38001)).Single();
-            Assert.Equal((58m, "State Bank", "Basic pay", "Salary payable"), (saved.OULevelSettingRetirementAge, saved.OULevelSettingPFBankName, saved.EPFEmployeeName, saved.SalaryPayableAccountName));
+            Assert.True(OULevelSettingDAL.SaveOULevelSetting(Setting(38001, 58), Caller.Login(38001)));
+            var Saved = OULevelSettingDAL.GetOULevelSetting(38001, Caller.Login(38001)).Single();
+            Assert.Equal((58m, "State Bank", "Basic pay", "Salary payable"), (Saved.OULevelSettingRetirementAge, Saved.OULevelSettingPFBankName, Saved.EPFEmployeeName, Saved.SalaryPayableAccountName));
 
-            Assert.True(dal.SaveOULevelSetting(Setting(38001, 60), Caller.Login(38001)));
-            Assert.Equal(60m, dal.GetOULevelSetting(38001, Caller.Login(38001)).Single().OULevelSettingRetirementAge);
+            Assert.True(OULevelSettingDAL.SaveOULevelSetting(Setting(38001, 60), Caller.Login(38001)));
+            Assert.Equal(60m, OULevelSettingDAL.GetOULevelSetting(38001, Caller.Login(38001)).Single().OULevelSettingRetirementAge);
         }
 
         [Fact]
         public void SaveOULevelSettingForAllOuWritesEveryActiveUnit()
         {
-            dal.SaveOULevelSettingForAllOu(Setting(0, 58), Caller.Login(38001));
+            OULevelSettingDAL.SaveOULevelSettingForAllOu(Setting(0, 58), Caller.Login(38001));
             Assert.Equal(2L, Db.Scalar("select count(*) from MOULEVELSETTING where OUID between 38000 and 38999"));
             Assert.Equal(0L, Db.Scalar("select count(*) from MOULEVELSETTING where OUID = 38003"));
         }

@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class ObjectiveDALTests
     {
-        private readonly ObjectiveDAL dal = new ObjectiveDAL();
+        private readonly ObjectiveDAL ObjectiveDAL = new ObjectiveDAL();
 
         // Objective 38901 "Grow sales" (under 38900) is Bala's (38102), owned by his manager Asha (38101), 75% done;
         // its goal 38951 "Close ten deals" is 80% done. Objective ratings: 70-100% earns 4 points, below that 2.
@@ -52,37 +52,37 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PickListMatchesNameAndEmployee()
         {
-            Assert.Equal(new[] { 38901 }, dal.GetSelectListObjective(Caller.Criteria(("ObjectiveName", "grow s")), Caller.Login()).Select(o => o.Id));
-            Assert.Equal(new[] { "Grow sales" }, dal.GetSelectListObjective(Caller.Criteria(("ForEmployeeId", "38102")), Caller.Login()).Select(o => o.Name));
+            Assert.Equal(new[] { 38901 }, ObjectiveDAL.GetSelectListObjective(Caller.Criteria(("ObjectiveName", "grow s")), Caller.Login()).Select(Objective => Objective.Id));
+            Assert.Equal(new[] { "Grow sales" }, ObjectiveDAL.GetSelectListObjective(Caller.Criteria(("ForEmployeeId", "38102")), Caller.Login()).Select(Objective => Objective.Name));
         }
 
         [Fact]
         public void ObjectiveListReportRatesTheObjectiveAndCountsIt()
         {
-            var row = dal.GetObjectiveListReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901)), Caller.Login()).Single();
-            Assert.Equal(("Market leader", "ON Track", "E38102", 4m), (row.MissionName, row.ObjectiveStatus, row.Code, row.ObjectiveRating));
-            Assert.Equal(1, dal.GetObjectiveListReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901)), Caller.Login(), true).Single().NumberOfRecords);
+            var Row = ObjectiveDAL.GetObjectiveListReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901)), Caller.Login()).Single();
+            Assert.Equal(("Market leader", "ON Track", "E38102", 4m), (Row.MissionName, Row.ObjectiveStatus, Row.Code, Row.ObjectiveRating));
+            Assert.Equal(1, ObjectiveDAL.GetObjectiveListReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901)), Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void ObjectiveGoalListReportRatesObjectiveAndGoal()
         {
-            var row = dal.GetObjectiveGoalListReport(-1, -1, Caller.Criteria(("GoalId", 38951)), Caller.Login()).Single();
-            Assert.Equal(("Close ten deals", "Two to go", 4m, 4m), (row.GoalName, row.GoalTrackRemarks, row.ObjectiveRating, row.GoalRating));
+            var Row = ObjectiveDAL.GetObjectiveGoalListReport(-1, -1, Caller.Criteria(("GoalId", 38951)), Caller.Login()).Single();
+            Assert.Equal(("Close ten deals", "Two to go", 4m, 4m), (Row.GoalName, Row.GoalTrackRemarks, Row.ObjectiveRating, Row.GoalRating));
         }
 
         [Fact]
         public void OKRDetailReportGivesTheObjectiveAndItsGoalsWithScores()
         {
-            var rows = dal.GetOKRDetailReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901), ("GoalId", 38951)), Caller.Login());
-            Assert.Equal(new[] { ("Close ten deals", 40m), ("Grow sales", 30m) }, rows.Select(r => (r.ObjectiveName, r.Score)).OrderBy(r => r.ObjectiveName));
+            var Rows = ObjectiveDAL.GetOKRDetailReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901), ("GoalId", 38951)), Caller.Login());
+            Assert.Equal(new[] { ("Close ten deals", 40m), ("Grow sales", 30m) }, Rows.Select(Row => (Row.ObjectiveName, Row.Score)).OrderBy(Row => Row.ObjectiveName));
         }
 
         [Fact]
         public void TargetVsActualReportGivesGoalValueAgainstAchieved()
         {
-            var row = dal.GetTargetVsActualReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901)), Caller.Login()).Single();
-            Assert.Equal(("User/Employee", 10m, 8m), (row.ForLevelName, row.GoalValue, row.AchievedValue));
+            var Row = ObjectiveDAL.GetTargetVsActualReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901)), Caller.Login()).Single();
+            Assert.Equal(("User/Employee", 10m, 8m), (Row.ForLevelName, Row.GoalValue, Row.AchievedValue));
         }
     }
 }

@@ -14,12 +14,12 @@ namespace Evrenia.PayrollDAL.Tests
     {
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> TestCollections)
         {
-            return TestCollections.OrderBy(c => c.DisplayName, System.StringComparer.Ordinal);
+            return TestCollections.OrderBy(TestCollection => TestCollection.DisplayName, System.StringComparer.Ordinal);
         }
 
         public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> TestCases) where T : ITestCase
         {
-            return TestCases.OrderBy(c => c.DisplayName, System.StringComparer.Ordinal);
+            return TestCases.OrderBy(TestCase => TestCase.DisplayName, System.StringComparer.Ordinal);
         }
     }
 }

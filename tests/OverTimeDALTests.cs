@@ -12,7 +12,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class OverTimeDALTests
     {
-        private readonly OverTimeDAL dal = new OverTimeDAL();
+        private readonly OverTimeDAL OverTimeDAL = new OverTimeDAL();
 
         // One unit; Ravi (OT) has overtime on 3 May, Sita (comp-off) on 10 May and attendance with 300 OT minutes on 3 May.
         public OverTimeDALTests()
@@ -56,7 +56,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteOverTimeDetailsRemovesDetailsAndAddonsButKeepsTheHeader()
         {
-            Run(dal.DeleteOverTimeDetails(40001));
+            Run(OverTimeDAL.DeleteOverTimeDetails(40001));
             Assert.Equal(0L, Db.Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID = 40001"));
             Assert.Equal(0L, Db.Count("TOVERTIMEDETAIL", "OVERTIMEID = 40001"));
             Assert.Equal(1L, Db.Count("TOVERTIME", "OVERTIMEID = 40001"));
@@ -66,7 +66,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteOverTimeDetailRemovesTheWholeOverTime()
         {
-            Run(dal.DeleteOverTimeDetail(40001));
+            Run(OverTimeDAL.DeleteOverTimeDetail(40001));
             Assert.Equal(0L, Db.Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID = 40001"));
             Assert.Equal(0L, Db.Count("TOVERTIME", "OVERTIMEID = 40001"));
             Assert.Equal(1L, Db.Count("TOVERTIME", "OVERTIMEID = 40002"));
@@ -75,68 +75,68 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void OverTimeReportShowsMinutesAsTimeAndCountsItsRows()
         {
-            var criteria = Caller.Criteria(("OUId", 40001));
-            var rows = dal.GetOverTimeReport(-1, -1, criteria, Caller.Login(40001)).OrderBy(r => r.OverTimeOverTimeNumber).ToList();
-            Assert.Equal(new[] { "OT-40001", "OT-40002" }, rows.Select(r => r.OverTimeOverTimeNumber));
-            Assert.Equal(("02:15", "04:30", "18:00", "20:15"), (rows[0].OverTimeCalDuration, rows[0].OverTimeCalFactorHrs, rows[0].CallFromTime, rows[0].CallToTime));
-            Assert.Equal(("Production", "Operator", "General"), (rows[0].DepartmentName, rows[0].DesignationName, rows[0].ShiftDescription));
-            Assert.Equal(2, dal.GetOverTimeReport(-1, -1, criteria, Caller.Login(40001), true).Single().NumberOfRecords);
-            Assert.Throws<NotFoundException>(() => dal.GetOverTimeReport(-1, -1, new CriteriaDTO(), Caller.Login(40001)));
+            var CriteriaDTO = Caller.Criteria(("OUId", 40001));
+            var Rows = OverTimeDAL.GetOverTimeReport(-1, -1, CriteriaDTO, Caller.Login(40001)).OrderBy(Row => Row.OverTimeOverTimeNumber).ToList();
+            Assert.Equal(new[] { "OT-40001", "OT-40002" }, Rows.Select(Row => Row.OverTimeOverTimeNumber));
+            Assert.Equal(("02:15", "04:30", "18:00", "20:15"), (Rows[0].OverTimeCalDuration, Rows[0].OverTimeCalFactorHrs, Rows[0].CallFromTime, Rows[0].CallToTime));
+            Assert.Equal(("Production", "Operator", "General"), (Rows[0].DepartmentName, Rows[0].DesignationName, Rows[0].ShiftDescription));
+            Assert.Equal(2, OverTimeDAL.GetOverTimeReport(-1, -1, CriteriaDTO, Caller.Login(40001), true).Single().NumberOfRecords);
+            Assert.Throws<NotFoundException>(() => OverTimeDAL.GetOverTimeReport(-1, -1, new CriteriaDTO(), Caller.Login(40001)));
         }
 
         [Fact]
         public void OverTimeDailyReportSpreadsMinutesOverTheDaysOfThePayPeriod()
         {
-            var criteria = Caller.Criteria(("PayPeriodId", 40001), ("OUId", "40001"));
-            var rows = dal.GetOverTimeDailyReport(-1, -1, criteria, Caller.Login(40001));
-            Assert.Equal(new[] { "OT01", "OT02" }, rows.Select(r => r.EmployeeCode));
-            Assert.Equal((135m, 0m, "02:15", "Sunday"), (rows[0].DATE3, rows[0].DATE10, rows[0].DateTime3, rows[0].DayOfDate3));
-            Assert.Equal(60m, rows[1].DATE10);
-            Assert.Equal(2, dal.GetOverTimeDailyReport(-1, -1, criteria, Caller.Login(40001), true).Single().NumberOfRecords);
-            Assert.Throws<NotFoundException>(() => dal.GetOverTimeDailyReport(-1, -1, null, Caller.Login(40001)));
+            var CriteriaDTO = Caller.Criteria(("PayPeriodId", 40001), ("OUId", "40001"));
+            var Rows = OverTimeDAL.GetOverTimeDailyReport(-1, -1, CriteriaDTO, Caller.Login(40001));
+            Assert.Equal(new[] { "OT01", "OT02" }, Rows.Select(Row => Row.EmployeeCode));
+            Assert.Equal((135m, 0m, "02:15", "Sunday"), (Rows[0].DATE3, Rows[0].DATE10, Rows[0].DateTime3, Rows[0].DayOfDate3));
+            Assert.Equal(60m, Rows[1].DATE10);
+            Assert.Equal(2, OverTimeDAL.GetOverTimeDailyReport(-1, -1, CriteriaDTO, Caller.Login(40001), true).Single().NumberOfRecords);
+            Assert.Throws<NotFoundException>(() => OverTimeDAL.GetOverTimeDailyReport(-1, -1, null, Caller.Login(40001)));
         }
 
         [Fact]
         public void OverTimeDetailDailyReportSumsDurationAndFactorHoursPerPayPeriod()
         {
-            var criteria = Caller.Criteria(("OUId", "40001"), ("EmployeeId", 40001));
-            var row = dal.GetOverTimeDetailDailyReport(-1, -1, criteria, Caller.Login(40001)).Single();
-            Assert.Equal(("May 2026", 135m, 270m), (row.PayPeriodName, row.DATE3, row.FactorDATE3));
-            Assert.Equal(1, dal.GetOverTimeDetailDailyReport(-1, -1, criteria, Caller.Login(40001), true).Single().NumberOfRecords);
+            var CriteriaDTO = Caller.Criteria(("OUId", "40001"), ("EmployeeId", 40001));
+            var Row = OverTimeDAL.GetOverTimeDetailDailyReport(-1, -1, CriteriaDTO, Caller.Login(40001)).Single();
+            Assert.Equal(("May 2026", 135m, 270m), (Row.PayPeriodName, Row.DATE3, Row.FactorDATE3));
+            Assert.Equal(1, OverTimeDAL.GetOverTimeDetailDailyReport(-1, -1, CriteriaDTO, Caller.Login(40001), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void LoadOvertimeRecordsListsTheUnitsEmployeesWithTheDaysShift()
         {
-            var rows = dal.LoadOvertimeRecords(Caller.Criteria(("ForTheDate", Epoch(2026, 5, 3)), ("WorkOU.Id", 40001)), Caller.Login(40001));
-            Assert.Equal(new[] { "OT02", "OT01" }, rows.Select(r => r.EmployeeCode));
-            Assert.Equal(("General", "Regular"), (rows[0].ShiftDescription, rows[0].WorkTypeName));
+            var Rows = OverTimeDAL.LoadOvertimeRecords(Caller.Criteria(("ForTheDate", Epoch(2026, 5, 3)), ("WorkOU.Id", 40001)), Caller.Login(40001));
+            Assert.Equal(new[] { "OT02", "OT01" }, Rows.Select(Row => Row.EmployeeCode));
+            Assert.Equal(("General", "Regular"), (Rows[0].ShiftDescription, Rows[0].WorkTypeName));
 
-            var noAttendance = dal.LoadOvertimeRecords(Caller.Criteria(("ForTheDate", Epoch(2026, 5, 4)), ("WorkOU.Id", 40001)), Caller.Login(40001));
-            Assert.All(noAttendance, r => Assert.Equal((-1, "None"), (r.ShiftId, r.ShiftDescription)));
+            var NoAttendance = OverTimeDAL.LoadOvertimeRecords(Caller.Criteria(("ForTheDate", Epoch(2026, 5, 4)), ("WorkOU.Id", 40001)), Caller.Login(40001));
+            Assert.All(NoAttendance, Row => Assert.Equal((-1, "None"), (Row.ShiftId, Row.ShiftDescription)));
         }
 
         [Fact]
         public void SelectListOverTimeSearchesNumberOrEmployeeWithinTheDates()
         {
-            var byName = dal.GetSelectListOverTime(-1, -1, Caller.Criteria(("BizTransactionType.Id", 40001),
+            var FoundByName = OverTimeDAL.GetSelectListOverTime(-1, -1, Caller.Criteria(("BizTransactionType.Id", 40001),
                 ("OverTimeNumber", "sita"), ("EmployeeCode", "sita"), ("EmployeeName", "sita")), Caller.Login(40001));
-            Assert.Equal(new[] { "OT-40002" }, byName.Select(o => o.OverTimeNumber));
+            Assert.Equal(new[] { "OT-40002" }, FoundByName.Select(OverTime => OverTime.OverTimeNumber));
 
-            var inRange = dal.GetSelectListOverTime(-1, -1, Caller.Criteria(("BizTransactionType.Id", 40001), ("OverTimeNumber", "OT-4"),
+            var InRange = OverTimeDAL.GetSelectListOverTime(-1, -1, Caller.Criteria(("BizTransactionType.Id", 40001), ("OverTimeNumber", "OT-4"),
                 ("OverTimeFromDate", Epoch(2026, 5, 1)), ("OverTimeToDate", Epoch(2026, 5, 5))), Caller.Login(40001));
-            Assert.Equal(new[] { "OT-40001" }, inRange.Select(o => o.OverTimeNumber));
+            Assert.Equal(new[] { "OT-40001" }, InRange.Select(OverTime => OverTime.OverTimeNumber));
         }
 
         [Fact]
         public void LoadDailyAttendanceDataToOverTimeOffersOnlyAttendanceWithoutOverTime()
         {
-            var day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 3)), ("PeriodToDate", Epoch(2026, 5, 3)));
-            var row = dal.LoadDailyAttendanceDataToOverTime(-1, -1, day, Caller.Login(40001)).Single();
-            Assert.Equal((40002, 300, 600, 2.00m, 0.5m), (row.EmployeeId, row.OTHours, row.TotalDuration, row.FactorPercent, row.CompOffDays));
+            var Day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 3)), ("PeriodToDate", Epoch(2026, 5, 3)));
+            var Row = OverTimeDAL.LoadDailyAttendanceDataToOverTime(-1, -1, Day, Caller.Login(40001)).Single();
+            Assert.Equal((40002, 300, 600, 2.00m, 0.5m), (Row.EmployeeId, Row.OTHours, Row.TotalDuration, Row.FactorPercent, Row.CompOffDays));
 
-            var twoDays = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 3)), ("PeriodToDate", Epoch(2026, 5, 4)));
-            Assert.Throws<MethodNotAllowedException>(() => dal.LoadDailyAttendanceDataToOverTime(-1, -1, twoDays, Caller.Login(40001)));
+            var TwoDays = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 3)), ("PeriodToDate", Epoch(2026, 5, 4)));
+            Assert.Throws<MethodNotAllowedException>(() => OverTimeDAL.LoadDailyAttendanceDataToOverTime(-1, -1, TwoDays, Caller.Login(40001)));
         }
     }
 }

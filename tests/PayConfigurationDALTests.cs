@@ -8,7 +8,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PayConfigurationDALTests
     {
-        private readonly PayConfigurationDAL dal = new PayConfigurationDAL();
+        private readonly PayConfigurationDAL PayConfigurationDAL = new PayConfigurationDAL();
 
         public PayConfigurationDALTests()
         {
@@ -31,14 +31,14 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeletePayConfigurationDetailsKeepsTheHeader()
         {
-            Run(dal.DeletePayConfigurationDetails(32000));
+            Run(PayConfigurationDAL.DeletePayConfigurationDetails(32000));
             Assert.Equal("32000,32001 32001 32001", Left());
         }
 
         [Fact]
         public void DeletePayConfigurationDetailRemovesTheHeaderToo()
         {
-            Run(dal.DeletePayConfigurationDetail(32000));
+            Run(PayConfigurationDAL.DeletePayConfigurationDetail(32000));
             Assert.Equal("32001 32001 32001", Left());
         }
     }

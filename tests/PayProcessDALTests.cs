@@ -10,7 +10,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PayProcessDALTests
     {
-        private readonly PayProcessDAL dal = new PayProcessDAL();
+        private readonly PayProcessDAL PayProcessDAL = new PayProcessDAL();
 
         // Unit 50001, pay setup STAFF (50001): Asha (50001) is paid 30000 net for March 2026 (50001), 2000 of it income tax, by NEFT
         // on 2 April from the salary account to her State Bank account; Bala (50002) 20000 for April (50002), payslip not issued.
@@ -152,50 +152,50 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PaySlipReportGivesEachPayslipWithItsPaySetupLinesLeaveAndAddOnAndCountsThem()
         {
-            var slips = JArray.Parse(dal.GetPaySlipReport(-1, -1, Caller.Criteria(March), Caller.Login(50001)));
-            var slip = slips.Single();
-            Assert.Equal((30000m, "Asha Rao"), ((decimal)slip["TotalNetSalary"], (string)slip["PayprocessReport"]["Employee"]["Name"]));
-            var line = slip["EmployeePayconfigurationDetailReportDTOs"].Single();
-            Assert.Equal(("Income tax", 2000m, 2000m), ((string)line["DisplayName"], (decimal)line["FieldValue"], (decimal)line["ActualFieldValue"]));
-            Assert.Equal(2m, (decimal)slip["EmployeeLeaveDetailReportDTOs"].Single(l => (string)l["LeaveCode"] == "JQCL")["TakenLeave"]);
-            Assert.Equal(12m, (decimal)slip["LeaveStatusDTOs"].Single(l => (string)l["LeaveCode"] == "JQCL")["Opening"]);
-            Assert.Equal(2000m, (decimal)slip["f_itamount"]);
-            Assert.Equal("1", dal.GetPaySlipReport(-1, -1, Caller.Criteria(March), Caller.Login(50001), true));
+            var Slips = JArray.Parse(PayProcessDAL.GetPaySlipReport(-1, -1, Caller.Criteria(March), Caller.Login(50001)));
+            var Slip = Slips.Single();
+            Assert.Equal((30000m, "Asha Rao"), ((decimal)Slip["TotalNetSalary"], (string)Slip["PayprocessReport"]["Employee"]["Name"]));
+            var Line = Slip["EmployeePayconfigurationDetailReportDTOs"].Single();
+            Assert.Equal(("Income tax", 2000m, 2000m), ((string)Line["DisplayName"], (decimal)Line["FieldValue"], (decimal)Line["ActualFieldValue"]));
+            Assert.Equal(2m, (decimal)Slip["EmployeeLeaveDetailReportDTOs"].Single(Leave => (string)Leave["LeaveCode"] == "JQCL")["TakenLeave"]);
+            Assert.Equal(12m, (decimal)Slip["LeaveStatusDTOs"].Single(Leave => (string)Leave["LeaveCode"] == "JQCL")["Opening"]);
+            Assert.Equal(2000m, (decimal)Slip["f_itamount"]);
+            Assert.Equal("1", PayProcessDAL.GetPaySlipReport(-1, -1, Caller.Criteria(March), Caller.Login(50001), true));
         }
 
         [Fact]
         public void SalaryAbstractEmployeeWiseGivesEachPaidPeriodWithTheChosenAddOnAndTakesTheReportCriteria()
         {
-            var rows = dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT")), Caller.Login(50001));
-            Assert.Equal(new[] { ("E50001", "Mar-2026", 2000m), ("E50002", "Apr-2026", 1000m) }, rows.Select(r => (r.EmployeeCode, r.MonthName, r.AddonFieldValue)));
-            Assert.Equal(("Clerk", "F_ITAMOUNT"), (rows[0].DesignationName, rows[0].AddonType));
-            var months = dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT"), ("GBPeriodId", 50001)), Caller.Login(50001));
+            var Rows = PayProcessDAL.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT")), Caller.Login(50001));
+            Assert.Equal(new[] { ("E50001", "Mar-2026", 2000m), ("E50002", "Apr-2026", 1000m) }, Rows.Select(Row => (Row.EmployeeCode, Row.MonthName, Row.AddonFieldValue)));
+            Assert.Equal(("Clerk", "F_ITAMOUNT"), (Rows[0].DesignationName, Rows[0].AddonType));
+            var Months = PayProcessDAL.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT"), ("GBPeriodId", 50001)), Caller.Login(50001));
             Assert.Equal(new[] { "E50001 Feb  0", "E50001 Mar Mar-2026 2000", "E50001 Apr  0", "E50002 Feb  0", "E50002 Mar  0", "E50002 Apr Apr-2026 1000" },
-                months.Select(r => $"{r.EmployeeCode} {r.SubPeriodName} {r.MonthName} {r.AddonFieldValue:0.##}"));
+                Months.Select(Row => $"{Row.EmployeeCode} {Row.SubPeriodName} {Row.MonthName} {Row.AddonFieldValue:0.##}"));
 
-            var asha = dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT"), ("EmployeeId", 50001)), Caller.Login(50001));
-            Assert.Equal(new[] { 30000m }, asha.Select(r => r.NetSalary));
-            Assert.Throws<ArgumentException>(() => dal.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT; drop")), Caller.Login(50001)));
+            var Asha = PayProcessDAL.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT"), ("EmployeeId", 50001)), Caller.Login(50001));
+            Assert.Equal(new[] { 30000m }, Asha.Select(Row => Row.NetSalary));
+            Assert.Throws<ArgumentException>(() => PayProcessDAL.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT; drop")), Caller.Login(50001)));
         }
 
         [Fact]
         public void SettlementSheetGivesTheLeaversPayslipWithTheSettlementLinesAndTotal()
         {
-            var sheet = dal.GetSettlementSheetForIndividual(-1, -1, Caller.Criteria(March), Caller.Login(50001)).Single();
-            Assert.Equal(50001, sheet.PayprocessReport.Employee.Id);
-            Assert.Equal(new[] { "Notice pay" }, sheet.AddSettlementDTOs.Select(l => l.SetllementAmountTypeName));
-            Assert.Equal((2000m, 1500m, 500m, -1000m), (sheet.PayDeductionVal, sheet.Addition, sheet.Deduction, sheet.TotalAmount));
-            Assert.Equal(1, dal.GetSettlementSheetForIndividual(-1, -1, Caller.Criteria(March), Caller.Login(50001), true).Single().Totalcount);
+            var Sheet = PayProcessDAL.GetSettlementSheetForIndividual(-1, -1, Caller.Criteria(March), Caller.Login(50001)).Single();
+            Assert.Equal(50001, Sheet.PayprocessReport.Employee.Id);
+            Assert.Equal(new[] { "Notice pay" }, Sheet.AddSettlementDTOs.Select(Settlement => Settlement.SetllementAmountTypeName));
+            Assert.Equal((2000m, 1500m, 500m, -1000m), (Sheet.PayDeductionVal, Sheet.Addition, Sheet.Deduction, Sheet.TotalAmount));
+            Assert.Equal(1, PayProcessDAL.GetSettlementSheetForIndividual(-1, -1, Caller.Criteria(March), Caller.Login(50001), true).Single().Totalcount);
         }
 
         [Fact]
         public void EmployeeAmountListsWhoHasTheChosenFieldInThePeriodAndCountsThem()
         {
-            var criteria = Caller.Criteria(("FieldId", "50001"), ("PeriodId", "50001, 50002"), ("OUId", "50001"));
-            var rows = dal.GetEmployeeAmount(-1, -1, criteria, Caller.Login(50001));
-            Assert.Equal(new[] { ("E50001", 500m, 600m) }, rows.Select(r => (r.EmployeeCode, r.Amount, r.ActualAmount)));
-            Assert.Equal(1, dal.GetEmployeeAmount(-1, -1, criteria, Caller.Login(50001), true).Single().NumberOfRecords);
-            Assert.Throws<FormatException>(() => dal.GetEmployeeAmount(-1, -1, Caller.Criteria(("FieldId", "50001 or 1=1")), Caller.Login(50001)));
+            var CriteriaDTO = Caller.Criteria(("FieldId", "50001"), ("PeriodId", "50001, 50002"), ("OUId", "50001"));
+            var Rows = PayProcessDAL.GetEmployeeAmount(-1, -1, CriteriaDTO, Caller.Login(50001));
+            Assert.Equal(new[] { ("E50001", 500m, 600m) }, Rows.Select(Row => (Row.EmployeeCode, Row.Amount, Row.ActualAmount)));
+            Assert.Equal(1, PayProcessDAL.GetEmployeeAmount(-1, -1, CriteriaDTO, Caller.Login(50001), true).Single().NumberOfRecords);
+            Assert.Throws<FormatException>(() => PayProcessDAL.GetEmployeeAmount(-1, -1, Caller.Criteria(("FieldId", "50001 or 1=1")), Caller.Login(50001)));
         }
 
         private static readonly (string, object)[] LeftInMarch = { ("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)) };
@@ -203,124 +203,124 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void ServiceBreakUpGivesTheLeaversMonthsOfServiceWithTheirGratuityDaysAndCountsThem()
         {
-            var months = dal.GetServiceBreakUpDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001));
-            Assert.Equal(new[] { ("Feb", 15m), ("Mar", 15m) }, months.Select(m => (m.Month, m.GratuityDays)));
-            Assert.Equal(("E50001", "Unit A"), (months[0].EmployeeCode, months[0].UnitName));
-            Assert.Equal(2, dal.GetServiceBreakUpDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001), true).Single().TotalCount);
+            var Months = PayProcessDAL.GetServiceBreakUpDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001));
+            Assert.Equal(new[] { ("Feb", 15m), ("Mar", 15m) }, Months.Select(ServiceMonth => (ServiceMonth.Month, ServiceMonth.GratuityDays)));
+            Assert.Equal(("E50001", "Unit A"), (Months[0].EmployeeCode, Months[0].UnitName));
+            Assert.Equal(2, PayProcessDAL.GetServiceBreakUpDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001), true).Single().TotalCount);
         }
 
         [Fact]
         public void BonusDetailsGiveTheLeaversBonusOnTheUnitsPercent()
         {
-            var bonus = dal.GetBonusDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001)).Single();
-            Assert.Equal(1, dal.GetBonusDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001), true).Single().TotalCount);
-            Assert.Equal(("E50001", 20000m, 8.33m, 1666m), (bonus.EmployeeCode, bonus.BonusonAmount, bonus.BonusonPercentage, bonus.BonusAmount));
+            var Bonus = PayProcessDAL.GetBonusDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001)).Single();
+            Assert.Equal(1, PayProcessDAL.GetBonusDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001), true).Single().TotalCount);
+            Assert.Equal(("E50001", 20000m, 8.33m, 1666m), (Bonus.EmployeeCode, Bonus.BonusonAmount, Bonus.BonusonPercentage, Bonus.BonusAmount));
         }
 
         [Fact]
         public void CrewReconciliationComparesEachPeriodsPayWithThePreviousPeriodOfTheContractBranch()
         {
-            var unit = Caller.Criteria(("OUId", "50001"));
-            var rows = dal.GETCrewReconcillationReport(-1, -1, unit, Caller.Login(50001));
-            Assert.Equal(3, dal.GETCrewReconcillationReport(-1, -1, unit, Caller.Login(50001), true).Single().NumberOfRecords);
-            var march = rows.Single(r => r.PayPeriodCode == "MAR26");
-            Assert.Equal(("Bergen", "Norway", "Crew"), (march.PartyBranchName, march.CountryName, march.PayGroupName));
-            Assert.Equal((28000m, 30000m, 2000m, 30000m), (march.PreviousNetsalary, march.TotalNetSalary, march.DiffNetSalary, march.PreAdditionEarnings));
-            Assert.Equal(new[] { "FEB26", "MAR26", "APR26" }, rows.OrderBy(r => r.SlNo).Select(r => r.PayPeriodCode));
+            var Unit = Caller.Criteria(("OUId", "50001"));
+            var Rows = PayProcessDAL.GETCrewReconcillationReport(-1, -1, Unit, Caller.Login(50001));
+            Assert.Equal(3, PayProcessDAL.GETCrewReconcillationReport(-1, -1, Unit, Caller.Login(50001), true).Single().NumberOfRecords);
+            var MarchRow = Rows.Single(Row => Row.PayPeriodCode == "MAR26");
+            Assert.Equal(("Bergen", "Norway", "Crew"), (MarchRow.PartyBranchName, MarchRow.CountryName, MarchRow.PayGroupName));
+            Assert.Equal((28000m, 30000m, 2000m, 30000m), (MarchRow.PreviousNetsalary, MarchRow.TotalNetSalary, MarchRow.DiffNetSalary, MarchRow.PreAdditionEarnings));
+            Assert.Equal(new[] { "FEB26", "MAR26", "APR26" }, Rows.OrderBy(Row => Row.SlNo).Select(Row => Row.PayPeriodCode));
         }
 
         [Fact]
         public void AdditionDeductionPicklistFindsTheFieldsUsedInInputsByIdCodeOrName()
         {
-            Assert.Equal(new[] { (50001, "JQB", "Bonus") }, dal.GetAdditionDeductionPicklist(-1, -1, Caller.Criteria(("Code", "jqb")), Caller.Login(50001))
-                .Where(f => f.Id >= 50000 && f.Id <= 51999).Select(f => (f.Id, f.Code, f.Name)));
-            Assert.Equal(new[] { 50001 }, dal.GetAdditionDeductionPicklist(-1, -1, Caller.Criteria(("Id", "50001")), Caller.Login(50001)).Select(f => f.Id));
+            Assert.Equal(new[] { (50001, "JQB", "Bonus") }, PayProcessDAL.GetAdditionDeductionPicklist(-1, -1, Caller.Criteria(("Code", "jqb")), Caller.Login(50001))
+                .Where(Field => Field.Id >= 50000 && Field.Id <= 51999).Select(Field => (Field.Id, Field.Code, Field.Name)));
+            Assert.Equal(new[] { 50001 }, PayProcessDAL.GetAdditionDeductionPicklist(-1, -1, Caller.Criteria(("Id", "50001")), Caller.Login(50001)).Select(Field => Field.Id));
         }
 
         [Fact]
         public void AdditionDeductionDetailReportTotalsAPeriodsInputsAgainstWhatWasProcessed()
         {
-            var row = dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001"), ("FieldCode", "50001")), Caller.Login(50001)).Single();
-            Assert.Equal(("JQB", "STAFF", 2, 800m, 750m, 50m), (row.DeductionCode, row.PayConfigCode, row.TotalEmployee, row.InputAmount, row.OutputAmount, row.DifferenceValue));
-            Assert.Equal(2, dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("FieldCode", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
-            Assert.Equal(2, dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
+            var Row = PayProcessDAL.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001"), ("FieldCode", "50001")), Caller.Login(50001)).Single();
+            Assert.Equal(("JQB", "STAFF", 2, 800m, 750m, 50m), (Row.DeductionCode, Row.PayConfigCode, Row.TotalEmployee, Row.InputAmount, Row.OutputAmount, Row.DifferenceValue));
+            Assert.Equal(2, PayProcessDAL.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("FieldCode", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
+            Assert.Equal(2, PayProcessDAL.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => PayProcessDAL.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
         }
 
         [Fact]
         public void BankUploadingReportListsEachPaymentWithTheEmployeesAndOurBankAccounts()
         {
-            var criteria = Caller.Criteria(("OUId", 50001), ("PayType", "0"));
-            var row = dal.GETEmployeeBankUploadingReport(-1, -1, criteria, Caller.Login(50001)).Single();
-            Assert.Equal(("SP-50001", 30000m, "1234", "SBIN0001", "99887766", "NEFT"), (row.PaymentNumber, row.NetSalary, row.AccountNumber, row.BankBranchIFSC, row.OurBankAccountNumber, row.PayMode));
-            Assert.Equal(("SAL001", "02042026", "Salary For March 2026"), (row.SlNo.Substring(0, 3) + row.SlNo.Substring(row.SlNo.Length - 3), row.PaidDate, row.PeriodName));
-            Assert.Equal(1, dal.GETEmployeeBankUploadingReport(-1, -1, criteria, Caller.Login(50001), true).Single().NumberOfRecords);
+            var CriteriaDTO = Caller.Criteria(("OUId", 50001), ("PayType", "0"));
+            var Row = PayProcessDAL.GETEmployeeBankUploadingReport(-1, -1, CriteriaDTO, Caller.Login(50001)).Single();
+            Assert.Equal(("SP-50001", 30000m, "1234", "SBIN0001", "99887766", "NEFT"), (Row.PaymentNumber, Row.NetSalary, Row.AccountNumber, Row.BankBranchIFSC, Row.OurBankAccountNumber, Row.PayMode));
+            Assert.Equal(("SAL001", "02042026", "Salary For March 2026"), (Row.SlNo.Substring(0, 3) + Row.SlNo.Substring(Row.SlNo.Length - 3), Row.PaidDate, Row.PeriodName));
+            Assert.Equal(1, PayProcessDAL.GETEmployeeBankUploadingReport(-1, -1, CriteriaDTO, Caller.Login(50001), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void SalaryReconciliationExplainsAPeriodsEarningsFromThePreviousPeriods()
         {
-            var period = Caller.Criteria(("OUId", "50001"), ("PayPeriodId", "50001"));
-            var march = dal.GETSalaryReconcillationReport(-1, -1, period, Caller.Login(50001)).Single();
-            Assert.Equal(1, dal.GETSalaryReconcillationReport(-1, -1, period, Caller.Login(50001), true).Single().NumberOfRecords);
-            Assert.Equal(("MAR26", 1, 1, 0), (march.PayPeriodCode, march.PreviousEmployee, march.Number, march.Difference));
-            Assert.Equal((29000m, 32000m, 3000.18m, -0.18m), (march.PreviousEarnings, march.TotalEarnings, march.IncrementDifference, Math.Round(march.DiffEarnings, 2)));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GETSalaryReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
+            var Period = Caller.Criteria(("OUId", "50001"), ("PayPeriodId", "50001"));
+            var MarchRow = PayProcessDAL.GETSalaryReconcillationReport(-1, -1, Period, Caller.Login(50001)).Single();
+            Assert.Equal(1, PayProcessDAL.GETSalaryReconcillationReport(-1, -1, Period, Caller.Login(50001), true).Single().NumberOfRecords);
+            Assert.Equal(("MAR26", 1, 1, 0), (MarchRow.PayPeriodCode, MarchRow.PreviousEmployee, MarchRow.Number, MarchRow.Difference));
+            Assert.Equal((29000m, 32000m, 3000.18m, -0.18m), (MarchRow.PreviousEarnings, MarchRow.TotalEarnings, MarchRow.IncrementDifference, Math.Round(MarchRow.DiffEarnings, 2)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => PayProcessDAL.GETSalaryReconcillationReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
         }
 
         [Fact]
         public void UndoPayPeriodChecksCountTheProcessesNotYetPostedToAccounts()
         {
-            Assert.Equal(1, dal.UndoPayPeriod(50001, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
-            Assert.Equal(1, dal.UndoPayPeriodForBeforePayprocessediting(50001, 50001, 50001, Caller.Login(50001)).Single().PostNumber);
-            Assert.Equal(0, dal.UndoPayPeriodForBeforePayprocessediting(50001, 50001, 50002, Caller.Login(50001)).Single().PostNumber);
+            Assert.Equal(1, PayProcessDAL.UndoPayPeriod(50001, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
+            Assert.Equal(1, PayProcessDAL.UndoPayPeriodForBeforePayprocessediting(50001, 50001, 50001, Caller.Login(50001)).Single().PostNumber);
+            Assert.Equal(0, PayProcessDAL.UndoPayPeriodForBeforePayprocessediting(50001, 50001, 50002, Caller.Login(50001)).Single().PostNumber);
         }
 
         [Fact]
         public void UndoPayProcessCountsLaterProcessesAndRefusesOnceThePayslipsAreIssued()
         {
-            Assert.Equal(2, dal.UndoPayProcess(new DateTime(2026, 2, 1), 50003, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
-            Assert.Equal(1, dal.UndoPayProcessForBeforePayprocessediting(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
-            Assert.Throws<MissingMethodException>(() => dal.UndoPayProcess(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)));
+            Assert.Equal(2, PayProcessDAL.UndoPayProcess(new DateTime(2026, 2, 1), 50003, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
+            Assert.Equal(1, PayProcessDAL.UndoPayProcessForBeforePayprocessediting(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)).Single().PostNumber);
+            Assert.Throws<MissingMethodException>(() => PayProcessDAL.UndoPayProcess(new DateTime(2026, 3, 1), 50001, 50001, "50001", Caller.Login(50001)));
         }
 
         [Fact]
         public void SalaryAbstractSummaryTotalsEachPaySetupLineByDepartment()
         {
-            var march = Caller.Criteria(("PayConfigurationId", 50001), ("PayPeriodId", 50001), ("OUId", "50001"));
-            var line = dal.SalaryAbstractSummary(-1, -1, march, Caller.Login(50001)).Single();
-            Assert.Equal(("ACC", "Income tax", 2000m, 30000m, 1, 2), (line.Code, line.FieldName, line.FieldValue, line.NetSalary, line.NoofCount, line.TotalCount));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayPeriodId", 50001)), Caller.Login(50001)));
+            var MarchCriteria = Caller.Criteria(("PayConfigurationId", 50001), ("PayPeriodId", 50001), ("OUId", "50001"));
+            var Line = PayProcessDAL.SalaryAbstractSummary(-1, -1, MarchCriteria, Caller.Login(50001)).Single();
+            Assert.Equal(("ACC", "Income tax", 2000m, 30000m, 1, 2), (Line.Code, Line.FieldName, Line.FieldValue, Line.NetSalary, Line.NoofCount, Line.TotalCount));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => PayProcessDAL.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayPeriodId", 50001)), Caller.Login(50001)));
         }
 
         [Fact]
         public void CostCenterNetSalaryReportSharesThePayOverTheEmployeesCostCenters()
         {
-            var criteria = Caller.Criteria(("OUId", "50001"), ("PayPeriodId", 50001));
-            var rows = dal.GetCostCenterNetSalaryReport(-1, -1, criteria, Caller.Login(50001));
-            Assert.Equal(new[] { ("DECK", 18000m), ("ENG", 12000m) }, rows.Select(r => (r.CostCenterCode, r.FinalSalary)));
-            Assert.Equal(2, dal.GetCostCenterNetSalaryReport(-1, -1, criteria, Caller.Login(50001), true).Single().NumberOfRecords);
+            var CriteriaDTO = Caller.Criteria(("OUId", "50001"), ("PayPeriodId", 50001));
+            var Rows = PayProcessDAL.GetCostCenterNetSalaryReport(-1, -1, CriteriaDTO, Caller.Login(50001));
+            Assert.Equal(new[] { ("DECK", 18000m), ("ENG", 12000m) }, Rows.Select(Row => (Row.CostCenterCode, Row.FinalSalary)));
+            Assert.Equal(2, PayProcessDAL.GetCostCenterNetSalaryReport(-1, -1, CriteriaDTO, Caller.Login(50001), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void CashAndBankStatementListsThePeriodsPayWithTheBankAndContract()
         {
-            var period = Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001"));
-            var row = dal.GetCashAndBankStatementReport(-1, -1, period, Caller.Login(50001)).Single();
-            Assert.Equal(1, dal.GetCashAndBankStatementReport(-1, -1, period, Caller.Login(50001), true).Single().NumberOfRecords);
-            Assert.Equal(("E50001", "State Bank", "SBIN0001", "Ocean Rigs", "INR", 30000m), (row.EmployeeCode, row.BankName, row.IFSCCode, row.PartyName, row.WagePaymentCurrencyCode, row.NetSalary));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetCashAndBankStatementReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
+            var Period = Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001"));
+            var Row = PayProcessDAL.GetCashAndBankStatementReport(-1, -1, Period, Caller.Login(50001)).Single();
+            Assert.Equal(1, PayProcessDAL.GetCashAndBankStatementReport(-1, -1, Period, Caller.Login(50001), true).Single().NumberOfRecords);
+            Assert.Equal(("E50001", "State Bank", "SBIN0001", "Ocean Rigs", "INR", 30000m), (Row.EmployeeCode, Row.BankName, Row.IFSCCode, Row.PartyName, Row.WagePaymentCurrencyCode, Row.NetSalary));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => PayProcessDAL.GetCashAndBankStatementReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
         }
 
         [Fact]
         public void BalanceLeaveDetailsValueTheLeaveBalancesAndEncashmentsAtTheLeaveSalary()
         {
-            var criteria = Caller.Criteria(("EmployeeId", 50001), ("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
-            var casual = dal.GetBalanceLeaveDetails(2, -1, -1, criteria, Caller.Login(50001)).Single(r => r.LeaveCode == "JQCL");
-            Assert.Equal((12m, 3m, 600m, 3m, 1800m), (casual.LeaveAlloted, casual.LeaveTaken, casual.DaySalary, casual.Encashmentleave, casual.BalanceLeaveAmount));
+            var CriteriaDTO = Caller.Criteria(("EmployeeId", 50001), ("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
+            var Casual = PayProcessDAL.GetBalanceLeaveDetails(2, -1, -1, CriteriaDTO, Caller.Login(50001)).Single(Row => Row.LeaveCode == "JQCL");
+            Assert.Equal((12m, 3m, 600m, 3m, 1800m), (Casual.LeaveAlloted, Casual.LeaveTaken, Casual.DaySalary, Casual.Encashmentleave, Casual.BalanceLeaveAmount));
 
-            var leaver = dal.GetBalanceLeaveDetails(1, -1, -1, Caller.Criteria(("EmployeeId", 50001)), Caller.Login(50001)).Single();
-            Assert.Equal((12m, 3m, 9m, 5400m), (leaver.LeaveAlloted, leaver.LeaveTaken, leaver.LeaveBalance, leaver.BalanceAmount));
+            var Leaver = PayProcessDAL.GetBalanceLeaveDetails(1, -1, -1, Caller.Criteria(("EmployeeId", 50001)), Caller.Login(50001)).Single();
+            Assert.Equal((12m, 3m, 9m, 5400m), (Leaver.LeaveAlloted, Leaver.LeaveTaken, Leaver.LeaveBalance, Leaver.BalanceAmount));
         }
 
         private static readonly (string, object)[] ResignedInMarch = { ("PeriodFrom", Epoch(2026, 3, 1)), ("PeriodTo", Epoch(2026, 3, 31)) };
@@ -328,20 +328,20 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GratuityDetailsGiveTheLeaversGratuityForTheirRoundedYearsOfService()
         {
-            var leftInMarch = Caller.Criteria(ResignedInMarch);
-            var gratuity = dal.GetGratuityDetails(-1, -1, leftInMarch, Caller.Login(50001)).Single();
-            Assert.Equal(("E50001", 6, 6m, 90m, 54000m), (gratuity.EmployeeCode, gratuity.Years, gratuity.FinalGratuityYears, gratuity.FinalGratuityDays, gratuity.FinalGratuityAmount));
-            Assert.Equal(1, dal.GetGratuityDetails(-1, -1, leftInMarch, Caller.Login(50001), true).Single().TotalCount);
+            var LeftInMarchCriteria = Caller.Criteria(ResignedInMarch);
+            var Gratuity = PayProcessDAL.GetGratuityDetails(-1, -1, LeftInMarchCriteria, Caller.Login(50001)).Single();
+            Assert.Equal(("E50001", 6, 6m, 90m, 54000m), (Gratuity.EmployeeCode, Gratuity.Years, Gratuity.FinalGratuityYears, Gratuity.FinalGratuityDays, Gratuity.FinalGratuityAmount));
+            Assert.Equal(1, PayProcessDAL.GetGratuityDetails(-1, -1, LeftInMarchCriteria, Caller.Login(50001), true).Single().TotalCount);
         }
 
         [Fact]
         public void FullAndFinalRegisterGathersTheLeaversGratuityLeaveAndBonus()
         {
-            var leftInMarch = Caller.Criteria(ResignedInMarch);
-            var leaver = dal.GetFullAndFinalRegister(-1, -1, leftInMarch, Caller.Login(50001)).Single();
-            Assert.Equal(("E50001", 6, 54000m), (leaver.EmployeeCode, leaver.GratuityYears, leaver.FinalGratuityAmount));
-            Assert.Equal((9m, 5400m, 1666m), (leaver.LeaveBalance, leaver.BalanceAmount, leaver.BonusAmount));
-            Assert.Equal(1, dal.GetFullAndFinalRegister(-1, -1, leftInMarch, Caller.Login(50001), true).Single().TotalCount);
+            var LeftInMarchCriteria = Caller.Criteria(ResignedInMarch);
+            var Leaver = PayProcessDAL.GetFullAndFinalRegister(-1, -1, LeftInMarchCriteria, Caller.Login(50001)).Single();
+            Assert.Equal(("E50001", 6, 54000m), (Leaver.EmployeeCode, Leaver.GratuityYears, Leaver.FinalGratuityAmount));
+            Assert.Equal((9m, 5400m, 1666m), (Leaver.LeaveBalance, Leaver.BalanceAmount, Leaver.BonusAmount));
+            Assert.Equal(1, PayProcessDAL.GetFullAndFinalRegister(-1, -1, LeftInMarchCriteria, Caller.Login(50001), true).Single().TotalCount);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PayProductionDALTests
     {
-        private readonly PayProductionDAL dal = new PayProductionDAL();
+        private readonly PayProductionDAL PayProductionDAL = new PayProductionDAL();
 
         // Two production entries of type 7 (one with two employees' lines), one of type 8.
         public PayProductionDALTests()
@@ -28,17 +28,17 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PickListGivesOneRowAnEmployeeOfTheTypeMatchingTheSearch()
         {
-            var all = dal.GetSelectListPayProduction(-1, -1, Caller.Criteria(("BizTransactionTypeId", 7)), Caller.Login());
-            Assert.Equal(new[] { "PP-1/P44001", "PP-1/P44002", "PP-2/P44001" }, all.Select(p => p.Number + "/" + p.EmployeeCode).OrderBy(n => n));
+            var All = PayProductionDAL.GetSelectListPayProduction(-1, -1, Caller.Criteria(("BizTransactionTypeId", 7)), Caller.Login());
+            Assert.Equal(new[] { "PP-1/P44001", "PP-1/P44002", "PP-2/P44001" }, All.Select(Production => Production.Number + "/" + Production.EmployeeCode).OrderBy(Entry => Entry));
 
-            var ravi = dal.GetSelectListPayProduction(-1, -1, Caller.Criteria(("BizTransactionTypeId", 7), ("Number", "ravi"), ("EmployeeCode", "ravi"), ("EmployeeName", "ravi")), Caller.Login());
-            Assert.Equal("Spinning", Assert.Single(ravi).DepartmentName);
+            var Ravi = PayProductionDAL.GetSelectListPayProduction(-1, -1, Caller.Criteria(("BizTransactionTypeId", 7), ("Number", "ravi"), ("EmployeeCode", "ravi"), ("EmployeeName", "ravi")), Caller.Login());
+            Assert.Equal("Spinning", Assert.Single(Ravi).DepartmentName);
         }
 
         [Fact]
         public void DeletePayProductionGivesTheStatementsThatRemoveTheEntryAndItsLines()
         {
-            Caller.Run(dal.DeletePayProduction(44001));
+            Caller.Run(PayProductionDAL.DeletePayProduction(44001));
             Assert.Equal(0L, Db.Scalar("select count(*) from TPAYPRODUCTIONDETAIL where PAYPRODUCTIONID = 44001"));
             Assert.Equal(2L, Db.Scalar("select count(*) from TPAYPRODUCTION where PAYPRODUCTIONID between 44001 and 44003"));
         }

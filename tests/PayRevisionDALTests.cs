@@ -13,7 +13,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PayRevisionDALTests
     {
-        private readonly PayRevisionDAL dal = new PayRevisionDAL();
+        private readonly PayRevisionDAL PayRevisionDAL = new PayRevisionDAL();
 
         // Unit 42101; employee 42130 has revisions 42150 (from April 2025, still open) and 42151 (from April 2026, with
         // an add-on); employee 42131 a fixed revision 42152. Pay process 42170 of period 42120 (May 2025) rests on 42150.
@@ -61,96 +61,102 @@ namespace Evrenia.PayrollDAL.Tests
 
         private static readonly DateTime April2026 = new DateTime(2026, 4, 1);
 
-        private static PayRevisionDTO Revision(int Id, DateTime EffectiveFrom, DateTime RevisionDate) => new PayRevisionDTO
+        private static PayRevisionDTO Revision(int Id, DateTime EffectiveFrom, DateTime RevisionDate)
         {
-            PayRevisionId = Id, PayRevisionApplicable = 5, EmployeeId = 42130, PayConfigurationId = 42110, OUId = 42101,
-            PayRevisionNature = 0, PayRevisionEffectiveFrom = EffectiveFrom, PayRevisionRevisionDate = RevisionDate
-        };
+            return new PayRevisionDTO
+            {
+                PayRevisionId = Id, PayRevisionApplicable = 5, EmployeeId = 42130, PayConfigurationId = 42110, OUId = 42101,
+                PayRevisionNature = 0, PayRevisionEffectiveFrom = EffectiveFrom, PayRevisionRevisionDate = RevisionDate
+            };
+        }
 
-        private static object EffectiveTo(int Id) => Db.Scalar("select EFFECTIVETO from TPAYREVISION where PAYREVISIONID = @id", ("id", Id));
+        private static object EffectiveTo(int Id)
+        {
+            return Db.Scalar("select EFFECTIVETO from TPAYREVISION where PAYREVISIONID = @id", ("id", Id));
+        }
 
         [Fact]
         public void GetPayRevisionGivesTheEmployeesLatestRevisionWithItsAddons()
         {
-            var lazy = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login(42101));
-            var revisions = dal.GetPayRevision("Employee", 42130, 0, Caller.Login(42101), lazy);
-            lazy.Commit();
-            Assert.Equal(new[] { 42151 }, revisions.Select(r => r.PayRevisionId));
-            Assert.Equal("{\"Basic\":5000}", revisions[0].PayRevisionAddon.Single().FeAddon);
+            var GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login(42101));
+            var Revisions = PayRevisionDAL.GetPayRevision("Employee", 42130, 0, Caller.Login(42101), GenericLazyLoadingFrameDAL);
+            GenericLazyLoadingFrameDAL.Commit();
+            Assert.Equal(new[] { 42151 }, Revisions.Select(Row => Row.PayRevisionId));
+            Assert.Equal("{\"Basic\":5000}", Revisions[0].PayRevisionAddon.Single().FeAddon);
         }
 
         [Fact]
         public void DeletePayRevisionDetailsRemovesTheAddons()
         {
-            Caller.Run(dal.DeletePayRevisionDetails(42151));
+            Caller.Run(PayRevisionDAL.DeletePayRevisionDetails(42151));
             Assert.Equal(0L, Db.Scalar("select count(*) from TPAYREVISIONADDON where PAYREVISIONID = 42151"));
         }
 
         [Fact]
         public void UpdatePreviousRevisionClosesThePreviousOneAndRefusesTheSameStart()
         {
-            Assert.Equal(42151, dal.UpdatePreviousRevision(Revision(42151, April2026, new DateTime(2026, 3, 20)), Caller.Login(42101)));
+            Assert.Equal(42151, PayRevisionDAL.UpdatePreviousRevision(Revision(42151, April2026, new DateTime(2026, 3, 20)), Caller.Login(42101)));
             Assert.Equal(new DateTime(2026, 3, 31), EffectiveTo(42150));
             Assert.Equal((short)4, Db.Scalar("select STATUS from TPAYREVISION where PAYREVISIONID = 42150"));
 
-            Assert.Throws<MethodNotAllowedException>(() => dal.UpdatePreviousRevision(Revision(42199, new DateTime(2026, 4, 1), new DateTime(2026, 3, 20)), Caller.Login(42101)));
+            Assert.Throws<MethodNotAllowedException>(() => PayRevisionDAL.UpdatePreviousRevision(Revision(42199, new DateTime(2026, 4, 1), new DateTime(2026, 3, 20)), Caller.Login(42101)));
         }
 
         [Fact]
         public void UpdatePreviousRevisionNewClosesOnEditAndOnDeleteAndRefusesOtherTypes()
         {
-            dal.UpdatePreviousRevisionNew(0, Revision(42151, April2026, new DateTime(2026, 3, 20)), Caller.Login(42101));
+            PayRevisionDAL.UpdatePreviousRevisionNew(0, Revision(42151, April2026, new DateTime(2026, 3, 20)), Caller.Login(42101));
             Assert.Equal(new DateTime(2026, 3, 31), EffectiveTo(42150));
 
             Db.Exec("update TPAYREVISION set EFFECTIVETO = '2026-03-31' where PAYREVISIONID = 42150");
-            dal.UpdatePreviousRevisionNew(1, Revision(42151, new DateTime(2026, 2, 1), new DateTime(2026, 1, 20)), Caller.Login(42101));
+            PayRevisionDAL.UpdatePreviousRevisionNew(1, Revision(42151, new DateTime(2026, 2, 1), new DateTime(2026, 1, 20)), Caller.Login(42101));
             Assert.Equal(new DateTime(2026, 1, 31), EffectiveTo(42150));
 
-            Assert.Throws<MethodNotAllowedException>(() => dal.UpdatePreviousRevisionNew(2, Revision(42151, April2026, April2026), Caller.Login(42101)));
+            Assert.Throws<MethodNotAllowedException>(() => PayRevisionDAL.UpdatePreviousRevisionNew(2, Revision(42151, April2026, April2026), Caller.Login(42101)));
         }
 
         [Fact]
         public void GetPayRevisionMultipleGivesTheRevisionsStartingOnTheDate()
         {
-            var revisions = dal.GetPayRevisionMultiple(Caller.Criteria(("PeriodFromDate", Epoch(2026, 4, 1))), Caller.Login(42101));
-            Assert.Equal(new[] { 42151 }, revisions.Select(r => r.Id).Where(id => id >= 42000 && id <= 43999));
+            var Revisions = PayRevisionDAL.GetPayRevisionMultiple(Caller.Criteria(("PeriodFromDate", Epoch(2026, 4, 1))), Caller.Login(42101));
+            Assert.Equal(new[] { 42151 }, Revisions.Select(Row => Row.Id).Where(Id => Id >= 42000 && Id <= 43999));
         }
 
         [Fact]
         public void GetForm3AReportListsAndCountsThePFMembersOfTheUnit()
         {
-            var rows = dal.GetForm3AReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2025, 5, 1))), Caller.Login(42101));
-            Assert.Equal(new[] { "J130" }, rows.Select(r => r.EmployeeCode));
-            Assert.Equal((18000m, 550m, "1 Mill Road"), (rows[0].EarnedBasic, rows[0].EPFAmount, rows[0].AddressLine1));
-            Assert.Equal(1, dal.GetForm3AReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2025, 5, 1))), Caller.Login(42101), true).Single().NumberOfRecords);
+            var Rows = PayRevisionDAL.GetForm3AReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2025, 5, 1))), Caller.Login(42101));
+            Assert.Equal(new[] { "J130" }, Rows.Select(Row => Row.EmployeeCode));
+            Assert.Equal((18000m, 550m, "1 Mill Road"), (Rows[0].EarnedBasic, Rows[0].EPFAmount, Rows[0].AddressLine1));
+            Assert.Equal(1, PayRevisionDAL.GetForm3AReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2025, 5, 1))), Caller.Login(42101), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void ArrearCalculationCheckGivesTheLaterRevisionsOnlyForAnEarlierStart()
         {
-            var earlier = dal.ArrearCalculationCheck(new List<PayRevisionDTO> { Revision(42199, new DateTime(2026, 1, 1), new DateTime(2026, 1, 1)) }, Caller.Login(42101));
-            Assert.Equal(new[] { 42150, 42151 }, earlier.Select(r => r.PayRevisionId));
-            Assert.Empty(dal.ArrearCalculationCheck(new List<PayRevisionDTO> { Revision(42199, new DateTime(2026, 6, 1), new DateTime(2026, 6, 1)) }, Caller.Login(42101)));
+            var Earlier = PayRevisionDAL.ArrearCalculationCheck(new List<PayRevisionDTO> { Revision(42199, new DateTime(2026, 1, 1), new DateTime(2026, 1, 1)) }, Caller.Login(42101));
+            Assert.Equal(new[] { 42150, 42151 }, Earlier.Select(Row => Row.PayRevisionId));
+            Assert.Empty(PayRevisionDAL.ArrearCalculationCheck(new List<PayRevisionDTO> { Revision(42199, new DateTime(2026, 6, 1), new DateTime(2026, 6, 1)) }, Caller.Login(42101)));
         }
 
         [Fact]
         public void PayRevisionPickListsMatchTheTextAndTheNature()
         {
-            var normal = dal.PayRevisionSelectListEmployee(Caller.Criteria(("BizTransactionTypeId", 42140), ("EmployeeName", "meera")), Caller.Login(42101));
-            Assert.Equal(new[] { "PR-150", "PR-151" }, normal.Select(r => r.PayRevisionPayRevisionNumber));
+            var Normal = PayRevisionDAL.PayRevisionSelectListEmployee(Caller.Criteria(("BizTransactionTypeId", 42140), ("EmployeeName", "meera")), Caller.Login(42101));
+            Assert.Equal(new[] { "PR-150", "PR-151" }, Normal.Select(Row => Row.PayRevisionPayRevisionNumber));
 
-            var fixedOnes = dal.PayRevisionSelectListFixedEmployee(Caller.Criteria(("BizTransactionTypeId", 42140), ("PayRevisionPayRevisionNumber", "PR-")), Caller.Login(42101));
-            Assert.Equal(new[] { ("PR-152", "Staff") }, fixedOnes.Select(r => (r.PayRevisionPayRevisionNumber, r.PayConfigurationName)));
+            var FixedOnes = PayRevisionDAL.PayRevisionSelectListFixedEmployee(Caller.Criteria(("BizTransactionTypeId", 42140), ("PayRevisionPayRevisionNumber", "PR-")), Caller.Login(42101));
+            Assert.Equal(new[] { ("PR-152", "Staff") }, FixedOnes.Select(Row => (Row.PayRevisionPayRevisionNumber, Row.PayConfigurationName)));
         }
 
         [Fact]
         public void CheckPayRevisionDeleteKeepsAPaidRevisionAndRemovesTheLatestReopeningThePreviousOne()
         {
             Db.Exec("update TPAYREVISION set EFFECTIVETO = '2026-03-31' where PAYREVISIONID = 42150");
-            Assert.Equal(1, dal.CheckPayRevisionDelete(42150, Caller.Login(42101)));
+            Assert.Equal(1, PayRevisionDAL.CheckPayRevisionDelete(42150, Caller.Login(42101)));
             Assert.Equal(1L, Db.Scalar("select count(*) from TPAYREVISION where PAYREVISIONID = 42150"));
 
-            Assert.Equal(0, dal.CheckPayRevisionDelete(42151, Caller.Login(42101)));
+            Assert.Equal(0, PayRevisionDAL.CheckPayRevisionDelete(42151, Caller.Login(42101)));
             Assert.Equal(0L, Db.Scalar("select count(*) from TPAYREVISION where PAYREVISIONID = 42151"));
             Assert.Equal(0L, Db.Scalar("select count(*) from TPAYREVISIONADDON where PAYREVISIONID = 42151"));
             Assert.Equal(new DateTime(9999, 12, 31), EffectiveTo(42150));
@@ -159,18 +165,18 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeductionReportGivesDetailAndSummaryCountsAndFiltersTheDifferences()
         {
-            var detail = dal.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101)), Caller.Login(42101));
-            Assert.Equal(new[] { ("J130", 200m), ("J131", 0m) }, detail.Select(r => (r.EmployeeCode, r.DifferenceValue)));
-            Assert.Equal("Canteen", detail[0].DeductionName);
-            Assert.Equal(2, dal.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101)), Caller.Login(42101), true).Single().NumberOfRecords);
+            var Detail = PayRevisionDAL.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101)), Caller.Login(42101));
+            Assert.Equal(new[] { ("J130", 200m), ("J131", 0m) }, Detail.Select(Row => (Row.EmployeeCode, Row.DifferenceValue)));
+            Assert.Equal("Canteen", Detail[0].DeductionName);
+            Assert.Equal(2, PayRevisionDAL.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101)), Caller.Login(42101), true).Single().NumberOfRecords);
 
-            var differing = dal.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101), ("DifferenceValue", 1)), Caller.Login(42101));
-            Assert.Equal(new[] { "J130" }, differing.Select(r => r.EmployeeCode));
+            var Differing = PayRevisionDAL.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101), ("DifferenceValue", 1)), Caller.Login(42101));
+            Assert.Equal(new[] { "J130" }, Differing.Select(Row => Row.EmployeeCode));
 
-            var summary = dal.GetDeductionDetailAndSummaryReport(1, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101)), Caller.Login(42101)).Single();
-            Assert.Equal((700m, 500m), (summary.DeductionAmount, summary.ActualDeductionAmount));
+            var Summary = PayRevisionDAL.GetDeductionDetailAndSummaryReport(1, -1, -1, Caller.Criteria(("PayPeriodId", "42120"), ("OUId", 42101)), Caller.Login(42101)).Single();
+            Assert.Equal((700m, 500m), (Summary.DeductionAmount, Summary.ActualDeductionAmount));
 
-            Assert.Throws<NotFoundException>(() => dal.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("OUId", 42101)), Caller.Login(42101)));
+            Assert.Throws<NotFoundException>(() => PayRevisionDAL.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("OUId", 42101)), Caller.Login(42101)));
         }
     }
 }
