@@ -19,12 +19,12 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void FieldsOfAPayConfigurationAreTheEnteredOnesListedForIt()
         {
-            var dal = new AdditionDeductionDAL();
-            var fields = dal.GetAdditionDeductionFields(Caller.Criteria(("PayIds", 34001)), Caller.Login());
-            Assert.Equal(new[] { ("JBOTHRS", "OT hours", (byte)3, (byte)1) }, fields.Select(f => (f.EntityCode, f.AddOnFieldFieldName, f.AddOnFieldDataType, f.OperationType)));
+            var AdditionDeductionDAL = new AdditionDeductionDAL();
+            var Fields = AdditionDeductionDAL.GetAdditionDeductionFields(Caller.Criteria(("PayIds", 34001)), Caller.Login());
+            Assert.Equal(new[] { ("JBOTHRS", "OT hours", (byte)3, (byte)1) }, Fields.Select(Field => (Field.EntityCode, Field.AddOnFieldFieldName, Field.AddOnFieldDataType, Field.OperationType)));
 
-            var both = dal.GetAdditionDeductionFields(Caller.Criteria(("PayIds", 34002)), Caller.Login());
-            Assert.Equal(new[] { ("JBBONUS", (byte)6), ("JBOTHRS", (byte)3) }, both.Select(f => (f.EntityCode, f.AddOnFieldDataType)).OrderBy(f => f.EntityCode));
+            var Both = AdditionDeductionDAL.GetAdditionDeductionFields(Caller.Criteria(("PayIds", 34002)), Caller.Login());
+            Assert.Equal(new[] { ("JBBONUS", (byte)6), ("JBOTHRS", (byte)3) }, Both.Select(Field => (Field.EntityCode, Field.AddOnFieldDataType)).OrderBy(Field => Field.EntityCode));
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class AdjustmentDALTests
     {
-        private readonly AdjustmentDAL dal = new AdjustmentDAL();
+        private readonly AdjustmentDAL AdjustmentDAL = new AdjustmentDAL();
 
         // Adjustment 34200 of unit 34001 moves employee 34100's 2026-03-02 from 9:00-18:00 absent to 9:05-18:00 at work, night shift to day shift.
         public AdjustmentDALTests()
@@ -36,22 +36,22 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PickListFindsAdjustmentsByNumberOrEmployeeOfTheTransactionType()
         {
-            var picks = dal.AdjustmentNumberSelectlist(-1, -1, Caller.Criteria(("BizTransactionTypeId", 34300),
+            var Picks = AdjustmentDAL.AdjustmentNumberSelectlist(-1, -1, Caller.Criteria(("BizTransactionTypeId", 34300),
                 ("AdjustmentNumber", "Deepa"), ("EmployeeCode", "Deepa"), ("EmployeeName", "Deepa")), Caller.Login());
-            Assert.Equal(new[] { ("ADJ-34200", "E34100", "Creator") }, picks.Select(p => (p.AdjustmentNumber, p.EmployeeCode, p.AdjustmentUserName)));
-            Assert.Empty(dal.AdjustmentNumberSelectlist(-1, -1, Caller.Criteria(("BizTransactionTypeId", 34300),
+            Assert.Equal(new[] { ("ADJ-34200", "E34100", "Creator") }, Picks.Select(Pick => (Pick.AdjustmentNumber, Pick.EmployeeCode, Pick.AdjustmentUserName)));
+            Assert.Empty(AdjustmentDAL.AdjustmentNumberSelectlist(-1, -1, Caller.Criteria(("BizTransactionTypeId", 34300),
                 ("AdjustmentNumber", "Zed"), ("EmployeeCode", "Zed"), ("EmployeeName", "Zed")), Caller.Login()));
         }
 
         [Fact]
         public void ReportShowsTheChangeAsTimesAndDayTypesAndCountsIt()
         {
-            var unit = Caller.Criteria(("OUId", 34001));
-            var row = dal.GetAdjustmentReport(-1, -1, unit, Caller.Login()).Single();
-            Assert.Equal(("9:00", "9:05", "18:00"), (row.PreviousInTime, row.InTime, row.OutTime));
-            Assert.Equal(("ABSENT", "FULLWORKINGDAY", "Night", "Day"), (row.PreviousDayType, row.DayType, row.PreviousShiftDescription, row.ShiftDescription));
-            Assert.Equal(("Creator", "Modifier", "Farid Khan"), (row.CreatedUserName, row.ModifiedUserName, row.FnReportingtoName));
-            Assert.Equal(1, dal.GetAdjustmentReport(-1, -1, unit, Caller.Login(), true).Single().TotalCount);
+            var Unit = Caller.Criteria(("OUId", 34001));
+            var Row = AdjustmentDAL.GetAdjustmentReport(-1, -1, Unit, Caller.Login()).Single();
+            Assert.Equal(("9:00", "9:05", "18:00"), (Row.PreviousInTime, Row.InTime, Row.OutTime));
+            Assert.Equal(("ABSENT", "FULLWORKINGDAY", "Night", "Day"), (Row.PreviousDayType, Row.DayType, Row.PreviousShiftDescription, Row.ShiftDescription));
+            Assert.Equal(("Creator", "Modifier", "Farid Khan"), (Row.CreatedUserName, Row.ModifiedUserName, Row.FnReportingtoName));
+            Assert.Equal(1, AdjustmentDAL.GetAdjustmentReport(-1, -1, Unit, Caller.Login(), true).Single().TotalCount);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class AdvanceDALTests
     {
-        private readonly AdvanceDAL dal = new AdvanceDAL();
+        private readonly AdvanceDAL AdvanceDAL = new AdvanceDAL();
 
         // Two units, two employees, three advances: ADV-201 and ADV-203 still being repaid, ADV-202 closed.
         public AdvanceDALTests()
@@ -34,27 +34,27 @@ namespace Evrenia.PayrollDAL.Tests
 
         private static string[] Numbers(string Json)
         {
-            return JArray.Parse(Json).Select(advance => (string)advance["AdvanceNumber"]).ToArray();
+            return JArray.Parse(Json).Select(Advance => (string)Advance["AdvanceNumber"]).ToArray();
         }
 
         [Fact]
         public void GetAdvanceFiltersByUnitEmployeeAndPeriodAndPages()
         {
-            var criteria = Caller.Criteria(("OUId", 20001), ("EmployeeId", 20101), ("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 2, 28)));
-            Assert.Equal(new[] { "ADV-201" }, Numbers(dal.GetAdvance(-1, -1, criteria, Caller.Login())));
+            var UnitEmployeeAndPeriod = Caller.Criteria(("OUId", 20001), ("EmployeeId", 20101), ("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 2, 28)));
+            Assert.Equal(new[] { "ADV-201" }, Numbers(AdvanceDAL.GetAdvance(-1, -1, UnitEmployeeAndPeriod, Caller.Login())));
 
-            Assert.Equal(new[] { "ADV-201", "ADV-202" }, Numbers(dal.GetAdvance(-1, -1, Caller.Criteria(("OUId", 20001)), Caller.Login())));
-            Assert.Equal(new[] { "ADV-202" }, Numbers(dal.GetAdvance(1, 1, Caller.Criteria(("OUId", 20001)), Caller.Login())));
+            Assert.Equal(new[] { "ADV-201", "ADV-202" }, Numbers(AdvanceDAL.GetAdvance(-1, -1, Caller.Criteria(("OUId", 20001)), Caller.Login())));
+            Assert.Equal(new[] { "ADV-202" }, Numbers(AdvanceDAL.GetAdvance(1, 1, Caller.Criteria(("OUId", 20001)), Caller.Login())));
         }
 
         [Fact]
         public void UpdateAdvanceAmountAndUpdateAdvanceChangeTheRow()
         {
-            dal.UpdateAdvanceAmount(20201, 250, 2, Caller.Login());
+            AdvanceDAL.UpdateAdvanceAmount(20201, 250, 2, Caller.Login());
             Assert.Equal(250.0, Db.Scalar("select AMOUNTREMAINING from TADVANCE where ADVANCEID = 20201"));
             Assert.Equal(2.0, Db.Scalar("select INSTALLMENTREMAINING from TADVANCE where ADVANCEID = 20201"));
 
-            dal.UpdateAdvance(20201, 100, Caller.Login());
+            AdvanceDAL.UpdateAdvance(20201, 100, Caller.Login());
             Assert.Equal(100.0, Db.Scalar("select AMOUNTREMAINING from TADVANCE where ADVANCEID = 20201"));
             Assert.Equal(300.0, Db.Scalar("select AMOUNTREMAINING from TADVANCE where ADVANCEID = 20203"));
         }
@@ -62,27 +62,27 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PickListsMatchTheSearchTextAndTheRepaymentRules()
         {
-            var byName = dal.GetSelectListAdvanceEmployee(Caller.Criteria(("AdvanceNumber", "bala")), Caller.Login());
-            Assert.Equal(new[] { "ADV-203" }, byName.Select(a => a.AdvanceNumber));
-            Assert.Equal("Paid", byName[0].PaymentStatus);
-            Assert.Equal(300m, byName[0].AdvanceAmountRemaining);
+            var ByName = AdvanceDAL.GetSelectListAdvanceEmployee(Caller.Criteria(("AdvanceNumber", "bala")), Caller.Login());
+            Assert.Equal(new[] { "ADV-203" }, ByName.Select(Advance => Advance.AdvanceNumber));
+            Assert.Equal("Paid", ByName[0].PaymentStatus);
+            Assert.Equal(300m, ByName[0].AdvanceAmountRemaining);
 
-            var open = dal.GetSelectListAdvanceNew(Caller.Criteria(("AdvanceAdvanceNumber", "ADV-20")), Caller.Login());
-            Assert.Equal(new[] { 20201, 20203 }, open.Select(a => a.AdvanceId));
+            var Open = AdvanceDAL.GetSelectListAdvanceNew(Caller.Criteria(("AdvanceAdvanceNumber", "ADV-20")), Caller.Login());
+            Assert.Equal(new[] { 20201, 20203 }, Open.Select(Advance => Advance.AdvanceId));
         }
 
         [Fact]
         public void LoanAndAdvanceReportListsOnlyAdvancesStillOwedAndCountsThem()
         {
-            var fromJanuary = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("AdvanceTypeId", 20011));
-            var rows = dal.GetLoanandAdvanceReport(-1, -1, fromJanuary, Caller.Login());
-            Assert.Equal(new[] { "ADV-201", "ADV-203" }, rows.Select(r => r.AdvanceNumber).OrderBy(n => n));
-            Assert.Equal("Staff loan", rows[0].AdvanceName);
+            var FromJanuary = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("AdvanceTypeId", 20011));
+            var Rows = AdvanceDAL.GetLoanandAdvanceReport(-1, -1, FromJanuary, Caller.Login());
+            Assert.Equal(new[] { "ADV-201", "ADV-203" }, Rows.Select(Row => Row.AdvanceNumber).OrderBy(Number => Number));
+            Assert.Equal("Staff loan", Rows[0].AdvanceName);
 
-            var oneEmployee = dal.GetLoanandAdvanceReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("EmployeeId", 20102)), Caller.Login());
-            Assert.Equal(new[] { "ADV-203" }, oneEmployee.Select(r => r.AdvanceNumber));
+            var OneEmployee = AdvanceDAL.GetLoanandAdvanceReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("EmployeeId", 20102)), Caller.Login());
+            Assert.Equal(new[] { "ADV-203" }, OneEmployee.Select(Row => Row.AdvanceNumber));
 
-            Assert.Equal(2, dal.GetLoanandAdvanceReport(-1, -1, fromJanuary, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(2, AdvanceDAL.GetLoanandAdvanceReport(-1, -1, FromJanuary, Caller.Login(), true).Single().NumberOfRecords);
         }
     }
 }

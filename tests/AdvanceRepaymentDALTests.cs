@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class AdvanceRepaymentDALTests
     {
-        private readonly AdvanceRepaymentDAL dal = new AdvanceRepaymentDAL();
+        private readonly AdvanceRepaymentDAL AdvanceRepaymentDAL = new AdvanceRepaymentDAL();
 
         // Unit 34001: advance 34040 repaid twice (by cheque, once by payroll, once by hand), advance 34041 not repaid yet.
         public AdvanceRepaymentDALTests()
@@ -35,24 +35,24 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void RepaymentReportListsRepaymentsOrAdvancesWithTheirRepaymentsAndCountsThem()
         {
-            var repayments = Caller.Criteria(("Type", 1), ("EmployeeId", 34010));
-            var rows = dal.GetAdvanceRepaymentReport(-1, -1, repayments, Caller.Login());
-            Assert.Equal(new[] { "REP-34050", "REP-34051" }, rows.Select(r => r.AdvanceRepaymentRepaymentNumber));
-            Assert.All(rows, r => Assert.Equal(("Cheque", "Permanent", 400m, "Repayment"), (r.PaymentTypeName, r.EmployeeTypeName, r.RepaidAmount, r.PaymentStatusName)));
-            Assert.Equal(2, dal.GetAdvanceRepaymentReport(-1, -1, repayments, Caller.Login(), true).Single().NumberOfRecords);
+            var Repayments = Caller.Criteria(("Type", 1), ("EmployeeId", 34010));
+            var Rows = AdvanceRepaymentDAL.GetAdvanceRepaymentReport(-1, -1, Repayments, Caller.Login());
+            Assert.Equal(new[] { "REP-34050", "REP-34051" }, Rows.Select(Row => Row.AdvanceRepaymentRepaymentNumber));
+            Assert.All(Rows, Row => Assert.Equal(("Cheque", "Permanent", 400m, "Repayment"), (Row.PaymentTypeName, Row.EmployeeTypeName, Row.RepaidAmount, Row.PaymentStatusName)));
+            Assert.Equal(2, AdvanceRepaymentDAL.GetAdvanceRepaymentReport(-1, -1, Repayments, Caller.Login(), true).Single().NumberOfRecords);
 
-            var advances = dal.GetAdvanceRepaymentReport(-1, -1, Caller.Criteria(("Type", 0), ("EmployeeId", 34010)), Caller.Login());
-            Assert.Equal(new[] { "ADV-34040", "ADV-34040", "ADV-34041" }, advances.Select(r => r.AdvanceAdvanceNumber));
-            Assert.Null(advances[2].AdvanceRepaymentRepaymentNumber);
+            var Advances = AdvanceRepaymentDAL.GetAdvanceRepaymentReport(-1, -1, Caller.Criteria(("Type", 0), ("EmployeeId", 34010)), Caller.Login());
+            Assert.Equal(new[] { "ADV-34040", "ADV-34040", "ADV-34041" }, Advances.Select(Row => Row.AdvanceAdvanceNumber));
+            Assert.Null(Advances[2].AdvanceRepaymentRepaymentNumber);
         }
 
         [Fact]
         public void PickListShowsTheUnitsRepaymentsMatchingTheSearchNewestFirst()
         {
-            var search = Caller.Criteria(("RepaymentNumber", "REP-3405"), ("EmployeeCode", "REP-3405"), ("EmployeeName", "REP-3405"), ("BizTransactionTypeId", 34030));
-            var picks = dal.GetSelectListAdvanceRepayment(-1, -1, search, Caller.Login(34001)).ToList();
-            Assert.Equal(new[] { ("REP-34051", "Manual"), ("REP-34050", "Auto") }, picks.Select(p => (p.RepaymentNumber, p.Nature)));
-            Assert.Empty(dal.GetSelectListAdvanceRepayment(-1, -1, search, Caller.Login(1)));
+            var Search = Caller.Criteria(("RepaymentNumber", "REP-3405"), ("EmployeeCode", "REP-3405"), ("EmployeeName", "REP-3405"), ("BizTransactionTypeId", 34030));
+            var Picks = AdvanceRepaymentDAL.GetSelectListAdvanceRepayment(-1, -1, Search, Caller.Login(34001)).ToList();
+            Assert.Equal(new[] { ("REP-34051", "Manual"), ("REP-34050", "Auto") }, Picks.Select(Pick => (Pick.RepaymentNumber, Pick.Nature)));
+            Assert.Empty(AdvanceRepaymentDAL.GetSelectListAdvanceRepayment(-1, -1, Search, Caller.Login(1)));
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class ApplicantDALTests
     {
-        private readonly ApplicantDAL dal = new ApplicantDAL();
+        private readonly ApplicantDAL ApplicantDAL = new ApplicantDAL();
 
         // One job with a two-step selection process and two applicants: Ravi is taken into selection
         // (screened, with passing actions on both steps; one add-on field), Meena is not yet.
@@ -60,63 +60,63 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetSelectListApplicantRefusesTypesOtherThanAllAndNotInSelection()
         {
-            Assert.Throws<MethodNotAllowedException>(() => dal.GetSelectListApplicant(Caller.Criteria(("Type", 1)), Caller.Login()));
+            Assert.Throws<MethodNotAllowedException>(() => ApplicantDAL.GetSelectListApplicant(Caller.Criteria(("Type", 1)), Caller.Login()));
         }
 
         [Fact]
         public void GetSelectListApplicantMatchesTheSearchTextAndLeavesOutApplicantsInSelection()
         {
-            var all = dal.GetSelectListApplicant(Caller.Criteria(("ToSearch", "zephyr")), Caller.Login());
-            Assert.Equal(new[] { 30001, 30002 }, all.Select(a => a.ApplicantId).OrderBy(i => i));
-            Assert.Equal("Website", all[0].DataSourceName);
+            var All = ApplicantDAL.GetSelectListApplicant(Caller.Criteria(("ToSearch", "zephyr")), Caller.Login());
+            Assert.Equal(new[] { 30001, 30002 }, All.Select(Applicant => Applicant.ApplicantId).OrderBy(Id => Id));
+            Assert.Equal("Website", All[0].DataSourceName);
 
-            var notInSelection = dal.GetSelectListApplicant(Caller.Criteria(("Type", 0), ("JobId", "30001"), ("FirstName", "Zephyr")), Caller.Login());
-            Assert.Equal(new[] { 30002 }, notInSelection.Select(a => a.ApplicantId));
+            var NotInSelection = ApplicantDAL.GetSelectListApplicant(Caller.Criteria(("Type", 0), ("JobId", "30001"), ("FirstName", "Zephyr")), Caller.Login());
+            Assert.Equal(new[] { 30002 }, NotInSelection.Select(Applicant => Applicant.ApplicantId));
         }
 
         [Fact]
         public void GetSearchAndAddApplicantGivesPlaceholdersToApplicantsNotYetAdded()
         {
-            var rows = dal.GetSearchAndAddApplicant(Caller.Criteria(("JobId", 30001), ("ApplicantId", "30001,30002")), Caller.Login())
-                .OrderBy(r => r.ApplicantId).ToList();
-            Assert.Equal(new[] { 30001, 30002 }, rows.Select(r => r.ApplicantId));
-            Assert.Equal((30001, "SCR", "JOB-30001"), (rows[0].SelectionId, rows[0].SelectionStageCode, rows[0].JobNumber));
-            Assert.Equal((0, (byte)99, "SCR", "TEL"), (rows[1].SelectionId, rows[1].SelectionStatus, rows[1].SelectionStageCode, rows[1].SelectionStepCode));
+            var Rows = ApplicantDAL.GetSearchAndAddApplicant(Caller.Criteria(("JobId", 30001), ("ApplicantId", "30001,30002")), Caller.Login())
+                .OrderBy(Row => Row.ApplicantId).ToList();
+            Assert.Equal(new[] { 30001, 30002 }, Rows.Select(Row => Row.ApplicantId));
+            Assert.Equal((30001, "SCR", "JOB-30001"), (Rows[0].SelectionId, Rows[0].SelectionStageCode, Rows[0].JobNumber));
+            Assert.Equal((0, (byte)99, "SCR", "TEL"), (Rows[1].SelectionId, Rows[1].SelectionStatus, Rows[1].SelectionStageCode, Rows[1].SelectionStepCode));
 
-            var notAdded = dal.GetSearchAndAddApplicant(Caller.Criteria(("JobId", 30001), ("Type", 0), ("ApplicantId", "30001,30002")), Caller.Login());
-            Assert.Equal(new[] { 30002 }, notAdded.Select(r => r.ApplicantId));
-            Assert.Throws<MethodNotAllowedException>(() => dal.GetSearchAndAddApplicant(Caller.Criteria(("JobId", 30001), ("Type", 1)), Caller.Login()));
+            var NotAdded = ApplicantDAL.GetSearchAndAddApplicant(Caller.Criteria(("JobId", 30001), ("Type", 0), ("ApplicantId", "30001,30002")), Caller.Login());
+            Assert.Equal(new[] { 30002 }, NotAdded.Select(Row => Row.ApplicantId));
+            Assert.Throws<MethodNotAllowedException>(() => ApplicantDAL.GetSearchAndAddApplicant(Caller.Criteria(("JobId", 30001), ("Type", 1)), Caller.Login()));
         }
 
         [Fact]
         public void GetApplicantReportListsTheApplicantsOfAJobAndCountsThem()
         {
-            var ravi = dal.GetApplicantReport(-1, -1, Caller.Criteria(("ApplicantId", 30001)), Caller.Login()).Single();
+            var Ravi = ApplicantDAL.GetApplicantReport(-1, -1, Caller.Criteria(("ApplicantId", 30001)), Caller.Login()).Single();
             Assert.Equal(("Interview", "Developer", "Bengaluru", "Karnataka", "12 Lake RoadBlock BNear park"),
-                (ravi.ApplicantStatus, ravi.Designation, ravi.CityName, ravi.PermenantStateName, ravi.Address));
+                (Ravi.ApplicantStatus, Ravi.Designation, Ravi.CityName, Ravi.PermenantStateName, Ravi.Address));
 
-            Assert.Equal(2, dal.GetApplicantReport(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(2, ApplicantDAL.GetApplicantReport(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void GetJOBVsApplicantShowsTheLatestActionOfEachSelectionAndCountsThem()
         {
-            var row = dal.GetJOBVsApplicant(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login()).Single();
+            var Row = ApplicantDAL.GetJOBVsApplicant(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login()).Single();
             Assert.Equal((30001, "SELECTED", "Screening", 8m, "E30002", "01-02-2026"),
-                (row.ApplicantId, row.ApplicantStatus, row.StageName, row.Score, row.EmployeeCode, row.CallJOBDate));
+                (Row.ApplicantId, Row.ApplicantStatus, Row.StageName, Row.Score, Row.EmployeeCode, Row.CallJOBDate));
 
-            Assert.Equal(1, dal.GetJOBVsApplicant(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(1, ApplicantDAL.GetJOBVsApplicant(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void GetJobVsApplicantSelectionStatusReportTakesTheLastStepWithAPassingActionAndTheAddOns()
         {
-            var row = dal.GetJobVsApplicantSelectionStatusReport(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login()).Single();
+            var Row = ApplicantDAL.GetJobVsApplicantSelectionStatusReport(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login()).Single();
             Assert.Equal((30001, 2, "F2F", "Passed", 1.5m, "Accepted", "Hari Menon"),
-                (row.ApplicantId, row.SubSlNo, row.StepCode, row.SucessStatusName, row.ActionDuration, row.TaskStatusName, row.HiriningManagerName));
-            Assert.Equal(("FEADDON", "Java"), (row.ApplicantAddonDetailDTOs.Single().FieldName, row.ApplicantAddonDetailDTOs.Single().FieldValue));
+                (Row.ApplicantId, Row.SubSlNo, Row.StepCode, Row.SucessStatusName, Row.ActionDuration, Row.TaskStatusName, Row.HiriningManagerName));
+            Assert.Equal(("FEADDON", "Java"), (Row.ApplicantAddonDetailDTOs.Single().FieldName, Row.ApplicantAddonDetailDTOs.Single().FieldValue));
 
-            Assert.Equal(2, dal.GetJobVsApplicantSelectionStatusReport(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(2, ApplicantDAL.GetJobVsApplicantSelectionStatusReport(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login(), true).Single().NumberOfRecords);
         }
     }
 }

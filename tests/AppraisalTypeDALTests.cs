@@ -6,7 +6,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class AppraisalTypeDALTests
     {
-        private readonly AppraisalTypeDAL dal = new AppraisalTypeDAL();
+        private readonly AppraisalTypeDAL AppraisalTypeDAL = new AppraisalTypeDAL();
 
         public AppraisalTypeDALTests()
         {
@@ -61,42 +61,42 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetMeasureKRAListsTheMeasuresOfAKRA()
         {
-            var measures = dal.GetMeasureKRA(Caller.Criteria(("KRAId", 38301)), Caller.Login());
-            Assert.Equal(new[] { "On time", "Quality" }, measures.Select(m => m.MeasureName).OrderBy(n => n));
+            var Measures = AppraisalTypeDAL.GetMeasureKRA(Caller.Criteria(("KRAId", 38301)), Caller.Login());
+            Assert.Equal(new[] { "On time", "Quality" }, Measures.Select(Measure => Measure.MeasureName).OrderBy(Name => Name));
         }
 
         [Fact]
         public void AppraisalReportListsEachEvaluationAndCountsThem()
         {
-            var plan = Caller.Criteria(("AppraisalPlanId", 38601));
-            var row = dal.GetAppraisalReport(-1, -1, plan, Caller.Login()).Single();
-            Assert.Equal(("Bala Iyer", "Asha Rao", "InProgress"), (row.EmployeeName, row.EvaluatorName, row.StringEvalStatus));
-            Assert.Equal(1, dal.GetAppraisalReport(-1, -1, plan, Caller.Login(), true).Single().NumberOfRecords);
+            var Plan = Caller.Criteria(("AppraisalPlanId", 38601));
+            var Row = AppraisalTypeDAL.GetAppraisalReport(-1, -1, Plan, Caller.Login()).Single();
+            Assert.Equal(("Bala Iyer", "Asha Rao", "InProgress"), (Row.EmployeeName, Row.EvaluatorName, Row.StringEvalStatus));
+            Assert.Equal(1, AppraisalTypeDAL.GetAppraisalReport(-1, -1, Plan, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void StatusReportCountsEvaluationsByStatusAndOverdue()
         {
-            var counts = dal.GetAppraisalStatusReport(-1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).Single();
-            Assert.Equal((1, 1, 0, 1, 0), (counts.Number, counts.inprogressNumber, counts.CompletedNumber, counts.OverdueNumber, counts.PendingNumber));
+            var Counts = AppraisalTypeDAL.GetAppraisalStatusReport(-1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).Single();
+            Assert.Equal((1, 1, 0, 1, 0), (Counts.Number, Counts.inprogressNumber, Counts.CompletedNumber, Counts.OverdueNumber, Counts.PendingNumber));
         }
 
         [Fact]
         public void SummaryReportGroupsByEvaluatorOrAppraisalType()
         {
-            var byEvaluator = dal.GetAppraisalSummaryReport(0, -1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).Single();
-            Assert.Equal((38101, "Asha Rao", 1), (byEvaluator.Id, byEvaluator.Name, byEvaluator.InprogressNumber));
-            var byType = dal.GetAppraisalSummaryReport(5, -1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).Single();
-            Assert.Equal(("ANNUAL", 1), (byType.Code, byType.OverdueNumber));
+            var ByEvaluator = AppraisalTypeDAL.GetAppraisalSummaryReport(0, -1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).Single();
+            Assert.Equal((38101, "Asha Rao", 1), (ByEvaluator.Id, ByEvaluator.Name, ByEvaluator.InprogressNumber));
+            var ByType = AppraisalTypeDAL.GetAppraisalSummaryReport(5, -1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).Single();
+            Assert.Equal(("ANNUAL", 1), (ByType.Code, ByType.OverdueNumber));
         }
 
         [Fact]
         public void ConsolidatedReportWeighsEachScoreAgainstTheTopScore()
         {
-            var rows = dal.GetAppraisalConsolidatedReport(-1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).OrderBy(r => r.MeasureId).ToList();
-            Assert.Equal(new[] { 24m, 60m }, rows.Select(r => r.ActualScore));
-            Assert.Equal(new[] { 24m, 60m }, rows.Select(r => r.Average));
-            Assert.All(rows, r => Assert.Equal(("E38101", "Asha Rao"), (r.EvaluatorCode, r.EvalutorName)));
+            var Rows = AppraisalTypeDAL.GetAppraisalConsolidatedReport(-1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).OrderBy(Row => Row.MeasureId).ToList();
+            Assert.Equal(new[] { 24m, 60m }, Rows.Select(Row => Row.ActualScore));
+            Assert.Equal(new[] { 24m, 60m }, Rows.Select(Row => Row.Average));
+            Assert.All(Rows, Row => Assert.Equal(("E38101", "Asha Rao"), (Row.EvaluatorCode, Row.EvalutorName)));
         }
     }
 }

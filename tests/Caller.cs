@@ -29,11 +29,11 @@ namespace Evrenia.PayrollDAL.Tests
 
         public static CriteriaDTO Criteria(params (string Name, object Value)[] Fields)
         {
-            var section = new SectionCriteriaDTO();
-            section.AttributesCriteriaList.AddRange(Fields.Select(f => new AttributesCriteriaDTO { FieldName = f.Name, FieldValue = f.Value }));
-            var criteria = new CriteriaDTO();
-            criteria.SectionCriteriaList.Add(section);
-            return criteria;
+            var Section = new SectionCriteriaDTO();
+            Section.AttributesCriteriaList.AddRange(Fields.Select(Field => new AttributesCriteriaDTO { FieldName = Field.Name, FieldValue = Field.Value }));
+            var ScreenCriteria = new CriteriaDTO();
+            ScreenCriteria.SectionCriteriaList.Add(Section);
+            return ScreenCriteria;
         }
     }
 }

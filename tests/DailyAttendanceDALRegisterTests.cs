@@ -11,7 +11,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class DailyAttendanceDALRegisterTests
     {
-        private readonly DailyAttendanceDAL dal = new DailyAttendanceDAL();
+        private readonly DailyAttendanceDAL DailyAttendanceDAL = new DailyAttendanceDAL();
 
         // One unit (calendar with 4 and 5 May working days) and shift (09:00-18:00), two employees: Asha worked 4 May in full
         // and took leave on 5 May; Bala worked half of 4 May (leave 'NL' stands for no leave).
@@ -59,27 +59,27 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetAttendanceRegisterReportSpreadsEachEmployeesDaysAndTotalsThem()
         {
-            var rows = dal.GetAttendanceRegisterReport(-1, -1, May, Caller.Login(60001));
-            Assert.Equal(new[] { "R001", "R002" }, rows.Select(r => r.EmployeeCode));
-            Assert.Equal(("P", "CL", "8.00", "L", "Mon", 2m), (rows[0].DATE4, rows[0].DATE5, rows[0].R4, rows[0].R5, rows[0].DayOfDate4, rows[0].WorkingDay));
-            Assert.Equal((1m, 1m, 0.5m), (rows[0].TTotalDays, rows[0].TLeave, rows[1].TTotalDays));
-            Assert.Equal(2, dal.GetAttendanceRegisterReport(-1, -1, May, Caller.Login(60001), true).Single().NumberOfRecords);
+            var Rows = DailyAttendanceDAL.GetAttendanceRegisterReport(-1, -1, May, Caller.Login(60001));
+            Assert.Equal(new[] { "R001", "R002" }, Rows.Select(Row => Row.EmployeeCode));
+            Assert.Equal(("P", "CL", "8.00", "L", "Mon", 2m), (Rows[0].DATE4, Rows[0].DATE5, Rows[0].R4, Rows[0].R5, Rows[0].DayOfDate4, Rows[0].WorkingDay));
+            Assert.Equal((1m, 1m, 0.5m), (Rows[0].TTotalDays, Rows[0].TLeave, Rows[1].TTotalDays));
+            Assert.Equal(2, DailyAttendanceDAL.GetAttendanceRegisterReport(-1, -1, May, Caller.Login(60001), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void GetEmployeeWiseLateComingSummaryReportAddsUpLateMinutesOfEachEmployee()
         {
-            var may = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"));
-            var rows = dal.GetEmployeeWiseLateComingSummaryReport(-1, -1, may, Caller.Login(60001)).OrderBy(r => r.EmployeeCode);
-            Assert.Equal(2, dal.GetEmployeeWiseLateComingSummaryReport(-1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
-            Assert.Equal(new[] { ("R001", 10, 1, "F"), ("R002", 5, 1, "M") }, rows.Select(r => (r.EmployeeCode, r.TotalMinutes, r.NoofTimes, r.SexName)));
+            var MayOfUnit = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"));
+            var Rows = DailyAttendanceDAL.GetEmployeeWiseLateComingSummaryReport(-1, -1, MayOfUnit, Caller.Login(60001)).OrderBy(Row => Row.EmployeeCode);
+            Assert.Equal(2, DailyAttendanceDAL.GetEmployeeWiseLateComingSummaryReport(-1, -1, MayOfUnit, Caller.Login(60001), true).Single().NumberOfRecords);
+            Assert.Equal(new[] { ("R001", 10, 1, "F"), ("R002", 5, 1, "M") }, Rows.Select(Row => (Row.EmployeeCode, Row.TotalMinutes, Row.NoofTimes, Row.SexName)));
         }
 
         [Fact]
         public void AdjustmentNumberSelectlistListsAttendanceRowsByAdjustmentNumber()
         {
-            var rows = dal.AdjustmentNumberSelectlist(-1, -1, Caller.Criteria(("AdjustmentNumber", "ADJ")), Caller.Login(60001));
-            Assert.Equal(new[] { ("ADJ-1", 60002, "R002"), ("ADJ-2", 60001, "R001"), ("ADJ-3", 60003, "R001") }, rows.Where(r => r.DailyAttendanceAdjustmentId >= 60000 && r.DailyAttendanceAdjustmentId <= 61999).Select(r => (r.DailyAttendanceAdjustmentNumber, r.DailyAttendanceAdjustmentId, r.EmployeeCode)));
+            var Rows = DailyAttendanceDAL.AdjustmentNumberSelectlist(-1, -1, Caller.Criteria(("AdjustmentNumber", "ADJ")), Caller.Login(60001));
+            Assert.Equal(new[] { ("ADJ-1", 60002, "R002"), ("ADJ-2", 60001, "R001"), ("ADJ-3", 60003, "R001") }, Rows.Where(Row => Row.DailyAttendanceAdjustmentId >= 60000 && Row.DailyAttendanceAdjustmentId <= 61999).Select(Row => (Row.DailyAttendanceAdjustmentNumber, Row.DailyAttendanceAdjustmentId, Row.EmployeeCode)));
         }
 
         [Fact]
@@ -91,11 +91,11 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MREASON where REASONID = 60001;
                 insert into MREASON (REASONID, REASONCODE, REASONNAME) values (60001, 'NA', 'None');
                 update TDAILYATTENDANCE set REASONID = 60001, WORKTYPEID = 60012, LEAVEID = 60001, FIRSTHALFLEAVEID = 60001, SECONDHALFLEAVEID = 60001 where EMPLOYEEID = 60001;");
-            var detail = dal.DetailsOfEmployee(60001, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login(60001));
-            Assert.Equal(("ADV-1", "Staff loan", "PAID"), (detail.EmployeeAdvanceDetailDTOs.Single().AdvanceNumber, detail.EmployeeAdvanceDetailDTOs[0].AdvanceName, detail.EmployeeAdvanceDetailDTOs[0].PaymentStatus));
-            Assert.Equal(new[] { 60001, 60002 }, detail.DailyAttendanceDTOs.Select(d => d.DailyAttendanceId).OrderBy(i => i));
-            Assert.Empty(detail.EmployeeWageDetailDTOs);
-            Assert.Empty(detail.PayProcessNewDTOs);
+            var Detail = DailyAttendanceDAL.DetailsOfEmployee(60001, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login(60001));
+            Assert.Equal(("ADV-1", "Staff loan", "PAID"), (Detail.EmployeeAdvanceDetailDTOs.Single().AdvanceNumber, Detail.EmployeeAdvanceDetailDTOs[0].AdvanceName, Detail.EmployeeAdvanceDetailDTOs[0].PaymentStatus));
+            Assert.Equal(new[] { 60001, 60002 }, Detail.DailyAttendanceDTOs.Select(Day => Day.DailyAttendanceId).OrderBy(Id => Id));
+            Assert.Empty(Detail.EmployeeWageDetailDTOs);
+            Assert.Empty(Detail.PayProcessNewDTOs);
         }
 
         // Asha punched at site 60001 from 08:20 to 16:40 on 4 May, where she holds two open postings (and a closed one).
@@ -115,7 +115,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void UpdateMMDetailAndPostingPostionLinksTheDayToItsSitePostingsAndAddsARowForEachFurtherPosting()
         {
             SitePunchesAndPostings();
-            Assert.Equal("", dal.UpdateMMDetailAndPostingPostion("2026/05/04", Caller.Login(60001)));
+            Assert.Equal("", DailyAttendanceDAL.UpdateMMDetailAndPostingPostion("2026/05/04", Caller.Login(60001)));
             Assert.Equal("60001:500-1000 60002:500-1000", Db.Scalar(@"select string_agg(MMDETAILID || ':' || INTIME || '-' || OUTTIME, ' ' order by MMDETAILID)
                 from TDAILYATTENDANCE where EMPLOYEEID = 60001 and ATTENDANCEDATE = '2026-05-04'"));
             Assert.Equal(60001, Db.Scalar("select SHIFTID from TDAILYATTENDANCE where MMDETAILID = 60002 and DAILYATTENDANCEID between 60000 and 61999"));
@@ -124,23 +124,23 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetEmployeeAttendanceReportMonthwiseWeighsTheDayTypesAndEndsWithTheCount()
         {
-            var rows = dal.GetEmployeeAttendanceReportMonthwise(-1, -1, May, Caller.Login(60001));
-            Assert.Equal(new[] { ("R001", 1m, 1m, 0m, 1m), ("R002", 0.5m, 0m, 0.5m, 0.5m) }, rows.Take(2).OrderBy(r => r.EmployeeCode).Select(r => (r.EmployeeCode, r.Presentdays, r.Leavedays, r.Absentdays, r.May)));
-            Assert.Equal(2, rows[2].NumberOfRecords);
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetEmployeeAttendanceReportMonthwise(-1, -1, null, Caller.Login(60001)));
+            var Rows = DailyAttendanceDAL.GetEmployeeAttendanceReportMonthwise(-1, -1, May, Caller.Login(60001));
+            Assert.Equal(new[] { ("R001", 1m, 1m, 0m, 1m), ("R002", 0.5m, 0m, 0.5m, 0.5m) }, Rows.Take(2).OrderBy(Row => Row.EmployeeCode).Select(Row => (Row.EmployeeCode, Row.Presentdays, Row.Leavedays, Row.Absentdays, Row.May)));
+            Assert.Equal(2, Rows[2].NumberOfRecords);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => DailyAttendanceDAL.GetEmployeeAttendanceReportMonthwise(-1, -1, null, Caller.Login(60001)));
         }
 
         [Fact]
         public void GetDailyAttendanceWorkHoursReportSpreadsTheChosenHoursOverTheDays()
         {
-            var criteria = Caller.Criteria(("HourType", "0"), ("OUId", "60001"));
-            var rows = JArray.Parse(dal.GetDailyAttendanceWorkHoursReport(-1, -1, criteria, Caller.Login(60001)));
-            Assert.Equal("2", dal.GetDailyAttendanceWorkHoursReport(-1, -1, criteria, Caller.Login(60001), true));
-            var asha = rows.Single(r => (string)r["EmployeeCode"] == "R001");
-            Assert.Equal((480, "08:00", "8:00", "09:00", 480m), ((int)asha["DATE4"], (string)asha["CalllDATE4"], (string)asha["CallDATE4"], (string)asha["CallINTime4"], (decimal)asha["Total"]));
-            Assert.Equal("CL", (string)asha["CallDATE5"]);
-            Assert.Equal(2, rows.Count);
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetDailyAttendanceWorkHoursReport(-1, -1, Caller.Criteria(("OUId", "60001")), Caller.Login(60001)));
+            var HoursOfUnit = Caller.Criteria(("HourType", "0"), ("OUId", "60001"));
+            var Rows = JArray.Parse(DailyAttendanceDAL.GetDailyAttendanceWorkHoursReport(-1, -1, HoursOfUnit, Caller.Login(60001)));
+            Assert.Equal("2", DailyAttendanceDAL.GetDailyAttendanceWorkHoursReport(-1, -1, HoursOfUnit, Caller.Login(60001), true));
+            var Asha = Rows.Single(Row => (string)Row["EmployeeCode"] == "R001");
+            Assert.Equal((480, "08:00", "8:00", "09:00", 480m), ((int)Asha["DATE4"], (string)Asha["CalllDATE4"], (string)Asha["CallDATE4"], (string)Asha["CallINTime4"], (decimal)Asha["Total"]));
+            Assert.Equal("CL", (string)Asha["CallDATE5"]);
+            Assert.Equal(2, Rows.Count);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => DailyAttendanceDAL.GetDailyAttendanceWorkHoursReport(-1, -1, Caller.Criteria(("OUId", "60001")), Caller.Login(60001)));
         }
 
         private const string RegisterQuery = "select employee.EMPLOYEEID from TDAILYATTENDANCE da, MEMPLOYEE employee, MORGANIZATIONUNIT ou, (select date '2026-05-04' as d union all select date '2026-05-05') datetally where da.ATTENDANCEDATE = datetally.d and da.EMPLOYEEID = employee.EMPLOYEEID and ou.OUID = employee.WORKOUID and da.DAILYATTENDANCEID between 60000 and 61999";
@@ -148,51 +148,51 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetDailyAttendanceRegisterReportBoundsTheAttendanceDates()
         {
-            Assert.Equal(1L, Db.Employees(dal.GetDailyAttendanceRegisterReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(DailyAttendanceDAL.GetDailyAttendanceRegisterReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login())));
         }
 
         [Fact]
         public void GetDailyAttendanceRegisterNewReportFiltersTheEmployeesUnit()
         {
-            Assert.Equal(0L, Db.Employees(dal.GetDailyAttendanceRegisterNewReport(RegisterQuery, Caller.Criteria(("OUId", 60002)), Caller.Login())));
+            Assert.Equal(0L, Db.Employees(DailyAttendanceDAL.GetDailyAttendanceRegisterNewReport(RegisterQuery, Caller.Criteria(("OUId", 60002)), Caller.Login())));
         }
 
         [Fact]
         public void GetApplyDailyAttendanceWorkHoursReportBoundsTheDaysAndFiltersTheDesignation()
         {
-            Assert.Equal(1L, Db.Employees(dal.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("DesignationId", 60011)), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(DailyAttendanceDAL.GetApplyDailyAttendanceWorkHoursReport(RegisterQuery, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("DesignationId", 60011)), Caller.Login())));
         }
 
         [Fact]
         public void GetAttendanceRegisterReportNewFillsEachDaysShiftTimesAndDayTypeAndCounts()
         {
-            var criteria = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "60001"));
-            var rows = dal.GetAttendanceRegisterReportNew(-1, -1, criteria, Caller.Login(60001));
-            Assert.Equal(new[] { "R001", "R002" }, rows.Select(r => r.EmployeeCode));
-            Assert.Equal(("PP", "CL", "GEN", 540, 1m, 1m, "Female"), (rows[0].Leave4, rows[0].Leave5, rows[0].Shift4, rows[0].DATE4, rows[0].Present, rows[0].Leave, rows[0].EmployeeSex));
-            Assert.Equal("PA", rows[1].Leave4);
-            Assert.Equal(2, dal.GetAttendanceRegisterReportNew(-1, -1, criteria, Caller.Login(60001), true).Single().NumberOfRecords);
+            var MayOfUnit = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "60001"));
+            var Rows = DailyAttendanceDAL.GetAttendanceRegisterReportNew(-1, -1, MayOfUnit, Caller.Login(60001));
+            Assert.Equal(new[] { "R001", "R002" }, Rows.Select(Row => Row.EmployeeCode));
+            Assert.Equal(("PP", "CL", "GEN", 540, 1m, 1m, "Female"), (Rows[0].Leave4, Rows[0].Leave5, Rows[0].Shift4, Rows[0].DATE4, Rows[0].Present, Rows[0].Leave, Rows[0].EmployeeSex));
+            Assert.Equal("PA", Rows[1].Leave4);
+            Assert.Equal(2, DailyAttendanceDAL.GetAttendanceRegisterReportNew(-1, -1, MayOfUnit, Caller.Login(60001), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void GetDailyAttendanceSummaryCountsEachEmployeesDaysAndTheDaysSinceLastPresent()
         {
             Db.Exec("update TDAILYATTENDANCE set WORKTYPEID = 60012 where DAILYATTENDANCEID between 60000 and 61999");
-            var criteria = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "60001"), ("ReportType", 0));
-            var rows = dal.GetDailyAttendanceSummary(0, -1, -1, criteria, Caller.Login(60001));
-            Assert.Equal(new[] { ("R001", 2, 1, 1, 27), ("R002", 1, 0, 0, 0) }, rows.OrderBy(r => r.EmployeeCode).Select(r => (r.EmployeeCode, r.NoofDays, r.PresentDays, r.AbsentDays, r.DaysSinceLastPresent)));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetDailyAttendanceSummary(0, -1, -1, Caller.Criteria(("OUId", "60001")), Caller.Login(60001)));
+            var MayOfUnit = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "60001"), ("ReportType", 0));
+            var Rows = DailyAttendanceDAL.GetDailyAttendanceSummary(0, -1, -1, MayOfUnit, Caller.Login(60001));
+            Assert.Equal(new[] { ("R001", 2, 1, 1, 27), ("R002", 1, 0, 0, 0) }, Rows.OrderBy(Row => Row.EmployeeCode).Select(Row => (Row.EmployeeCode, Row.NoofDays, Row.PresentDays, Row.AbsentDays, Row.DaysSinceLastPresent)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => DailyAttendanceDAL.GetDailyAttendanceSummary(0, -1, -1, Caller.Criteria(("OUId", "60001")), Caller.Login(60001)));
         }
 
         [Fact]
         public void GetDailyAttendanceMultiEmployeeDetailListsTheUnitsDaysWithTimesAndCountsThem()
         {
             Db.Exec("update TDAILYATTENDANCE set WORKTYPEID = 60012 where DAILYATTENDANCEID between 60000 and 61999");
-            var days = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 5)));
-            var rows = dal.GetDailyAttendanceMultiEmployeeDetail(days, Caller.Login(60001), -1, -1);
-            Assert.Equal(new[] { (60001, "09:00", "FullWorkingDay"), (60003, "09:00", "HalfWorking"), (60002, "00:00", "Leave") }, rows.Select(r => (r.DailyAttendanceId, r.InTimeInHrs, r.DayTypeText)));
-            Assert.Equal(3, dal.GetDailyAttendanceMultiEmployeeDetail(days, Caller.Login(60001), -1, -1, true).Single().Count);
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.GetDailyAttendanceMultiEmployeeDetail(Caller.Criteria(("SinglePunch", 1)), Caller.Login(60001), -1, -1));
+            var TwoDays = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 5)));
+            var Rows = DailyAttendanceDAL.GetDailyAttendanceMultiEmployeeDetail(TwoDays, Caller.Login(60001), -1, -1);
+            Assert.Equal(new[] { (60001, "09:00", "FullWorkingDay"), (60003, "09:00", "HalfWorking"), (60002, "00:00", "Leave") }, Rows.Select(Row => (Row.DailyAttendanceId, Row.InTimeInHrs, Row.DayTypeText)));
+            Assert.Equal(3, DailyAttendanceDAL.GetDailyAttendanceMultiEmployeeDetail(TwoDays, Caller.Login(60001), -1, -1, true).Single().Count);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => DailyAttendanceDAL.GetDailyAttendanceMultiEmployeeDetail(Caller.Criteria(("SinglePunch", 1)), Caller.Login(60001), -1, -1));
         }
 
         [Fact]
@@ -201,36 +201,36 @@ namespace Evrenia.PayrollDAL.Tests
             Db.Exec(@"update MEMPLOYEE set PUNCHTYPE = 1, DATEOFJOINING = '2020-01-01', ACTUALDATEOFRETIRMENT = '2060-01-01' where EMPLOYEEID = 60001;
                 insert into TPUNCH (PUNCHID, EMPLOYEEID, ATTENDANCEDATE, PUNCHDATE, PUNCHTIME, PUNCHSTATUS, PUNCHTYPE, RECORDTYPE) values
                     (60001, 60001, '2026-05-04', '2026-05-04', 540, 0, 0, 0), (60002, 60001, '2026-05-04', '2026-05-04', 1000, 1, 0, 0);");
-            var days = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 5)), ("WorkOUId", 60001));
-            var rows = dal.GetAttendanceVsPunchReport(-1, -1, days, Caller.Login(60001));
+            var TwoDays = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 5)), ("WorkOUId", 60001));
+            var Rows = DailyAttendanceDAL.GetAttendanceVsPunchReport(-1, -1, TwoDays, Caller.Login(60001));
             Assert.Equal(new[] { ("R001", "09:00", "16:40", "18:00", "Mismatch"), ("R001", "00:00", "00:00", "00:00", "Normal") },
-                rows.Select(r => (r.EmployeeCode, r.CallPunchInTime, r.CallPunchOutTime, r.CallAttOutTime, r.Status)));
-            Assert.Equal(2, dal.GetAttendanceVsPunchReport(-1, -1, days, Caller.Login(60001), true).Single().NumberOfRecords);
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetAttendanceVsPunchReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4))), Caller.Login(60001)));
+                Rows.Select(Row => (Row.EmployeeCode, Row.CallPunchInTime, Row.CallPunchOutTime, Row.CallAttOutTime, Row.Status)));
+            Assert.Equal(2, DailyAttendanceDAL.GetAttendanceVsPunchReport(-1, -1, TwoDays, Caller.Login(60001), true).Single().NumberOfRecords);
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => DailyAttendanceDAL.GetAttendanceVsPunchReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4))), Caller.Login(60001)));
         }
 
         [Fact]
         public void GetDailyAttendanceDetailHoursReportSetsEachDaysTimesAndTotalsAndCountsThem()
         {
-            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "60001"));
-            var rows = dal.GetDailyAttendanceDetailHoursReport(-1, -1, may, Caller.Login(60001));
-            Assert.Equal(new[] { "R001", "R002" }, rows.Select(r => r.EmployeeCode));
-            Assert.Equal(("09:00", 1080, 1m, 1m, 10), (rows[0].CallDATE4, rows[0].OUTDATE4, rows[0].Present, rows[0].Leave, rows[0].TotalLateInHours));
-            Assert.Equal(2, dal.GetDailyAttendanceDetailHoursReport(-1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
-            var notThisUnit = Caller.Criteria(("OUId", "60001"));
-            notThisUnit.SectionCriteriaList[0].AttributesCriteriaList[0].OperationType = Evrenia.FrameworkDAL.DTO.Criteria.CriteriaDTO.OperationType.NotEqual;
-            Assert.DoesNotContain(dal.GetDailyAttendanceDetailHoursReport(-1, -1, notThisUnit, Caller.Login(60001)), r => r.EmployeeId == 60001);
+            var MayOfUnit = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "60001"));
+            var Rows = DailyAttendanceDAL.GetDailyAttendanceDetailHoursReport(-1, -1, MayOfUnit, Caller.Login(60001));
+            Assert.Equal(new[] { "R001", "R002" }, Rows.Select(Row => Row.EmployeeCode));
+            Assert.Equal(("09:00", 1080, 1m, 1m, 10), (Rows[0].CallDATE4, Rows[0].OUTDATE4, Rows[0].Present, Rows[0].Leave, Rows[0].TotalLateInHours));
+            Assert.Equal(2, DailyAttendanceDAL.GetDailyAttendanceDetailHoursReport(-1, -1, MayOfUnit, Caller.Login(60001), true).Single().NumberOfRecords);
+            var NotThisUnit = Caller.Criteria(("OUId", "60001"));
+            NotThisUnit.SectionCriteriaList[0].AttributesCriteriaList[0].OperationType = Evrenia.FrameworkDAL.DTO.Criteria.CriteriaDTO.OperationType.NotEqual;
+            Assert.DoesNotContain(DailyAttendanceDAL.GetDailyAttendanceDetailHoursReport(-1, -1, NotThisUnit, Caller.Login(60001)), Row => Row.EmployeeId == 60001);
         }
 
         [Fact]
         public void LoadDailyAttendanceFromPunchWorksOutEachEmployeesDayOfTheUnit()
         {
             SitePunchesAndPostings();
-            var filter = new Evrenia.PayrollDAL.DTO.DailyAttendance.DailyAttendanceFilterDTO { AttendanceDate = Epoch(2026, 5, 4), OuId = 60001 };
-            var rows = dal.LoadDailyAttendanceFromPunch(filter, Caller.Login(60001), -1, -1, false);
-            Assert.Equal(new[] { ("R001", 0, 540, 0), ("R002", 1, 240, 300) }, rows.OrderBy(r => r.EmployeeCode).Select(r => (r.EmployeeCode, r.DailyAttendanceDayType, r.DailyAttendanceWorkedHours, r.DailyAttendanceEarlyOut)));
-            Assert.All(rows, r => Assert.Equal(("Chennai", "GEN"), (r.DailyAttendanceLocation, r.ShiftCode)));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.LoadDailyAttendanceFromPunch(new Evrenia.PayrollDAL.DTO.DailyAttendance.DailyAttendanceFilterDTO(), Caller.Login(60001), -1, -1, false));
+            var Filter = new Evrenia.PayrollDAL.DTO.DailyAttendance.DailyAttendanceFilterDTO { AttendanceDate = Epoch(2026, 5, 4), OuId = 60001 };
+            var Rows = DailyAttendanceDAL.LoadDailyAttendanceFromPunch(Filter, Caller.Login(60001), -1, -1, false);
+            Assert.Equal(new[] { ("R001", 0, 540, 0), ("R002", 1, 240, 300) }, Rows.OrderBy(Row => Row.EmployeeCode).Select(Row => (Row.EmployeeCode, Row.DailyAttendanceDayType, Row.DailyAttendanceWorkedHours, Row.DailyAttendanceEarlyOut)));
+            Assert.All(Rows, Row => Assert.Equal(("Chennai", "GEN"), (Row.DailyAttendanceLocation, Row.ShiftCode)));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => DailyAttendanceDAL.LoadDailyAttendanceFromPunch(new Evrenia.PayrollDAL.DTO.DailyAttendance.DailyAttendanceFilterDTO(), Caller.Login(60001), -1, -1, false));
         }
 
         // The 4 May days of both employees (punch type 1, a 480-minute day or 240 for half) with their worked minutes and
@@ -263,25 +263,25 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void UpdateDailyattendanceforSameAndAcrossDateWorksOutEachDayFromItsPunchesToItsTextDayType()
         {
-            var filter = Recompute(60001);
+            var Filter = Recompute(60001);
             Db.Exec("update TDAILYATTENDANCE set DAYTYPE = 8 where DAILYATTENDANCEID between 60000 and 61999");
-            dal.UpdateDailyattendanceforSameAndAcrossDate(filter, Caller.Login(60001));
-            Assert.Equal("Daily attendance updated from punches.", dal.LoadandUpdateDailyAttendanceFromPunch(filter, Caller.Login(60001)));
+            DailyAttendanceDAL.UpdateDailyattendanceforSameAndAcrossDate(Filter, Caller.Login(60001));
+            Assert.Equal("Daily attendance updated from punches.", DailyAttendanceDAL.LoadandUpdateDailyAttendanceFromPunch(Filter, Caller.Login(60001)));
             Assert.Equal("480:0:PP 240:1:PA", Days());
         }
 
         [Fact]
         public void UpdateDailyattendanceforSameAndAcrossDateRunsTheBatchOvertimeOfAUnitWithoutOTFormulaAndEnds()
         {
-            dal.UpdateDailyattendanceforSameAndAcrossDate(Recompute(-1), Caller.Login(60001));
+            DailyAttendanceDAL.UpdateDailyattendanceforSameAndAcrossDate(Recompute(-1), Caller.Login(60001));
             Assert.Equal("480:0:PP 240:1:PA", Days());
         }
 
         [Fact]
         public void UpdateDailyattendanceforSameAndAcrossDateFineTunedWorksOutEachDaysMinutesToItsTextDayType()
         {
-            var day = new DateTime(2026, 5, 4);
-            dal.UpdateDailyattendanceforSameAndAcrossDateFineTuned(day, day, Recompute(-1), Caller.Login(60001));
+            var Day = new DateTime(2026, 5, 4);
+            DailyAttendanceDAL.UpdateDailyattendanceforSameAndAcrossDateFineTuned(Day, Day, Recompute(-1), Caller.Login(60001));
             Assert.Equal("480:0:PP 240:1:PA", Days());
         }
 
@@ -301,11 +301,11 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MGCM (GCMID, GCMCODE, GCMNAME, GCMTYPEID) values (60015, 'RIG', 'Rigger', -1399999995);
                 insert into TPOSTINGPOSITION (POSTINGPOSITIONID, EMPLOYEEID, PARTYBRANCHID, POSTINGSTATUS, FROMDATE, TODATE, MMDETAILID, WORKTYPEID) values
                     (60001, 60001, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60015), (60002, 60002, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60015);");
-            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)));
-            var rows = dal.GETEmployeePendingTimeSheet(1, -1, -1, may, Caller.Login(60001));
-            Assert.Equal(rows.Count, dal.GETEmployeePendingTimeSheet(1, -1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
-            Assert.Equal(("RIG", 2), rows.Where(r => r.PartyCode == "RG-ACME").Select(r => (r.RoleCode, r.NoofEmployees)).Single());
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GETEmployeePendingTimeSheet(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1))), Caller.Login(60001)));
+            var MayDates = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)));
+            var Rows = DailyAttendanceDAL.GETEmployeePendingTimeSheet(1, -1, -1, MayDates, Caller.Login(60001));
+            Assert.Equal(Rows.Count, DailyAttendanceDAL.GETEmployeePendingTimeSheet(1, -1, -1, MayDates, Caller.Login(60001), true).Single().NumberOfRecords);
+            Assert.Equal(("RIG", 2), Rows.Where(Row => Row.PartyCode == "RG-ACME").Select(Row => (Row.RoleCode, Row.NoofEmployees)).Single());
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => DailyAttendanceDAL.GETEmployeePendingTimeSheet(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1))), Caller.Login(60001)));
         }
 
         [Fact]
@@ -323,11 +323,11 @@ namespace Evrenia.PayrollDAL.Tests
                     where EMPLOYEEID between 60000 and 61999;
                 update MDEPARTMENT set DEPARTMENTHEADID = 60001 where DEPARTMENTID = 60001;
                 update TDAILYATTENDANCE set WORKTYPEID = 60012, PREVIOUSSHIFTID = 60001, MMDETAILID = 60001, INTIME = 560 where DAILYATTENDANCEID between 60000 and 61999;");
-            var may = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"), ("Type", "1"));
-            var rows = dal.GetDailyAttendanceReport(-1, -1, may, Caller.Login(60001));
+            var MayOfUnit = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"), ("Type", "1"));
+            var Rows = DailyAttendanceDAL.GetDailyAttendanceReport(-1, -1, MayOfUnit, Caller.Login(60001));
             Assert.Equal(new[] { (60001, "F", "09:20", 2, 40), (60002, "L", "09:20", 2, 40), (60003, "HW-HA", "09:20", 1, 20) },
-                rows.OrderBy(r => r.DailyAttendanceId).Select(r => (r.DailyAttendanceId, r.DayType, r.DailyAttendanceCalInTime, r.NoofTimes, r.TotalMinutes)));
-            Assert.Equal(3, dal.GetDailyAttendanceReport(-1, -1, may, Caller.Login(60001), true).Single().NumberOfRecords);
+                Rows.OrderBy(Row => Row.DailyAttendanceId).Select(Row => (Row.DailyAttendanceId, Row.DayType, Row.DailyAttendanceCalInTime, Row.NoofTimes, Row.TotalMinutes)));
+            Assert.Equal(3, DailyAttendanceDAL.GetDailyAttendanceReport(-1, -1, MayOfUnit, Caller.Login(60001), true).Single().NumberOfRecords);
         }
     }
 }

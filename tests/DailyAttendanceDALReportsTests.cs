@@ -12,7 +12,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class DailyAttendanceDALReportsTests
     {
-        private readonly DailyAttendanceDAL dal = new DailyAttendanceDAL();
+        private readonly DailyAttendanceDAL DailyAttendanceDAL = new DailyAttendanceDAL();
         private const int ErrorLogClient = -1399999814;
 
         // One unit and shift (09:00-18:00, 8 working hours), two employees on 4 May 2026: Asha punched in, out and in again;
@@ -73,12 +73,12 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void RunErrorLogFlagsOddPunchesAndShortHoursOfTheErrorLogClient()
         {
-            var login = Caller.Login(56001);
-            login.ClientId = ErrorLogClient;
-            var session = new GenericNhibernateLazyLoadingFrameDAL(login);
-            dal.RunErrorLog("2026/05/04", "2026/05/05", login, session);
-            var errors = dal.GetErorLogFromTemp(session, "", login);
-            Assert.Equal(new[] { (56001, "ODD"), (56002, "SHORT") }, errors.Select(e => (e.EmployeeId, e.ErrorLogCode)).OrderBy(e => e.EmployeeId));
+            var ClientLogin = Caller.Login(56001);
+            ClientLogin.ClientId = ErrorLogClient;
+            var Session = new GenericNhibernateLazyLoadingFrameDAL(ClientLogin);
+            DailyAttendanceDAL.RunErrorLog("2026/05/04", "2026/05/05", ClientLogin, Session);
+            var Errors = DailyAttendanceDAL.GetErorLogFromTemp(Session, "", ClientLogin);
+            Assert.Equal(new[] { (56001, "ODD"), (56002, "SHORT") }, Errors.Select(Error => (Error.EmployeeId, Error.ErrorLogCode)).OrderBy(Error => Error.EmployeeId));
         }
 
         private const string AttendanceQuery = "select datt.EMPLOYEEID from TDAILYATTENDANCE datt, MEMPLOYEE emp, MORGANIZATIONUNIT ou where datt.EMPLOYEEID = emp.EMPLOYEEID and ou.OUID = emp.WORKOUID and datt.DAILYATTENDANCEID between 56000 and 57999";
@@ -87,48 +87,48 @@ namespace Evrenia.PayrollDAL.Tests
         public void GetDailyAttendanceAnalysisPayPeriodFiltersThePayPeriod()
         {
             const string Sql = "select p.PAYPERIODID as EmployeeId from MPAYPERIOD p where p.PAYPERIODID between 56000 and 57999";
-            Assert.Equal(1L, Db.Employees(dal.GetDailyAttendanceAnalysisPayPeriod(Sql, Caller.Criteria(("PayPeriodId", 56001)), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(DailyAttendanceDAL.GetDailyAttendanceAnalysisPayPeriod(Sql, Caller.Criteria(("PayPeriodId", 56001)), Caller.Login())));
         }
 
         [Fact]
         public void GetDailyAttendanceAnalysisReportFiltersTheEmployee()
         {
             const string Sql = "select datt.EMPLOYEEID from TDAILYATTENDANCE datt, MEMPLOYEE emp where datt.EMPLOYEEID = emp.EMPLOYEEID and datt.DAILYATTENDANCEID between 56000 and 57999";
-            Assert.Equal(1L, Db.Employees(dal.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("EmployeeId", 56002), ("DepartmentId", 56002)), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(DailyAttendanceDAL.GetDailyAttendanceAnalysisReport(Sql, Caller.Criteria(("EmployeeId", 56002), ("DepartmentId", 56002)), Caller.Login())));
         }
 
         [Fact]
         public void GetDailyAttendanceSummaryReportFiltersTheAttendanceDepartment()
         {
-            Assert.Equal(1L, Db.Employees(dal.GetDailyAttendanceSummaryReport(AttendanceQuery, Caller.Criteria(("DepartmentId", 56001), ("PeriodToDate", Epoch(2026, 5, 4))), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(DailyAttendanceDAL.GetDailyAttendanceSummaryReport(AttendanceQuery, Caller.Criteria(("DepartmentId", 56001), ("PeriodToDate", Epoch(2026, 5, 4))), Caller.Login())));
         }
 
         [Fact]
         public void GetDailyAttendanceSummaryLongReportFiltersTheEmployeesDepartment()
         {
-            Assert.Equal(1L, Db.Employees(dal.GetDailyAttendanceSummaryLongReport(AttendanceQuery, Caller.Criteria(("DepartmentId", 56001)), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(DailyAttendanceDAL.GetDailyAttendanceSummaryLongReport(AttendanceQuery, Caller.Criteria(("DepartmentId", 56001)), Caller.Login())));
         }
 
         [Fact]
         public void GetDailyAttendanceStrengthSummarReportFiltersTheUnit()
         {
             const string Sql = "select a.EMPLOYEEID from TDAILYATTENDANCE a, MEMPLOYEE b, MSHIFT shift where a.EMPLOYEEID = b.EMPLOYEEID and a.SHIFTID = shift.SHIFTID and a.DAILYATTENDANCEID between 56000 and 57999";
-            Assert.Equal(0L, Db.Employees(dal.GetDailyAttendanceStrengthSummarReport(Sql, Caller.Criteria(("OUID", 56002)), Caller.Login())));
+            Assert.Equal(0L, Db.Employees(DailyAttendanceDAL.GetDailyAttendanceStrengthSummarReport(Sql, Caller.Criteria(("OUID", 56002)), Caller.Login())));
         }
 
         [Fact]
         public void GetApplyAttendanceVsPunchReportKeepsDifferingTimes()
         {
             const string Sql = "select a.EMPLOYEEID from MEMPLOYEE a, MORGANIZATIONUNIT ou, TDAILYATTENDANCE b, TDAILYATTENDANCE e where ou.OUID = a.WORKOUID and b.EMPLOYEEID = a.EMPLOYEEID and e.DAILYATTENDANCEID = 56001 and b.DAILYATTENDANCEID between 56000 and 57999";
-            Assert.Equal(1L, Db.Employees(dal.GetApplyAttendanceVsPunchReport(Sql, Caller.Criteria(("Status", 0), ("WorkOUId", 56001)), Caller.Login())));
+            Assert.Equal(1L, Db.Employees(DailyAttendanceDAL.GetApplyAttendanceVsPunchReport(Sql, Caller.Criteria(("Status", 0), ("WorkOUId", 56001)), Caller.Login())));
         }
 
         [Fact]
         public void GetApplyDailyAttendanceWithLeaveSummaryReportBoundsTheDays()
         {
             const string Sql = "select employee.EMPLOYEEID from MEMPLOYEE employee, MORGANIZATIONUNIT ou, (select date '2026-05-04' as d union all select date '2026-05-06') datetally where ou.OUID = employee.WORKOUID and employee.EMPLOYEEID between 56000 and 57999";
-            var criteria = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56001));
-            Assert.Equal(1L, Db.Employees(dal.GetApplyDailyAttendanceWithLeaveSummaryReport(Sql, criteria, Caller.Login())));
+            var AshaFromFifthMay = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 5)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56001));
+            Assert.Equal(1L, Db.Employees(DailyAttendanceDAL.GetApplyDailyAttendanceWithLeaveSummaryReport(Sql, AshaFromFifthMay, Caller.Login())));
         }
 
         // Asha was absent without a word on the two days before today; Bala came in once (10:00) and never punched out yesterday.
@@ -148,29 +148,29 @@ namespace Evrenia.PayrollDAL.Tests
         public void GetSingleAttendancePunchDashboardGroupsAbsencesSinglePunchesAndLeaveDays()
         {
             AbsentDaysOfThisPayPeriod();
-            var recent = ("PeriodFromDate", (object)new DateTimeOffset(DateTime.UtcNow.Date.AddDays(-5)).ToUnixTimeMilliseconds());
-            var grouped = JObject.Parse(dal.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(recent, ("DTOType", "0"), ("Type", -1), ("OUId", 56001)), Caller.Login(56001)));
-            Assert.Equal(new[] { 56001, 56001 }, grouped["UnInformedLeave"].Select(r => (int)r["EmployeeId"]));
-            Assert.Equal("10:00", (string)grouped["SinglePunchArray"].Single()["InTime"]);
-            Assert.Empty(grouped["NotEnoughMinutesDashboard"]);
+            var Recent = ("PeriodFromDate", (object)new DateTimeOffset(DateTime.UtcNow.Date.AddDays(-5)).ToUnixTimeMilliseconds());
+            var Grouped = JObject.Parse(DailyAttendanceDAL.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(Recent, ("DTOType", "0"), ("Type", -1), ("OUId", 56001)), Caller.Login(56001)));
+            Assert.Equal(new[] { 56001, 56001 }, Grouped["UnInformedLeave"].Select(Row => (int)Row["EmployeeId"]));
+            Assert.Equal("10:00", (string)Grouped["SinglePunchArray"].Single()["InTime"]);
+            Assert.Empty(Grouped["NotEnoughMinutesDashboard"]);
 
-            var leaveDays = JArray.Parse(dal.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(("Type", 4)), Caller.Login(56001)));
-            var asha = leaveDays.Single(r => (int)r["EmployeeId"] == 56001);
-            Assert.Equal(2, (int)asha["Num"]);
-            Assert.Equal(string.Join(", ", new[] { -2, -1 }.Select(d => DateTime.Today.AddDays(d).ToString("dd MMM yy"))), (string)asha["AttendanceDate"]);
-            Assert.Equal(1, (int)leaveDays.Single(r => (int)r["EmployeeId"] == 56002)["Num"]);
+            var LeaveDays = JArray.Parse(DailyAttendanceDAL.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(("Type", 4)), Caller.Login(56001)));
+            var Asha = LeaveDays.Single(Row => (int)Row["EmployeeId"] == 56001);
+            Assert.Equal(2, (int)Asha["Num"]);
+            Assert.Equal(string.Join(", ", new[] { -2, -1 }.Select(Offset => DateTime.Today.AddDays(Offset).ToString("dd MMM yy"))), (string)Asha["AttendanceDate"]);
+            Assert.Equal(1, (int)LeaveDays.Single(Row => (int)Row["EmployeeId"] == 56002)["Num"]);
 
-            Assert.Throws<MethodNotAllowedException>(() => dal.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(("Type", 9)), Caller.Login(56001)));
+            Assert.Throws<MethodNotAllowedException>(() => DailyAttendanceDAL.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(("Type", 9)), Caller.Login(56001)));
         }
 
         [Fact]
         public void GetODDPunchReportListsDaysWithAnOddNumberOfPunchesAndCountsThem()
         {
-            var day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 4)), ("OUId", 56001));
-            var odd = dal.GetODDPunchReport(-1, -1, day, Caller.Login(56001)).Single();
-            Assert.Equal((56001, "09:00,13:00,13:40", "Quality", "Batch 1"), (odd.EmployeeId, odd.Remarks, odd.DepartmentName, odd.Batch));
-            Assert.Equal(3, dal.GetODDPunchReport(-1, -1, day, Caller.Login(56001), true).Single().NumberOfRecords);
-            Assert.Throws<NotFoundException>(() => dal.GetODDPunchReport(-1, -1, Caller.Criteria(("OUId", 56001)), Caller.Login(56001)));
+            var Day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 4)), ("OUId", 56001));
+            var Odd = DailyAttendanceDAL.GetODDPunchReport(-1, -1, Day, Caller.Login(56001)).Single();
+            Assert.Equal((56001, "09:00,13:00,13:40", "Quality", "Batch 1"), (Odd.EmployeeId, Odd.Remarks, Odd.DepartmentName, Odd.Batch));
+            Assert.Equal(3, DailyAttendanceDAL.GetODDPunchReport(-1, -1, Day, Caller.Login(56001), true).Single().NumberOfRecords);
+            Assert.Throws<NotFoundException>(() => DailyAttendanceDAL.GetODDPunchReport(-1, -1, Caller.Criteria(("OUId", 56001)), Caller.Login(56001)));
         }
 
         [Fact]
@@ -181,15 +181,15 @@ namespace Evrenia.PayrollDAL.Tests
                     (56001, 56001, '2026-05-04', 'May Day', 0), (56002, 56001, '2026-05-11', 'Founders day', 0);
                 update MEMPLOYEE set CALENDARID = 56001 where EMPLOYEEID in (56001, 56002);
                 update MORGANIZATIONUNIT set CALENDARID = 56001 where OUID = 56001;");
-            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("WorkOUId", 56001));
-            var worked = dal.GetFORMVAReport(0, -1, -1, may, Caller.Login(56001));
-            Assert.Equal(new[] { "D001", "D002" }, worked.Select(r => r.EmployeeCode));
-            Assert.Equal("May Day", worked[0].Particulars);
-            Assert.Equal(2, dal.GetFORMVAReport(0, -1, -1, may, Caller.Login(56001), true).Single().NumberOfRecords);
+            var May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("WorkOUId", 56001));
+            var Worked = DailyAttendanceDAL.GetFORMVAReport(0, -1, -1, May, Caller.Login(56001));
+            Assert.Equal(new[] { "D001", "D002" }, Worked.Select(Row => Row.EmployeeCode));
+            Assert.Equal("May Day", Worked[0].Particulars);
+            Assert.Equal(2, DailyAttendanceDAL.GetFORMVAReport(0, -1, -1, May, Caller.Login(56001), true).Single().NumberOfRecords);
 
-            var holidays = dal.GetFORMVAReport(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56002)), Caller.Login(56001));
-            Assert.Equal(new[] { "May Day", "Founders day" }, holidays.Select(h => h.Particulars));
-            Assert.All(holidays, h => Assert.Equal("HH", h.EmployeeLeaveType));
+            var Holidays = DailyAttendanceDAL.GetFORMVAReport(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56002)), Caller.Login(56001));
+            Assert.Equal(new[] { "May Day", "Founders day" }, Holidays.Select(Holiday => Holiday.Particulars));
+            Assert.All(Holidays, Holiday => Assert.Equal("HH", Holiday.EmployeeLeaveType));
         }
 
         [Fact]
@@ -199,12 +199,12 @@ namespace Evrenia.PayrollDAL.Tests
             Db.Exec(@"delete from MPAYPERIOD where PAYPERIODID not between 56000 and 57999 and FROMDATE >= '2026-05-01' and TODATE <= '2026-05-31';
                 update MEMPLOYEE set STATUS = 1, EMPLOYEESTATUS = 0 where EMPLOYEEID in (56001, 56002);
                 insert into TMONTHLYATTENDANCE (MONTHLYATTENDANCEID, OUID, PAYPERIODID, EMPLOYEEID, WORKEDDAYS, WORKEDHOURS) values (56001, 56001, 56001, 56001, 20, 9600);");
-            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", "56001,56002"));
-            var rows = dal.GetDailyVsMonthlyComparisonReport(-1, -1, may, Caller.Login(56001));
-            Assert.Equal(new[] { ("D002", 300, 0m), ("D001", 480, 20m) }, rows.Select(r => (r.EmployeeCode, r.WorkedHours, r.MWorkedDays)));
-            Assert.Equal("08:00", rows[1].CallWorkedHours);
-            Assert.Equal(0.5m, rows[1].WorkedDays);
-            Assert.Equal(2, dal.GetDailyVsMonthlyComparisonReport(-1, -1, may, Caller.Login(56001), true).Single().NumberOfRecords);
+            var May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", "56001,56002"));
+            var Rows = DailyAttendanceDAL.GetDailyVsMonthlyComparisonReport(-1, -1, May, Caller.Login(56001));
+            Assert.Equal(new[] { ("D002", 300, 0m), ("D001", 480, 20m) }, Rows.Select(Row => (Row.EmployeeCode, Row.WorkedHours, Row.MWorkedDays)));
+            Assert.Equal("08:00", Rows[1].CallWorkedHours);
+            Assert.Equal(0.5m, Rows[1].WorkedDays);
+            Assert.Equal(2, DailyAttendanceDAL.GetDailyVsMonthlyComparisonReport(-1, -1, May, Caller.Login(56001), true).Single().NumberOfRecords);
         }
 
         // Asha's tax sheet of the year (period 56001): May's gross and HRA exemption, June's gross.
@@ -224,11 +224,11 @@ namespace Evrenia.PayrollDAL.Tests
         public void GetEmployeeTDSDetailReportPivotsTheSalaryFieldsOfEachPayPeriod()
         {
             TaxSheets();
-            var rows = JArray.Parse(dal.GetEmployeeTDSDetailReport(-1, -1, Caller.Criteria(("PeriodId", 56001), ("EmployeeId", "56001")), Caller.Login(56001)));
+            var Rows = JArray.Parse(DailyAttendanceDAL.GetEmployeeTDSDetailReport(-1, -1, Caller.Criteria(("PeriodId", 56001), ("EmployeeId", "56001")), Caller.Login(56001)));
             Assert.Equal(new[] { ("May 2026", 50000m, 8000m), ("June 2026", 52000m, 0m) },
-                rows.Select(r => ((string)r["PAYPERIODNAME"], (decimal)r["GROSS"], (decimal)r["HRAEXEMPTION"])));
-            Assert.Empty(JArray.Parse(dal.GetEmployeeTDSDetailReport(-1, -1, Caller.Criteria(("PeriodId", 56001), ("EmployeeId", "56002")), Caller.Login(56001))));
-            Assert.Throws<NotFoundException>(() => dal.GetEmployeeTDSDetailReport(-1, -1, Caller.Criteria(("EmployeeId", "56001")), Caller.Login(56001)));
+                Rows.Select(Row => ((string)Row["PAYPERIODNAME"], (decimal)Row["GROSS"], (decimal)Row["HRAEXEMPTION"])));
+            Assert.Empty(JArray.Parse(DailyAttendanceDAL.GetEmployeeTDSDetailReport(-1, -1, Caller.Criteria(("PeriodId", 56001), ("EmployeeId", "56002")), Caller.Login(56001))));
+            Assert.Throws<NotFoundException>(() => DailyAttendanceDAL.GetEmployeeTDSDetailReport(-1, -1, Caller.Criteria(("EmployeeId", "56001")), Caller.Login(56001)));
         }
 
         [Fact]
@@ -236,13 +236,13 @@ namespace Evrenia.PayrollDAL.Tests
         {
             TaxSheets();
             Db.Exec("update MPAYPERIOD set PERIODTYPE = 0 where PAYPERIODID in (56001, 56002)");
-            var rows = JArray.Parse(dal.GetEmployeeTDSDetailService2Report(-1, -1, Caller.Criteria(("PayTaxTypeId", 56001), ("EmployeeId", "56001"), ("Section", "Sal")), Caller.Login(56001)));
+            var Rows = JArray.Parse(DailyAttendanceDAL.GetEmployeeTDSDetailService2Report(-1, -1, Caller.Criteria(("PayTaxTypeId", 56001), ("EmployeeId", "56001"), ("Section", "Sal")), Caller.Login(56001)));
             Assert.Equal(new[] { ("May-2026", "REGULAR", 50000m), ("Jun-2026", "REGULAR", 52000m) },
-                rows.Select(r => ((string)r["MonthYear "], (string)r["PeriodType"], decimal.Parse((string)r["GROSS"]))));
-            Assert.Equal(8000m, decimal.Parse((string)rows[0]["HRAEXEMPTION"]));
-            Assert.Equal("null", (string)rows[1]["HRAEXEMPTION"]);
-            Assert.Equal("D001", (string)rows[0]["EMPLOYEECODE"]);
-            Assert.Throws<NotFoundException>(() => dal.GetEmployeeTDSDetailService2Report(-1, -1, Caller.Criteria(("EmployeeId", "56001")), Caller.Login(56001)));
+                Rows.Select(Row => ((string)Row["MonthYear "], (string)Row["PeriodType"], decimal.Parse((string)Row["GROSS"]))));
+            Assert.Equal(8000m, decimal.Parse((string)Rows[0]["HRAEXEMPTION"]));
+            Assert.Equal("null", (string)Rows[1]["HRAEXEMPTION"]);
+            Assert.Equal("D001", (string)Rows[0]["EMPLOYEECODE"]);
+            Assert.Throws<NotFoundException>(() => DailyAttendanceDAL.GetEmployeeTDSDetailService2Report(-1, -1, Caller.Criteria(("EmployeeId", "56001")), Caller.Login(56001)));
         }
 
         // Asha's shop-floor days of 11 and 12 May (a time slip approved on the 11th), and Chitra, on the same shift with no attendance.
@@ -265,19 +265,19 @@ namespace Evrenia.PayrollDAL.Tests
         public void GetDailyAttendanceDetailListsTheShiftsDaysThenItsEmployeesWithoutAttendance()
         {
             ShopFloorDays();
-            var rows = dal.GetDailyAttendanceDetail(56001, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 12))), Caller.Login(56001));
-            Assert.Equal(new[] { (56022, "D001", "Shop floor"), (0, "D003", null) }, rows.Select(r => (r.DailyAttendanceId, r.EmployeeCode, r.WorkTypeName)));
-            Assert.Equal("General", rows[1].ShiftDescription);
+            var Rows = DailyAttendanceDAL.GetDailyAttendanceDetail(56001, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 12))), Caller.Login(56001));
+            Assert.Equal(new[] { (56022, "D001", "Shop floor"), (0, "D003", null) }, Rows.Select(Row => (Row.DailyAttendanceId, Row.EmployeeCode, Row.WorkTypeName)));
+            Assert.Equal("General", Rows[1].ShiftDescription);
         }
 
         [Fact]
         public void GetDailyAttendanceEmployeeDetailColoursDaysByTheirRequests()
         {
             ShopFloorDays();
-            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 11)), ("PeriodToDate", Epoch(2026, 5, 12)));
-            var rows = dal.GetDailyAttendanceEmployeeDetail(56001, may, Caller.Login(56001));
-            Assert.Equal(new[] { (56021, 2, "Bengaluru"), (56022, 0, "Bengaluru") }, rows.Select(r => (r.DailyAttendanceId, r.ColorId, r.DailyAttendanceLocation)));
-            Assert.Equal(("GEN", 60, "P"), (rows[0].PlannedShiftCode, rows[0].BreakTime, rows[0].TextDayType));
+            var May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 11)), ("PeriodToDate", Epoch(2026, 5, 12)));
+            var Rows = DailyAttendanceDAL.GetDailyAttendanceEmployeeDetail(56001, May, Caller.Login(56001));
+            Assert.Equal(new[] { (56021, 2, "Bengaluru"), (56022, 0, "Bengaluru") }, Rows.Select(Row => (Row.DailyAttendanceId, Row.ColorId, Row.DailyAttendanceLocation)));
+            Assert.Equal(("GEN", 60, "P"), (Rows[0].PlannedShiftCode, Rows[0].BreakTime, Rows[0].TextDayType));
         }
 
         [Fact]
@@ -289,12 +289,12 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TLEAVE (LEAVEID, OUID, BIZTRANSACTIONTYPEID, LEAVENUMBER, STATUS) values (56001, 56001, 56001, 'CR-1', 1), (56002, 56001, 56002, 'LV-1', 1);
                 insert into TLEAVEDETAIL (LEAVEDETAILID, LEAVEID, EMPLOYEEID, LEAVETYPEID, LEAVEDATE, NUMBEROFDAYS) values
                     (56001, 56001, 56001, 56002, '2026-04-01', 10), (56002, 56002, 56001, 56002, '2026-05-04', 1);");
-            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "56001"), ("HourType", "0"), ("EmployeeId", 56001));
-            var asha = dal.GetDailyAttendanceWithLeaveSummaryReport(-1, -1, may, Caller.Login(56001)).Single(r => r.LeaveCode == "CL");
-            Assert.Equal(1, dal.GetDailyAttendanceWithLeaveSummaryReport(-1, -1, may, Caller.Login(56001), true).Single().NumberOfRecords);
-            Assert.Equal((10m, 1m, 9m), (asha.Opening, asha.TakenLeave, asha.LeaveBalance));
-            Assert.Equal((480, "08:00", 480m, "Mon"), (asha.DATE4, asha.CallDATE4, asha.Total, asha.DayOfDate4));
-            Assert.Throws<NotFoundException>(() => dal.GetDailyAttendanceWithLeaveSummaryReport(-1, -1,
+            var May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "56001"), ("HourType", "0"), ("EmployeeId", 56001));
+            var Asha = DailyAttendanceDAL.GetDailyAttendanceWithLeaveSummaryReport(-1, -1, May, Caller.Login(56001)).Single(Row => Row.LeaveCode == "CL");
+            Assert.Equal(1, DailyAttendanceDAL.GetDailyAttendanceWithLeaveSummaryReport(-1, -1, May, Caller.Login(56001), true).Single().NumberOfRecords);
+            Assert.Equal((10m, 1m, 9m), (Asha.Opening, Asha.TakenLeave, Asha.LeaveBalance));
+            Assert.Equal((480, "08:00", 480m, "Mon"), (Asha.DATE4, Asha.CallDATE4, Asha.Total, Asha.DayOfDate4));
+            Assert.Throws<NotFoundException>(() => DailyAttendanceDAL.GetDailyAttendanceWithLeaveSummaryReport(-1, -1,
                 Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "56001"), ("HourType", "9")), Caller.Login(56001)));
         }
 
@@ -314,11 +314,11 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, FROMDATE, TODATE) values (56001, 56001, 56001, '2026-05-01', '2026-05-31');
                 insert into TDAILYATTENDANCE (DAILYATTENDANCEID, OUID, EMPLOYEEID, ATTENDANCEDATE, SHIFTID, DAYTYPE, MMDETAILID, WORKTYPEID, WORKSUBTYPEID, TIMESHEETID, REMARKS) values
                     (56031, 56001, 56001, '2026-05-18', 56001, 0, 56001, 56012, 56016, 56001, 'Pipe line');");
-            var may = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56001));
-            var sheet = JArray.Parse(dal.GETEmployeeTimeSheetPrintingReport(-1, -1, may, Caller.Login(56001))).Single();
-            Assert.Equal(("TS-1", "Acme Offshore", "India", "Approved"), ((string)sheet["TimeSheetNumber"], (string)sheet["PartyName"], (string)sheet["CountryName"], (string)sheet["Status"]));
-            var day = sheet["TimeSheetDetailArray"].Single();
-            Assert.Equal((new DateTime(2026, 5, 18), "Welding", "Pipe line"), ((DateTime)day["AttendanceDate"], (string)day["WorkSubTypeName"], (string)day["Remarks"]));
+            var May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", 56001));
+            var Sheet = JArray.Parse(DailyAttendanceDAL.GETEmployeeTimeSheetPrintingReport(-1, -1, May, Caller.Login(56001))).Single();
+            Assert.Equal(("TS-1", "Acme Offshore", "India", "Approved"), ((string)Sheet["TimeSheetNumber"], (string)Sheet["PartyName"], (string)Sheet["CountryName"], (string)Sheet["Status"]));
+            var Day = Sheet["TimeSheetDetailArray"].Single();
+            Assert.Equal((new DateTime(2026, 5, 18), "Welding", "Pipe line"), ((DateTime)Day["AttendanceDate"], (string)Day["WorkSubTypeName"], (string)Day["Remarks"]));
         }
     }
 }

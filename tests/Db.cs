@@ -12,12 +12,12 @@ namespace Evrenia.PayrollDAL.Tests
     {
         public static int Exec(string Sql, params (string Name, object Value)[] Parameters)
         {
-            return Run(Sql, Parameters, command => command.ExecuteNonQuery());
+            return Run(Sql, Parameters, Command => Command.ExecuteNonQuery());
         }
 
         public static object Scalar(string Sql, params (string Name, object Value)[] Parameters)
         {
-            return Run(Sql, Parameters, command => command.ExecuteScalar());
+            return Run(Sql, Parameters, Command => Command.ExecuteScalar());
         }
 
         // The rows of Table that the condition Where keeps.
@@ -39,12 +39,14 @@ namespace Evrenia.PayrollDAL.Tests
             _ = NhibernateConfig.SessionFactory;
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            using var connection = new NpgsqlConnection(NhibernateConfig.ConnectionString);
-            connection.Open();
-            using var command = new NpgsqlCommand(Sql, connection);
-            foreach (var (name, value) in Parameters)
-                command.Parameters.AddWithValue(name, value ?? DBNull.Value);
-            return Use(command);
+            using var Connection = new NpgsqlConnection(NhibernateConfig.ConnectionString);
+            Connection.Open();
+            using var Command = new NpgsqlCommand(Sql, Connection);
+            foreach (var (Name, Value) in Parameters)
+            {
+                Command.Parameters.AddWithValue(Name, Value ?? DBNull.Value);
+            }
+            return Use(Command);
         }
     }
 }

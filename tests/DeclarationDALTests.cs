@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class DeclarationDALTests
     {
-        private readonly DeclarationDAL dal = new DeclarationDAL();
+        private readonly DeclarationDAL DeclarationDAL = new DeclarationDAL();
 
         // Period 34000: employee 34010 of unit 34001 declared rent paid (and an empty travel line); employee 34011 has not declared.
         public DeclarationDALTests()
@@ -34,33 +34,33 @@ namespace Evrenia.PayrollDAL.Tests
 
         private static Evrenia.FrameworkDAL.DTO.Login.LoginDTO Login()
         {
-            var login = Caller.Login();
-            login.WorkPeriodId = 34000;
-            return login;
+            var PeriodLogin = Caller.Login();
+            PeriodLogin.WorkPeriodId = 34000;
+            return PeriodLogin;
         }
 
         [Fact]
         public void ViewGivesTheEmployeesDeclarationOrANewOneWhenThereIsNone()
         {
-            var declared = JArray.Parse(dal.GetDeclrationView(-1, -1, Caller.Criteria(("EmployeeId", 34010)), Login())).Single();
-            Assert.Equal((34000, 250000.0), ((int)declared["DeclarationId"], (double)declared["DeclarationPreviousSalary"]));
+            var Declared = JArray.Parse(DeclarationDAL.GetDeclrationView(-1, -1, Caller.Criteria(("EmployeeId", 34010)), Login())).Single();
+            Assert.Equal((34000, 250000.0), ((int)Declared["DeclarationId"], (double)Declared["DeclarationPreviousSalary"]));
 
-            var fresh = JArray.Parse(dal.GetDeclrationView(-1, -1, Caller.Criteria(("EmployeeId", 34011)), Login())).Single();
-            Assert.Equal((0, 34011, 34000, "Finance"), ((int)fresh["DeclarationId"], (int)fresh["EmployeeId"], (int)fresh["PeriodId"], (string)fresh["DepartmentName"]));
+            var Fresh = JArray.Parse(DeclarationDAL.GetDeclrationView(-1, -1, Caller.Criteria(("EmployeeId", 34011)), Login())).Single();
+            Assert.Equal((0, 34011, 34000, "Finance"), ((int)Fresh["DeclarationId"], (int)Fresh["EmployeeId"], (int)Fresh["PeriodId"], (string)Fresh["DepartmentName"]));
         }
 
         [Fact]
         public void ReportSummarisesDeclarationsOrListsTheirLinesAndCountsThem()
         {
-            var unit = Caller.Criteria(("OUId", 34001), ("PeriodId", 34000));
-            var summary = dal.GetDeclarationReport(0, -1, -1, unit, Login()).Single();
-            Assert.Equal(("Submitted", "Old", "Accountant"), (summary.LockStatus, summary.Regime, summary.Designation));
+            var Unit = Caller.Criteria(("OUId", 34001), ("PeriodId", 34000));
+            var Summary = DeclarationDAL.GetDeclarationReport(0, -1, -1, Unit, Login()).Single();
+            Assert.Equal(("Submitted", "Old", "Accountant"), (Summary.LockStatus, Summary.Regime, Summary.Designation));
 
-            var line = dal.GetDeclarationReport(1, -1, -1, unit, Login()).Single();
-            Assert.Equal(("House Rent Paid", "10(13A)", "Landlord", "Metro", 120000m), (line.Type, line.Section, line.TDSName, line.MetroNonmetro, line.DeclaredAmount));
-            Assert.Equal(("01-Apr-2026", ""), (line.FromPeriod, line.ToPeriod));
+            var Line = DeclarationDAL.GetDeclarationReport(1, -1, -1, Unit, Login()).Single();
+            Assert.Equal(("House Rent Paid", "10(13A)", "Landlord", "Metro", 120000m), (Line.Type, Line.Section, Line.TDSName, Line.MetroNonmetro, Line.DeclaredAmount));
+            Assert.Equal(("01-Apr-2026", ""), (Line.FromPeriod, Line.ToPeriod));
 
-            Assert.Equal(1, dal.GetDeclarationReport(0, -1, -1, unit, Login(), true).Single().NumberOfRecords);
+            Assert.Equal(1, DeclarationDAL.GetDeclarationReport(0, -1, -1, Unit, Login(), true).Single().NumberOfRecords);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class ESIPFDALTests
     {
-        private readonly ESIPFDAL dal = new ESIPFDAL();
+        private readonly ESIPFDAL ESIPFDAL = new ESIPFDAL();
 
         // Unit 42201 (user 1 may see it), periods April 42220 and May 42221 of 2026. Lata (42230) is paid both months and
         // joined the fund in April; Mohan (42231) only April. Holidays of the unit's calendar, advances, a Form 12BA statement.
@@ -70,61 +70,61 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void ESIReportSumsThePeriodsContributionsByDispensaryAndCountsThem()
         {
-            var april = Caller.Criteria(("WorkOU", "42201"), ("PayPeriodId", "42220"));
-            var rows = dal.GetESIReport(-1, -1, april, Caller.Login(42201));
-            Assert.Equal(new[] { ("E230", 15000m, 30m, 601m), ("E231", 12000m, 20m, 480m) }, rows.Select(r => (r.EmployeeCode, r.Wages, r.PresentDays, r.TotalESIAmount)));
-            Assert.Equal("Apr 2026", rows[0].PayperiodName);
-            Assert.Equal(2, dal.GetESIReport(-1, -1, april, Caller.Login(42201), true).Single().NumberOfRecords);
+            var April = Caller.Criteria(("WorkOU", "42201"), ("PayPeriodId", "42220"));
+            var Rows = ESIPFDAL.GetESIReport(-1, -1, April, Caller.Login(42201));
+            Assert.Equal(new[] { ("E230", 15000m, 30m, 601m), ("E231", 12000m, 20m, 480m) }, Rows.Select(Row => (Row.EmployeeCode, Row.Wages, Row.PresentDays, Row.TotalESIAmount)));
+            Assert.Equal("Apr 2026", Rows[0].PayperiodName);
+            Assert.Equal(2, ESIPFDAL.GetESIReport(-1, -1, April, Caller.Login(42201), true).Single().NumberOfRecords);
 
-            var bothMonths = dal.GetESIReport(-1, -1, Caller.Criteria(("Type", 1), ("EmployeeId", 42230)), Caller.Login(42201));
-            Assert.Equal((31000m, 59m), (bothMonths.Single().Wages, bothMonths.Single().PresentDays));
+            var BothMonths = ESIPFDAL.GetESIReport(-1, -1, Caller.Criteria(("Type", 1), ("EmployeeId", 42230)), Caller.Login(42201));
+            Assert.Equal((31000m, 59m), (BothMonths.Single().Wages, BothMonths.Single().PresentDays));
         }
 
         [Fact]
         public void PFReportCapsTheWagesAndSharesAndNamesTheNomineeOfNewMembers()
         {
-            var april = Caller.Criteria(("OUId", "42201"), ("PayPeriodId", "42220"));
-            var rows = dal.GetPfReport(-1, -1, april, Caller.Login(42201)).OrderBy(r => r.EmployeeCode).ToList();
-            Assert.Equal((15000m, 15000m, 1250m, 910m, "Ram"), (rows[0].DLIWages, rows[0].PensionWages, rows[0].FPFEmployerAmount, rows[0].ERShare, rows[0].Nominee));
-            Assert.Equal((10000m, 833m, 367m, ""), (rows[1].DLIWages, rows[1].FPFEmployerAmount, rows[1].ERShare, rows[1].Nominee ?? ""));
-            Assert.Equal("Apr 2026", rows[0].PayperiodName);
-            Assert.Equal(2, dal.GetPfReport(-1, -1, april, Caller.Login(42201), true).Single().NumberOfRecords);
+            var April = Caller.Criteria(("OUId", "42201"), ("PayPeriodId", "42220"));
+            var Rows = ESIPFDAL.GetPfReport(-1, -1, April, Caller.Login(42201)).OrderBy(Row => Row.EmployeeCode).ToList();
+            Assert.Equal((15000m, 15000m, 1250m, 910m, "Ram"), (Rows[0].DLIWages, Rows[0].PensionWages, Rows[0].FPFEmployerAmount, Rows[0].ERShare, Rows[0].Nominee));
+            Assert.Equal((10000m, 833m, 367m, ""), (Rows[1].DLIWages, Rows[1].FPFEmployerAmount, Rows[1].ERShare, Rows[1].Nominee ?? ""));
+            Assert.Equal("Apr 2026", Rows[0].PayperiodName);
+            Assert.Equal(2, ESIPFDAL.GetPfReport(-1, -1, April, Caller.Login(42201), true).Single().NumberOfRecords);
 
-            Assert.Throws<NotFoundException>(() => dal.GetPfReport(-1, -1, Caller.Criteria(("PayPeriodId", "")), Caller.Login(42201)));
+            Assert.Throws<NotFoundException>(() => ESIPFDAL.GetPfReport(-1, -1, Caller.Criteria(("PayPeriodId", "")), Caller.Login(42201)));
         }
 
         [Fact]
         public void TNFormVListsAndCountsTheHolidaysOfTheUnitsCalendar()
         {
-            var rows = dal.GetTNFORMVReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1))), Caller.Login(42201));
-            Assert.Equal(new[] { ("Republic Day", "Monday"), ("Independence Day", "Saturday") }, rows.Select(r => (r.Particulars, r.DayName)));
-            Assert.Equal(new long[] { 1, 2 }, rows.Select(r => r.SlNo).OrderBy(n => n));
-            Assert.Equal(2, dal.GetTNFORMVReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1))), Caller.Login(42201), true).Single().NumberOfRecords);
+            var Rows = ESIPFDAL.GetTNFORMVReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1))), Caller.Login(42201));
+            Assert.Equal(new[] { ("Republic Day", "Monday"), ("Independence Day", "Saturday") }, Rows.Select(Row => (Row.Particulars, Row.DayName)));
+            Assert.Equal(new long[] { 1, 2 }, Rows.Select(Row => Row.SlNo).OrderBy(Number => Number));
+            Assert.Equal(2, ESIPFDAL.GetTNFORMVReport(-1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1))), Caller.Login(42201), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void FormPListsTheAdvancesOfThePeriodByNatureAndCountsThem()
         {
-            var april = Caller.Criteria(("PeriodFromDate", Epoch(2026, 4, 1)), ("PeriodToDate", Epoch(2026, 4, 30)), ("OUId", 42201));
-            var row = dal.GetFORMPReport(-1, -1, april, Caller.Login(42201)).Single();
-            Assert.Equal(("E230", "FINE", "Operator"), (row.EmployeeCode, row.AdvanceNature, row.DesignationName));
-            Assert.Equal((new DateTime(2026, 10, 1), new DateTime(2026, 4, 1)), (row.RecoveryTillDate, row.PeriodFromDate));
+            var April = Caller.Criteria(("PeriodFromDate", Epoch(2026, 4, 1)), ("PeriodToDate", Epoch(2026, 4, 30)), ("OUId", 42201));
+            var Row = ESIPFDAL.GetFORMPReport(-1, -1, April, Caller.Login(42201)).Single();
+            Assert.Equal(("E230", "FINE", "Operator"), (Row.EmployeeCode, Row.AdvanceNature, Row.DesignationName));
+            Assert.Equal((new DateTime(2026, 10, 1), new DateTime(2026, 4, 1)), (Row.RecoveryTillDate, Row.PeriodFromDate));
 
-            var all = Caller.Criteria(("PeriodFromDate", Epoch(2026, 4, 1)), ("OUId", 42201));
-            Assert.Equal(new[] { "ADVANCE", "FINE" }, dal.GetFORMPReport(-1, -1, all, Caller.Login(42201)).Select(r => r.AdvanceNature).OrderBy(n => n));
-            Assert.Equal(2, dal.GetFORMPReport(-1, -1, all, Caller.Login(42201), true).Single().NumberOfRecords);
+            var All = Caller.Criteria(("PeriodFromDate", Epoch(2026, 4, 1)), ("OUId", 42201));
+            Assert.Equal(new[] { "ADVANCE", "FINE" }, ESIPFDAL.GetFORMPReport(-1, -1, All, Caller.Login(42201)).Select(Advance => Advance.AdvanceNature).OrderBy(Nature => Nature));
+            Assert.Equal(2, ESIPFDAL.GetFORMPReport(-1, -1, All, Caller.Login(42201), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void Form12BAListsThePerquisitesInOrderAndNeedsPeriodAndUnit()
         {
-            var criteria = Caller.Criteria(("OUId", "42201"), ("PeriodId", "42295"));
-            var rows = dal.GetForm12BAReport(-1, -1, criteria, Caller.Login(42201));
-            Assert.Equal(new[] { ("Accommodation", 30000m), ("Cars", 20000m) }, rows.Select(r => (r.Particulars, r.PerqValue)));
-            Assert.Equal(("TAN123", "HR Head", "2025-26"), (rows[0].Tan, rows[0].InCharge, rows[0].PeriodName));
-            Assert.Equal(2, dal.GetForm12BAReport(-1, -1, criteria, Caller.Login(42201), true).Single().NumberOfRecords);
+            var UnitAndPeriod = Caller.Criteria(("OUId", "42201"), ("PeriodId", "42295"));
+            var Rows = ESIPFDAL.GetForm12BAReport(-1, -1, UnitAndPeriod, Caller.Login(42201));
+            Assert.Equal(new[] { ("Accommodation", 30000m), ("Cars", 20000m) }, Rows.Select(Row => (Row.Particulars, Row.PerqValue)));
+            Assert.Equal(("TAN123", "HR Head", "2025-26"), (Rows[0].Tan, Rows[0].InCharge, Rows[0].PeriodName));
+            Assert.Equal(2, ESIPFDAL.GetForm12BAReport(-1, -1, UnitAndPeriod, Caller.Login(42201), true).Single().NumberOfRecords);
 
-            Assert.Throws<NotFoundException>(() => dal.GetForm12BAReport(-1, -1, Caller.Criteria(("PeriodId", "42295")), Caller.Login(42201)));
+            Assert.Throws<NotFoundException>(() => ESIPFDAL.GetForm12BAReport(-1, -1, Caller.Criteria(("PeriodId", "42295")), Caller.Login(42201)));
         }
     }
 }
