@@ -20,9 +20,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetPayTaxTypeCalculationGivesTheLinesOfOneTaxType()
         {
-            var lines = new PayTaxTypeCalculationDAL().GetPayTaxTypeCalculation(31501, Caller.Login()).OrderBy(l => l.PayTaxTypeCalculationSlNo).ToList();
-            Assert.Equal(new[] { "C1", "C2" }, lines.Select(l => l.PayTaxTypeCalculationCode));
-            Assert.Equal(("GROSS-50000", 2, "Income tax"), (lines[1].PayTaxTypeCalculationFormula, (int)lines[1].PayTaxTypeCalculationType, lines[1].PayTaxTypeName));
+            var Lines = new PayTaxTypeCalculationDAL().GetPayTaxTypeCalculation(31501, Caller.Login()).OrderBy(Line => Line.PayTaxTypeCalculationSlNo).ToList();
+            Assert.Equal(new[] { "C1", "C2" }, Lines.Select(Line => Line.PayTaxTypeCalculationCode));
+            Assert.Equal(("GROSS-50000", 2, "Income tax"), (Lines[1].PayTaxTypeCalculationFormula, (int)Lines[1].PayTaxTypeCalculationType, Lines[1].PayTaxTypeName));
         }
     }
 }

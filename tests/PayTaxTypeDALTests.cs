@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PayTaxTypeDALTests
     {
-        private readonly PayTaxTypeDAL dal = new PayTaxTypeDAL();
+        private readonly PayTaxTypeDAL PayTaxTypeDataAccess = new PayTaxTypeDAL();
 
         // Tax type 31001 with fields Basic and H.R.A (pay-period values, H.R.A read-only) and Rent (employee value);
         // two employees with values for April and May, one of them zero.
@@ -50,30 +50,30 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void LoadPayTaxTypeDetailsListsTheFieldsOfADetailTypeInDisplayOrder()
         {
-            var fields = dal.LoadPayTaxTypeDetails(Caller.Criteria(("PeriodId", 31001), ("PayTaxTypeDetailType", 4)), Caller.Login());
-            Assert.Equal(new[] { "H.R.A", "Basic" }, fields.Select(f => f.PayTaxTypeDetailDisplayName));
-            Assert.Equal(new byte[] { 1, 0 }, fields.Select(f => f.IsReadonly));
+            var Fields = PayTaxTypeDataAccess.LoadPayTaxTypeDetails(Caller.Criteria(("PeriodId", 31001), ("PayTaxTypeDetailType", 4)), Caller.Login());
+            Assert.Equal(new[] { "H.R.A", "Basic" }, Fields.Select(Field => Field.PayTaxTypeDetailDisplayName));
+            Assert.Equal(new byte[] { 1, 0 }, Fields.Select(Field => Field.IsReadonly));
         }
 
         [Fact]
         public void LoadPayTaxEmployeeGivesAnEmployeesValues()
         {
-            var values = dal.LoadPayTaxEmployee(Caller.Criteria(("EmployeeId", 31021)), Caller.Login()).Single();
-            Assert.Equal(("E31021", "Rent", 60000m, "Lease"), (values.EmployeeCode, values.PayTaxTypeDetailDisplayName, values.PayTaxEmployeeDetailNumericValue, values.PayTaxEmployeeDetailRemarks));
+            var Values = PayTaxTypeDataAccess.LoadPayTaxEmployee(Caller.Criteria(("EmployeeId", 31021)), Caller.Login()).Single();
+            Assert.Equal(("E31021", "Rent", 60000m, "Lease"), (Values.EmployeeCode, Values.PayTaxTypeDetailDisplayName, Values.PayTaxEmployeeDetailNumericValue, Values.PayTaxEmployeeDetailRemarks));
         }
 
         [Fact]
         public void LoadPayTaxEmployeePeriodicGivesAnEmployeesValuesOfAPayPeriod()
         {
-            var values = dal.LoadPayTaxEmployeePeriodic(Caller.Criteria(("EmployeeId", 31021), ("PayPeriodId", 31012)), Caller.Login());
-            Assert.Equal(new[] { 31000m, 0m }, values.OrderBy(v => v.PayTaxEmployeePeriodicDetailSlNo).Select(v => v.PayTaxEmployeePeriodicDetailNumericValue));
-            Assert.All(values, v => Assert.Equal("May 2026", v.PayPeriodName));
+            var Values = PayTaxTypeDataAccess.LoadPayTaxEmployeePeriodic(Caller.Criteria(("EmployeeId", 31021), ("PayPeriodId", 31012)), Caller.Login());
+            Assert.Equal(new[] { 31000m, 0m }, Values.OrderBy(Value => Value.PayTaxEmployeePeriodicDetailSlNo).Select(Value => Value.PayTaxEmployeePeriodicDetailNumericValue));
+            Assert.All(Values, Value => Assert.Equal("May 2026", Value.PayPeriodName));
         }
 
         [Fact]
         public void DeletePayTaxTypeDetailRemovesTheFieldsAndTheirSettings()
         {
-            Assert.True(dal.DeletePayTaxTypeDetail(31031, Caller.Login()));
+            Assert.True(PayTaxTypeDataAccess.DeletePayTaxTypeDetail(31031, Caller.Login()));
             Assert.Equal(0L, Db.Scalar("select count(*) from MPAYTAXTYPEDETAIL where PAYTAXTYPEID = 31031"));
             Assert.Equal(0L, Db.Scalar("select count(*) from MPAYTAXTYPEDETAILSETTING where PAYTAXTYPEDETAILSETTINGID = 31051"));
         }
@@ -81,32 +81,32 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PayTaxTypeReportsShowTheFieldsCalculationsOrMapsAndCountThem()
         {
-            var criteria = Caller.Criteria(("PayTaxTypeId", 31031));
-            var general = dal.GetPayTaxTypeReports(0, -1, -1, criteria, Caller.Login());
-            Assert.Equal(new[] { "Basic", "H.R.A", "Rent" }, general.Select(r => r.DisplayName).OrderBy(n => n));
-            Assert.Equal(("Year 2026-27", "Employee Value", "Yes"), general.Where(r => r.FieldName == "RENT").Select(r => (r.PeriodName, r.DetailType, r.IsAttachment)).Single());
+            var TaxTypeCriteria = Caller.Criteria(("PayTaxTypeId", 31031));
+            var General = PayTaxTypeDataAccess.GetPayTaxTypeReports(0, -1, -1, TaxTypeCriteria, Caller.Login());
+            Assert.Equal(new[] { "Basic", "H.R.A", "Rent" }, General.Select(Row => Row.DisplayName).OrderBy(Name => Name));
+            Assert.Equal(("Year 2026-27", "Employee Value", "Yes"), General.Where(Row => Row.FieldName == "RENT").Select(Row => (Row.PeriodName, Row.DetailType, Row.IsAttachment)).Single());
 
-            var calculation = dal.GetPayTaxTypeReports(1, -1, -1, criteria, Caller.Login()).Single();
-            Assert.Equal(("BASIC+HRA", 2, 500000m, "Formula", "N"), (calculation.CalculationFormula, calculation.Phase, calculation.MaxLimit, calculation.ViewType, calculation.DataSource));
+            var Calculation = PayTaxTypeDataAccess.GetPayTaxTypeReports(1, -1, -1, TaxTypeCriteria, Caller.Login()).Single();
+            Assert.Equal(("BASIC+HRA", 2, 500000m, "Formula", "N"), (Calculation.CalculationFormula, Calculation.Phase, Calculation.MaxLimit, Calculation.ViewType, Calculation.DataSource));
 
-            var map = dal.GetPayTaxTypeReports(2, -1, -1, criteria, Caller.Login()).Single();
-            Assert.Equal(("H.R.A", "PayProcess Map", "To Payroll", "No"), (map.DisplayName, map.SettingType, map.PostType, map.IsReadOnly));
+            var Map = PayTaxTypeDataAccess.GetPayTaxTypeReports(2, -1, -1, TaxTypeCriteria, Caller.Login()).Single();
+            Assert.Equal(("H.R.A", "PayProcess Map", "To Payroll", "No"), (Map.DisplayName, Map.SettingType, Map.PostType, Map.IsReadOnly));
 
-            Assert.Equal(3, dal.GetPayTaxTypeReports(0, -1, -1, criteria, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(3, PayTaxTypeDataAccess.GetPayTaxTypeReports(0, -1, -1, TaxTypeCriteria, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void PeriodWiseSalaryDetailReportPivotsTheFieldsPerEmployeeAndPayPeriod()
         {
-            var rows = JArray.Parse(dal.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()))
-                .Where(r => ((string)r["EmployeeCode"]).Contains("E3102")).ToList();
-            Assert.Equal(3, rows.Count);
-            var aprilOfAsha = rows.Single(r => ((string)r["EmployeeCode"]).Contains("E31021") && ((string)r["PayperiodCode"]).Contains("April"));
-            Assert.Equal((30000m, 12000m), ((decimal)aprilOfAsha["Basic"], (decimal)aprilOfAsha["HRA"]));
-            Assert.Equal(0m, (decimal)rows.Single(r => ((string)r["PayperiodCode"]).Contains("May"))["HRA"]);
+            var Rows = JArray.Parse(PayTaxTypeDataAccess.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()))
+                .Where(Row => ((string)Row["EmployeeCode"]).Contains("E3102")).ToList();
+            Assert.Equal(3, Rows.Count);
+            var AprilOfAsha = Rows.Single(Row => ((string)Row["EmployeeCode"]).Contains("E31021") && ((string)Row["PayperiodCode"]).Contains("April"));
+            Assert.Equal((30000m, 12000m), ((decimal)AprilOfAsha["Basic"], (decimal)AprilOfAsha["HRA"]));
+            Assert.Equal(0m, (decimal)Rows.Single(Row => ((string)Row["PayperiodCode"]).Contains("May"))["HRA"]);
 
-            var all = JArray.Parse(dal.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()));
-            Assert.Equal(all.Count.ToString(), dal.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login(), true));
+            var AllRows = JArray.Parse(PayTaxTypeDataAccess.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()));
+            Assert.Equal(AllRows.Count.ToString(), PayTaxTypeDataAccess.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login(), true));
         }
     }
 }

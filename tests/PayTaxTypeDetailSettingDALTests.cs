@@ -18,9 +18,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetPayTaxTypeDetailSettingGivesTheSettingsOfOneField()
         {
-            var setting = new PayTaxTypeDetailSettingDAL().GetPayTaxTypeDetailSetting(31751, Caller.Login()).Single();
-            Assert.Equal((31761, "HRA", "H.R.A", 2, 1), (setting.PayTaxTypeDetailSettingId, setting.PayTaxTypeDetailSettingFieldCode,
-                setting.PayTaxTypeDetailDisplayName, (int)setting.PayTaxTypeDetailSettingFieldType, (int)setting.PayTaxTypeDetailSettingIsReadOnly));
+            var Setting = new PayTaxTypeDetailSettingDAL().GetPayTaxTypeDetailSetting(31751, Caller.Login()).Single();
+            Assert.Equal((31761, "HRA", "H.R.A", 2, 1), (Setting.PayTaxTypeDetailSettingId, Setting.PayTaxTypeDetailSettingFieldCode,
+                Setting.PayTaxTypeDetailDisplayName, (int)Setting.PayTaxTypeDetailSettingFieldType, (int)Setting.PayTaxTypeDetailSettingIsReadOnly));
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PayrollAddonDALTests
     {
-        private readonly PayrollAddonDAL dal = new PayrollAddonDAL();
+        private readonly PayrollAddonDAL PayrollAddonDataAccess = new PayrollAddonDAL();
 
         public PayrollAddonDALTests()
         {
@@ -28,14 +28,14 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeletePayrollAddonKeepsTheHeader()
         {
-            Run(dal.DeletePayrollAddon(32000));
+            Run(PayrollAddonDataAccess.DeletePayrollAddon(32000));
             Assert.Equal("32000,32001 32001", Left());
         }
 
         [Fact]
         public void DeletePayrollAddonDetailRemovesTheHeaderToo()
         {
-            Run(dal.DeletePayrollAddonDetail(32000));
+            Run(PayrollAddonDataAccess.DeletePayrollAddonDetail(32000));
             Assert.Equal("32001 32001", Left());
         }
     }

@@ -8,7 +8,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PayrollOUDALTests
     {
-        private readonly PayrollOUDAL dal = new PayrollOUDAL();
+        private readonly PayrollOUDAL PayrollOUDataAccess = new PayrollOUDAL();
 
         public PayrollOUDALTests()
         {
@@ -28,14 +28,14 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeletePayrollOUKeepsTheHeader()
         {
-            Run(dal.DeletePayrollOU(32000));
+            Run(PayrollOUDataAccess.DeletePayrollOU(32000));
             Assert.Equal("32000,32001 32001", Left());
         }
 
         [Fact]
         public void DeletePayrollOUDetailRemovesTheHeaderToo()
         {
-            Run(dal.DeletePayrollOUDetail(32000));
+            Run(PayrollOUDataAccess.DeletePayrollOUDetail(32000));
             Assert.Equal("32001 32001", Left());
         }
     }

@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PolicyDALTests
     {
-        private readonly PolicyDAL dal = new PolicyDAL();
+        private readonly PolicyDAL PolicyDataAccess = new PolicyDAL();
 
         // Travel (36001) depends on the city's class and the employee's grade. Policy 36001, version 1 (2025-26): air/economy 5000,
         // rail/AC two tier 2000; version 2 (from 2026-04): air/economy 6000. Asha (36001) has grade G1; city 36001 is of class A.
@@ -38,46 +38,46 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PolicyMasterReportListsEveryVersionsAmountsAndCountsThem()
         {
-            var policy = Caller.Criteria(("PolicyId", 36001));
-            var rows = dal.GetPolicyMasterReport(-1, -1, policy, Caller.Login());
-            Assert.Equal(new[] { 5000m, 2000m, 6000m }, rows.Select(r => r.Amount));
-            Assert.Equal(("Staff travel", "Travel", "Yes", "No", "Class A", "Rail"), (rows[1].PolicyDescription, rows[1].NAME, rows[1].GradeBased, rows[1].KMBased, rows[1].CityClassName, rows[1].ModeofTravelName));
-            Assert.Equal(3, dal.GetPolicyMasterReport(-1, -1, policy, Caller.Login(), true).Single().NumberOfRecords);
+            var PolicyCriteria = Caller.Criteria(("PolicyId", 36001));
+            var Rows = PolicyDataAccess.GetPolicyMasterReport(-1, -1, PolicyCriteria, Caller.Login());
+            Assert.Equal(new[] { 5000m, 2000m, 6000m }, Rows.Select(Row => Row.Amount));
+            Assert.Equal(("Staff travel", "Travel", "Yes", "No", "Class A", "Rail"), (Rows[1].PolicyDescription, Rows[1].NAME, Rows[1].GradeBased, Rows[1].KMBased, Rows[1].CityClassName, Rows[1].ModeofTravelName));
+            Assert.Equal(3, PolicyDataAccess.GetPolicyMasterReport(-1, -1, PolicyCriteria, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void GradeBasedPolicyAmountTakesTheVersionInForceForTheCitysClassAndTheEmployeesGrade()
         {
-            var january = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"));
-            Assert.Equal(new[] { 2000m, 5000m }, dal.GetGradeBasedPolicyAmount(-1, -1, january, Caller.Login()).Select(a => a.EligibleAmount).OrderBy(a => a));
-            Assert.Equal(2, dal.GetGradeBasedPolicyAmount(-1, -1, january, Caller.Login(), true).Single().NumberOfRecords);
+            var January = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"));
+            Assert.Equal(new[] { 2000m, 5000m }, PolicyDataAccess.GetGradeBasedPolicyAmount(-1, -1, January, Caller.Login()).Select(Amount => Amount.EligibleAmount).OrderBy(EligibleAmount => EligibleAmount));
+            Assert.Equal(2, PolicyDataAccess.GetGradeBasedPolicyAmount(-1, -1, January, Caller.Login(), true).Single().NumberOfRecords);
 
-            var airInMay = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-May-2026"), ("ModeId", 36043));
-            var air = dal.GetGradeBasedPolicyAmount(-1, -1, airInMay, Caller.Login()).Single();
-            Assert.Equal((36002, 6000m, "Economy", (byte)1), (air.PolicyVersionId, air.EligibleAmount, air.VehicleTypeName, air.IsDistance));
+            var AirInMay = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-May-2026"), ("ModeId", 36043));
+            var Air = PolicyDataAccess.GetGradeBasedPolicyAmount(-1, -1, AirInMay, Caller.Login()).Single();
+            Assert.Equal((36002, 6000m, "Economy", (byte)1), (Air.PolicyVersionId, Air.EligibleAmount, Air.VehicleTypeName, Air.IsDistance));
 
-            Assert.Throws<MethodNotAllowedException>(() => dal.GetGradeBasedPolicyAmount(-1, -1, Caller.Criteria(("EmployeeId", 36001)), Caller.Login()));
+            Assert.Throws<MethodNotAllowedException>(() => PolicyDataAccess.GetGradeBasedPolicyAmount(-1, -1, Caller.Criteria(("EmployeeId", 36001)), Caller.Login()));
         }
 
         [Fact]
         public void ModeAndVehiclePicklistListsTheModesOrTheVehiclesOfAModeThatThePolicyAllows()
         {
-            var january = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"));
-            Assert.Equal(new[] { "AIR", "RAIL" }, dal.ModeAndVehiclePicklistBasedonPolicyVersion(0, -1, -1, january, Caller.Login()).Select(m => m.Code).OrderBy(c => c));
+            var January = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"));
+            Assert.Equal(new[] { "AIR", "RAIL" }, PolicyDataAccess.ModeAndVehiclePicklistBasedonPolicyVersion(0, -1, -1, January, Caller.Login()).Select(Mode => Mode.Code).OrderBy(Code => Code));
 
-            var railVehicles = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"), ("FilterModeId", 36044));
-            Assert.Equal(new[] { "AC2" }, dal.ModeAndVehiclePicklistBasedonPolicyVersion(1, -1, -1, railVehicles, Caller.Login()).Select(v => v.Code));
+            var RailVehicles = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"), ("FilterModeId", 36044));
+            Assert.Equal(new[] { "AC2" }, PolicyDataAccess.ModeAndVehiclePicklistBasedonPolicyVersion(1, -1, -1, RailVehicles, Caller.Login()).Select(Vehicle => Vehicle.Code));
 
-            Assert.Throws<MethodNotAllowedException>(() => dal.ModeAndVehiclePicklistBasedonPolicyVersion(2, -1, -1, january, Caller.Login()));
+            Assert.Throws<MethodNotAllowedException>(() => PolicyDataAccess.ModeAndVehiclePicklistBasedonPolicyVersion(2, -1, -1, January, Caller.Login()));
         }
 
         [Fact]
         public void PolicyVersionPicklistMatchesPolicyAndVersionAndCountsThem()
         {
-            Assert.Equal(new[] { 1, 2 }, dal.GetPolicyVersionPicklistReport(-1, -1, Caller.Criteria(("PolicyId", 36001)), Caller.Login()).Select(v => v.Version).OrderBy(v => v));
-            var second = Caller.Criteria(("PolicyId", 36001), ("Version", "2"));
-            Assert.Equal(new[] { 36001 }, dal.GetPolicyVersionPicklistReport(-1, -1, second, Caller.Login()).Select(v => v.Id));
-            Assert.Equal(2, dal.GetPolicyVersionPicklistReport(-1, -1, Caller.Criteria(("PolicyId", 36001)), Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(new[] { 1, 2 }, PolicyDataAccess.GetPolicyVersionPicklistReport(-1, -1, Caller.Criteria(("PolicyId", 36001)), Caller.Login()).Select(Version => Version.Version).OrderBy(Number => Number));
+            var Second = Caller.Criteria(("PolicyId", 36001), ("Version", "2"));
+            Assert.Equal(new[] { 36001 }, PolicyDataAccess.GetPolicyVersionPicklistReport(-1, -1, Second, Caller.Login()).Select(Version => Version.Id));
+            Assert.Equal(2, PolicyDataAccess.GetPolicyVersionPicklistReport(-1, -1, Caller.Criteria(("PolicyId", 36001)), Caller.Login(), true).Single().NumberOfRecords);
         }
     }
 }

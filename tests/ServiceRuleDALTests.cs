@@ -10,7 +10,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class ServiceRuleDALTests
     {
-        private readonly ServiceRuleDAL dal = new ServiceRuleDAL();
+        private readonly ServiceRuleDAL ServiceRuleDataAccess = new ServiceRuleDAL();
 
         // Client 45001 (branch 45002) buys welders (work type 45011, item WELDER) under service rule 45041 (site 200/day,
         // yard 150/day; 45042 is its child rule) on sales order 45071. Welder 45201 is posted there (45101) with wage rule
@@ -87,91 +87,91 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetServiceRulePicklistSQLSearchesCodeAndNameAndKeepsParentsWhenAsked()
         {
-            var byName = dal.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("PartyId", 45001), ("Name", "night")), Caller.Login());
-            Assert.Equal(new[] { "SR-WELD-2" }, byName.Select(r => r.Code));
+            var ByName = ServiceRuleDataAccess.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("PartyId", 45001), ("Name", "night")), Caller.Login());
+            Assert.Equal(new[] { "SR-WELD-2" }, ByName.Select(Row => Row.Code));
 
-            var parents = dal.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("PartyId", 45001), ("ShowParentServiceRule", 0)), Caller.Login());
-            Assert.Equal(new[] { 45041 }, parents.Select(r => r.Id));
+            var Parents = ServiceRuleDataAccess.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("PartyId", 45001), ("ShowParentServiceRule", 0)), Caller.Login());
+            Assert.Equal(new[] { 45041 }, Parents.Select(Row => Row.Id));
 
-            var byItem = dal.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("Item.Id", 45021)), Caller.Login());
-            Assert.Equal(new[] { 45041, 45042 }, byItem.Select(r => r.Id).OrderBy(i => i));
+            var ByItem = ServiceRuleDataAccess.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("Item.Id", 45021)), Caller.Login());
+            Assert.Equal(new[] { 45041, 45042 }, ByItem.Select(Row => Row.Id).OrderBy(Id => Id));
         }
 
         [Fact]
         public void GetServiceWageRuleRegisterReportListsWageRulesByPayAndByTodaysRevision()
         {
-            var pay = Caller.Criteria(("PayConfigId", 45171));
-            var row = Assert.Single(JArray.Parse(dal.GetServiceWageRuleRegisterReport(-1, -1, pay, Caller.Login())));
-            Assert.Equal("1", dal.GetServiceWageRuleRegisterReport(-1, -1, pay, Caller.Login(), true));
-            Assert.Equal("W45201", (string)row["EmployeeCode"]);
-            Assert.Equal("Site", (string)row["SubTypeName"]);
-            Assert.Equal(2880m, (decimal)row["TotalEarnings"]);
-            Assert.Equal(120m, (decimal)row["Rate"]);
+            var Pay = Caller.Criteria(("PayConfigId", 45171));
+            var Row = Assert.Single(JArray.Parse(ServiceRuleDataAccess.GetServiceWageRuleRegisterReport(-1, -1, Pay, Caller.Login())));
+            Assert.Equal("1", ServiceRuleDataAccess.GetServiceWageRuleRegisterReport(-1, -1, Pay, Caller.Login(), true));
+            Assert.Equal("W45201", (string)Row["EmployeeCode"]);
+            Assert.Equal("Site", (string)Row["SubTypeName"]);
+            Assert.Equal(2880m, (decimal)Row["TotalEarnings"]);
+            Assert.Equal(120m, (decimal)Row["Rate"]);
 
-            var current = Assert.Single(JArray.Parse(dal.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("ReportType", 1)), Caller.Login())));
-            Assert.Equal("Approved", (string)current["PostingStatus"]);
-            Assert.Equal("Days", (string)current["RateType"]);
-            Assert.Equal("Welder role", (string)current["RoleName"]);
-            Assert.Equal("PO-77", (string)current["ReferenceNumber"]);
+            var Current = Assert.Single(JArray.Parse(ServiceRuleDataAccess.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("ReportType", 1)), Caller.Login())));
+            Assert.Equal("Approved", (string)Current["PostingStatus"]);
+            Assert.Equal("Days", (string)Current["RateType"]);
+            Assert.Equal("Welder role", (string)Current["RoleName"]);
+            Assert.Equal("PO-77", (string)Current["ReferenceNumber"]);
 
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(
-                () => dal.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("ReportType", 0)), Caller.Login()));
+                () => ServiceRuleDataAccess.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("ReportType", 0)), Caller.Login()));
         }
 
         [Fact]
         public void GetInvoiceAnnexureWithServiceRuleBillsThePeriodsTimesheetsAtTheRuleRate()
         {
-            var period = Caller.Criteria(("PayPeriodId", 45151));
-            var row = Assert.Single(dal.GetInvoiceAnnexureWithServiceRule(-1, -1, period, Caller.Login()));
-            Assert.Equal(1, dal.GetInvoiceAnnexureWithServiceRule(-1, -1, period, Caller.Login(), true).Single().NumberOfRecords);
-            Assert.Equal("INV-1", row.DocumentNumber);
-            Assert.Equal("W45201", row.EmployeeCode);
-            Assert.Equal(24m, row.TotalDays);
-            Assert.Equal(4800m, row.BillValue);
+            var Period = Caller.Criteria(("PayPeriodId", 45151));
+            var Row = Assert.Single(ServiceRuleDataAccess.GetInvoiceAnnexureWithServiceRule(-1, -1, Period, Caller.Login()));
+            Assert.Equal(1, ServiceRuleDataAccess.GetInvoiceAnnexureWithServiceRule(-1, -1, Period, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal("INV-1", Row.DocumentNumber);
+            Assert.Equal("W45201", Row.EmployeeCode);
+            Assert.Equal(24m, Row.TotalDays);
+            Assert.Equal(4800m, Row.BillValue);
         }
 
         [Fact]
         public void GetSelectListServiceBasedOnEmployeeGivesTheRulesOfTheEmployeesPostings()
         {
-            var rows = dal.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201)), Caller.Login());
-            Assert.Equal(new[] { 45041, 45042 }, rows.Select(r => r.Id).OrderBy(i => i));
-            var main = rows.Single(r => r.Id == 45041);
-            Assert.Equal("Wage Rule set", main.WRstatus);
-            Assert.Equal("Approved", main.PostingStatus);
-            Assert.Equal("PO-77", main.SONumber);
-            Assert.Equal("Wage Rule Not set", rows.Single(r => r.Id == 45042).WRstatus);
-            Assert.Equal(new[] { 45042 }, dal.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201), ("Id", 45042)), Caller.Login()).Select(r => r.Id));
+            var Rows = ServiceRuleDataAccess.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201)), Caller.Login());
+            Assert.Equal(new[] { 45041, 45042 }, Rows.Select(Row => Row.Id).OrderBy(Id => Id));
+            var Main = Rows.Single(Row => Row.Id == 45041);
+            Assert.Equal("Wage Rule set", Main.WRstatus);
+            Assert.Equal("Approved", Main.PostingStatus);
+            Assert.Equal("PO-77", Main.SONumber);
+            Assert.Equal("Wage Rule Not set", Rows.Single(Row => Row.Id == 45042).WRstatus);
+            Assert.Equal(new[] { 45042 }, ServiceRuleDataAccess.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201), ("Id", 45042)), Caller.Login()).Select(Row => Row.Id));
 
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(), Caller.Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => ServiceRuleDataAccess.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(), Caller.Login()));
         }
 
         [Fact]
         public void GetMINMAXRateReportListsTheRateVersionsOfActiveRules()
         {
-            var party = Caller.Criteria(("PartyId", 45001));
-            var rows = JArray.Parse(dal.GetMINMAXRateReport(-1, -1, party, Caller.Login()));
-            Assert.Equal("2", dal.GetMINMAXRateReport(-1, -1, party, Caller.Login(), true));
-            Assert.Equal(new[] { 150m, 200m }, rows.Select(r => (decimal)r["BillRate"]).OrderBy(r => r));
-            Assert.Equal("Welder", (string)rows[0]["RoleName"]);
+            var Party = Caller.Criteria(("PartyId", 45001));
+            var Rows = JArray.Parse(ServiceRuleDataAccess.GetMINMAXRateReport(-1, -1, Party, Caller.Login()));
+            Assert.Equal("2", ServiceRuleDataAccess.GetMINMAXRateReport(-1, -1, Party, Caller.Login(), true));
+            Assert.Equal(new[] { 150m, 200m }, Rows.Select(Row => (decimal)Row["BillRate"]).OrderBy(Rate => Rate));
+            Assert.Equal("Welder", (string)Rows[0]["RoleName"]);
         }
 
         [Fact]
         public void GetTimeSheetVsPayBillReportComparesTimesheetBillAndPay()
         {
-            var january = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 1, 31)));
-            var row = Assert.Single(dal.GetTimeSheetVsPayBillReport(0, -1, -1, january, Caller.Login()));
-            Assert.Equal("TS-1", row.TimeSheetNumber);
-            Assert.Equal(24m, row.Sitedays);
-            Assert.Equal(4800m, row.SiteBillValue);
-            Assert.Equal("Pay Processed", row.PayProcessStatus);
-            Assert.Equal(2880m, row.PayEarnings);
-            Assert.Equal("Billed", row.Billedstatus);
+            var January = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 1, 31)));
+            var Row = Assert.Single(ServiceRuleDataAccess.GetTimeSheetVsPayBillReport(0, -1, -1, January, Caller.Login()));
+            Assert.Equal("TS-1", Row.TimeSheetNumber);
+            Assert.Equal(24m, Row.Sitedays);
+            Assert.Equal(4800m, Row.SiteBillValue);
+            Assert.Equal("Pay Processed", Row.PayProcessStatus);
+            Assert.Equal(2880m, Row.PayEarnings);
+            Assert.Equal("Billed", Row.Billedstatus);
 
-            var summary = Assert.Single(dal.GetTimeSheetVsPayBillReport(1, -1, -1, january, Caller.Login()));
-            Assert.Equal(1, dal.GetTimeSheetVsPayBillReport(1, -1, -1, january, Caller.Login(), true).Single().NumberOfRecords);
-            Assert.Equal(1, summary.NumberOfEmployees);
-            Assert.Equal(1, summary.Billed);
-            Assert.Equal(4800m, summary.CalculatedBillValue);
+            var Summary = Assert.Single(ServiceRuleDataAccess.GetTimeSheetVsPayBillReport(1, -1, -1, January, Caller.Login()));
+            Assert.Equal(1, ServiceRuleDataAccess.GetTimeSheetVsPayBillReport(1, -1, -1, January, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(1, Summary.NumberOfEmployees);
+            Assert.Equal(1, Summary.Billed);
+            Assert.Equal(4800m, Summary.CalculatedBillValue);
         }
     }
 }

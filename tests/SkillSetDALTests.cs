@@ -15,13 +15,13 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PickListFiltersByCodePagesCountsAndLooksUpOne()
         {
-            var dal = new SkillSetDAL();
-            var welding = dal.GetSelectListSkillSet(-1, -1, Caller.Criteria(("Code", "JBWELD")), Caller.Login());
-            Assert.Equal(new[] { (34000, "Welding") }, welding.Select(s => (s.Id, s.Name)));
-            Assert.Equal(1, dal.GetSelectListSkillSet(-1, -1, Caller.Criteria(("Name", "Lathe work")), Caller.Login(), true).Single().NumberOfRecords);
+            var SkillSetDataAccess = new SkillSetDAL();
+            var Welding = SkillSetDataAccess.GetSelectListSkillSet(-1, -1, Caller.Criteria(("Code", "JBWELD")), Caller.Login());
+            Assert.Equal(new[] { (34000, "Welding") }, Welding.Select(Skill => (Skill.Id, Skill.Name)));
+            Assert.Equal(1, SkillSetDataAccess.GetSelectListSkillSet(-1, -1, Caller.Criteria(("Name", "Lathe work")), Caller.Login(), true).Single().NumberOfRecords);
 
-            Assert.Equal("JBLATHE", dal.GetSelectListSkillSetDetail(34001, Caller.Login()).Single().Code);
-            Assert.Empty(dal.GetSelectListSkillSetDetail(34999, Caller.Login()));
+            Assert.Equal("JBLATHE", SkillSetDataAccess.GetSelectListSkillSetDetail(34001, Caller.Login()).Single().Code);
+            Assert.Empty(SkillSetDataAccess.GetSelectListSkillSetDetail(34999, Caller.Login()));
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Evrenia.PayrollDAL.Tests
     // On the appraisal of AppraisalTypeDALTests.Seed: Bala's plan-38601 appraisal rated by Asha, Chitra not yet appraised.
     public class TAppraisalDALTests
     {
-        private readonly TAppraisalDAL dal = new TAppraisalDAL();
+        private readonly TAppraisalDAL TAppraisalDataAccess = new TAppraisalDAL();
 
         public TAppraisalDALTests()
         {
@@ -18,29 +18,29 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void LoadAppraisalEmployeeBuildsBlankAppraisalsForTheNotYetAppraised()
         {
-            var loaded = dal.LoadAppraisalEmployee(38601, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38601)), Caller.Login()).Single();
-            Assert.Equal(38103, loaded.EmployeeId);
-            var evaluation = loaded.TAppraisalEvalDetailArray.Single();
-            Assert.Equal(38101, evaluation.EvaluatorId);
-            Assert.Equal(new[] { "On time", "Quality" }, evaluation.TAppraisalEvalKRADetailArray.Single().TAppraisalDetailDetailArray.Select(d => d.MeasureName).OrderBy(n => n));
+            var Loaded = TAppraisalDataAccess.LoadAppraisalEmployee(38601, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38601)), Caller.Login()).Single();
+            Assert.Equal(38103, Loaded.EmployeeId);
+            var Evaluation = Loaded.TAppraisalEvalDetailArray.Single();
+            Assert.Equal(38101, Evaluation.EvaluatorId);
+            Assert.Equal(new[] { "On time", "Quality" }, Evaluation.TAppraisalEvalKRADetailArray.Single().TAppraisalDetailDetailArray.Select(Detail => Detail.MeasureName).OrderBy(Name => Name));
         }
 
         [Fact]
         public void PeerPlanWithSelfAppraisalHasEachEmployeeRatedBySelfAndPeers()
         {
             Db.Exec(@"insert into MAPPRAISALPLAN (APPRAISALPLANID, NAME, APPRAISALTYPEID, NATURE, SELFAPPRAISAL) values (38602, 'Peer review', 38501, 0, 0)");
-            var loaded = dal.LoadAppraisalEmployee(38602, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38602)), Caller.Login());
+            var Loaded = TAppraisalDataAccess.LoadAppraisalEmployee(38602, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38602)), Caller.Login());
             Assert.Equal(new[] { "38101:38101", "38102:38102,38103", "38103:38102,38103" },
-                loaded.OrderBy(a => a.EmployeeId).Select(a => a.EmployeeId + ":" + string.Join(",", a.TAppraisalEvalDetailArray.Select(e => e.EvaluatorId).OrderBy(e => e))));
+                Loaded.OrderBy(Appraisal => Appraisal.EmployeeId).Select(Appraisal => Appraisal.EmployeeId + ":" + string.Join(",", Appraisal.TAppraisalEvalDetailArray.Select(Evaluation => Evaluation.EvaluatorId).OrderBy(Evaluator => Evaluator))));
         }
 
         [Fact]
         public void AppraisalReportListsEachEvaluationAndCountsThem()
         {
-            var plan = Caller.Criteria(("AppraisalPlanId", 38601));
-            var row = dal.GetAppraisalReport(-1, -1, plan, Caller.Login()).Single();
-            Assert.Equal(("Bala Iyer", "Asha Rao", "Active"), (row.EmployeeName, row.EvaluatorName, row.AppraisalStatus));
-            Assert.Equal(1, dal.GetAppraisalReport(-1, -1, plan, Caller.Login(), true).Single().NumberOfRecords);
+            var Plan = Caller.Criteria(("AppraisalPlanId", 38601));
+            var Row = TAppraisalDataAccess.GetAppraisalReport(-1, -1, Plan, Caller.Login()).Single();
+            Assert.Equal(("Bala Iyer", "Asha Rao", "Active"), (Row.EmployeeName, Row.EvaluatorName, Row.AppraisalStatus));
+            Assert.Equal(1, TAppraisalDataAccess.GetAppraisalReport(-1, -1, Plan, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
@@ -51,45 +51,45 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TAPPRAISALEVAL (APPRAISALEVALID, APPRAISALID, SLNO, EVALUATORID) values (38712, 38702, 1, 38101);
                 insert into TAPPRAISALEVALKRA (APPRAISALEVALKRAID, APPRAISALEVALID, SLNO, KRAID) values (38722, 38712, 1, 38301);
                 insert into TAPPRAISALDETAIL (APPRAISALDETAILID, APPRAISALEVALKRAID, SLNO, MEASUREID, LOVID, SCORE) values (38733, 38722, 1, 38401, 38211, 5);");
-            var appraisals = dal.AppraisalEvaluatorLoading(Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).OrderBy(a => a.EmployeeId);
-            Assert.Equal(new[] { new[] { 24.0, 60.0 }, new[] { 40.0 } }, appraisals.Select(a => a.TAppraisalEvalDetailArray.Single().TAppraisalEvalKRADetailArray.Single()
-                .TAppraisalDetailDetailArray.OrderBy(d => d.MeasureId).Select(d => d.TAppraisalDetailWeightedScore).ToArray()));
+            var Appraisals = TAppraisalDataAccess.AppraisalEvaluatorLoading(Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).OrderBy(Appraisal => Appraisal.EmployeeId);
+            Assert.Equal(new[] { new[] { 24.0, 60.0 }, new[] { 40.0 } }, Appraisals.Select(Appraisal => Appraisal.TAppraisalEvalDetailArray.Single().TAppraisalEvalKRADetailArray.Single()
+                .TAppraisalDetailDetailArray.OrderBy(Detail => Detail.MeasureId).Select(Detail => Detail.TAppraisalDetailWeightedScore).ToArray()));
         }
 
         [Fact]
         public void LoadAppraisalEvalKRADetailGivesTheScoresAndTheTopScore()
         {
-            var details = dal.LoadAppraisalEvalKRADetail(38721, Caller.Login());
-            Assert.Equal(new[] { "Average", "Excellent" }, details.OrderBy(d => d.MeasureId).Select(d => d.LovName));
-            Assert.All(details, d => Assert.Equal(5, d.MaxScore));
+            var Details = TAppraisalDataAccess.LoadAppraisalEvalKRADetail(38721, Caller.Login());
+            Assert.Equal(new[] { "Average", "Excellent" }, Details.OrderBy(Detail => Detail.MeasureId).Select(Detail => Detail.LovName));
+            Assert.All(Details, Detail => Assert.Equal(5, Detail.MaxScore));
         }
 
         [Fact]
         public void SumOfKRADetailWeighsTheKRAAndStoresIt()
         {
-            var sum = dal.SumofAppraisalEvalKRADetail(Caller.Criteria(("AppraisalEvalKRAId", 38721)), Caller.Login()).Single();
-            Assert.Equal((84m, 42m), (sum.TotalMeasureScore, sum.WeightageScore));
+            var Scores = TAppraisalDataAccess.SumofAppraisalEvalKRADetail(Caller.Criteria(("AppraisalEvalKRAId", 38721)), Caller.Login()).Single();
+            Assert.Equal((84m, 42m), (Scores.TotalMeasureScore, Scores.WeightageScore));
             Assert.Equal(42.0, Db.Scalar("select KRAGOALWEIGHTEDSCORE from TAPPRAISALEVALKRA where APPRAISALEVALKRAID = 38721"));
         }
 
         [Fact]
         public void OverAllScoreReportGivesEachScoredMeasure()
         {
-            var rows = dal.GetOverAllScorePerformanceAppraisalReport(-1, -1, Caller.Criteria(("AppraisalReportType", "0"), ("AppraisalPlanId", 38601)), Caller.Login());
-            Assert.Equal(new[] { 24m, 60m }, rows.OrderBy(r => r.MeasureName).Select(r => r.TAppraisalDetailWeightedScore));
+            var Rows = TAppraisalDataAccess.GetOverAllScorePerformanceAppraisalReport(-1, -1, Caller.Criteria(("AppraisalReportType", "0"), ("AppraisalPlanId", 38601)), Caller.Login());
+            Assert.Equal(new[] { 24m, 60m }, Rows.OrderBy(Row => Row.MeasureName).Select(Row => Row.TAppraisalDetailWeightedScore));
         }
 
         [Fact]
         public void UpdateAppraislEvalSetsTheStatusOfTheChosenEvaluations()
         {
-            Assert.True(dal.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "5"), ("AppraisalPlanId", "38601"), ("EvaluatorIds", "38101"), ("EmployeeIds", "38102")), Caller.Login()));
+            Assert.True(TAppraisalDataAccess.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "5"), ("AppraisalPlanId", "38601"), ("EvaluatorIds", "38101"), ("EmployeeIds", "38102")), Caller.Login()));
             Assert.Equal((short)5, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
         }
 
         [Fact]
         public void UpdateAppraislEvalRefusesAnythingButIdListsAndChangesNothing()
         {
-            Assert.Throws<ArgumentException>(() => dal.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "3"), ("AppraisalPlanId", "38601) or (1=1"), ("EvaluatorIds", "38101")), Caller.Login()));
+            Assert.Throws<ArgumentException>(() => TAppraisalDataAccess.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "3"), ("AppraisalPlanId", "38601) or (1=1"), ("EvaluatorIds", "38101")), Caller.Login()));
             Assert.Equal((short)2, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
         }
     }

@@ -9,7 +9,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class TimeSlipDALTests
     {
-        private readonly TimeSlipDAL dal = new TimeSlipDAL();
+        private readonly TimeSlipDAL TimeSlipDataAccess = new TimeSlipDAL();
 
         // Asha (36001) has three slips in February: on duty 90 minutes, permissions of 60 and 45 minutes;
         // Bala (36002), who approves them, has one in March.
@@ -43,39 +43,39 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteTimeSlipsRemovesTheSlip()
         {
-            Assert.True(dal.DeleteTimeSlips(36004, Caller.Login()));
+            Assert.True(TimeSlipDataAccess.DeleteTimeSlips(36004, Caller.Login()));
             Assert.Equal(3L, Db.Scalar("select count(*) from TTIMESLIP where TIMESLIPID between 36000 and 37999"));
         }
 
         [Fact]
         public void TimeSlipReportFiltersByTheAnalysisCriteriaAndTotalsEachEmployee()
         {
-            var february = Caller.Criteria(("EmployeeId", 36001), ("PeriodFromDate", Epoch(2026, 2, 1)), ("PeriodToDate", Epoch(2026, 2, 28)));
-            var rows = dal.GetTimeSlipReport(-1, -1, february, Caller.Login());
-            Assert.Equal(new[] { "TS-36003", "TS-36002", "TS-36001" }, rows.Select(r => r.TimeSlipNumber));
-            Assert.All(rows, r => Assert.Equal("03:15", r.TotalPermission));
-            var onDuty = rows[2];
+            var February = Caller.Criteria(("EmployeeId", 36001), ("PeriodFromDate", Epoch(2026, 2, 1)), ("PeriodToDate", Epoch(2026, 2, 28)));
+            var Rows = TimeSlipDataAccess.GetTimeSlipReport(-1, -1, February, Caller.Login());
+            Assert.Equal(new[] { "TS-36003", "TS-36002", "TS-36001" }, Rows.Select(Row => Row.TimeSlipNumber));
+            Assert.All(Rows, Row => Assert.Equal("03:15", Row.TotalPermission));
+            var OnDuty = Rows[2];
             Assert.Equal(("Approved", "01:30", "0", "10:00", "Bala Iyer", "Head office"),
-                (onDuty.StatusText, onDuty.OfficialDuration, onDuty.PersonalDuration, onDuty.TimeSlipTimeSlipCalStartTime, onDuty.ApprovedByName, onDuty.OUName));
-            Assert.Equal("Rejected", rows[0].StatusText);
+                (OnDuty.StatusText, OnDuty.OfficialDuration, OnDuty.PersonalDuration, OnDuty.TimeSlipTimeSlipCalStartTime, OnDuty.ApprovedByName, OnDuty.OUName));
+            Assert.Equal("Rejected", Rows[0].StatusText);
         }
 
         [Fact]
         public void TimeSlipSelectListMatchesTheSearchTextForTheTransactionType()
         {
-            var search = Caller.Criteria(("BizTransactionTypeId", 36011), ("Number", "TS-3600"), ("EmployeeCode", "TS-3600"), ("EmployeeName", "TS-3600"), ("EmployeeId", 36001));
-            var slips = dal.GetTimeSlipSelectList(-1, -1, search, Caller.Login()).ToList();
-            Assert.Equal(new[] { "TS-36003", "TS-36002", "TS-36001" }, slips.Select(s => s.Number));
-            Assert.Equal("On Duty", slips[2].PermissionType);
-            Assert.Empty(dal.GetTimeSlipSelectList(-1, -1, Caller.Criteria(("Number", "TS-3600")), Caller.Login()));
+            var Search = Caller.Criteria(("BizTransactionTypeId", 36011), ("Number", "TS-3600"), ("EmployeeCode", "TS-3600"), ("EmployeeName", "TS-3600"), ("EmployeeId", 36001));
+            var Slips = TimeSlipDataAccess.GetTimeSlipSelectList(-1, -1, Search, Caller.Login()).ToList();
+            Assert.Equal(new[] { "TS-36003", "TS-36002", "TS-36001" }, Slips.Select(Slip => Slip.Number));
+            Assert.Equal("On Duty", Slips[2].PermissionType);
+            Assert.Empty(TimeSlipDataAccess.GetTimeSlipSelectList(-1, -1, Caller.Criteria(("Number", "TS-3600")), Caller.Login()));
         }
 
         [Fact]
         public void TimeSlipSummaryCountsAMonthsSlipsAgainstTheLimits()
         {
-            var february = Caller.Criteria(("PeriodFromDate", Epoch(2026, 2, 1)), ("PeriodToDate", Epoch(2026, 2, 28)), ("EmployeeId", 36001));
-            var month = dal.GetTimeSlipSummary(february, Caller.Login(36001)).Single();
-            Assert.Equal((2026, 2, 3, -1, 3.25m, 0.75m), (month.YearPart, month.MonthPart, month.PermissionTakenTimes, month.BalanceTimes, month.TimeSlipDuration, month.BalanceHours));
+            var February = Caller.Criteria(("PeriodFromDate", Epoch(2026, 2, 1)), ("PeriodToDate", Epoch(2026, 2, 28)), ("EmployeeId", 36001));
+            var Month = TimeSlipDataAccess.GetTimeSlipSummary(February, Caller.Login(36001)).Single();
+            Assert.Equal((2026, 2, 3, -1, 3.25m, 0.75m), (Month.YearPart, Month.MonthPart, Month.PermissionTakenTimes, Month.BalanceTimes, Month.TimeSlipDuration, Month.BalanceHours));
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class VisitorPassDALTests
     {
-        private readonly VisitorPassDAL dal = new VisitorPassDAL();
+        private readonly VisitorPassDAL VisitorPassDataAccess = new VisitorPassDAL();
 
         // Host Kiran meets three visitors on 1 June 2026: pass 40601 came and left, 40602 has not come (valid till 2099), 40603 is inside.
         public VisitorPassDALTests()
@@ -55,12 +55,18 @@ namespace Evrenia.PayrollDAL.Tests
                     (40603, 40602, '2026-06-01', '2026-06-01', 1000, 1);");
         }
 
-        private static long June1 => new DateTimeOffset(2026, 6, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        private static long June1
+        {
+            get
+            {
+                return new DateTimeOffset(2026, 6, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+            }
+        }
 
         [Fact]
         public void DeleteVisitorPassRemovesThePassAndItsPunches()
         {
-            Caller.Run(dal.DeleteVisitorPass(40601));
+            Caller.Run(VisitorPassDataAccess.DeleteVisitorPass(40601));
             Assert.Equal(0L, Db.Count("TVISITORPUNCH", "VISITORPASSID = 40601"));
             Assert.Equal(0L, Db.Count("TVISITORPASS", "VISITORPASSID = 40601"));
             Assert.Equal(1L, Db.Count("TVISITORPASS", "VISITORPASSID = 40603"));
@@ -69,79 +75,82 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetVisitorPassDetailLoadsThePassWithItsPunches()
         {
-            var pass = dal.GetVisitorPassDetail(40601, Caller.Login(40601));
-            Assert.Equal(("VP-40601", 40601), (pass.VisitorPassPassNumber, pass.EmployeeId));
-            Assert.Equal(new[] { "C7" }, pass.VisitorPunchArray.Select(p => p.VisitorPunchCardNumber));
-            Assert.ThrowsAny<ArgumentException>(() => dal.GetVisitorPassDetail(40699, Caller.Login(40601)));
+            var Pass = VisitorPassDataAccess.GetVisitorPassDetail(40601, Caller.Login(40601));
+            Assert.Equal(("VP-40601", 40601), (Pass.VisitorPassPassNumber, Pass.EmployeeId));
+            Assert.Equal(new[] { "C7" }, Pass.VisitorPunchArray.Select(Punch => Punch.VisitorPunchCardNumber));
+            Assert.ThrowsAny<ArgumentException>(() => VisitorPassDataAccess.GetVisitorPassDetail(40699, Caller.Login(40601)));
         }
 
         [Fact]
         public void GetPunchDetailListsTheEmployeesPunchesNewestFirst()
         {
-            var punches = dal.GetPunchDetail(40602, Caller.Login(40601));
-            Assert.Equal(new[] { 40603, 40602 }, punches.Select(p => p.PunchId));
+            var Punches = VisitorPassDataAccess.GetPunchDetail(40602, Caller.Login(40601));
+            Assert.Equal(new[] { 40603, 40602 }, Punches.Select(Punch => Punch.PunchId));
         }
 
         [Fact]
         public void VisitorPassReportShowsPunchTimesAndValidDaysAndCounts()
         {
-            var criteria = Caller.Criteria(("PeriodFromDate", June1), ("PeriodToDate", June1), ("VisitorStatus", "1"));
-            var row = dal.GetVisitorPassReportDetails(-1, -1, criteria, Caller.Login(40601)).Single();
-            Assert.Equal(("VP-40601", "10:00", "11:15", "01:15", "OUT"), (row.VisitorPassPassNumber, row.VisitorPunchPunchCalInTime, row.VisitorPunchPunchCalOutTime, row.VisitorPassCalDuration, row.Status));
-            Assert.Equal(("Dell 5420", "KA01AB1234", "Meena Shah", "Vendor"), (row.VisitorPunchLaptopDetail, row.VehicleNumber, row.ApprovedByIdName, row.VisitorPassVisitorTypeName));
-            Assert.Single(row.VisitorDetail);
-            Assert.EndsWith("/2100000000/40601/headerimage1.png", row.ContactImageViewUrl);
-            Assert.Equal(1, dal.GetVisitorPassReportDetails(-1, -1, criteria, Caller.Login(40601), true).Single().NumberOfRecords);
+            var VisitorCriteria = Caller.Criteria(("PeriodFromDate", June1), ("PeriodToDate", June1), ("VisitorStatus", "1"));
+            var Row = VisitorPassDataAccess.GetVisitorPassReportDetails(-1, -1, VisitorCriteria, Caller.Login(40601)).Single();
+            Assert.Equal(("VP-40601", "10:00", "11:15", "01:15", "OUT"), (Row.VisitorPassPassNumber, Row.VisitorPunchPunchCalInTime, Row.VisitorPunchPunchCalOutTime, Row.VisitorPassCalDuration, Row.Status));
+            Assert.Equal(("Dell 5420", "KA01AB1234", "Meena Shah", "Vendor"), (Row.VisitorPunchLaptopDetail, Row.VehicleNumber, Row.ApprovedByIdName, Row.VisitorPassVisitorTypeName));
+            Assert.Single(Row.VisitorDetail);
+            Assert.EndsWith("/2100000000/40601/headerimage1.png", Row.ContactImageViewUrl);
+            Assert.Equal(1, VisitorPassDataAccess.GetVisitorPassReportDetails(-1, -1, VisitorCriteria, Caller.Login(40601), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void SummaryDashboardCountsPassesVisitorsAndEmployeesInside()
         {
-            var criteria = Caller.Criteria(("OUId", "40601"), ("PeriodFromDate", June1), ("PeriodToDate", June1));
-            var summary = dal.GetVisitorPassSummaryDashboardReport(-1, -1, criteria, Caller.Login(40601)).Single();
-            Assert.Equal(1, dal.GetVisitorPassSummaryDashboardReport(-1, -1, criteria, Caller.Login(40601), true).Single().NumberOfRecords);
-            Assert.Equal((3, 6, 2, 3, 1, 0), (summary.NoOfPasses, summary.NoOfPerson, summary.VisitorPresent, summary.VisitOut, summary.YetToVisit, summary.Delayed));
-            Assert.Equal((1, 3, 1), (summary.PassesPresent, summary.VisitorExited, summary.VisitorsYettoArrive));
-            Assert.Equal((1, 1), (summary.EmployeesPresent, summary.EmployeeTotal));
+            var VisitorCriteria = Caller.Criteria(("OUId", "40601"), ("PeriodFromDate", June1), ("PeriodToDate", June1));
+            var Summary = VisitorPassDataAccess.GetVisitorPassSummaryDashboardReport(-1, -1, VisitorCriteria, Caller.Login(40601)).Single();
+            Assert.Equal(1, VisitorPassDataAccess.GetVisitorPassSummaryDashboardReport(-1, -1, VisitorCriteria, Caller.Login(40601), true).Single().NumberOfRecords);
+            Assert.Equal((3, 6, 2, 3, 1, 0), (Summary.NoOfPasses, Summary.NoOfPerson, Summary.VisitorPresent, Summary.VisitOut, Summary.YetToVisit, Summary.Delayed));
+            Assert.Equal((1, 3, 1), (Summary.PassesPresent, Summary.VisitorExited, Summary.VisitorsYettoArrive));
+            Assert.Equal((1, 1), (Summary.EmployeesPresent, Summary.EmployeeTotal));
         }
 
         [Fact]
         public void DetailDashboardListsThePassesOrEmployeesOfATile()
         {
-            string[] Passes(int SubType) => dal.GetVisitorPassDetailDashboardReport(-1, -1,
-                Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", SubType)), Caller.Login(40601))
-                .Select(p => p.VisitorPassNumber + " " + p.VisitStatus).OrderBy(p => p).ToArray();
+            string[] Passes(int SubType)
+            {
+                return VisitorPassDataAccess.GetVisitorPassDetailDashboardReport(-1, -1,
+                    Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", SubType)), Caller.Login(40601))
+                    .Select(Pass => Pass.VisitorPassNumber + " " + Pass.VisitStatus).OrderBy(Line => Line).ToArray();
+            }
             Assert.Equal(new[] { "VP-40603 Ongoing" }, Passes(0));
             Assert.Equal(new[] { "VP-40602 Pending" }, Passes(3));
             Assert.Equal(new[] { "VP-40601 Over" }, Passes(4));
-            Assert.Equal(1, dal.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 4)), Caller.Login(40601), true).Single().NumberOfRecords);
+            Assert.Equal(1, VisitorPassDataAccess.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 4)), Caller.Login(40601), true).Single().NumberOfRecords);
 
-            var present = dal.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 6)), Caller.Login(40601));
-            Assert.Contains(present, e => e.EmployeeCode == "VP01" && e.EmployeeTypeName == "Staff");
-            Assert.DoesNotContain(present, e => e.EmployeeCode == "VP02");
-            Assert.Throws<MethodNotAllowedException>(() => dal.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("SubType", 12)), Caller.Login(40601)));
+            var Present = VisitorPassDataAccess.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 6)), Caller.Login(40601));
+            Assert.Contains(Present, Employee => Employee.EmployeeCode == "VP01" && Employee.EmployeeTypeName == "Staff");
+            Assert.DoesNotContain(Present, Employee => Employee.EmployeeCode == "VP02");
+            Assert.Throws<MethodNotAllowedException>(() => VisitorPassDataAccess.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("SubType", 12)), Caller.Login(40601)));
         }
 
         [Fact]
         public void RefreshmentReportListsFoodOrderedForPassesOfThePeriod()
         {
-            var june = Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
-            var row = dal.GetVisitorRefreshmentDetailReport(-1, -1, june, Caller.Login(40601)).Single();
-            Assert.Equal(1, dal.GetVisitorRefreshmentDetailReport(-1, -1, june, Caller.Login(40601), true).Single().NumberOfRecords);
-            Assert.Equal(("VP-40601", "Tea 3 cups", "Single", "John Mathew"), (row.PassNumber, row.FoodDetails, row.VisitorPassTypeName, row.ContactName));
+            var June = Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
+            var Row = VisitorPassDataAccess.GetVisitorRefreshmentDetailReport(-1, -1, June, Caller.Login(40601)).Single();
+            Assert.Equal(1, VisitorPassDataAccess.GetVisitorRefreshmentDetailReport(-1, -1, June, Caller.Login(40601), true).Single().NumberOfRecords);
+            Assert.Equal(("VP-40601", "Tea 3 cups", "Single", "John Mathew"), (Row.PassNumber, Row.FoodDetails, Row.VisitorPassTypeName, Row.ContactName));
         }
 
         [Fact]
         public void ChecklistFiltersOnValidityOrOnPassDate()
         {
-            var byValidity = Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
-            var rows = dal.GetVisitorPassChecklistReport(-1, -1, byValidity, Caller.Login(40601));
-            Assert.Equal(new[] { "VP-40601" }, rows.Select(r => r.PassNumber));
-            Assert.Equal(1, dal.GetVisitorPassChecklistReport(-1, -1, byValidity, Caller.Login(40601), true).Single().NumberOfRecords);
-            Assert.Equal(("Kiran Rao", "Meena Shah", "Main gate", "Officer"), (rows[0].PersonToMeet, rows[0].ReoprtingTo, rows[0].Location, rows[0].DesignationName));
+            var ByValidity = Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
+            var Rows = VisitorPassDataAccess.GetVisitorPassChecklistReport(-1, -1, ByValidity, Caller.Login(40601));
+            Assert.Equal(new[] { "VP-40601" }, Rows.Select(Row => Row.PassNumber));
+            Assert.Equal(1, VisitorPassDataAccess.GetVisitorPassChecklistReport(-1, -1, ByValidity, Caller.Login(40601), true).Single().NumberOfRecords);
+            Assert.Equal(("Kiran Rao", "Meena Shah", "Main gate", "Officer"), (Rows[0].PersonToMeet, Rows[0].ReoprtingTo, Rows[0].Location, Rows[0].DesignationName));
 
-            var byPassDate = Caller.Criteria(("OUId", 40601), ("DateType", "1"), ("PeriodFromDate", June1), ("PeriodToDate", June1));
-            Assert.Equal(new[] { "VP-40601", "VP-40602" }, dal.GetVisitorPassChecklistReport(-1, -1, byPassDate, Caller.Login(40601)).Select(r => r.PassNumber).OrderBy(n => n));
+            var ByPassDate = Caller.Criteria(("OUId", 40601), ("DateType", "1"), ("PeriodFromDate", June1), ("PeriodToDate", June1));
+            Assert.Equal(new[] { "VP-40601", "VP-40602" }, VisitorPassDataAccess.GetVisitorPassChecklistReport(-1, -1, ByPassDate, Caller.Login(40601)).Select(Row => Row.PassNumber).OrderBy(Number => Number));
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class WorkLoadDALTests
     {
-        private readonly WorkLoadDAL dal = new WorkLoadDAL();
+        private readonly WorkLoadDAL WorkLoadDataAccess = new WorkLoadDAL();
 
         // Plant A's workload: version 1 (January to June, two departments) and version 2 (July to December).
         public WorkLoadDALTests()
@@ -33,59 +33,68 @@ namespace Evrenia.PayrollDAL.Tests
                     (41203, 41202, 1, 41201, 41202, 41201, 10, 3, 22, 0, 4);");
         }
 
-        private static LoginDTO Login => Caller.Login(41201);
+        private static LoginDTO Login
+        {
+            get
+            {
+                return Caller.Login(41201);
+            }
+        }
 
         [Fact]
         public void SelectListWorkLoadNamesEachVersionByUnitAndStartDate()
         {
             Assert.Equal(new[] { "Plant A - 05 Jan 2026", "Plant A - 01 Jul 2026" },
-                dal.GetSelectListWorkLoad(-1, -1, null, Login).OrderBy(w => w.Id).Select(w => w.Name));
-            Assert.Equal(new[] { 41202 }, dal.GetSelectListWorkLoad(-1, -1, Caller.Criteria(("WorkLoadingVersion", "jul")), Login).Select(w => w.Id));
+                WorkLoadDataAccess.GetSelectListWorkLoad(-1, -1, null, Login).OrderBy(Version => Version.Id).Select(Version => Version.Name));
+            Assert.Equal(new[] { 41202 }, WorkLoadDataAccess.GetSelectListWorkLoad(-1, -1, Caller.Criteria(("WorkLoadingVersion", "jul")), Login).Select(Version => Version.Id));
         }
 
-        private static bool Mine(int Id) => Id >= 41200 && Id <= 41999;
+        private static bool Mine(int Id)
+        {
+            return Id >= 41200 && Id <= 41999;
+        }
 
         [Fact]
         public void WorkLoadFilterWisePairsDepartmentsOrWorkTypesWithShifts()
         {
-            var byDepartment = dal.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 0)), Login).Where(r => Mine(r.DepartmentId) && Mine(r.ShiftId)).ToList();
-            Assert.Equal(4, byDepartment.Count);
-            Assert.All(byDepartment, r => Assert.Equal((-1, "NONE"), (r.WorkTypeId, r.WorkTypeName)));
+            var ByDepartment = WorkLoadDataAccess.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 0)), Login).Where(Row => Mine(Row.DepartmentId) && Mine(Row.ShiftId)).ToList();
+            Assert.Equal(4, ByDepartment.Count);
+            Assert.All(ByDepartment, Row => Assert.Equal((-1, "NONE"), (Row.WorkTypeId, Row.WorkTypeName)));
 
-            var byWorkType = dal.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 1)), Login).Where(r => Mine(r.WorkTypeId) && Mine(r.ShiftId)).ToList();
-            Assert.Equal(new[] { "Skilled Evening", "Skilled Morning" }, byWorkType.Select(r => r.WorkTypeName + " " + r.ShiftDescription).OrderBy(n => n));
+            var ByWorkType = WorkLoadDataAccess.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 1)), Login).Where(Row => Mine(Row.WorkTypeId) && Mine(Row.ShiftId)).ToList();
+            Assert.Equal(new[] { "Skilled Evening", "Skilled Morning" }, ByWorkType.Select(Row => Row.WorkTypeName + " " + Row.ShiftDescription).OrderBy(Name => Name));
         }
 
         [Fact]
         public void WorkLoadDetailReportFiltersByVersionAndCounts()
         {
-            var criteria = Caller.Criteria(("OUId", 41201), ("WorkLoadVersion", 1));
-            var rows = dal.GetWorkLoadDetailReport(-1, -1, criteria, Login).OrderBy(r => r.WorkLoadDetailId).ToList();
-            Assert.Equal(new[] { "Assembly", "Paint" }, rows.Select(r => r.DepartmentName));
-            Assert.Equal(("Plant A", "Skilled", "Morning", 12m, 24), (rows[0].UnitName, rows[0].WorkTypeName, rows[0].ShiftDescription, rows[0].Strength, rows[0].WorkingDay));
-            Assert.Equal(2, dal.GetWorkLoadDetailReport(-1, -1, criteria, Login, true).Single().NumberOfRecords);
-            Assert.Equal(new[] { 41203 }, dal.GetWorkLoadDetailReport(-1, -1, Caller.Criteria(("OUId", 41201), ("PeriodFromDate", new DateTimeOffset(2026, 7, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds())), Login).Select(r => r.WorkLoadDetailId));
+            var VersionCriteria = Caller.Criteria(("OUId", 41201), ("WorkLoadVersion", 1));
+            var Rows = WorkLoadDataAccess.GetWorkLoadDetailReport(-1, -1, VersionCriteria, Login).OrderBy(Row => Row.WorkLoadDetailId).ToList();
+            Assert.Equal(new[] { "Assembly", "Paint" }, Rows.Select(Row => Row.DepartmentName));
+            Assert.Equal(("Plant A", "Skilled", "Morning", 12m, 24), (Rows[0].UnitName, Rows[0].WorkTypeName, Rows[0].ShiftDescription, Rows[0].Strength, Rows[0].WorkingDay));
+            Assert.Equal(2, WorkLoadDataAccess.GetWorkLoadDetailReport(-1, -1, VersionCriteria, Login, true).Single().NumberOfRecords);
+            Assert.Equal(new[] { 41203 }, WorkLoadDataAccess.GetWorkLoadDetailReport(-1, -1, Caller.Criteria(("OUId", 41201), ("PeriodFromDate", new DateTimeOffset(2026, 7, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds())), Login).Select(Row => Row.WorkLoadDetailId));
         }
 
         [Fact]
         public void LoadWorkLoadReturnsTheSavedDetailsOfTheVersion()
         {
-            var row = dal.GetLoadWorkLoad(Caller.Criteria(("DepartmentId", 41201), ("WorkLoadVersion", 1)), Login).Single();
-            Assert.Equal((41201, 41201, "Skilled", "Morning", 12m, (short)1), (row.WorkLoadId, row.WorkLoadDetailId, row.WorkTypeName, row.ShiftDescription, row.WorkLoadDetailStrength, row.WorkLoadWorkLoadingVersion));
+            var Row = WorkLoadDataAccess.GetLoadWorkLoad(Caller.Criteria(("DepartmentId", 41201), ("WorkLoadVersion", 1)), Login).Single();
+            Assert.Equal((41201, 41201, "Skilled", "Morning", 12m, (short)1), (Row.WorkLoadId, Row.WorkLoadDetailId, Row.WorkTypeName, Row.ShiftDescription, Row.WorkLoadDetailStrength, Row.WorkLoadWorkLoadingVersion));
         }
 
         [Fact]
         public void ShiftPicklistListsShiftsByDescription()
         {
-            var shifts = dal.ShiftPicklist(Login);
-            Assert.Contains(shifts, s => s.Id == 41201 && s.Description == "Morning");
-            Assert.DoesNotContain(shifts, s => s.Id == -1);
+            var Shifts = WorkLoadDataAccess.ShiftPicklist(Login);
+            Assert.Contains(Shifts, Shift => Shift.Id == 41201 && Shift.Description == "Morning");
+            Assert.DoesNotContain(Shifts, Shift => Shift.Id == -1);
         }
 
         [Fact]
         public void DeleteWorkLoadDetailsRemovesOnlyThatWorkLoadsDetails()
         {
-            Caller.Run(dal.DeleteWorkLoadDetails(41201));
+            Caller.Run(WorkLoadDataAccess.DeleteWorkLoadDetails(41201));
             Assert.Equal(0L, Db.Scalar("select count(*) from MWORKLOADDETAIL where WORKLOADID = 41201"));
             Assert.Equal(1L, Db.Scalar("select count(*) from MWORKLOADDETAIL where WORKLOADID = 41202"));
         }
