@@ -6,7 +6,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PaySlipIssueDALTests
     {
-        private readonly PaySlipIssueDAL PaySlipIssueDataAccess = new PaySlipIssueDAL();
+        private readonly PaySlipIssueDAL PaySlipIssueDAL = new PaySlipIssueDAL();
 
         // Pay processes of March (36001): Asha's (36001), paid by PAY-36001 with its payslip voucher, and Bala's (36002) by PAY-36002,
         // not on a contract line and without a voucher; Bala's of April (36003) is not paid yet.
@@ -40,25 +40,25 @@ namespace Evrenia.PayrollDAL.Tests
         public void LoadPaySlipIssueListsAPeriodsPayOnContractLinesAndCountsIt()
         {
             var March = Caller.Criteria(("PeriodId", 36001), ("OUId", 36001), ("PartyId", 36001));
-            var Rows = PaySlipIssueDataAccess.LoadPaySlipIssue(March, -1, -1, Caller.Login());
+            var Rows = PaySlipIssueDAL.LoadPaySlipIssue(March, -1, -1, Caller.Login());
             Assert.Equal(new[] { 36001 }, Rows.Select(Row => Row.Id));
             Assert.Equal(("Asha Rao", 25000m), (Rows[0].EmployeeName, Rows[0].NetSalary));
-            Assert.Equal(1, PaySlipIssueDataAccess.LoadPaySlipIssue(March, -1, -1, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(1, PaySlipIssueDAL.LoadPaySlipIssue(March, -1, -1, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void PaymentNumberPicklistListsEachPaymentOnce()
         {
             var Search = Caller.Criteria(("PaymentNumber", "PAY-3600"), ("BizTransactionTypeId", 36051));
-            Assert.Equal(new[] { "PAY-36001", "PAY-36002" }, PaySlipIssueDataAccess.GetSelectListPaySlipIssuePaymentNumber(Search, Caller.Login()).Select(Payment => Payment.PaymentNumber));
+            Assert.Equal(new[] { "PAY-36001", "PAY-36002" }, PaySlipIssueDAL.GetSelectListPaySlipIssuePaymentNumber(Search, Caller.Login()).Select(Payment => Payment.PaymentNumber));
         }
 
         [Fact]
         public void PaySlipIssueDetailsGiveAPaymentsRowsWithTheirPayslipVoucher()
         {
-            var Row = PaySlipIssueDataAccess.GetPaySlipIssueDetails(Caller.Criteria(("PaymentId", 36001)), Caller.Login()).Single();
+            var Row = PaySlipIssueDAL.GetPaySlipIssueDetails(Caller.Criteria(("PaymentId", 36001)), Caller.Login()).Single();
             Assert.Equal(("MAR26", "Staff", "Salary bank", "PV-36001"), (Row.PayPeriodCode, Row.PayConfigurationName, Row.WagePayFromAccountName, Row.PaySlipVoucherNumber));
-            Assert.Empty(PaySlipIssueDataAccess.GetPaySlipIssueDetails(Caller.Criteria(("PaymentId", 36002)), Caller.Login()));
+            Assert.Empty(PaySlipIssueDAL.GetPaySlipIssueDetails(Caller.Criteria(("PaymentId", 36002)), Caller.Login()));
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PayTaxTypeDALTests
     {
-        private readonly PayTaxTypeDAL PayTaxTypeDataAccess = new PayTaxTypeDAL();
+        private readonly PayTaxTypeDAL PayTaxTypeDAL = new PayTaxTypeDAL();
 
         // Tax type 31001 with fields Basic and H.R.A (pay-period values, H.R.A read-only) and Rent (employee value);
         // two employees with values for April and May, one of them zero.
@@ -50,7 +50,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void LoadPayTaxTypeDetailsListsTheFieldsOfADetailTypeInDisplayOrder()
         {
-            var Fields = PayTaxTypeDataAccess.LoadPayTaxTypeDetails(Caller.Criteria(("PeriodId", 31001), ("PayTaxTypeDetailType", 4)), Caller.Login());
+            var Fields = PayTaxTypeDAL.LoadPayTaxTypeDetails(Caller.Criteria(("PeriodId", 31001), ("PayTaxTypeDetailType", 4)), Caller.Login());
             Assert.Equal(new[] { "H.R.A", "Basic" }, Fields.Select(Field => Field.PayTaxTypeDetailDisplayName));
             Assert.Equal(new byte[] { 1, 0 }, Fields.Select(Field => Field.IsReadonly));
         }
@@ -58,14 +58,14 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void LoadPayTaxEmployeeGivesAnEmployeesValues()
         {
-            var Values = PayTaxTypeDataAccess.LoadPayTaxEmployee(Caller.Criteria(("EmployeeId", 31021)), Caller.Login()).Single();
+            var Values = PayTaxTypeDAL.LoadPayTaxEmployee(Caller.Criteria(("EmployeeId", 31021)), Caller.Login()).Single();
             Assert.Equal(("E31021", "Rent", 60000m, "Lease"), (Values.EmployeeCode, Values.PayTaxTypeDetailDisplayName, Values.PayTaxEmployeeDetailNumericValue, Values.PayTaxEmployeeDetailRemarks));
         }
 
         [Fact]
         public void LoadPayTaxEmployeePeriodicGivesAnEmployeesValuesOfAPayPeriod()
         {
-            var Values = PayTaxTypeDataAccess.LoadPayTaxEmployeePeriodic(Caller.Criteria(("EmployeeId", 31021), ("PayPeriodId", 31012)), Caller.Login());
+            var Values = PayTaxTypeDAL.LoadPayTaxEmployeePeriodic(Caller.Criteria(("EmployeeId", 31021), ("PayPeriodId", 31012)), Caller.Login());
             Assert.Equal(new[] { 31000m, 0m }, Values.OrderBy(Value => Value.PayTaxEmployeePeriodicDetailSlNo).Select(Value => Value.PayTaxEmployeePeriodicDetailNumericValue));
             Assert.All(Values, Value => Assert.Equal("May 2026", Value.PayPeriodName));
         }
@@ -73,7 +73,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeletePayTaxTypeDetailRemovesTheFieldsAndTheirSettings()
         {
-            Assert.True(PayTaxTypeDataAccess.DeletePayTaxTypeDetail(31031, Caller.Login()));
+            Assert.True(PayTaxTypeDAL.DeletePayTaxTypeDetail(31031, Caller.Login()));
             Assert.Equal(0L, Db.Scalar("select count(*) from MPAYTAXTYPEDETAIL where PAYTAXTYPEID = 31031"));
             Assert.Equal(0L, Db.Scalar("select count(*) from MPAYTAXTYPEDETAILSETTING where PAYTAXTYPEDETAILSETTINGID = 31051"));
         }
@@ -82,31 +82,31 @@ namespace Evrenia.PayrollDAL.Tests
         public void PayTaxTypeReportsShowTheFieldsCalculationsOrMapsAndCountThem()
         {
             var TaxTypeCriteria = Caller.Criteria(("PayTaxTypeId", 31031));
-            var General = PayTaxTypeDataAccess.GetPayTaxTypeReports(0, -1, -1, TaxTypeCriteria, Caller.Login());
+            var General = PayTaxTypeDAL.GetPayTaxTypeReports(0, -1, -1, TaxTypeCriteria, Caller.Login());
             Assert.Equal(new[] { "Basic", "H.R.A", "Rent" }, General.Select(Row => Row.DisplayName).OrderBy(Name => Name));
             Assert.Equal(("Year 2026-27", "Employee Value", "Yes"), General.Where(Row => Row.FieldName == "RENT").Select(Row => (Row.PeriodName, Row.DetailType, Row.IsAttachment)).Single());
 
-            var Calculation = PayTaxTypeDataAccess.GetPayTaxTypeReports(1, -1, -1, TaxTypeCriteria, Caller.Login()).Single();
+            var Calculation = PayTaxTypeDAL.GetPayTaxTypeReports(1, -1, -1, TaxTypeCriteria, Caller.Login()).Single();
             Assert.Equal(("BASIC+HRA", 2, 500000m, "Formula", "N"), (Calculation.CalculationFormula, Calculation.Phase, Calculation.MaxLimit, Calculation.ViewType, Calculation.DataSource));
 
-            var Map = PayTaxTypeDataAccess.GetPayTaxTypeReports(2, -1, -1, TaxTypeCriteria, Caller.Login()).Single();
+            var Map = PayTaxTypeDAL.GetPayTaxTypeReports(2, -1, -1, TaxTypeCriteria, Caller.Login()).Single();
             Assert.Equal(("H.R.A", "PayProcess Map", "To Payroll", "No"), (Map.DisplayName, Map.SettingType, Map.PostType, Map.IsReadOnly));
 
-            Assert.Equal(3, PayTaxTypeDataAccess.GetPayTaxTypeReports(0, -1, -1, TaxTypeCriteria, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(3, PayTaxTypeDAL.GetPayTaxTypeReports(0, -1, -1, TaxTypeCriteria, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void PeriodWiseSalaryDetailReportPivotsTheFieldsPerEmployeeAndPayPeriod()
         {
-            var Rows = JArray.Parse(PayTaxTypeDataAccess.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()))
+            var Rows = JArray.Parse(PayTaxTypeDAL.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()))
                 .Where(Row => ((string)Row["EmployeeCode"]).Contains("E3102")).ToList();
             Assert.Equal(3, Rows.Count);
             var AprilOfAsha = Rows.Single(Row => ((string)Row["EmployeeCode"]).Contains("E31021") && ((string)Row["PayperiodCode"]).Contains("April"));
             Assert.Equal((30000m, 12000m), ((decimal)AprilOfAsha["Basic"], (decimal)AprilOfAsha["HRA"]));
             Assert.Equal(0m, (decimal)Rows.Single(Row => ((string)Row["PayperiodCode"]).Contains("May"))["HRA"]);
 
-            var AllRows = JArray.Parse(PayTaxTypeDataAccess.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()));
-            Assert.Equal(AllRows.Count.ToString(), PayTaxTypeDataAccess.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login(), true));
+            var AllRows = JArray.Parse(PayTaxTypeDAL.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()));
+            Assert.Equal(AllRows.Count.ToString(), PayTaxTypeDAL.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login(), true));
         }
     }
 }

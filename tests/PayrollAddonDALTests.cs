@@ -8,7 +8,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PayrollAddonDALTests
     {
-        private readonly PayrollAddonDAL PayrollAddonDataAccess = new PayrollAddonDAL();
+        private readonly PayrollAddonDAL PayrollAddonDAL = new PayrollAddonDAL();
 
         public PayrollAddonDALTests()
         {
@@ -28,14 +28,14 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeletePayrollAddonKeepsTheHeader()
         {
-            Run(PayrollAddonDataAccess.DeletePayrollAddon(32000));
+            Run(PayrollAddonDAL.DeletePayrollAddon(32000));
             Assert.Equal("32000,32001 32001", Left());
         }
 
         [Fact]
         public void DeletePayrollAddonDetailRemovesTheHeaderToo()
         {
-            Run(PayrollAddonDataAccess.DeletePayrollAddonDetail(32000));
+            Run(PayrollAddonDAL.DeletePayrollAddonDetail(32000));
             Assert.Equal("32001 32001", Left());
         }
     }

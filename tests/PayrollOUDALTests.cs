@@ -8,7 +8,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PayrollOUDALTests
     {
-        private readonly PayrollOUDAL PayrollOUDataAccess = new PayrollOUDAL();
+        private readonly PayrollOUDAL PayrollOUDAL = new PayrollOUDAL();
 
         public PayrollOUDALTests()
         {
@@ -28,14 +28,14 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeletePayrollOUKeepsTheHeader()
         {
-            Run(PayrollOUDataAccess.DeletePayrollOU(32000));
+            Run(PayrollOUDAL.DeletePayrollOU(32000));
             Assert.Equal("32000,32001 32001", Left());
         }
 
         [Fact]
         public void DeletePayrollOUDetailRemovesTheHeaderToo()
         {
-            Run(PayrollOUDataAccess.DeletePayrollOUDetail(32000));
+            Run(PayrollOUDAL.DeletePayrollOUDetail(32000));
             Assert.Equal("32001 32001", Left());
         }
     }

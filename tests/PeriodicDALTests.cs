@@ -13,7 +13,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PeriodicDALTests
     {
-        private readonly PeriodicDAL PeriodicDataAccess = new PeriodicDAL();
+        private readonly PeriodicDAL PeriodicDAL = new PeriodicDAL();
 
         // One unit, two pay configurations (42010 partial process, 42011 not), two employees on 42010,
         // entries 42040/42041 in period 42020 and 42042 in period 42021; 42040 has two add-ons.
@@ -64,7 +64,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeletePeriodicRemovesOnlyTheAddons()
         {
-            Run(PeriodicDataAccess.DeletePeriodic(42040));
+            Run(PeriodicDAL.DeletePeriodic(42040));
             Assert.Equal(0, Count("select count(*) from TPERIODICADDON where PERIODICID = 42040"));
             Assert.Equal(1, Count("select count(*) from TPERIODIC where PERIODICID = 42040"));
         }
@@ -72,7 +72,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeletePeriodicDetailRemovesTheAddonsAndTheEntry()
         {
-            Run(PeriodicDataAccess.DeletePeriodicDetail(42040));
+            Run(PeriodicDAL.DeletePeriodicDetail(42040));
             Assert.Equal(0, Count("select count(*) from TPERIODICADDON where PERIODICID = 42040"));
             Assert.Equal(0, Count("select count(*) from TPERIODIC where PERIODICID = 42040"));
             Assert.Equal(2, Count("select count(*) from TPERIODIC where PERIODICID between 42000 and 43999"));
@@ -81,7 +81,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PeriodicRowDeleteRemovesTheAddonsAndTheEntry()
         {
-            Run(PeriodicDataAccess.PeriodicRowDelete(42041, Caller.Login(42001)));
+            Run(PeriodicDAL.PeriodicRowDelete(42041, Caller.Login(42001)));
             Assert.Equal(0, Count("select count(*) from TPERIODIC where PERIODICID = 42041"));
             Assert.Equal(2, Count("select count(*) from TPERIODICADDON where PERIODICID between 42000 and 43999"));
         }
@@ -89,24 +89,24 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void BulkDeleteTPeriodicRemovesThePeriodOfTheConfigurationAndRefusesAnEmptyList()
         {
-            Run(PeriodicDataAccess.BulkDeleteTPeriodic(new List<PeriodicDTO> { new PeriodicDTO { PayPeriodId = 42020, PayConfigurationId = 42010 } }));
+            Run(PeriodicDAL.BulkDeleteTPeriodic(new List<PeriodicDTO> { new PeriodicDTO { PayPeriodId = 42020, PayConfigurationId = 42010 } }));
             Assert.Equal(42042, Convert.ToInt32(Db.Scalar("select string_agg(PERIODICID::text, ',') from TPERIODIC where PERIODICID between 42000 and 43999")));
             Assert.Equal(0, Count("select count(*) from TPERIODICADDON where PERIODICID between 42000 and 43999"));
 
-            Assert.Throws<NotFoundException>(() => PeriodicDataAccess.BulkDeleteTPeriodic(new List<PeriodicDTO>()));
+            Assert.Throws<NotFoundException>(() => PeriodicDAL.BulkDeleteTPeriodic(new List<PeriodicDTO>()));
         }
 
         [Fact]
         public void GetPeriodicDetailsListsAndCountsThePeriodsEntriesOfTheConfiguration()
         {
             var ConfigurationCriteria = Caller.Criteria(("PayConfiguration.Id", 42010), ("OUId", 42001));
-            var Rows = PeriodicDataAccess.GetPeriodicDetails(42020, -1, -1, ConfigurationCriteria, Caller.Login(42001));
+            var Rows = PeriodicDAL.GetPeriodicDetails(42020, -1, -1, ConfigurationCriteria, Caller.Login(42001));
             Assert.Equal(new[] { (42041, 42031), (42040, 42030) }, Rows.Select(Row => (Row.PeriodicId, Row.EmployeeId)));
             Assert.Single(Rows[1].PeriodicAddon);
             Assert.Equal("{\"Basic\":100}", Rows[1].PeriodicAddon[0].FeAddon);
 
-            Assert.Equal(2, PeriodicDataAccess.GetPeriodicDetails(42020, -1, -1, ConfigurationCriteria, Caller.Login(42001), true).Single().NumberOfRecords);
-            Assert.Throws<MethodNotAllowedException>(() => PeriodicDataAccess.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001)));
+            Assert.Equal(2, PeriodicDAL.GetPeriodicDetails(42020, -1, -1, ConfigurationCriteria, Caller.Login(42001), true).Single().NumberOfRecords);
+            Assert.Throws<MethodNotAllowedException>(() => PeriodicDAL.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001)));
         }
 
         // Without partial processing the list is of the crew posted on the order line in the period with a wage rule in
@@ -124,7 +124,7 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, OUID, WORKTYPEID, FROMDATE, TODATE, POSTINGSTATUS) values
                     (42085, 42074, 42030, 42001, 42080, '2025-12-01', '2026-06-30', 1), (42086, 42074, 42031, 42001, 42080, '2025-12-01', '2026-06-30', 1),
                     (42089, 42074, 42031, 42001, 42080, '2026-01-10', '2026-01-20', 3);");
-            var Rows = PeriodicDataAccess.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("PayConfigurationId", 42011), ("MMDetailId", 42074)), Caller.Login(42001)).OrderBy(Row => Row.EmployeeId).ToList();
+            var Rows = PeriodicDAL.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("PayConfigurationId", 42011), ("MMDetailId", 42074)), Caller.Login(42001)).OrderBy(Row => Row.EmployeeId).ToList();
             Assert.Equal(new[] { (42040, 42030, 650m, 2), (0, 42031, 700m, 0) }, Rows.Select(Row => (Row.PeriodicId, Row.EmployeeId, Row.WageRate, Row.PeriodicAddon?.Count ?? 0)));
             Assert.Equal(("GUARD", "SO-1"), (Rows[1].WorkExcelTypeCode, Rows[1].OrderNumber));
         }
@@ -132,26 +132,26 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetPeriodicDetailsStandardListsAndCountsEntriesWithAnOrderLine()
         {
-            var Rows = PeriodicDataAccess.GetPeriodicDetailsStandard(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001), false);
+            var Rows = PeriodicDAL.GetPeriodicDetailsStandard(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001), false);
             Assert.Equal(new[] { 42040 }, Rows.Select(Row => Row.PeriodicId));
             Assert.Equal("Chennai", Rows[0].PartyBranchName);
             Assert.Equal("05-Jan-2026", Rows[0].OrderDate);
             Assert.Equal(2, Rows[0].PeriodicAddon.Count);
 
-            Assert.Equal(1, PeriodicDataAccess.GetPeriodicDetailsStandard(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001), true).Single().NumberOfRecords);
+            Assert.Equal(1, PeriodicDAL.GetPeriodicDetailsStandard(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void GetPeriodFromServerDateFindsThePeriodSpanningBothDates()
         {
-            var Periods = PeriodicDataAccess.GetPeriodFromServerDate(Caller.Criteria(("FromDate", Epoch(2026, 5, 1)), ("ToDate", Epoch(2026, 5, 31))), Caller.Login(42001));
+            var Periods = PeriodicDAL.GetPeriodFromServerDate(Caller.Criteria(("FromDate", Epoch(2026, 5, 1)), ("ToDate", Epoch(2026, 5, 31))), Caller.Login(42001));
             Assert.Equal(new[] { "FY26" }, Periods.Where(Period => Period.PeriodId >= 42000 && Period.PeriodId <= 43999).Select(Period => Period.PeriodCode));
         }
 
         [Fact]
         public void GetWorkOUEmployeeGivesTheEmployeesWorkUnit()
         {
-            var Unit = PeriodicDataAccess.GetWorkOUEmployee(42030, Caller.Login(42001)).Single();
+            var Unit = PeriodicDAL.GetWorkOUEmployee(42030, Caller.Login(42001)).Single();
             Assert.Equal((42001, "JRU", "JR unit"), (Unit.WorkOUId, Unit.WorkOUCode, Unit.WorkOUName));
         }
     }

@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class PolicyDALTests
     {
-        private readonly PolicyDAL PolicyDataAccess = new PolicyDAL();
+        private readonly PolicyDAL PolicyDAL = new PolicyDAL();
 
         // Travel (36001) depends on the city's class and the employee's grade. Policy 36001, version 1 (2025-26): air/economy 5000,
         // rail/AC two tier 2000; version 2 (from 2026-04): air/economy 6000. Asha (36001) has grade G1; city 36001 is of class A.
@@ -39,45 +39,45 @@ namespace Evrenia.PayrollDAL.Tests
         public void PolicyMasterReportListsEveryVersionsAmountsAndCountsThem()
         {
             var PolicyCriteria = Caller.Criteria(("PolicyId", 36001));
-            var Rows = PolicyDataAccess.GetPolicyMasterReport(-1, -1, PolicyCriteria, Caller.Login());
+            var Rows = PolicyDAL.GetPolicyMasterReport(-1, -1, PolicyCriteria, Caller.Login());
             Assert.Equal(new[] { 5000m, 2000m, 6000m }, Rows.Select(Row => Row.Amount));
             Assert.Equal(("Staff travel", "Travel", "Yes", "No", "Class A", "Rail"), (Rows[1].PolicyDescription, Rows[1].NAME, Rows[1].GradeBased, Rows[1].KMBased, Rows[1].CityClassName, Rows[1].ModeofTravelName));
-            Assert.Equal(3, PolicyDataAccess.GetPolicyMasterReport(-1, -1, PolicyCriteria, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(3, PolicyDAL.GetPolicyMasterReport(-1, -1, PolicyCriteria, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void GradeBasedPolicyAmountTakesTheVersionInForceForTheCitysClassAndTheEmployeesGrade()
         {
             var January = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"));
-            Assert.Equal(new[] { 2000m, 5000m }, PolicyDataAccess.GetGradeBasedPolicyAmount(-1, -1, January, Caller.Login()).Select(Amount => Amount.EligibleAmount).OrderBy(EligibleAmount => EligibleAmount));
-            Assert.Equal(2, PolicyDataAccess.GetGradeBasedPolicyAmount(-1, -1, January, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(new[] { 2000m, 5000m }, PolicyDAL.GetGradeBasedPolicyAmount(-1, -1, January, Caller.Login()).Select(Amount => Amount.EligibleAmount).OrderBy(EligibleAmount => EligibleAmount));
+            Assert.Equal(2, PolicyDAL.GetGradeBasedPolicyAmount(-1, -1, January, Caller.Login(), true).Single().NumberOfRecords);
 
             var AirInMay = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-May-2026"), ("ModeId", 36043));
-            var Air = PolicyDataAccess.GetGradeBasedPolicyAmount(-1, -1, AirInMay, Caller.Login()).Single();
+            var Air = PolicyDAL.GetGradeBasedPolicyAmount(-1, -1, AirInMay, Caller.Login()).Single();
             Assert.Equal((36002, 6000m, "Economy", (byte)1), (Air.PolicyVersionId, Air.EligibleAmount, Air.VehicleTypeName, Air.IsDistance));
 
-            Assert.Throws<MethodNotAllowedException>(() => PolicyDataAccess.GetGradeBasedPolicyAmount(-1, -1, Caller.Criteria(("EmployeeId", 36001)), Caller.Login()));
+            Assert.Throws<MethodNotAllowedException>(() => PolicyDAL.GetGradeBasedPolicyAmount(-1, -1, Caller.Criteria(("EmployeeId", 36001)), Caller.Login()));
         }
 
         [Fact]
         public void ModeAndVehiclePicklistListsTheModesOrTheVehiclesOfAModeThatThePolicyAllows()
         {
             var January = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"));
-            Assert.Equal(new[] { "AIR", "RAIL" }, PolicyDataAccess.ModeAndVehiclePicklistBasedonPolicyVersion(0, -1, -1, January, Caller.Login()).Select(Mode => Mode.Code).OrderBy(Code => Code));
+            Assert.Equal(new[] { "AIR", "RAIL" }, PolicyDAL.ModeAndVehiclePicklistBasedonPolicyVersion(0, -1, -1, January, Caller.Login()).Select(Mode => Mode.Code).OrderBy(Code => Code));
 
             var RailVehicles = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"), ("FilterModeId", 36044));
-            Assert.Equal(new[] { "AC2" }, PolicyDataAccess.ModeAndVehiclePicklistBasedonPolicyVersion(1, -1, -1, RailVehicles, Caller.Login()).Select(Vehicle => Vehicle.Code));
+            Assert.Equal(new[] { "AC2" }, PolicyDAL.ModeAndVehiclePicklistBasedonPolicyVersion(1, -1, -1, RailVehicles, Caller.Login()).Select(Vehicle => Vehicle.Code));
 
-            Assert.Throws<MethodNotAllowedException>(() => PolicyDataAccess.ModeAndVehiclePicklistBasedonPolicyVersion(2, -1, -1, January, Caller.Login()));
+            Assert.Throws<MethodNotAllowedException>(() => PolicyDAL.ModeAndVehiclePicklistBasedonPolicyVersion(2, -1, -1, January, Caller.Login()));
         }
 
         [Fact]
         public void PolicyVersionPicklistMatchesPolicyAndVersionAndCountsThem()
         {
-            Assert.Equal(new[] { 1, 2 }, PolicyDataAccess.GetPolicyVersionPicklistReport(-1, -1, Caller.Criteria(("PolicyId", 36001)), Caller.Login()).Select(Version => Version.Version).OrderBy(Number => Number));
+            Assert.Equal(new[] { 1, 2 }, PolicyDAL.GetPolicyVersionPicklistReport(-1, -1, Caller.Criteria(("PolicyId", 36001)), Caller.Login()).Select(Version => Version.Version).OrderBy(Number => Number));
             var Second = Caller.Criteria(("PolicyId", 36001), ("Version", "2"));
-            Assert.Equal(new[] { 36001 }, PolicyDataAccess.GetPolicyVersionPicklistReport(-1, -1, Second, Caller.Login()).Select(Version => Version.Id));
-            Assert.Equal(2, PolicyDataAccess.GetPolicyVersionPicklistReport(-1, -1, Caller.Criteria(("PolicyId", 36001)), Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(new[] { 36001 }, PolicyDAL.GetPolicyVersionPicklistReport(-1, -1, Second, Caller.Login()).Select(Version => Version.Id));
+            Assert.Equal(2, PolicyDAL.GetPolicyVersionPicklistReport(-1, -1, Caller.Criteria(("PolicyId", 36001)), Caller.Login(), true).Single().NumberOfRecords);
         }
     }
 }

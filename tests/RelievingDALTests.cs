@@ -11,7 +11,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class RelievingDALTests
     {
-        private readonly RelievingDAL RelievingDataAccess = new RelievingDAL();
+        private readonly RelievingDAL RelievingDAL = new RelievingDAL();
 
         // Asha (36001, joined 2020-01-15) is relieved on 2026-03-31 (36001): IT's clearance of her laptop (200 to collect),
         // a notice pay settlement of 1500 and a final pay process of 12000 basic. Bala (36002) heads IT; his relieving 36002 is
@@ -69,7 +69,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteRelievingDetailsGivesTheStatementThatRemovesTheClearanceLines()
         {
-            Caller.Run(RelievingDataAccess.DeleteRelievingDetails(36001));
+            Caller.Run(RelievingDAL.DeleteRelievingDetails(36001));
             Assert.Equal(0L, Db.Scalar("select count(*) from TRELIEVINGDETAIL where RELIEVINGID = 36001"));
         }
 
@@ -77,7 +77,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void UpdateEmployeeRelievingStatusEndsTheEmployeesPfAndEsiOnTheRelievingDate()
         {
             var Session = new GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
-            Assert.True(RelievingDataAccess.UpdateEmployeeRelievingStatus(36002, new DateTime(2026, 4, 30), Caller.Login(), Session));
+            Assert.True(RelievingDAL.UpdateEmployeeRelievingStatus(36002, new DateTime(2026, 4, 30), Caller.Login(), Session));
             Session.Commit();
             Assert.Equal((short)2, Db.Scalar("select ESISTATUS from MEMPLOYEE where EMPLOYEEID = 36002"));
             Assert.Equal(new DateTime(2026, 4, 30), Db.Scalar("select PFENDDATE from MEMPLOYEE where EMPLOYEEID = 36002"));
@@ -88,7 +88,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetRelievingSettlementListsTheSettlementLinesWithTheirCategories()
         {
-            var Line = RelievingDataAccess.GetRelievingSettlement(36001, null, Caller.Login()).Single();
+            var Line = RelievingDAL.GetRelievingSettlement(36001, null, Caller.Login()).Single();
             Assert.Equal((36001, "RL-36001", "Notice pay", "Dues", 1500m), (Line.RelievingSettlementId, Line.RelievingRelievingNumber, Line.SettlementAmountTypeName, Line.SettlementCategoryName, Line.SettlementAmount));
         }
 
@@ -96,7 +96,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void SelectListRelievingMatchesTheSearchTextLatestModifiedFirst()
         {
             var Search = Caller.Criteria(("OUId", 36001), ("RelievingNumber", "RL-3600"), ("Code", "RL-3600"), ("Name", "RL-3600"));
-            var Picks = RelievingDataAccess.GetSelectListRelieving(-1, -1, Search, Caller.Login()).ToList();
+            var Picks = RelievingDAL.GetSelectListRelieving(-1, -1, Search, Caller.Login()).ToList();
             Assert.Equal(new[] { "RL-36002", "RL-36001" }, Picks.Select(Pick => Pick.RelievingNumber));
             Assert.Equal(("Asha Rao", "With Salary"), (Picks[1].Name, Picks[1].SettlementType));
         }
@@ -105,17 +105,17 @@ namespace Evrenia.PayrollDAL.Tests
         public void EmployeeClearenceReportGivesEachDepartmentsClearanceAndCountsIt()
         {
             var March = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 4, 30)));
-            var Line = RelievingDataAccess.GetEmployeeClearenceReport(-1, -1, March, Caller.Login()).Single();
+            var Line = RelievingDAL.GetEmployeeClearenceReport(-1, -1, March, Caller.Login()).Single();
             Assert.Equal(("Laptop", "Systems", "Bala Iyer", "Mrs.", "31-Mar-2026"), (Line.Particulars, Line.ApprovalDepartmentName, Line.HeadDepartmentName, Line.Salutation, Line.RelievingDateStringFormat));
-            Assert.Equal(1, RelievingDataAccess.GetEmployeeClearenceReport(-1, -1, March, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(1, RelievingDAL.GetEmployeeClearenceReport(-1, -1, March, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void RelievingPrintingReportGathersServiceClearanceSettlementAndFinalSalary()
         {
             var Document = Caller.Criteria(("FromDocumentId", 36001), ("ToDocumentId", 36001));
-            var Report = (JObject)JArray.Parse(RelievingDataAccess.GetRelievingPrintingReport(-1, -1, Document, Caller.Login())).Single();
-            Assert.Equal("1", RelievingDataAccess.GetRelievingPrintingReport(-1, -1, Document, Caller.Login(), true));
+            var Report = (JObject)JArray.Parse(RelievingDAL.GetRelievingPrintingReport(-1, -1, Document, Caller.Login())).Single();
+            Assert.Equal("1", RelievingDAL.GetRelievingPrintingReport(-1, -1, Document, Caller.Login(), true));
             Assert.Equal("6 Years 2 Months 16 Days ", (string)Report["ServicePeriod"]);
             Assert.Equal(31, (int)Report["ServedDays"]);
             Assert.Equal("Rupees One Thousand Five Hundred Only", (string)Report["SettlementAmountInWords"]);

@@ -6,7 +6,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class SelectionDALTests
     {
-        private readonly SelectionDAL SelectionDataAccess = new SelectionDAL();
+        private readonly SelectionDAL SelectionDAL = new SelectionDAL();
 
         // Applicant 34000 in selection for job 34000, whose process has two steps: a phone screen (a task) and an
         // interview (two actions, the later one counts).
@@ -42,20 +42,20 @@ namespace Evrenia.PayrollDAL.Tests
         public void ProcessShowsEachStepWithItsTaskOrLatestActionAndCountsTheSteps()
         {
             var Ids = Caller.Criteria(("JobId", 34000), ("ApplicantId", 34000));
-            var Steps = SelectionDataAccess.GetSelectionProcess(-1, -1, Ids, Caller.Login()).OrderBy(Step => Step.SlNo).ToList();
+            var Steps = SelectionDAL.GetSelectionProcess(-1, -1, Ids, Caller.Login()).OrderBy(Step => Step.SlNo).ToList();
             Assert.Equal(new[] { ("Phone screen", 2, 1.5m), ("Panel interview", 1, 0m) }, Steps.Select(Step => (Step.TaskName, Step.FromTaskName, Step.PlannedDuration)));
             Assert.All(Steps, Step => Assert.Equal(("Standard hiring", "Interviewer"), (Step.SelectionProcess, Step.EmployeeName)));
             Assert.Equal((8m, "Passed", 0.5m), (Steps[1].Score, Steps[1].SucessStatusName, Steps[1].ActionDuration));
 
-            Assert.Equal(2, SelectionDataAccess.GetSelectionProcess(-1, -1, Ids, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(2, SelectionDAL.GetSelectionProcess(-1, -1, Ids, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void ApplicantPickListFindsApplicantsInSelectionBySearchText()
         {
-            var Pick = SelectionDataAccess.GetSelectlistSelectionApplicant(Caller.Criteria(("JobId", 34000), ("ToSearch", "Kiran")), Caller.Login()).Single();
+            var Pick = SelectionDAL.GetSelectlistSelectionApplicant(Caller.Criteria(("JobId", 34000), ("ToSearch", "Kiran")), Caller.Login()).Single();
             Assert.Equal(("Screening", "Hiring manager", "HR officer"), (Pick.SelectionStageName, Pick.HiringManagerName, Pick.HiringInchargeName));
-            Assert.Empty(SelectionDataAccess.GetSelectlistSelectionApplicant(Caller.Criteria(("JobId", 34000), ("ToSearch", "Zed")), Caller.Login()));
+            Assert.Empty(SelectionDAL.GetSelectlistSelectionApplicant(Caller.Criteria(("JobId", 34000), ("ToSearch", "Zed")), Caller.Login()));
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class ServiceRuleDALTests
     {
-        private readonly ServiceRuleDAL ServiceRuleDataAccess = new ServiceRuleDAL();
+        private readonly ServiceRuleDAL ServiceRuleDAL = new ServiceRuleDAL();
 
         // Client 45001 (branch 45002) buys welders (work type 45011, item WELDER) under service rule 45041 (site 200/day,
         // yard 150/day; 45042 is its child rule) on sales order 45071. Welder 45201 is posted there (45101) with wage rule
@@ -87,13 +87,13 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetServiceRulePicklistSQLSearchesCodeAndNameAndKeepsParentsWhenAsked()
         {
-            var ByName = ServiceRuleDataAccess.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("PartyId", 45001), ("Name", "night")), Caller.Login());
+            var ByName = ServiceRuleDAL.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("PartyId", 45001), ("Name", "night")), Caller.Login());
             Assert.Equal(new[] { "SR-WELD-2" }, ByName.Select(Row => Row.Code));
 
-            var Parents = ServiceRuleDataAccess.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("PartyId", 45001), ("ShowParentServiceRule", 0)), Caller.Login());
+            var Parents = ServiceRuleDAL.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("PartyId", 45001), ("ShowParentServiceRule", 0)), Caller.Login());
             Assert.Equal(new[] { 45041 }, Parents.Select(Row => Row.Id));
 
-            var ByItem = ServiceRuleDataAccess.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("Item.Id", 45021)), Caller.Login());
+            var ByItem = ServiceRuleDAL.GetServiceRulePicklistSQL(-1, -1, Caller.Criteria(("Item.Id", 45021)), Caller.Login());
             Assert.Equal(new[] { 45041, 45042 }, ByItem.Select(Row => Row.Id).OrderBy(Id => Id));
         }
 
@@ -101,29 +101,29 @@ namespace Evrenia.PayrollDAL.Tests
         public void GetServiceWageRuleRegisterReportListsWageRulesByPayAndByTodaysRevision()
         {
             var Pay = Caller.Criteria(("PayConfigId", 45171));
-            var Row = Assert.Single(JArray.Parse(ServiceRuleDataAccess.GetServiceWageRuleRegisterReport(-1, -1, Pay, Caller.Login())));
-            Assert.Equal("1", ServiceRuleDataAccess.GetServiceWageRuleRegisterReport(-1, -1, Pay, Caller.Login(), true));
+            var Row = Assert.Single(JArray.Parse(ServiceRuleDAL.GetServiceWageRuleRegisterReport(-1, -1, Pay, Caller.Login())));
+            Assert.Equal("1", ServiceRuleDAL.GetServiceWageRuleRegisterReport(-1, -1, Pay, Caller.Login(), true));
             Assert.Equal("W45201", (string)Row["EmployeeCode"]);
             Assert.Equal("Site", (string)Row["SubTypeName"]);
             Assert.Equal(2880m, (decimal)Row["TotalEarnings"]);
             Assert.Equal(120m, (decimal)Row["Rate"]);
 
-            var Current = Assert.Single(JArray.Parse(ServiceRuleDataAccess.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("ReportType", 1)), Caller.Login())));
+            var Current = Assert.Single(JArray.Parse(ServiceRuleDAL.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("ReportType", 1)), Caller.Login())));
             Assert.Equal("Approved", (string)Current["PostingStatus"]);
             Assert.Equal("Days", (string)Current["RateType"]);
             Assert.Equal("Welder role", (string)Current["RoleName"]);
             Assert.Equal("PO-77", (string)Current["ReferenceNumber"]);
 
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(
-                () => ServiceRuleDataAccess.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("ReportType", 0)), Caller.Login()));
+                () => ServiceRuleDAL.GetServiceWageRuleRegisterReport(-1, -1, Caller.Criteria(("ReportType", 0)), Caller.Login()));
         }
 
         [Fact]
         public void GetInvoiceAnnexureWithServiceRuleBillsThePeriodsTimesheetsAtTheRuleRate()
         {
             var Period = Caller.Criteria(("PayPeriodId", 45151));
-            var Row = Assert.Single(ServiceRuleDataAccess.GetInvoiceAnnexureWithServiceRule(-1, -1, Period, Caller.Login()));
-            Assert.Equal(1, ServiceRuleDataAccess.GetInvoiceAnnexureWithServiceRule(-1, -1, Period, Caller.Login(), true).Single().NumberOfRecords);
+            var Row = Assert.Single(ServiceRuleDAL.GetInvoiceAnnexureWithServiceRule(-1, -1, Period, Caller.Login()));
+            Assert.Equal(1, ServiceRuleDAL.GetInvoiceAnnexureWithServiceRule(-1, -1, Period, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal("INV-1", Row.DocumentNumber);
             Assert.Equal("W45201", Row.EmployeeCode);
             Assert.Equal(24m, Row.TotalDays);
@@ -133,24 +133,24 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetSelectListServiceBasedOnEmployeeGivesTheRulesOfTheEmployeesPostings()
         {
-            var Rows = ServiceRuleDataAccess.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201)), Caller.Login());
+            var Rows = ServiceRuleDAL.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201)), Caller.Login());
             Assert.Equal(new[] { 45041, 45042 }, Rows.Select(Row => Row.Id).OrderBy(Id => Id));
             var Main = Rows.Single(Row => Row.Id == 45041);
             Assert.Equal("Wage Rule set", Main.WRstatus);
             Assert.Equal("Approved", Main.PostingStatus);
             Assert.Equal("PO-77", Main.SONumber);
             Assert.Equal("Wage Rule Not set", Rows.Single(Row => Row.Id == 45042).WRstatus);
-            Assert.Equal(new[] { 45042 }, ServiceRuleDataAccess.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201), ("Id", 45042)), Caller.Login()).Select(Row => Row.Id));
+            Assert.Equal(new[] { 45042 }, ServiceRuleDAL.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201), ("Id", 45042)), Caller.Login()).Select(Row => Row.Id));
 
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => ServiceRuleDataAccess.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(), Caller.Login()));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => ServiceRuleDAL.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(), Caller.Login()));
         }
 
         [Fact]
         public void GetMINMAXRateReportListsTheRateVersionsOfActiveRules()
         {
             var Party = Caller.Criteria(("PartyId", 45001));
-            var Rows = JArray.Parse(ServiceRuleDataAccess.GetMINMAXRateReport(-1, -1, Party, Caller.Login()));
-            Assert.Equal("2", ServiceRuleDataAccess.GetMINMAXRateReport(-1, -1, Party, Caller.Login(), true));
+            var Rows = JArray.Parse(ServiceRuleDAL.GetMINMAXRateReport(-1, -1, Party, Caller.Login()));
+            Assert.Equal("2", ServiceRuleDAL.GetMINMAXRateReport(-1, -1, Party, Caller.Login(), true));
             Assert.Equal(new[] { 150m, 200m }, Rows.Select(Row => (decimal)Row["BillRate"]).OrderBy(Rate => Rate));
             Assert.Equal("Welder", (string)Rows[0]["RoleName"]);
         }
@@ -159,7 +159,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void GetTimeSheetVsPayBillReportComparesTimesheetBillAndPay()
         {
             var January = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 1, 31)));
-            var Row = Assert.Single(ServiceRuleDataAccess.GetTimeSheetVsPayBillReport(0, -1, -1, January, Caller.Login()));
+            var Row = Assert.Single(ServiceRuleDAL.GetTimeSheetVsPayBillReport(0, -1, -1, January, Caller.Login()));
             Assert.Equal("TS-1", Row.TimeSheetNumber);
             Assert.Equal(24m, Row.Sitedays);
             Assert.Equal(4800m, Row.SiteBillValue);
@@ -167,8 +167,8 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(2880m, Row.PayEarnings);
             Assert.Equal("Billed", Row.Billedstatus);
 
-            var Summary = Assert.Single(ServiceRuleDataAccess.GetTimeSheetVsPayBillReport(1, -1, -1, January, Caller.Login()));
-            Assert.Equal(1, ServiceRuleDataAccess.GetTimeSheetVsPayBillReport(1, -1, -1, January, Caller.Login(), true).Single().NumberOfRecords);
+            var Summary = Assert.Single(ServiceRuleDAL.GetTimeSheetVsPayBillReport(1, -1, -1, January, Caller.Login()));
+            Assert.Equal(1, ServiceRuleDAL.GetTimeSheetVsPayBillReport(1, -1, -1, January, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal(1, Summary.NumberOfEmployees);
             Assert.Equal(1, Summary.Billed);
             Assert.Equal(4800m, Summary.CalculatedBillValue);

@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class ShiftPatternDALTests
     {
-        private readonly ShiftPatternDAL ShiftPatternDataAccess = new ShiftPatternDAL();
+        private readonly ShiftPatternDAL ShiftPatternDAL = new ShiftPatternDAL();
 
         // Pattern 32000 has day row 32000 with details 32000 (working, shift G) and 32001 (weekly off, shift N); pattern 32001 has 32001/32002.
         public ShiftPatternDALTests()
@@ -26,7 +26,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteShiftPatternRemovesItsDaysAndTheirDetails()
         {
-            Caller.Run(ShiftPatternDataAccess.DeleteShiftPattern(32000));
+            Caller.Run(ShiftPatternDAL.DeleteShiftPattern(32000));
             Assert.Equal("32001 32002", Db.Scalar(@"select concat_ws(' ',
                 (select string_agg(SHIFTPATTERNDAYSID::text, ',') from MSHIFTPATTERNDAYS where SHIFTPATTERNDAYSID between 32000 and 33999),
                 (select string_agg(SHIFTPATTERNDETAILID::text, ',') from MSHIFTPATTERNDETAIL where SHIFTPATTERNDETAILID between 32000 and 33999))"));
@@ -35,7 +35,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void LoadShiftPatternDetailsListsThePatternsDetailsWithTheirShifts()
         {
-            var Rows = ShiftPatternDataAccess.LoadShiftPatternDetails(32000, Caller.Login()).OrderBy(Row => Row.ShiftPatternDetailSlNo).ToList();
+            var Rows = ShiftPatternDAL.LoadShiftPatternDetails(32000, Caller.Login()).OrderBy(Row => Row.ShiftPatternDetailSlNo).ToList();
             Assert.Equal(new[] { 32000, 32001 }, Rows.Select(Row => Row.ShiftPatternDetailId));
             Assert.Equal(new[] { "General", "Night" }, Rows.Select(Row => Row.ShiftDescription));
             Assert.Equal(new[] { "Full Working Day", "Weekly Off" }, Rows.Select(Row => Row.ShiftPatternDetailDaysType));

@@ -15,13 +15,13 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PickListFiltersByCodePagesCountsAndLooksUpOne()
         {
-            var SkillSetDataAccess = new SkillSetDAL();
-            var Welding = SkillSetDataAccess.GetSelectListSkillSet(-1, -1, Caller.Criteria(("Code", "JBWELD")), Caller.Login());
+            var SkillSetDAL = new SkillSetDAL();
+            var Welding = SkillSetDAL.GetSelectListSkillSet(-1, -1, Caller.Criteria(("Code", "JBWELD")), Caller.Login());
             Assert.Equal(new[] { (34000, "Welding") }, Welding.Select(Skill => (Skill.Id, Skill.Name)));
-            Assert.Equal(1, SkillSetDataAccess.GetSelectListSkillSet(-1, -1, Caller.Criteria(("Name", "Lathe work")), Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(1, SkillSetDAL.GetSelectListSkillSet(-1, -1, Caller.Criteria(("Name", "Lathe work")), Caller.Login(), true).Single().NumberOfRecords);
 
-            Assert.Equal("JBLATHE", SkillSetDataAccess.GetSelectListSkillSetDetail(34001, Caller.Login()).Single().Code);
-            Assert.Empty(SkillSetDataAccess.GetSelectListSkillSetDetail(34999, Caller.Login()));
+            Assert.Equal("JBLATHE", SkillSetDAL.GetSelectListSkillSetDetail(34001, Caller.Login()).Single().Code);
+            Assert.Empty(SkillSetDAL.GetSelectListSkillSetDetail(34999, Caller.Login()));
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Evrenia.PayrollDAL.Tests
     // On the appraisal of AppraisalTypeDALTests.Seed: Bala's plan-38601 appraisal rated by Asha, Chitra not yet appraised.
     public class TAppraisalDALTests
     {
-        private readonly TAppraisalDAL TAppraisalDataAccess = new TAppraisalDAL();
+        private readonly TAppraisalDAL TAppraisalDAL = new TAppraisalDAL();
 
         public TAppraisalDALTests()
         {
@@ -18,7 +18,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void LoadAppraisalEmployeeBuildsBlankAppraisalsForTheNotYetAppraised()
         {
-            var Loaded = TAppraisalDataAccess.LoadAppraisalEmployee(38601, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38601)), Caller.Login()).Single();
+            var Loaded = TAppraisalDAL.LoadAppraisalEmployee(38601, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38601)), Caller.Login()).Single();
             Assert.Equal(38103, Loaded.EmployeeId);
             var Evaluation = Loaded.TAppraisalEvalDetailArray.Single();
             Assert.Equal(38101, Evaluation.EvaluatorId);
@@ -29,7 +29,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void PeerPlanWithSelfAppraisalHasEachEmployeeRatedBySelfAndPeers()
         {
             Db.Exec(@"insert into MAPPRAISALPLAN (APPRAISALPLANID, NAME, APPRAISALTYPEID, NATURE, SELFAPPRAISAL) values (38602, 'Peer review', 38501, 0, 0)");
-            var Loaded = TAppraisalDataAccess.LoadAppraisalEmployee(38602, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38602)), Caller.Login());
+            var Loaded = TAppraisalDAL.LoadAppraisalEmployee(38602, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38602)), Caller.Login());
             Assert.Equal(new[] { "38101:38101", "38102:38102,38103", "38103:38102,38103" },
                 Loaded.OrderBy(Appraisal => Appraisal.EmployeeId).Select(Appraisal => Appraisal.EmployeeId + ":" + string.Join(",", Appraisal.TAppraisalEvalDetailArray.Select(Evaluation => Evaluation.EvaluatorId).OrderBy(Evaluator => Evaluator))));
         }
@@ -38,9 +38,9 @@ namespace Evrenia.PayrollDAL.Tests
         public void AppraisalReportListsEachEvaluationAndCountsThem()
         {
             var Plan = Caller.Criteria(("AppraisalPlanId", 38601));
-            var Row = TAppraisalDataAccess.GetAppraisalReport(-1, -1, Plan, Caller.Login()).Single();
+            var Row = TAppraisalDAL.GetAppraisalReport(-1, -1, Plan, Caller.Login()).Single();
             Assert.Equal(("Bala Iyer", "Asha Rao", "Active"), (Row.EmployeeName, Row.EvaluatorName, Row.AppraisalStatus));
-            Assert.Equal(1, TAppraisalDataAccess.GetAppraisalReport(-1, -1, Plan, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(1, TAppraisalDAL.GetAppraisalReport(-1, -1, Plan, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
@@ -51,7 +51,7 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TAPPRAISALEVAL (APPRAISALEVALID, APPRAISALID, SLNO, EVALUATORID) values (38712, 38702, 1, 38101);
                 insert into TAPPRAISALEVALKRA (APPRAISALEVALKRAID, APPRAISALEVALID, SLNO, KRAID) values (38722, 38712, 1, 38301);
                 insert into TAPPRAISALDETAIL (APPRAISALDETAILID, APPRAISALEVALKRAID, SLNO, MEASUREID, LOVID, SCORE) values (38733, 38722, 1, 38401, 38211, 5);");
-            var Appraisals = TAppraisalDataAccess.AppraisalEvaluatorLoading(Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).OrderBy(Appraisal => Appraisal.EmployeeId);
+            var Appraisals = TAppraisalDAL.AppraisalEvaluatorLoading(Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login()).OrderBy(Appraisal => Appraisal.EmployeeId);
             Assert.Equal(new[] { new[] { 24.0, 60.0 }, new[] { 40.0 } }, Appraisals.Select(Appraisal => Appraisal.TAppraisalEvalDetailArray.Single().TAppraisalEvalKRADetailArray.Single()
                 .TAppraisalDetailDetailArray.OrderBy(Detail => Detail.MeasureId).Select(Detail => Detail.TAppraisalDetailWeightedScore).ToArray()));
         }
@@ -59,7 +59,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void LoadAppraisalEvalKRADetailGivesTheScoresAndTheTopScore()
         {
-            var Details = TAppraisalDataAccess.LoadAppraisalEvalKRADetail(38721, Caller.Login());
+            var Details = TAppraisalDAL.LoadAppraisalEvalKRADetail(38721, Caller.Login());
             Assert.Equal(new[] { "Average", "Excellent" }, Details.OrderBy(Detail => Detail.MeasureId).Select(Detail => Detail.LovName));
             Assert.All(Details, Detail => Assert.Equal(5, Detail.MaxScore));
         }
@@ -67,7 +67,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void SumOfKRADetailWeighsTheKRAAndStoresIt()
         {
-            var Scores = TAppraisalDataAccess.SumofAppraisalEvalKRADetail(Caller.Criteria(("AppraisalEvalKRAId", 38721)), Caller.Login()).Single();
+            var Scores = TAppraisalDAL.SumofAppraisalEvalKRADetail(Caller.Criteria(("AppraisalEvalKRAId", 38721)), Caller.Login()).Single();
             Assert.Equal((84m, 42m), (Scores.TotalMeasureScore, Scores.WeightageScore));
             Assert.Equal(42.0, Db.Scalar("select KRAGOALWEIGHTEDSCORE from TAPPRAISALEVALKRA where APPRAISALEVALKRAID = 38721"));
         }
@@ -75,21 +75,21 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void OverAllScoreReportGivesEachScoredMeasure()
         {
-            var Rows = TAppraisalDataAccess.GetOverAllScorePerformanceAppraisalReport(-1, -1, Caller.Criteria(("AppraisalReportType", "0"), ("AppraisalPlanId", 38601)), Caller.Login());
+            var Rows = TAppraisalDAL.GetOverAllScorePerformanceAppraisalReport(-1, -1, Caller.Criteria(("AppraisalReportType", "0"), ("AppraisalPlanId", 38601)), Caller.Login());
             Assert.Equal(new[] { 24m, 60m }, Rows.OrderBy(Row => Row.MeasureName).Select(Row => Row.TAppraisalDetailWeightedScore));
         }
 
         [Fact]
         public void UpdateAppraislEvalSetsTheStatusOfTheChosenEvaluations()
         {
-            Assert.True(TAppraisalDataAccess.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "5"), ("AppraisalPlanId", "38601"), ("EvaluatorIds", "38101"), ("EmployeeIds", "38102")), Caller.Login()));
+            Assert.True(TAppraisalDAL.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "5"), ("AppraisalPlanId", "38601"), ("EvaluatorIds", "38101"), ("EmployeeIds", "38102")), Caller.Login()));
             Assert.Equal((short)5, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
         }
 
         [Fact]
         public void UpdateAppraislEvalRefusesAnythingButIdListsAndChangesNothing()
         {
-            Assert.Throws<ArgumentException>(() => TAppraisalDataAccess.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "3"), ("AppraisalPlanId", "38601) or (1=1"), ("EvaluatorIds", "38101")), Caller.Login()));
+            Assert.Throws<ArgumentException>(() => TAppraisalDAL.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "3"), ("AppraisalPlanId", "38601) or (1=1"), ("EvaluatorIds", "38101")), Caller.Login()));
             Assert.Equal((short)2, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
         }
     }

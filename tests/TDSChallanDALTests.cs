@@ -9,7 +9,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class TDSChallanDALTests
     {
-        private readonly TDSChallanDAL TDSChallanDataAccess = new TDSChallanDAL();
+        private readonly TDSChallanDAL TDSChallanDAL = new TDSChallanDAL();
 
         // Unit 45001 (with its company, branch and address) pays employees 45101 and 45102 in January 2026 and 45101 in
         // February; only 45101's pay carries TDS. Challan 45501 (period 45801, form 24Q, Q4) deposits 45101's tax;
@@ -77,7 +77,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void LoadTDSChallanDetailsListsTheUnitsEmployees()
         {
-            var Rows = TDSChallanDataAccess.LoadTDSChallanDetails(Caller.Criteria(("OUId", 45001)), Caller.Login(45001));
+            var Rows = TDSChallanDAL.LoadTDSChallanDetails(Caller.Criteria(("OUId", 45001)), Caller.Login(45001));
             Assert.Equal(new[] { "E45101", "E45102" }, Rows.Select(Row => Row.EmployeeCode).OrderBy(Code => Code));
             Assert.Equal(120, Rows[0].TotalDeducted);
         }
@@ -86,20 +86,20 @@ namespace Evrenia.PayrollDAL.Tests
         public void TDSChallanLoadGivesThePayWithTaxOfTheUnitAndDates()
         {
             var January = Caller.Criteria(("OUId", 45001), ("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 1, 31)), ("TAN", "CHEA12345B"));
-            var Row = Assert.Single(TDSChallanDataAccess.TDSChallanLoad(January, Caller.Login(45001)));
+            var Row = Assert.Single(TDSChallanDAL.TDSChallanLoad(January, Caller.Login(45001)));
             Assert.Equal("E45101", Row.EmployeeCode);
             Assert.Equal(5200m, Row.TDSTotalDeductedAmount);
             Assert.Equal(50000m, Row.AmountPaid);
             Assert.Equal(new DateTime(2026, 2, 1), Row.DateOfPayment);
 
-            Assert.Equal(2, TDSChallanDataAccess.TDSChallanLoad(Caller.Criteria(("TAN", "CHEA12345B")), Caller.Login(45001)).Count);
-            Assert.Empty(TDSChallanDataAccess.TDSChallanLoad(Caller.Criteria(("PayPeriodId", 45201), ("TAN", "O'THER")), Caller.Login(45001)));
+            Assert.Equal(2, TDSChallanDAL.TDSChallanLoad(Caller.Criteria(("TAN", "CHEA12345B")), Caller.Login(45001)).Count);
+            Assert.Empty(TDSChallanDAL.TDSChallanLoad(Caller.Criteria(("PayPeriodId", 45201), ("TAN", "O'THER")), Caller.Login(45001)));
         }
 
         [Fact]
         public void TDSChallanReportGivesTheChallansOfThePeriodWithTheirBankAndUnit()
         {
-            var Row = Assert.Single(TDSChallanDataAccess.TDSChallanReport(Caller.Criteria(("OUId", 45001), ("PeriodId", 45801)), Caller.Login(45001)));
+            var Row = Assert.Single(TDSChallanDAL.TDSChallanReport(Caller.Criteria(("OUId", 45001), ("PeriodId", 45801)), Caller.Login(45001)));
             Assert.Equal("CH-1", Row.ChallanNumber);
             Assert.Equal("24Q", Row.FormType);
             Assert.Equal("Q4", Row.PeriodType);
@@ -107,13 +107,13 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("27", Row.ToAssessmentYear);
             Assert.Equal("HDFC0001234", Row.BankBranchCode);
             Assert.Equal("CHEA12345B", Row.CompanyTan);
-            Assert.Equal(2, TDSChallanDataAccess.TDSChallanReport(Caller.Criteria(("ChallanId", "45501, 45502")), Caller.Login(45001)).Count);
+            Assert.Equal(2, TDSChallanDAL.TDSChallanReport(Caller.Criteria(("ChallanId", "45501, 45502")), Caller.Login(45001)).Count);
         }
 
         private void Post()
         {
             Db.Exec("insert into AUTONUMBER (CODE, LASTNUMBER) values ('TDSRETURN', 45900) on conflict (CODE) do update set LASTNUMBER = 45900");
-            TDSChallanDataAccess.PostingFromTDSToETDS(Caller.Criteria(("OUId", 45001), ("PeriodId", 45801), ("FormType", 0), ("PeriodType", 3)), Caller.Login(45001));
+            TDSChallanDAL.PostingFromTDSToETDS(Caller.Criteria(("OUId", 45001), ("PeriodId", 45801), ("FormType", 0), ("PeriodType", 3)), Caller.Login(45001));
         }
 
         [Fact]
@@ -131,7 +131,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("G", Db.Scalar("select ECATEGORY from TTDSSALARYDETAIL where TDSRETURNID = 45900"));
 
             // Challan 45502 comes second in the table, first in its own posting.
-            TDSChallanDataAccess.PostingFromTDSToETDS(Caller.Criteria(("OUId", 45001), ("PeriodId", 45802), ("FormType", 0), ("PeriodType", 2)), Caller.Login(45001));
+            TDSChallanDAL.PostingFromTDSToETDS(Caller.Criteria(("OUId", 45001), ("PeriodId", 45802), ("FormType", 0), ("PeriodType", 2)), Caller.Login(45001));
             Assert.Equal("E45102", Db.Scalar("select e.ECODE from TTDSRETURNEMPLOYEE e join TTDSRETURN r using (TDSRETURNID) where r.PERIODID = 45802"));
         }
 
@@ -147,12 +147,12 @@ namespace Evrenia.PayrollDAL.Tests
         public void TDSPostedVerificationReportReadsThePostedReturn()
         {
             Post();
-            var Row = Assert.Single(TDSChallanDataAccess.TDSPostedVerificationReport(Caller.Criteria(("PeriodId", 45801), ("FormNumber", "24Q"), ("Period", "Q4")), Caller.Login(45001)));
+            var Row = Assert.Single(TDSChallanDAL.TDSPostedVerificationReport(Caller.Criteria(("PeriodId", 45801), ("FormNumber", "24Q"), ("Period", "Q4")), Caller.Login(45001)));
             Assert.Equal("CHN", Row.TDSReturnOUCode);
             Assert.Equal("Q4-26", Row.TDSReturnPeriodCode);
             Assert.Equal("Ravi Kumar", Row.EName);
             Assert.Equal("192", Row.Section6AId);
-            Assert.Empty(TDSChallanDataAccess.TDSPostedVerificationReport(Caller.Criteria(("PeriodId", 45801), ("Period", "Q1")), Caller.Login(45001)));
+            Assert.Empty(TDSChallanDAL.TDSPostedVerificationReport(Caller.Criteria(("PeriodId", 45801), ("Period", "Q1")), Caller.Login(45001)));
         }
     }
 }

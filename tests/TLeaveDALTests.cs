@@ -11,7 +11,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class TLeaveDALTests
     {
-        private readonly TLeaveDAL TLeaveDataAccess = new TLeaveDAL();
+        private readonly TLeaveDAL TLeaveDAL = new TLeaveDAL();
 
         // Employee 36001 (reporting to 36002): leave 36001 approved, a full day and a first half in February;
         // leave 36002 rejected, one day in March.
@@ -44,7 +44,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteTLeaveDetailsGivesTheStatementThatRemovesOneLeavesLines()
         {
-            Caller.Run(TLeaveDataAccess.DeleteTLeaveDetails(36001));
+            Caller.Run(TLeaveDAL.DeleteTLeaveDetails(36001));
             Assert.Equal(1L, Db.Scalar("select count(*) from TLEAVEDETAIL where LEAVEDETAILID between 36000 and 37999"));
             Assert.Equal(2L, Db.Scalar("select count(*) from TLEAVE where LEAVEID between 36000 and 37999"));
         }
@@ -53,13 +53,13 @@ namespace Evrenia.PayrollDAL.Tests
         public void GetTLeaveDetailsGivesADetailLinePerDayWithTheLeavesSpanAndCountsThem()
         {
             var February = Caller.Criteria(("OUId", 36001), ("PeriodFrom", Epoch(2026, 2, 1)), ("PeriodTo", Epoch(2026, 2, 28)));
-            var Rows = JArray.Parse(TLeaveDataAccess.GetTLeaveDetails(-1, -1, February, Caller.Login()));
+            var Rows = JArray.Parse(TLeaveDAL.GetTLeaveDetails(-1, -1, February, Caller.Login()));
             Assert.Equal(new[] { "Full Day", "First Half" }, Rows.Select(Row => (string)Row["DayType"]));
             Assert.Equal(new[] { 1m, 0.5m }, Rows.Select(Row => (decimal)Row["NoofDays"]));
             Assert.All(Rows, Row => Assert.Equal(new DateTime(2026, 2, 3), (DateTime)Row["LeaveToDate"]));
             Assert.Equal("Personal", (string)Rows[0]["ReasonName"]);
             Assert.Equal("Bala Iyer", (string)Rows[0]["ReporttingToEmployeeName"]);
-            Assert.Equal("2", TLeaveDataAccess.GetTLeaveDetails(-1, -1, February, Caller.Login(), true));
+            Assert.Equal("2", TLeaveDAL.GetTLeaveDetails(-1, -1, February, Caller.Login(), true));
         }
 
         [Fact]
@@ -67,22 +67,22 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var Search = Caller.Criteria(("LeaveNumber", "LV-3600"), ("EmployeeCode", "LV-3600"), ("EmployeeName", "LV-3600"),
                 ("LeaveCode", "LV-3600"), ("LeaveName", "LV-3600"), ("EmployeeId", 36001));
-            Assert.Equal(new[] { "LV-36002", "LV-36001", "LV-36001" }, TLeaveDataAccess.GetLeaveSelectList(-1, -1, Search, Caller.Login()).Select(Leave => Leave.LeaveNumber));
+            Assert.Equal(new[] { "LV-36002", "LV-36001", "LV-36001" }, TLeaveDAL.GetLeaveSelectList(-1, -1, Search, Caller.Login()).Select(Leave => Leave.LeaveNumber));
 
             var One = Caller.Criteria(("LeaveNumber", "LV-36002"), ("EmployeeCode", "LV-36002"), ("EmployeeName", "LV-36002"),
                 ("LeaveCode", "LV-36002"), ("LeaveName", "LV-36002"), ("BizTransactionTypeId", 36001));
-            Assert.Equal(new[] { 36002 }, TLeaveDataAccess.GetLeaveSelectList(-1, -1, One, Caller.Login()).Select(Leave => Leave.Id));
+            Assert.Equal(new[] { 36002 }, TLeaveDAL.GetLeaveSelectList(-1, -1, One, Caller.Login()).Select(Leave => Leave.Id));
         }
 
         [Fact]
         public void CheckLeaveDetailforEntriesLeavesOutRejectedLeavesUnlessCalledFromOutsideTheLeaveScreen()
         {
             var FromFebruary = Caller.Criteria(("EmployeeId", 36001), ("LeaveDate", Epoch(2026, 2, 1)));
-            var Open = TLeaveDataAccess.CheckLeaveDetailforEntries(FromFebruary, Caller.Login()).OrderBy(Leave => Leave.LeaveDate).ToList();
+            var Open = TLeaveDAL.CheckLeaveDetailforEntries(FromFebruary, Caller.Login()).OrderBy(Leave => Leave.LeaveDate).ToList();
             Assert.Equal(new[] { 1m, 0.5m }, Open.Select(Leave => Leave.DaysCount));
 
             var AllLeaves = Caller.Criteria(("EmployeeId", 36001), ("LeaveDate", Epoch(2026, 2, 1)), ("CalledFromLeaveScreen", 0));
-            Assert.Equal(3, TLeaveDataAccess.CheckLeaveDetailforEntries(AllLeaves, Caller.Login()).Count);
+            Assert.Equal(3, TLeaveDAL.CheckLeaveDetailforEntries(AllLeaves, Caller.Login()).Count);
         }
     }
 }

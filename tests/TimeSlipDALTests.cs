@@ -9,7 +9,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class TimeSlipDALTests
     {
-        private readonly TimeSlipDAL TimeSlipDataAccess = new TimeSlipDAL();
+        private readonly TimeSlipDAL TimeSlipDAL = new TimeSlipDAL();
 
         // Asha (36001) has three slips in February: on duty 90 minutes, permissions of 60 and 45 minutes;
         // Bala (36002), who approves them, has one in March.
@@ -43,7 +43,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteTimeSlipsRemovesTheSlip()
         {
-            Assert.True(TimeSlipDataAccess.DeleteTimeSlips(36004, Caller.Login()));
+            Assert.True(TimeSlipDAL.DeleteTimeSlips(36004, Caller.Login()));
             Assert.Equal(3L, Db.Scalar("select count(*) from TTIMESLIP where TIMESLIPID between 36000 and 37999"));
         }
 
@@ -51,7 +51,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void TimeSlipReportFiltersByTheAnalysisCriteriaAndTotalsEachEmployee()
         {
             var February = Caller.Criteria(("EmployeeId", 36001), ("PeriodFromDate", Epoch(2026, 2, 1)), ("PeriodToDate", Epoch(2026, 2, 28)));
-            var Rows = TimeSlipDataAccess.GetTimeSlipReport(-1, -1, February, Caller.Login());
+            var Rows = TimeSlipDAL.GetTimeSlipReport(-1, -1, February, Caller.Login());
             Assert.Equal(new[] { "TS-36003", "TS-36002", "TS-36001" }, Rows.Select(Row => Row.TimeSlipNumber));
             Assert.All(Rows, Row => Assert.Equal("03:15", Row.TotalPermission));
             var OnDuty = Rows[2];
@@ -64,17 +64,17 @@ namespace Evrenia.PayrollDAL.Tests
         public void TimeSlipSelectListMatchesTheSearchTextForTheTransactionType()
         {
             var Search = Caller.Criteria(("BizTransactionTypeId", 36011), ("Number", "TS-3600"), ("EmployeeCode", "TS-3600"), ("EmployeeName", "TS-3600"), ("EmployeeId", 36001));
-            var Slips = TimeSlipDataAccess.GetTimeSlipSelectList(-1, -1, Search, Caller.Login()).ToList();
+            var Slips = TimeSlipDAL.GetTimeSlipSelectList(-1, -1, Search, Caller.Login()).ToList();
             Assert.Equal(new[] { "TS-36003", "TS-36002", "TS-36001" }, Slips.Select(Slip => Slip.Number));
             Assert.Equal("On Duty", Slips[2].PermissionType);
-            Assert.Empty(TimeSlipDataAccess.GetTimeSlipSelectList(-1, -1, Caller.Criteria(("Number", "TS-3600")), Caller.Login()));
+            Assert.Empty(TimeSlipDAL.GetTimeSlipSelectList(-1, -1, Caller.Criteria(("Number", "TS-3600")), Caller.Login()));
         }
 
         [Fact]
         public void TimeSlipSummaryCountsAMonthsSlipsAgainstTheLimits()
         {
             var February = Caller.Criteria(("PeriodFromDate", Epoch(2026, 2, 1)), ("PeriodToDate", Epoch(2026, 2, 28)), ("EmployeeId", 36001));
-            var Month = TimeSlipDataAccess.GetTimeSlipSummary(February, Caller.Login(36001)).Single();
+            var Month = TimeSlipDAL.GetTimeSlipSummary(February, Caller.Login(36001)).Single();
             Assert.Equal((2026, 2, 3, -1, 3.25m, 0.75m), (Month.YearPart, Month.MonthPart, Month.PermissionTakenTimes, Month.BalanceTimes, Month.TimeSlipDuration, Month.BalanceHours));
         }
     }

@@ -9,7 +9,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class VisitorPassDALTests
     {
-        private readonly VisitorPassDAL VisitorPassDataAccess = new VisitorPassDAL();
+        private readonly VisitorPassDAL VisitorPassDAL = new VisitorPassDAL();
 
         // Host Kiran meets three visitors on 1 June 2026: pass 40601 came and left, 40602 has not come (valid till 2099), 40603 is inside.
         public VisitorPassDALTests()
@@ -66,7 +66,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteVisitorPassRemovesThePassAndItsPunches()
         {
-            Caller.Run(VisitorPassDataAccess.DeleteVisitorPass(40601));
+            Caller.Run(VisitorPassDAL.DeleteVisitorPass(40601));
             Assert.Equal(0L, Db.Count("TVISITORPUNCH", "VISITORPASSID = 40601"));
             Assert.Equal(0L, Db.Count("TVISITORPASS", "VISITORPASSID = 40601"));
             Assert.Equal(1L, Db.Count("TVISITORPASS", "VISITORPASSID = 40603"));
@@ -75,16 +75,16 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetVisitorPassDetailLoadsThePassWithItsPunches()
         {
-            var Pass = VisitorPassDataAccess.GetVisitorPassDetail(40601, Caller.Login(40601));
+            var Pass = VisitorPassDAL.GetVisitorPassDetail(40601, Caller.Login(40601));
             Assert.Equal(("VP-40601", 40601), (Pass.VisitorPassPassNumber, Pass.EmployeeId));
             Assert.Equal(new[] { "C7" }, Pass.VisitorPunchArray.Select(Punch => Punch.VisitorPunchCardNumber));
-            Assert.ThrowsAny<ArgumentException>(() => VisitorPassDataAccess.GetVisitorPassDetail(40699, Caller.Login(40601)));
+            Assert.Throws<ArgumentOutOfRangeException>(() => VisitorPassDAL.GetVisitorPassDetail(40699, Caller.Login(40601)));
         }
 
         [Fact]
         public void GetPunchDetailListsTheEmployeesPunchesNewestFirst()
         {
-            var Punches = VisitorPassDataAccess.GetPunchDetail(40602, Caller.Login(40601));
+            var Punches = VisitorPassDAL.GetPunchDetail(40602, Caller.Login(40601));
             Assert.Equal(new[] { 40603, 40602 }, Punches.Select(Punch => Punch.PunchId));
         }
 
@@ -92,20 +92,20 @@ namespace Evrenia.PayrollDAL.Tests
         public void VisitorPassReportShowsPunchTimesAndValidDaysAndCounts()
         {
             var VisitorCriteria = Caller.Criteria(("PeriodFromDate", June1), ("PeriodToDate", June1), ("VisitorStatus", "1"));
-            var Row = VisitorPassDataAccess.GetVisitorPassReportDetails(-1, -1, VisitorCriteria, Caller.Login(40601)).Single();
+            var Row = VisitorPassDAL.GetVisitorPassReportDetails(-1, -1, VisitorCriteria, Caller.Login(40601)).Single();
             Assert.Equal(("VP-40601", "10:00", "11:15", "01:15", "OUT"), (Row.VisitorPassPassNumber, Row.VisitorPunchPunchCalInTime, Row.VisitorPunchPunchCalOutTime, Row.VisitorPassCalDuration, Row.Status));
             Assert.Equal(("Dell 5420", "KA01AB1234", "Meena Shah", "Vendor"), (Row.VisitorPunchLaptopDetail, Row.VehicleNumber, Row.ApprovedByIdName, Row.VisitorPassVisitorTypeName));
             Assert.Single(Row.VisitorDetail);
             Assert.EndsWith("/2100000000/40601/headerimage1.png", Row.ContactImageViewUrl);
-            Assert.Equal(1, VisitorPassDataAccess.GetVisitorPassReportDetails(-1, -1, VisitorCriteria, Caller.Login(40601), true).Single().NumberOfRecords);
+            Assert.Equal(1, VisitorPassDAL.GetVisitorPassReportDetails(-1, -1, VisitorCriteria, Caller.Login(40601), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void SummaryDashboardCountsPassesVisitorsAndEmployeesInside()
         {
             var VisitorCriteria = Caller.Criteria(("OUId", "40601"), ("PeriodFromDate", June1), ("PeriodToDate", June1));
-            var Summary = VisitorPassDataAccess.GetVisitorPassSummaryDashboardReport(-1, -1, VisitorCriteria, Caller.Login(40601)).Single();
-            Assert.Equal(1, VisitorPassDataAccess.GetVisitorPassSummaryDashboardReport(-1, -1, VisitorCriteria, Caller.Login(40601), true).Single().NumberOfRecords);
+            var Summary = VisitorPassDAL.GetVisitorPassSummaryDashboardReport(-1, -1, VisitorCriteria, Caller.Login(40601)).Single();
+            Assert.Equal(1, VisitorPassDAL.GetVisitorPassSummaryDashboardReport(-1, -1, VisitorCriteria, Caller.Login(40601), true).Single().NumberOfRecords);
             Assert.Equal((3, 6, 2, 3, 1, 0), (Summary.NoOfPasses, Summary.NoOfPerson, Summary.VisitorPresent, Summary.VisitOut, Summary.YetToVisit, Summary.Delayed));
             Assert.Equal((1, 3, 1), (Summary.PassesPresent, Summary.VisitorExited, Summary.VisitorsYettoArrive));
             Assert.Equal((1, 1), (Summary.EmployeesPresent, Summary.EmployeeTotal));
@@ -116,27 +116,27 @@ namespace Evrenia.PayrollDAL.Tests
         {
             string[] Passes(int SubType)
             {
-                return VisitorPassDataAccess.GetVisitorPassDetailDashboardReport(-1, -1,
+                return VisitorPassDAL.GetVisitorPassDetailDashboardReport(-1, -1,
                     Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", SubType)), Caller.Login(40601))
                     .Select(Pass => Pass.VisitorPassNumber + " " + Pass.VisitStatus).OrderBy(Line => Line).ToArray();
             }
             Assert.Equal(new[] { "VP-40603 Ongoing" }, Passes(0));
             Assert.Equal(new[] { "VP-40602 Pending" }, Passes(3));
             Assert.Equal(new[] { "VP-40601 Over" }, Passes(4));
-            Assert.Equal(1, VisitorPassDataAccess.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 4)), Caller.Login(40601), true).Single().NumberOfRecords);
+            Assert.Equal(1, VisitorPassDAL.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 4)), Caller.Login(40601), true).Single().NumberOfRecords);
 
-            var Present = VisitorPassDataAccess.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 6)), Caller.Login(40601));
+            var Present = VisitorPassDAL.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 6)), Caller.Login(40601));
             Assert.Contains(Present, Employee => Employee.EmployeeCode == "VP01" && Employee.EmployeeTypeName == "Staff");
             Assert.DoesNotContain(Present, Employee => Employee.EmployeeCode == "VP02");
-            Assert.Throws<MethodNotAllowedException>(() => VisitorPassDataAccess.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("SubType", 12)), Caller.Login(40601)));
+            Assert.Throws<MethodNotAllowedException>(() => VisitorPassDAL.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("SubType", 12)), Caller.Login(40601)));
         }
 
         [Fact]
         public void RefreshmentReportListsFoodOrderedForPassesOfThePeriod()
         {
             var June = Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
-            var Row = VisitorPassDataAccess.GetVisitorRefreshmentDetailReport(-1, -1, June, Caller.Login(40601)).Single();
-            Assert.Equal(1, VisitorPassDataAccess.GetVisitorRefreshmentDetailReport(-1, -1, June, Caller.Login(40601), true).Single().NumberOfRecords);
+            var Row = VisitorPassDAL.GetVisitorRefreshmentDetailReport(-1, -1, June, Caller.Login(40601)).Single();
+            Assert.Equal(1, VisitorPassDAL.GetVisitorRefreshmentDetailReport(-1, -1, June, Caller.Login(40601), true).Single().NumberOfRecords);
             Assert.Equal(("VP-40601", "Tea 3 cups", "Single", "John Mathew"), (Row.PassNumber, Row.FoodDetails, Row.VisitorPassTypeName, Row.ContactName));
         }
 
@@ -144,13 +144,13 @@ namespace Evrenia.PayrollDAL.Tests
         public void ChecklistFiltersOnValidityOrOnPassDate()
         {
             var ByValidity = Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
-            var Rows = VisitorPassDataAccess.GetVisitorPassChecklistReport(-1, -1, ByValidity, Caller.Login(40601));
+            var Rows = VisitorPassDAL.GetVisitorPassChecklistReport(-1, -1, ByValidity, Caller.Login(40601));
             Assert.Equal(new[] { "VP-40601" }, Rows.Select(Row => Row.PassNumber));
-            Assert.Equal(1, VisitorPassDataAccess.GetVisitorPassChecklistReport(-1, -1, ByValidity, Caller.Login(40601), true).Single().NumberOfRecords);
+            Assert.Equal(1, VisitorPassDAL.GetVisitorPassChecklistReport(-1, -1, ByValidity, Caller.Login(40601), true).Single().NumberOfRecords);
             Assert.Equal(("Kiran Rao", "Meena Shah", "Main gate", "Officer"), (Rows[0].PersonToMeet, Rows[0].ReoprtingTo, Rows[0].Location, Rows[0].DesignationName));
 
             var ByPassDate = Caller.Criteria(("OUId", 40601), ("DateType", "1"), ("PeriodFromDate", June1), ("PeriodToDate", June1));
-            Assert.Equal(new[] { "VP-40601", "VP-40602" }, VisitorPassDataAccess.GetVisitorPassChecklistReport(-1, -1, ByPassDate, Caller.Login(40601)).Select(Row => Row.PassNumber).OrderBy(Number => Number));
+            Assert.Equal(new[] { "VP-40601", "VP-40602" }, VisitorPassDAL.GetVisitorPassChecklistReport(-1, -1, ByPassDate, Caller.Login(40601)).Select(Row => Row.PassNumber).OrderBy(Number => Number));
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class WageGroupDALTests
     {
-        private readonly WageGroupDAL WageGroupDataAccess = new WageGroupDAL();
+        private readonly WageGroupDAL WageGroupDAL = new WageGroupDAL();
 
         // Employee 32000 of unit 32000 has wage rule 32000 with an expired version 32000 and a current version 32001.
         public WageGroupDALTests()
@@ -51,7 +51,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteWageGroupRemovesItsDetailsAndTheirWorkTypes()
         {
-            Caller.Run(WageGroupDataAccess.DeleteWageGroup(32000));
+            Caller.Run(WageGroupDAL.DeleteWageGroup(32000));
             Assert.Equal("32001 32002", Db.Scalar(@"select concat_ws(' ',
                 (select string_agg(WAGEGROUPDETAILID::text, ',') from MWAGEGROUPDETAIL where WAGEGROUPDETAILID between 32000 and 33999),
                 (select string_agg(WAGEGROUPWORKTYPEID::text, ',') from MWAGEGROUPWORKTYPE where WAGEGROUPWORKTYPEID between 32000 and 33999))"));
@@ -60,17 +60,17 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetCREWAddendumReportListsTheCurrentVersionOfTheUnitsRulesAndCountsThem()
         {
-            var Rows = WageGroupDataAccess.GetCREWAddendumReport(-1, -1, Caller.Criteria(("EmployeeId", 32000)), Caller.Login(32000));
+            var Rows = WageGroupDAL.GetCREWAddendumReport(-1, -1, Caller.Criteria(("EmployeeId", 32000)), Caller.Login(32000));
             var Row = Assert.Single(Rows);
             Assert.Equal((2, 125.5m, "USD 125.5", "Dock Road", "Chennai", "Admin", "02-Jan-2026"), (Row.RuleVersion, Row.Rate, Row.CurrRate, Row.Line1, Row.City, Row.ModifiedByName, Row.StringModifiedon));
-            Assert.Equal(1, WageGroupDataAccess.GetCREWAddendumReport(-1, -1, null, Caller.Login(32000), true).Single().NumberOfRecords);
-            Assert.Empty(WageGroupDataAccess.GetCREWAddendumReport(-1, -1, null, Caller.Login(32001)));
+            Assert.Equal(1, WageGroupDAL.GetCREWAddendumReport(-1, -1, null, Caller.Login(32000), true).Single().NumberOfRecords);
+            Assert.Empty(WageGroupDAL.GetCREWAddendumReport(-1, -1, null, Caller.Login(32001)));
         }
 
         [Fact]
         public void GetWageRuleHistoryListsEveryVersionOfTheEmployeesRulesInDateOrder()
         {
-            var Rows = WageGroupDataAccess.GetWageRuleHistory(32000, Caller.Login());
+            var Rows = WageGroupDAL.GetWageRuleHistory(32000, Caller.Login());
             Assert.Equal(new[] { 100m, 125.5m }, Rows.Select(Row => Row.WAGERATE));
             Assert.Equal(("SR1", "Acme", "B1", "Crew", "Day shift"), (Rows[0].SERVICERULECODE, Rows[0].PARTYNAME, Rows[0].PARTYBRANCHCODE, Rows[0].WORKTYPENAME, Rows[0].WORKSUBTYPENAME));
         }

@@ -9,7 +9,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class WorkLoadDALTests
     {
-        private readonly WorkLoadDAL WorkLoadDataAccess = new WorkLoadDAL();
+        private readonly WorkLoadDAL WorkLoadDAL = new WorkLoadDAL();
 
         // Plant A's workload: version 1 (January to June, two departments) and version 2 (July to December).
         public WorkLoadDALTests()
@@ -45,8 +45,8 @@ namespace Evrenia.PayrollDAL.Tests
         public void SelectListWorkLoadNamesEachVersionByUnitAndStartDate()
         {
             Assert.Equal(new[] { "Plant A - 05 Jan 2026", "Plant A - 01 Jul 2026" },
-                WorkLoadDataAccess.GetSelectListWorkLoad(-1, -1, null, Login).OrderBy(Version => Version.Id).Select(Version => Version.Name));
-            Assert.Equal(new[] { 41202 }, WorkLoadDataAccess.GetSelectListWorkLoad(-1, -1, Caller.Criteria(("WorkLoadingVersion", "jul")), Login).Select(Version => Version.Id));
+                WorkLoadDAL.GetSelectListWorkLoad(-1, -1, null, Login).OrderBy(Version => Version.Id).Select(Version => Version.Name));
+            Assert.Equal(new[] { 41202 }, WorkLoadDAL.GetSelectListWorkLoad(-1, -1, Caller.Criteria(("WorkLoadingVersion", "jul")), Login).Select(Version => Version.Id));
         }
 
         private static bool Mine(int Id)
@@ -57,11 +57,11 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void WorkLoadFilterWisePairsDepartmentsOrWorkTypesWithShifts()
         {
-            var ByDepartment = WorkLoadDataAccess.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 0)), Login).Where(Row => Mine(Row.DepartmentId) && Mine(Row.ShiftId)).ToList();
+            var ByDepartment = WorkLoadDAL.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 0)), Login).Where(Row => Mine(Row.DepartmentId) && Mine(Row.ShiftId)).ToList();
             Assert.Equal(4, ByDepartment.Count);
             Assert.All(ByDepartment, Row => Assert.Equal((-1, "NONE"), (Row.WorkTypeId, Row.WorkTypeName)));
 
-            var ByWorkType = WorkLoadDataAccess.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 1)), Login).Where(Row => Mine(Row.WorkTypeId) && Mine(Row.ShiftId)).ToList();
+            var ByWorkType = WorkLoadDAL.GetWorkLoadFilterWise(Caller.Criteria(("LoadFilter", 1)), Login).Where(Row => Mine(Row.WorkTypeId) && Mine(Row.ShiftId)).ToList();
             Assert.Equal(new[] { "Skilled Evening", "Skilled Morning" }, ByWorkType.Select(Row => Row.WorkTypeName + " " + Row.ShiftDescription).OrderBy(Name => Name));
         }
 
@@ -69,24 +69,24 @@ namespace Evrenia.PayrollDAL.Tests
         public void WorkLoadDetailReportFiltersByVersionAndCounts()
         {
             var VersionCriteria = Caller.Criteria(("OUId", 41201), ("WorkLoadVersion", 1));
-            var Rows = WorkLoadDataAccess.GetWorkLoadDetailReport(-1, -1, VersionCriteria, Login).OrderBy(Row => Row.WorkLoadDetailId).ToList();
+            var Rows = WorkLoadDAL.GetWorkLoadDetailReport(-1, -1, VersionCriteria, Login).OrderBy(Row => Row.WorkLoadDetailId).ToList();
             Assert.Equal(new[] { "Assembly", "Paint" }, Rows.Select(Row => Row.DepartmentName));
             Assert.Equal(("Plant A", "Skilled", "Morning", 12m, 24), (Rows[0].UnitName, Rows[0].WorkTypeName, Rows[0].ShiftDescription, Rows[0].Strength, Rows[0].WorkingDay));
-            Assert.Equal(2, WorkLoadDataAccess.GetWorkLoadDetailReport(-1, -1, VersionCriteria, Login, true).Single().NumberOfRecords);
-            Assert.Equal(new[] { 41203 }, WorkLoadDataAccess.GetWorkLoadDetailReport(-1, -1, Caller.Criteria(("OUId", 41201), ("PeriodFromDate", new DateTimeOffset(2026, 7, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds())), Login).Select(Row => Row.WorkLoadDetailId));
+            Assert.Equal(2, WorkLoadDAL.GetWorkLoadDetailReport(-1, -1, VersionCriteria, Login, true).Single().NumberOfRecords);
+            Assert.Equal(new[] { 41203 }, WorkLoadDAL.GetWorkLoadDetailReport(-1, -1, Caller.Criteria(("OUId", 41201), ("PeriodFromDate", new DateTimeOffset(2026, 7, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds())), Login).Select(Row => Row.WorkLoadDetailId));
         }
 
         [Fact]
         public void LoadWorkLoadReturnsTheSavedDetailsOfTheVersion()
         {
-            var Row = WorkLoadDataAccess.GetLoadWorkLoad(Caller.Criteria(("DepartmentId", 41201), ("WorkLoadVersion", 1)), Login).Single();
+            var Row = WorkLoadDAL.GetLoadWorkLoad(Caller.Criteria(("DepartmentId", 41201), ("WorkLoadVersion", 1)), Login).Single();
             Assert.Equal((41201, 41201, "Skilled", "Morning", 12m, (short)1), (Row.WorkLoadId, Row.WorkLoadDetailId, Row.WorkTypeName, Row.ShiftDescription, Row.WorkLoadDetailStrength, Row.WorkLoadWorkLoadingVersion));
         }
 
         [Fact]
         public void ShiftPicklistListsShiftsByDescription()
         {
-            var Shifts = WorkLoadDataAccess.ShiftPicklist(Login);
+            var Shifts = WorkLoadDAL.ShiftPicklist(Login);
             Assert.Contains(Shifts, Shift => Shift.Id == 41201 && Shift.Description == "Morning");
             Assert.DoesNotContain(Shifts, Shift => Shift.Id == -1);
         }
@@ -94,7 +94,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteWorkLoadDetailsRemovesOnlyThatWorkLoadsDetails()
         {
-            Caller.Run(WorkLoadDataAccess.DeleteWorkLoadDetails(41201));
+            Caller.Run(WorkLoadDAL.DeleteWorkLoadDetails(41201));
             Assert.Equal(0L, Db.Scalar("select count(*) from MWORKLOADDETAIL where WORKLOADID = 41201"));
             Assert.Equal(1L, Db.Scalar("select count(*) from MWORKLOADDETAIL where WORKLOADID = 41202"));
         }
