@@ -9,7 +9,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class EmployeeDALDashboardTests
     {
-        private readonly EmployeeDAL dal = new EmployeeDAL();
+        private readonly EmployeeDAL EmployeeDAL = new EmployeeDAL();
         private static readonly DateTime Today = DateTime.Today;
         private static readonly int Year = Today.Year;
 
@@ -17,7 +17,7 @@ namespace Evrenia.PayrollDAL.Tests
         // the first of this month), a clerk of another department joining then; unit 58002: one more engineer.
         public EmployeeDALDashboardTests()
         {
-            var month = new DateTime(Year, Today.Month, 1);
+            var Month = new DateTime(Year, Today.Month, 1);
             Db.Exec(@"delete from TDAILYATTENDANCE where DAILYATTENDANCEID between 58000 and 59999;
                 delete from MEMPLOYEESALARY where EMPLOYEESALARYID between 58000 and 59999;
                 delete from TPAYPROCESS where PAYPROCESSID between 58000 and 59999;
@@ -55,73 +55,73 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MEMPLOYEESALARY (EMPLOYEESALARYID, EMPLOYEEID, YEAR, MONTH, C2C) values
                     (58001, 58001, @lastyear, 12, 250000), (58002, 58002, @lastyear, 12, 250000), (58003, 58001, @lastyear, 11, 200000);",
                 ("born", Today.AddYears(-30)), ("twoback", new DateTime(Year - 2, 6, 1)), ("oneback", new DateTime(Year - 1, 6, 1)),
-                ("month", month), ("monthend", month.AddMonths(1).AddDays(-1)), ("prevmonth", month.AddMonths(-1)), ("today", Today), ("yesterday", Today.AddDays(-1)), ("back60", Today.AddDays(-60)), ("lastyear", Year - 1));
+                ("month", Month), ("monthend", Month.AddMonths(1).AddDays(-1)), ("prevmonth", Month.AddMonths(-1)), ("today", Today), ("yesterday", Today.AddDays(-1)), ("back60", Today.AddDays(-60)), ("lastyear", Year - 1));
         }
 
         [Fact]
         public void DesignationBreakUpSplitsByGenderWithShareAndTotal()
         {
-            var rows = dal.GetDesignationWiseBreakUpEmployees(Caller.Criteria(("OUId", 58001), ("DepartmentId", "58001")), Caller.Login());
+            var Rows = EmployeeDAL.GetDesignationWiseBreakUpEmployees(Caller.Criteria(("OUId", 58001), ("DepartmentId", "58001")), Caller.Login());
             Assert.Equal(new[] { "EC Clerk 0/1/1 33.33", "EC Engineer 1/1/2 66.67", "Total 1/2/3 100.00" },
-                rows.Select(r => $"{r.Designation} {r.Male}/{r.Female}/{r.Total} {r.SharePercent:0.00}").OrderBy(r => r));
-            var engineer = rows.Single(r => r.DesignationId == 58001);
-            Assert.Equal(new[] { 50.0, 50.0, 30.0, 0.0 }, new[] { engineer.MalePercent, engineer.FemalePercent, engineer.AvgAgeYears, engineer.AvgAgeMonths });
-            Assert.Equal(4, dal.GetDesignationWiseBreakUpEmployees(Caller.Criteria(("OUId", 58001)), Caller.Login()).Single(r => r.DesignationId == -1).Total);
+                Rows.Select(Row => $"{Row.Designation} {Row.Male}/{Row.Female}/{Row.Total} {Row.SharePercent:0.00}").OrderBy(Line => Line));
+            var Engineer = Rows.Single(Row => Row.DesignationId == 58001);
+            Assert.Equal(new[] { 50.0, 50.0, 30.0, 0.0 }, new[] { Engineer.MalePercent, Engineer.FemalePercent, Engineer.AvgAgeYears, Engineer.AvgAgeMonths });
+            Assert.Equal(4, EmployeeDAL.GetDesignationWiseBreakUpEmployees(Caller.Criteria(("OUId", 58001)), Caller.Login()).Single(Row => Row.DesignationId == -1).Total);
         }
 
         [Fact]
         public void HeadCountTrendAndPeriodCountsFollowJoiningAndResignation()
         {
-            var years = dal.GetBreakUpEmployeesByYear(Caller.Criteria(("ouid", "58001")), Caller.Login());
+            var Years = EmployeeDAL.GetBreakUpEmployeesByYear(Caller.Criteria(("ouid", "58001")), Caller.Login());
             Assert.Equal(new[] { $"{Year - 2} 1 1 100.00", $"{Year - 1} 3 2 66.67", $"{Year} 4 1 25.00" },
-                years.Select(y => $"{y.Year} {y.YearCount} {y.Change} {y.ChangePercent:0.00}"));
+                Years.Select(YearRow => $"{YearRow.Year} {YearRow.YearCount} {YearRow.Change} {YearRow.ChangePercent:0.00}"));
 
-            var count = dal.GetBreakUpEmployeesHeadCount(Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
-            Assert.Equal(new[] { 3, 1, 1, 3, 3, 1, 1, 3, 3, 1, 1, 3 }, new[] { count.MonthOpen, count.MonthJoined, count.MonthLeft, count.MonthClose,
-                count.QuarterOpen, count.QuarterJoined, count.QuarterLeft, count.QuarterClose, count.YearOpen, count.YearJoined, count.YearLeft, count.YearClose });
-            Assert.Equal(33.33m, Math.Round(count.MonthlyAttrition, 2));
-            Assert.Equal(33.33, count.YearAttrition);
+            var Counts = EmployeeDAL.GetBreakUpEmployeesHeadCount(Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
+            Assert.Equal(new[] { 3, 1, 1, 3, 3, 1, 1, 3, 3, 1, 1, 3 }, new[] { Counts.MonthOpen, Counts.MonthJoined, Counts.MonthLeft, Counts.MonthClose,
+                Counts.QuarterOpen, Counts.QuarterJoined, Counts.QuarterLeft, Counts.QuarterClose, Counts.YearOpen, Counts.YearJoined, Counts.YearLeft, Counts.YearClose });
+            Assert.Equal(33.33m, Math.Round(Counts.MonthlyAttrition, 2));
+            Assert.Equal(33.33, Counts.YearAttrition);
         }
 
         [Fact]
         public void AttendanceSummaryAndAbsenteeismSplitDayTypes()
         {
-            var summary = dal.GetBreakUpEmployeesAttendanceSummary(Caller.Criteria(("ouid", "58001")), Caller.Login());
+            var Summary = EmployeeDAL.GetBreakUpEmployeesAttendanceSummary(Caller.Criteria(("ouid", "58001")), Caller.Login());
             Assert.Equal(new[] { "Today 2/1.5/0.5/0 1 60", "Yesterday 1/0/0/1 0 0", "Week 3/1.5/0.5/1 1 60" },
-                summary.Select(s => $"{s.Particulars} {s.Total:0.##}/{s.Worked:0.##}/{s.Absent:0.##}/{s.Leave:0.##} {s.OTNumber} {s.TotalOTHours}"));
+                Summary.Select(Line => $"{Line.Particulars} {Line.Total:0.##}/{Line.Worked:0.##}/{Line.Absent:0.##}/{Line.Leave:0.##} {Line.OTNumber} {Line.TotalOTHours}"));
 
-            var absence = dal.GetBreakUpEmployeesAbsentism(Caller.Criteria(("ouid", "58001")), Caller.Login());
+            var Absence = EmployeeDAL.GetBreakUpEmployeesAbsentism(Caller.Criteria(("ouid", "58001")), Caller.Login());
             Assert.Equal(new[] { "Day 2 0.5 0 25.00", "Week 3 0.5 1 50.00", "Month 3 0.5 1 50.00", "Quarter 4 0.5 1.5 50.00", "Year 4 0.5 1.5 50.00" },
-                absence.Select(a => $"{a.Particulars} {a.TotalPlanned:0.##} {a.Absent:0.##} {a.Leave:0.##} {a.LeaveAbsentPercent:0.00}"));
+                Absence.Select(Line => $"{Line.Particulars} {Line.TotalPlanned:0.##} {Line.Absent:0.##} {Line.Leave:0.##} {Line.LeaveAbsentPercent:0.00}"));
         }
 
         [Fact]
         public void PayCostScalesTheCostToTheChosenUnit()
         {
-            var december = dal.GetEmployeesPayCost(Caller.Criteria(("ouid", "58001"), ("numberconversion", "3")), Caller.Login())
-                .Single(m => m.Year == Year - 1 && m.Month == 12);
-            Assert.Equal((500000m, 2, "5.00 L"), (december.C2C, december.HeadCount, december.C2CValue));
+            var December = EmployeeDAL.GetEmployeesPayCost(Caller.Criteria(("ouid", "58001"), ("numberconversion", "3")), Caller.Login())
+                .Single(Cost => Cost.Year == Year - 1 && Cost.Month == 12);
+            Assert.Equal((500000m, 2, "5.00 L"), (December.C2C, December.HeadCount, December.C2CValue));
 
-            var year = dal.GetEmployeesYearlySalaryCost(Caller.Criteria(("ouid", "58001")), Caller.Login()).Single();
-            Assert.Equal((700000m, 1, "0.70 M"), (year.C2C, year.HeadCount, year.C2CValue));
+            var YearlyCost = EmployeeDAL.GetEmployeesYearlySalaryCost(Caller.Criteria(("ouid", "58001")), Caller.Login()).Single();
+            Assert.Equal((700000m, 1, "0.70 M"), (YearlyCost.C2C, YearlyCost.HeadCount, YearlyCost.C2CValue));
 
             Db.Exec("insert into MEMPLOYEESALARY (EMPLOYEESALARYID, EMPLOYEEID, YEAR, MONTH, C2C) values (58004, 58001, @year, @month, 300000), (58005, 58004, @year, @month, 410000)",
                 ("year", Year), ("month", Today.Month));
-            var current = dal.GetEmployeesPayCost(Caller.Criteria(("ouid", "58001")), Caller.Login()).Single(m => m.Year == Year && m.Month == Today.Month);
-            Assert.Equal((300000m, 1), (current.C2C, current.HeadCount));
+            var Current = EmployeeDAL.GetEmployeesPayCost(Caller.Criteria(("ouid", "58001")), Caller.Login()).Single(Cost => Cost.Year == Year && Cost.Month == Today.Month);
+            Assert.Equal((300000m, 1), (Current.C2C, Current.HeadCount));
         }
     
 
         [Fact]
         public void StrengthReportCountsEachUnitsPayProcessWithJoiningLeavingAndLastPeriod()
         {
-            var march = Caller.Criteria(("PayPeriodId", "58001"), ("WorkOUId", "58001"), ("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
-            var json = dal.GetEmployeeStrengthReport(0, 0, -1, -1, march, Caller.Login());
-            Assert.Equal("4", dal.GetEmployeeStrengthReport(0, 0, -1, -1, march, Caller.Login(), true));
-            var unit = Newtonsoft.Json.Linq.JArray.Parse(json).Single();
+            var March = Caller.Criteria(("PayPeriodId", "58001"), ("WorkOUId", "58001"), ("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
+            var Json = EmployeeDAL.GetEmployeeStrengthReport(0, 0, -1, -1, March, Caller.Login());
+            Assert.Equal("4", EmployeeDAL.GetEmployeeStrengthReport(0, 0, -1, -1, March, Caller.Login(), true));
+            var Unit = Newtonsoft.Json.Linq.JArray.Parse(Json).Single();
             Assert.Equal("ECP 4 2 1 1 1 2 2 3 2", string.Join(" ", new[] { "Code", "Total", "Prev", "Deletion", "Cur", "AttendanceCount", "Confirmed", "Trainee", "Bank", "PF" }
-                .Select(f => (string)unit[f])));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => dal.GetEmployeeStrengthReport(0, 0, -1, -1, Caller.Criteria(("WorkOUId", "58001")), Caller.Login()));
+                .Select(Field => (string)Unit[Field])));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => EmployeeDAL.GetEmployeeStrengthReport(0, 0, -1, -1, Caller.Criteria(("WorkOUId", "58001")), Caller.Login()));
         }
     
 
@@ -144,13 +144,13 @@ namespace Evrenia.PayrollDAL.Tests
                     REPORTINGTOID, RESOURCETYPEID, EMPLOYEETYPEID, STAFFTYPEID, PAYGROUPID, WORKTYPEID, SEGMENTID, UNITID) values
                     (58001, 58001, 1, 58002, 58001, 58001, 58001, 58002, 58022, 58001, 58001, 58022, 58022, 58001, 58022, 58022, 58022),
                     (58002, 58001, 2, 58002, 58002, 58002, 58002, 58001, 58022, 58001, 58001, 58022, 58022, 58001, 58022, 58022, 58022);");
-            var unit = Caller.Criteria(("OUId", 58001));
-            var transfer = dal.GetEmployeeTransferReport(-1, -1, unit, Caller.Login()).Single();
-            Assert.Equal(1, dal.GetEmployeeTransferReport(-1, -1, unit, Caller.Login(), true).Single().NumberOfRecords);
+            var Unit = Caller.Criteria(("OUId", 58001));
+            var Transfer = EmployeeDAL.GetEmployeeTransferReport(-1, -1, Unit, Caller.Login()).Single();
+            Assert.Equal(1, EmployeeDAL.GetEmployeeTransferReport(-1, -1, Unit, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal("TR-1 Active Bala Iyer Female: ECO Chennai EC Accounts EC Clerk -> ECP Bengaluru EC Stores EC Engineer, reporting to Asha Rao",
-                $"{transfer.TransferNumber} {transfer.Status} {transfer.EmployeeName} {transfer.Sex}: {transfer.PrevOUcode} {transfer.PrevLocationName} {transfer.PrevDepartmentName} {transfer.PrevDesignationName}"
-                + $" -> {transfer.OUcode} {transfer.LocationName} {transfer.DepartmentName} {transfer.DesignationName}, reporting to {transfer.ReportingName}");
-            Assert.Equal("15-Mar-2026", transfer.EffectiveFromStringFormat);
+                $"{Transfer.TransferNumber} {Transfer.Status} {Transfer.EmployeeName} {Transfer.Sex}: {Transfer.PrevOUcode} {Transfer.PrevLocationName} {Transfer.PrevDepartmentName} {Transfer.PrevDesignationName}"
+                + $" -> {Transfer.OUcode} {Transfer.LocationName} {Transfer.DepartmentName} {Transfer.DesignationName}, reporting to {Transfer.ReportingName}");
+            Assert.Equal("15-Mar-2026", Transfer.EffectiveFromStringFormat);
         }
     
 
@@ -190,13 +190,13 @@ namespace Evrenia.PayrollDAL.Tests
         public void DailyAttendanceLoadSpreadsThePostingOverItsDaysWithinThePeriod()
         {
             Posting();
-            var days = dal.EmployeeDailyAttendanceLoad(-1, -1, Caller.Criteria(("postingpositionid", 58001), ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login());
-            Assert.Equal(Enumerable.Range(10, 11).Select(d => new DateTime(2026, 3, d)), days.Select(d => d.AttendanceDate));
-            var worked = days[1];
-            Assert.Equal("58010 EC Engineer On site TS-1 EC Time sheet Acme Ltd Acme North", $"{worked.DailyAttendanceId} {worked.WorkTypeName} {worked.Remarks} {worked.TimeSheetNumber} {worked.BiztransactionTypeName} {worked.PartyName} {worked.PartyBranchName}");
-            Assert.Equal((0, -1), (days[0].DailyAttendanceId, days[0].WorkTypeId));
+            var Days = EmployeeDAL.EmployeeDailyAttendanceLoad(-1, -1, Caller.Criteria(("postingpositionid", 58001), ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login());
+            Assert.Equal(Enumerable.Range(10, 11).Select(Day => new DateTime(2026, 3, Day)), Days.Select(Day => Day.AttendanceDate));
+            var Worked = Days[1];
+            Assert.Equal("58010 EC Engineer On site TS-1 EC Time sheet Acme Ltd Acme North", $"{Worked.DailyAttendanceId} {Worked.WorkTypeName} {Worked.Remarks} {Worked.TimeSheetNumber} {Worked.BiztransactionTypeName} {Worked.PartyName} {Worked.PartyBranchName}");
+            Assert.Equal((0, -1), (Days[0].DailyAttendanceId, Days[0].WorkTypeId));
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() =>
-                dal.EmployeeDailyAttendanceLoad(-1, -1, Caller.Criteria(("employeeid", 58001), ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login()));
+                EmployeeDAL.EmployeeDailyAttendanceLoad(-1, -1, Caller.Criteria(("employeeid", 58001), ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login()));
         }
 
     
@@ -208,12 +208,12 @@ namespace Evrenia.PayrollDAL.Tests
                 (58001, 58001, '2026-03-02', '2026-03-02', 600, 1, 0, null), (58002, 58001, '2026-03-02', '2026-03-02', 605, 1, 1, 58002),
                 (58003, 58001, '2026-03-02', '2026-03-02', 700, 1, 0, null), (58004, 58001, '2026-03-02', '2026-03-02', 720, 1, 1, 58002),
                 (58005, 58002, '2026-03-03', '2026-03-03', 800, 1, 0, null), (58006, 58002, '2026-03-03', '2026-03-03', 800, 1, 1, 58001);");
-            var criteria = Caller.Criteria(("periodfromdate", Epoch(2026, 3, 1)), ("periodtodate", Epoch(2026, 3, 31)), ("minutes", 10), ("OUId", 58001));
-            Assert.Equal(new[] { "EC01 2/1/1 50", "EC02 1/1/0 0" }, dal.GetRandomAlertReport(1, -1, -1, criteria, Caller.Login())
-                .Select(r => $"{r.EmployeeCode} {r.Total}/{r.Success}/{r.Failure} {r.FailurePercent}").OrderBy(r => r));
-            Assert.Equal(2, dal.GetRandomAlertReport(1, -1, -1, criteria, Caller.Login(), true).Single().NumberOfRecords);
-            Assert.Equal(new[] { "EC01 600 Success 605 Bengaluru", "EC01 700 Failed 0 ", "EC02 800 Success 800 Chennai" }, dal.GetRandomAlertReport(0, -1, -1, criteria, Caller.Login())
-                .Select(r => $"{r.EmployeeCode} {r.PunchTime} {r.SF} {r.VerifiedTime} {r.Locationname}").OrderBy(r => r));
+            var ReportCriteria = Caller.Criteria(("periodfromdate", Epoch(2026, 3, 1)), ("periodtodate", Epoch(2026, 3, 31)), ("minutes", 10), ("OUId", 58001));
+            Assert.Equal(new[] { "EC01 2/1/1 50", "EC02 1/1/0 0" }, EmployeeDAL.GetRandomAlertReport(1, -1, -1, ReportCriteria, Caller.Login())
+                .Select(Alert => $"{Alert.EmployeeCode} {Alert.Total}/{Alert.Success}/{Alert.Failure} {Alert.FailurePercent}").OrderBy(Line => Line));
+            Assert.Equal(2, EmployeeDAL.GetRandomAlertReport(1, -1, -1, ReportCriteria, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(new[] { "EC01 600 Success 605 Bengaluru", "EC01 700 Failed 0 ", "EC02 800 Success 800 Chennai" }, EmployeeDAL.GetRandomAlertReport(0, -1, -1, ReportCriteria, Caller.Login())
+                .Select(Alert => $"{Alert.EmployeeCode} {Alert.PunchTime} {Alert.SF} {Alert.VerifiedTime} {Alert.Locationname}").OrderBy(Line => Line));
         }
 
         [Fact]
@@ -236,11 +236,11 @@ namespace Evrenia.PayrollDAL.Tests
                     PARTYBRANCHID, REASONID, REPORTINGTOEMPLOYEEID, SKILLSETID, SELECTIONPROCESSID, JOBSTATUS, STATUS) values
                     (58001, 58001, 58001, 58001, 'JOB-1', '2026-02-01', 1, 58001, 'Welder', 58001, 58001, 58001, 58002, 58001, 58002, 58001, 58001, 58002, 58002, 58001, 58001, 58002, 58001,
                     58001, 58001, 58001, 58001, 58001, 3, 1);");
-            var job = dal.GetJOBDetailReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
+            var JobDetail = EmployeeDAL.GetJOBDetailReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
             Assert.Equal("JOB-1 Welder Third Party Open Active Acme Ltd/Acme North EC Clerk EC Stores Asha Rao/Bala Iyer Two rounds Chennai ECO Project X New post Welding Interview EC 2026",
-                $"{job.JobNumber} {job.Title} {job.JobForType} {job.JobStatus} {job.Status} {job.PartyName}/{job.PartyBranchName} {job.DesignationName} {job.DepartmentName} {job.HiringManagerName}/{job.HRInchargeName}"
-                + $" {job.SelectionCycleTypeName} {job.PrimaryLocationName} {job.ForOUCode} {job.AllocationName} {job.ReasonName} {job.SkillsetName} {job.WorkTypeName} {job.PeriodName}");
-            Assert.Equal(1, dal.GetJOBDetailReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login(), true).Single().NumberOfRecords);
+                $"{JobDetail.JobNumber} {JobDetail.Title} {JobDetail.JobForType} {JobDetail.JobStatus} {JobDetail.Status} {JobDetail.PartyName}/{JobDetail.PartyBranchName} {JobDetail.DesignationName} {JobDetail.DepartmentName} {JobDetail.HiringManagerName}/{JobDetail.HRInchargeName}"
+                + $" {JobDetail.SelectionCycleTypeName} {JobDetail.PrimaryLocationName} {JobDetail.ForOUCode} {JobDetail.AllocationName} {JobDetail.ReasonName} {JobDetail.SkillsetName} {JobDetail.WorkTypeName} {JobDetail.PeriodName}");
+            Assert.Equal(1, EmployeeDAL.GetJOBDetailReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login(), true).Single().NumberOfRecords);
         }
     
 
@@ -251,10 +251,10 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MUSER (USERID, USERCODE, USERNAME) values (58001, 'ECADM', 'EC Admin');
                 update MEMPLOYEE set ADMINREPORTINGTOID = 58001, REPORTINGTOEMPLOYEEID = case EMPLOYEEID when 58001 then 58004 when 58005 then 58002 when 58004 then -1 else 58001 end
                     where EMPLOYEEID between 58001 and 58005;");
-            var tree = dal.GetEmployeeHierarchyDashboard(Caller.Criteria(("ReportingToEmployeeId", "58001")), Caller.Login());
+            var Tree = EmployeeDAL.GetEmployeeHierarchyDashboard(Caller.Criteria(("ReportingToEmployeeId", "58001")), Caller.Login());
             Assert.Equal(new[] { "2 EC05 under EC02", "1 EC02 under EC01", "1 EC03 under EC01", "0 EC01 under EC04" },
-                tree.OrderByDescending(e => e.Elevel).ThenBy(e => e.EmployeeCode).Select(e => $"{e.Elevel} {e.EmployeeCode} under {e.ParentCode}"));
-            Assert.Equal((-1, "EC Admin"), (tree.Single(e => e.Elevel == 0).ParentId, tree[0].AdminReportingToName));
+                Tree.OrderByDescending(Member => Member.Elevel).ThenBy(Member => Member.EmployeeCode).Select(Member => $"{Member.Elevel} {Member.EmployeeCode} under {Member.ParentCode}"));
+            Assert.Equal((-1, "EC Admin"), (Tree.Single(Member => Member.Elevel == 0).ParentId, Tree[0].AdminReportingToName));
         }
     
 
@@ -262,12 +262,12 @@ namespace Evrenia.PayrollDAL.Tests
         public void PostingPickListLeavesOutHeldAndDroppedPostingsAndClipsToThePeriod()
         {
             Posting();
-            var postings = dal.EmployeePostingSelectionList(-1, -1, Caller.Criteria(("employeeid", 58001), ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login());
-            var posting = postings.Single();
-            Assert.Equal("58001 Approved Acme Ltd/Acme North EC Welding India Fourteen on Rig X WO-1 58001/1", $"{posting.PostingPositionId} {posting.PostingPositionStatus} {posting.PartyName}/{posting.PartyBranchName}"
-                + $" {posting.WorkTypeName} {posting.CountryName} {posting.RotationName} {posting.ProjectName} {posting.DocumentNumber} {posting.TimeSheetId}/{posting.TimeSheetStatus}");
-            Assert.Equal((new DateTime(2026, 3, 10), new DateTime(2026, 3, 20)), (posting.DRFrom, posting.DRTo));
-            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => dal.EmployeePostingSelectionList(-1, -1, Caller.Criteria(("ouid", 58001)), Caller.Login()));
+            var Postings = EmployeeDAL.EmployeePostingSelectionList(-1, -1, Caller.Criteria(("employeeid", 58001), ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login());
+            var SelectedPosting = Postings.Single();
+            Assert.Equal("58001 Approved Acme Ltd/Acme North EC Welding India Fourteen on Rig X WO-1 58001/1", $"{SelectedPosting.PostingPositionId} {SelectedPosting.PostingPositionStatus} {SelectedPosting.PartyName}/{SelectedPosting.PartyBranchName}"
+                + $" {SelectedPosting.WorkTypeName} {SelectedPosting.CountryName} {SelectedPosting.RotationName} {SelectedPosting.ProjectName} {SelectedPosting.DocumentNumber} {SelectedPosting.TimeSheetId}/{SelectedPosting.TimeSheetStatus}");
+            Assert.Equal((new DateTime(2026, 3, 10), new DateTime(2026, 3, 20)), (SelectedPosting.DRFrom, SelectedPosting.DRTo));
+            Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => EmployeeDAL.EmployeePostingSelectionList(-1, -1, Caller.Criteria(("ouid", 58001)), Caller.Login()));
         }
     
 
@@ -285,17 +285,17 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MCALLALLOCATION (CALLALLOCATIONID, OUID, CALLTYPEID, CALLNATUREID, USERGROUPID, EMPLOYEEID, ALLOTMENTTYPE) values
                     (58001, 58001, 58001, -1, 58001, -1, 4), (58002, -1, 58001, -1, -1, 58002, 0), (58003, 58001, 58009, -1, -1, 58003, 0);
                 update MEMPLOYEE set LOCATIONID = 58001, TENANTID = 1, STATUS = 1 where EMPLOYEEID between 58001 and 58005;");
-            var picks = dal.GetEmployeePicklistList(-1, -1, Caller.Criteria(("calltypeid", 58001), ("code", "EC0"), ("orderbytag", 0)), Caller.Login(58001));
-            Assert.Equal(new[] { "EC01 EC Stores No ", "EC02 EC Stores Yes 01-Mar-2026" }, picks.Select(p => $"{p.Code} {p.DepartmentName} {p.IsOutOfOffice} {p.OutOfOfficeFromDate}"));
+            var Picks = EmployeeDAL.GetEmployeePicklistList(-1, -1, Caller.Criteria(("calltypeid", 58001), ("code", "EC0"), ("orderbytag", 0)), Caller.Login(58001));
+            Assert.Equal(new[] { "EC01 EC Stores No ", "EC02 EC Stores Yes 01-Mar-2026" }, Picks.Select(Pick => $"{Pick.Code} {Pick.DepartmentName} {Pick.IsOutOfOffice} {Pick.OutOfOfficeFromDate}"));
         }
 
         [Fact]
         public void DeleteEmployeeDetailRemovesTheEmployeeAndItsAddOn()
         {
             Db.Exec("delete from MEMPLOYEEADDON where EMPLOYEEID between 58000 and 59999; insert into MEMPLOYEEADDON (EMPLOYEEADDONID, EMPLOYEEID) values (58005, 58005), (58004, 58004);");
-            var frame = new Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate.GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
-            frame.ExceuteUpdateQuery(dal.DeleteEmployeeDetail(58005), Caller.Login());
-            frame.Commit();
+            var FrameDAL = new Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate.GenericNhibernateLazyLoadingFrameDAL(Caller.Login());
+            FrameDAL.ExceuteUpdateQuery(EmployeeDAL.DeleteEmployeeDetail(58005), Caller.Login());
+            FrameDAL.Commit();
             Assert.Equal(new object[] { 0L, 0L, 1L }, new[] { Db.Scalar("select count(*) from MEMPLOYEE where EMPLOYEEID = 58005"),
                 Db.Scalar("select count(*) from MEMPLOYEEADDON where EMPLOYEEID = 58005"), Db.Scalar("select count(*) from MEMPLOYEEADDON where EMPLOYEEID = 58004") });
         }
@@ -314,10 +314,10 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TPAYTAXCALCULATION (PAYTAXCALCULATIONID, PAYTAXTYPECALCULATIONID, EMPLOYEEID, PERIODID, NUMERICVALUE) values
                     (58001, 58001, 58001, 58001, 900000), (58002, 58002, 58001, 58001, 150000), (58003, 58003, 58001, 58001, 0), (58004, 58004, 58001, 58001, 10),
                     (58005, 58001, 58002, 58001, 500000);");
-            var lines = dal.GetEmployeeTDSCalculationReport(-1, -1, Caller.Criteria(("periodid", "58001"), ("displaylevel", "2")), Caller.Login(58001));
+            var Lines = EmployeeDAL.GetEmployeeTDSCalculationReport(-1, -1, Caller.Criteria(("periodid", "58001"), ("displaylevel", "2")), Caller.Login(58001));
             Assert.Equal(new[] { "EC01 1 Gross salary 900000/0 FY26", "EC01 2 Deduction 80C 0/150000 FY26" },
-                lines.Select(l => $"{l.EmployeeCode} {l.SlNo} {l.Particulars} {l.Amount:0}/{l.ValueAmount:0} {l.PeriodCode}"));
-            Assert.Equal(2, dal.GetEmployeeTDSCalculationReport(-1, -1, Caller.Criteria(("periodid", "58001"), ("displaylevel", "2")), Caller.Login(58001), true).Single().NumberOfRecords);
+                Lines.Select(Line => $"{Line.EmployeeCode} {Line.SlNo} {Line.Particulars} {Line.Amount:0}/{Line.ValueAmount:0} {Line.PeriodCode}"));
+            Assert.Equal(2, EmployeeDAL.GetEmployeeTDSCalculationReport(-1, -1, Caller.Criteria(("periodid", "58001"), ("displaylevel", "2")), Caller.Login(58001), true).Single().NumberOfRecords);
         }
     
 
@@ -336,10 +336,10 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TPAYREQUESTDETAIL (PAYREQUESTDETAILID, PAYREQUESTID, SLNO, EMPLOYEEID, DAYS, RATE, AMOUNT, PAYOUTID, PAYOUTNUMBER, PAIDON, PAYSLIPSTATUS) values
                     (58001, 58001, 1, 58001, 4, 500, 2000, 58001, 'PO-1', '2026-02-10', 1), (58002, 58002, 1, 58002, 2, 500, 1000, -1, null, null, 0);");
             Assert.Equal(new[] { "LTA-1 Asha Rao 2000 Bank EC Bank EC Branch AC58001 EC LTA Paid", "LTA-2 Bala Iyer 1000 Cash EC Bank EC Branch AC58002 EC LTA Prepared" },
-                dal.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login())
-                    .Select(r => $"{r.PayRequestNumber} {r.EmployeeName} {r.Amount:0} {r.PayMode} {r.BankName} {r.BankBranchName} {r.AccountNumber} {r.PostTypeName} {r.PaySlipStatus}"));
-            Assert.Equal(new[] { "PO-1" }, dal.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001), ("ReportType", "1"), ("Location", "0")), Caller.Login()).Select(r => r.PayOutNumber));
-            Assert.Equal(2, dal.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login(), true).Single().NumberOfRecords);
+                EmployeeDAL.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login())
+                    .Select(Row => $"{Row.PayRequestNumber} {Row.EmployeeName} {Row.Amount:0} {Row.PayMode} {Row.BankName} {Row.BankBranchName} {Row.AccountNumber} {Row.PostTypeName} {Row.PaySlipStatus}"));
+            Assert.Equal(new[] { "PO-1" }, EmployeeDAL.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001), ("ReportType", "1"), ("Location", "0")), Caller.Login()).Select(Row => Row.PayOutNumber));
+            Assert.Equal(2, EmployeeDAL.GetLTAReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login(), true).Single().NumberOfRecords);
         }
     
 
@@ -357,12 +357,12 @@ namespace Evrenia.PayrollDAL.Tests
                 update MEMPLOYEE set SALARYGRADEID = 58001, PAYGROUPID = 58002, EMPLOYEEBANKBRANCHID = 58001, COSTCENTERID = 58001 where EMPLOYEEID = 58001;
                 insert into MADDITIONDEDUCTION (FIELDID, FIELDCODE, DISPLAYNAME, APPLICABLETYPE, NATURE, SORTORDER) values (58001, 'L_LOP', 'LOP', 5, 0, 1);
                 insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, L_LOP) values (58001, 58001, 2), (58002, 58005, 1);");
-            var criteria = Caller.Criteria(("PayPeriodId", 58001), ("PayConfigId", 58001), ("OUId", 58001), ("EmployeeId", 58001));
-            var rows = Newtonsoft.Json.Linq.JArray.Parse(dal.GetCurrentandPreviousPayProcessReport(-1, -1, criteria, Caller.Login()));
-            Assert.Equal(25, rows.Count);
-            Assert.Equal("25", dal.GetCurrentandPreviousPayProcessReport(-1, -1, criteria, Caller.Login(), true));
+            var ReportCriteria = Caller.Criteria(("PayPeriodId", 58001), ("PayConfigId", 58001), ("OUId", 58001), ("EmployeeId", 58001));
+            var Rows = Newtonsoft.Json.Linq.JArray.Parse(EmployeeDAL.GetCurrentandPreviousPayProcessReport(-1, -1, ReportCriteria, Caller.Login()));
+            Assert.Equal(25, Rows.Count);
+            Assert.Equal("25", EmployeeDAL.GetCurrentandPreviousPayProcessReport(-1, -1, ReportCriteria, Caller.Login(), true));
             Assert.Equal(new[] { "6 UNIT CODE ECO ECO", "101 LOP 2 1" },
-                rows.Where(r => new[] { 6, 101 }.Contains((int)r["SlNo"])).Select(r => $"{r["SlNo"]} {r["Particulars"]} {r["Details"]} {r["PreviousDetails"]}"));
+                Rows.Where(Row => new[] { 6, 101 }.Contains((int)Row["SlNo"])).Select(Row => $"{Row["SlNo"]} {Row["Particulars"]} {Row["Details"]} {Row["PreviousDetails"]}"));
         }
     }
 }

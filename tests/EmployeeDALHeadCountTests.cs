@@ -13,7 +13,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class EmployeeDALHeadCountTests
     {
-        private readonly EmployeeDAL dal = new EmployeeDAL();
+        private readonly EmployeeDAL EmployeeDAL = new EmployeeDAL();
 
         // Two units and departments, three employees with their punches, canteen days, versions, pay processes and a tax
         // declaration; a rotating and a fixed shift pattern; one budget period of two quarters.
@@ -97,14 +97,14 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void StatutoryLeavingAndJoiningUpdatesWriteTheEmployeeRow()
         {
-            dal.UpdateEmployeeESILeaving(new EmployeeESILeavingDTO { EmployeeESINumber = "ESI-9", EmployeeESIEndDate = new DateTime(2026, 4, 30), EmployeeReasonForESILeaving = "Crossed O'Neil's limit" }, 54001, Caller.Login());
+            EmployeeDAL.UpdateEmployeeESILeaving(new EmployeeESILeavingDTO { EmployeeESINumber = "ESI-9", EmployeeESIEndDate = new DateTime(2026, 4, 30), EmployeeReasonForESILeaving = "Crossed O'Neil's limit" }, 54001, Caller.Login());
             Assert.Equal("Crossed O'Neil's limit", Employee("REASONFORESILEAVING"));
             Assert.Equal(new DateTime(2026, 4, 30), Employee("ESIENDDATE"));
 
-            dal.UpdateEmployeePFLeaving(new EmployeePFLeavingDTO { EmployeePFNumber = "PF-7", EmployeePFEndDate = new DateTime(2026, 5, 31), EmployeeReasonForPFLeaving = "Resigned", EmployeeIsPFApplicable = 0, EmployeePFStatus = 2 }, 54001, Caller.Login());
+            EmployeeDAL.UpdateEmployeePFLeaving(new EmployeePFLeavingDTO { EmployeePFNumber = "PF-7", EmployeePFEndDate = new DateTime(2026, 5, 31), EmployeeReasonForPFLeaving = "Resigned", EmployeeIsPFApplicable = 0, EmployeePFStatus = 2 }, 54001, Caller.Login());
             Assert.Equal(new object[] { "PF-7", new DateTime(2026, 5, 31), (short)0, (short)2 }, new[] { Employee("PFNUMBER"), Employee("PFENDDATE"), Employee("ISPFAPPLICABLE"), Employee("PFSTATUS") });
 
-            dal.UpdateEmployeePFJoining(new EmployeePFJoiningDTO { EmployeePFNumber = "PF-8", EmployeePFJoinDate = new DateTime(2026, 6, 1), EmployeeEmployeePFPercentage = 12, EmployeeIsFamilyPension = 1,
+            EmployeeDAL.UpdateEmployeePFJoining(new EmployeePFJoiningDTO { EmployeePFNumber = "PF-8", EmployeePFJoinDate = new DateTime(2026, 6, 1), EmployeeEmployeePFPercentage = 12, EmployeeIsFamilyPension = 1,
                 EmployeeFamilyPensionPercentage = 8.33, EmployeeNominee = "Ravi", EmployeeNomineeRelation = "Son", EmployeeFamilyPensionNumber = "FP-1" }, 54001, Caller.Login());
             Assert.Equal(new object[] { "PF-8", 12.0, 8.33, "Ravi", "Son", "FP-1" },
                 new[] { Employee("PFNUMBER"), Employee("EMPLOYEEPFPERCENTAGE"), Employee("FAMILYPENSIONPERCENTAGE"), Employee("NOMINEE"), Employee("NOMINEERELATION"), Employee("FAMILYPENSIONNUMBER") });
@@ -114,10 +114,10 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void ShiftPatternUpdateTakesTheGivenShiftOnlyForAFixedPattern()
         {
-            dal.UpdateEmployeeShiftPattern(new EmployeeShiftPatternDTO { EmployeeId = 54001, ShiftPatternDetailId = 54001, EmployeePatternDate = new DateTime(2026, 7, 1), ShiftId = 54009 }, Caller.Login());
+            EmployeeDAL.UpdateEmployeeShiftPattern(new EmployeeShiftPatternDTO { EmployeeId = 54001, ShiftPatternDetailId = 54001, EmployeePatternDate = new DateTime(2026, 7, 1), ShiftId = 54009 }, Caller.Login());
             Assert.Equal(new object[] { 54001, new DateTime(2026, 7, 1), 54001 }, new[] { Employee("SHIFTPATTERNDETAILID"), Employee("PATTERNDATE"), Employee("SHIFTID") });
 
-            dal.UpdateEmployeeShiftPattern(new EmployeeShiftPatternDTO { EmployeeId = 54001, ShiftPatternDetailId = 54002, EmployeePatternDate = new DateTime(2026, 7, 2), ShiftId = 54009 }, Caller.Login());
+            EmployeeDAL.UpdateEmployeeShiftPattern(new EmployeeShiftPatternDTO { EmployeeId = 54001, ShiftPatternDetailId = 54002, EmployeePatternDate = new DateTime(2026, 7, 2), ShiftId = 54009 }, Caller.Login());
             Assert.Equal(new object[] { 54002, 54009 }, new[] { Employee("SHIFTPATTERNDETAILID"), Employee("SHIFTID") });
             Assert.Equal(54001, Employee("SHIFTID", 54002));
         }
@@ -125,116 +125,116 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void HeadCountReportCountsJoiningAndLeavingPerDepartmentAndQuarter()
         {
-            var rows = dal.GetHeadCountReport(-1, -1, Caller.Criteria(("GBPeriodId", 54001)), Caller.Login())
-                .Where(r => r.DepartmentName.StartsWith("HC ")).Select(r => $"{r.DepartmentName} {r.GBPeriodName} {r.Existing}/{r.Joined}/{r.Resigned}/{r.Total}");
-            Assert.Equal(new[] { "HC Accounts Q1 1/0/0/1", "HC Accounts Q2 1/0/1/0", "HC Stores Q1 1/1/0/2", "HC Stores Q2 2/0/0/2" }, rows);
+            var Rows = EmployeeDAL.GetHeadCountReport(-1, -1, Caller.Criteria(("GBPeriodId", 54001)), Caller.Login())
+                .Where(Row => Row.DepartmentName.StartsWith("HC ")).Select(Row => $"{Row.DepartmentName} {Row.GBPeriodName} {Row.Existing}/{Row.Joined}/{Row.Resigned}/{Row.Total}");
+            Assert.Equal(new[] { "HC Accounts Q1 1/0/0/1", "HC Accounts Q2 1/0/1/0", "HC Stores Q1 1/1/0/2", "HC Stores Q2 2/0/0/2" }, Rows);
 
-            Assert.Equal(new[] { "Q2" }, dal.GetHeadCountReport(-1, -1, Caller.Criteria(("GBPeriodId", 54001), ("GBPeriodDetailId", "54002")), Caller.Login())
-                .Where(r => r.DepartmentName == "HC Stores").Select(r => r.GBPeriodName));
+            Assert.Equal(new[] { "Q2" }, EmployeeDAL.GetHeadCountReport(-1, -1, Caller.Criteria(("GBPeriodId", 54001), ("GBPeriodDetailId", "54002")), Caller.Login())
+                .Where(Row => Row.DepartmentName == "HC Stores").Select(Row => Row.GBPeriodName));
         }
     
         [Fact]
         public void CriteriaOfTheAnalysisAndFormReportsNarrowTheCallersSql()
         {
-            Assert.Equal(0L, Db.Scalar(dal.GetHeadCountAnalysisReport("select count(*) from MGBPERIOD mgperiod where 1=1", Caller.Criteria(("PeriodName", "Budget 2025")), Caller.Login())));
+            Assert.Equal(0L, Db.Scalar(EmployeeDAL.GetHeadCountAnalysisReport("select count(*) from MGBPERIOD mgperiod where 1=1", Caller.Criteria(("PeriodName", "Budget 2025")), Caller.Login())));
         }
 
         [Fact]
         public void LatestPayRevisionCriteriaFilterThePayConfiguration()
         {
             Db.Exec("update MEMPLOYEE set PAYCONFIGURATIONID = 54001 where EMPLOYEEID = 54002");
-            Assert.Equal(54002, Db.Scalar(dal.GetEmployeesDetailLastestPayRevision("select c.EMPLOYEEID from MEMPLOYEE c where c.EMPLOYEEID between 54000 and 55999",
+            Assert.Equal(54002, Db.Scalar(EmployeeDAL.GetEmployeesDetailLastestPayRevision("select c.EMPLOYEEID from MEMPLOYEE c where c.EMPLOYEEID between 54000 and 55999",
                 Caller.Criteria(("PAYCONFIGURATIONID", 54001)), Caller.Login())));
         }
 
         [Fact]
         public void LegacyFormCriteriaFilterTheUnitDepartmentAndSex()
         {
-            string sql = dal.GetEmployeesDetailWithLegecyFormReport("select count(*) from MEMPLOYEE emp, MORGANIZATIONUNIT ouunit, MEMPLOYEE empdesg where emp.WORKOUID = ouunit.OUID and empdesg.EMPLOYEEID = emp.EMPLOYEEID",
+            string Sql = EmployeeDAL.GetEmployeesDetailWithLegecyFormReport("select count(*) from MEMPLOYEE emp, MORGANIZATIONUNIT ouunit, MEMPLOYEE empdesg where emp.WORKOUID = ouunit.OUID and empdesg.EMPLOYEEID = emp.EMPLOYEEID",
                 Caller.Criteria(("OUId", 54001), ("DepartmentId", 54001), ("Sex", 0)), Caller.Login());
-            Assert.Equal(1L, Db.Scalar(sql));
+            Assert.Equal(1L, Db.Scalar(Sql));
         }
 
         [Fact]
         public void BreakTimeReportPairsThePunchesOfADay()
         {
-            var day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 4)), ("OUId", "54001"));
-            var rows = dal.GetBreakTimeReport(-1, -1, day, Caller.Login())
-                .OrderBy(r => r.EmployeeCode).Select(r => $"{r.EmployeeCode} {r.CallINTIME1}-{r.CallOUTTIME1} {r.CallINTIME2}-{r.CallOUTTIME2} {r.CallBREAKDURATION}");
-            Assert.Equal(new[] { "HC01 09:00-13:00 13:45-18:00 00:45", "HC02 09:10-00:00 00:00-17:50 00:00" }, rows);
-            Assert.Equal(2, dal.GetBreakTimeReport(-1, -1, day, Caller.Login(), true).Single().NumberOfRecords);
+            var Day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 4)), ("OUId", "54001"));
+            var Rows = EmployeeDAL.GetBreakTimeReport(-1, -1, Day, Caller.Login())
+                .OrderBy(Row => Row.EmployeeCode).Select(Row => $"{Row.EmployeeCode} {Row.CallINTIME1}-{Row.CallOUTTIME1} {Row.CallINTIME2}-{Row.CallOUTTIME2} {Row.CallBREAKDURATION}");
+            Assert.Equal(new[] { "HC01 09:00-13:00 13:45-18:00 00:45", "HC02 09:10-00:00 00:00-17:50 00:00" }, Rows);
+            Assert.Equal(2, EmployeeDAL.GetBreakTimeReport(-1, -1, Day, Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void BreakTimeDetailReportListsTheCanteenDayWithinThePeriod()
         {
-            var may = Caller.Criteria(("OUId", 54001), ("PeriodFrom", Epoch(2026, 5, 5)), ("PeriodTo", Epoch(2026, 5, 31)));
-            var row = Assert.Single(dal.GetBreakTimeDetailReport(-1, -1, may, Caller.Login()));
-            Assert.Equal(1, dal.GetBreakTimeDetailReport(-1, -1, may, Caller.Login(), true).Single().NumberOfRecords);
-            Assert.Equal(("HC02", "HC Plant", "General", "13:10", "13:35", "00:05"), (row.EmployeeCode, row.OUName, row.ShiftName, row.CallOUTTIME1, row.CallINTIME2, row.CallLATEIN));
+            var May = Caller.Criteria(("OUId", 54001), ("PeriodFrom", Epoch(2026, 5, 5)), ("PeriodTo", Epoch(2026, 5, 31)));
+            var Row = Assert.Single(EmployeeDAL.GetBreakTimeDetailReport(-1, -1, May, Caller.Login()));
+            Assert.Equal(1, EmployeeDAL.GetBreakTimeDetailReport(-1, -1, May, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(("HC02", "HC Plant", "General", "13:10", "13:35", "00:05"), (Row.EmployeeCode, Row.OUName, Row.ShiftName, Row.CallOUTTIME1, Row.CallINTIME2, Row.CallLATEIN));
         }
 
         [Fact]
         public void DuplicateEmployeeMatchesNamePartsAndExactNumbers()
         {
-            Assert.Equal(new[] { "HC01", "HC03" }, dal.GetDuplicateEmployee(Caller.Criteria(("FatherName", "Mohan")), Caller.Login())
-                .Where(e => e.EmployeeId >= 54000 && e.EmployeeId <= 55999).Select(e => e.EmployeeCode).OrderBy(c => c));
-            Assert.Equal(new[] { 54001 }, dal.GetDuplicateEmployee(Caller.Criteria(("FatherName", "Mohan"), ("AdharNumber", "5400 0001")), Caller.Login()).Select(e => e.EmployeeId));
+            Assert.Equal(new[] { "HC01", "HC03" }, EmployeeDAL.GetDuplicateEmployee(Caller.Criteria(("FatherName", "Mohan")), Caller.Login())
+                .Where(Duplicate => Duplicate.EmployeeId >= 54000 && Duplicate.EmployeeId <= 55999).Select(Duplicate => Duplicate.EmployeeCode).OrderBy(Code => Code));
+            Assert.Equal(new[] { 54001 }, EmployeeDAL.GetDuplicateEmployee(Caller.Criteria(("FatherName", "Mohan"), ("AdharNumber", "5400 0001")), Caller.Login()).Select(Duplicate => Duplicate.EmployeeId));
         }
 
         [Fact]
         public void EmployeeVersionsOfOneEmployeeAndThoseInAPayProcess()
         {
-            Assert.Equal(new[] { 54001, 54002, 54004 }, dal.GetEmployeeVersionPicklistList(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()).Select(v => v.EmployeeVersionId).OrderBy(i => i));
-            Assert.Equal("HC01", Assert.Single(dal.GetEmployeeVersionPicklistList(-1, -1, Caller.Criteria(("EmployeeId", 54001), ("EmployerVersionId", 54002)), Caller.Login())).EmployeeCode);
+            Assert.Equal(new[] { 54001, 54002, 54004 }, EmployeeDAL.GetEmployeeVersionPicklistList(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()).Select(VersionLine => VersionLine.EmployeeVersionId).OrderBy(Id => Id));
+            Assert.Equal("HC01", Assert.Single(EmployeeDAL.GetEmployeeVersionPicklistList(-1, -1, Caller.Criteria(("EmployeeId", 54001), ("EmployerVersionId", 54002)), Caller.Login())).EmployeeCode);
 
-            var inPay = dal.GetEmployeeVersionInPayProcess(Caller.Criteria(("EmployeeId", 54001), ("VersionFrom", "2026-04-01")), Caller.Login());
-            Assert.Equal(new DateTime(2026, 4, 1), Assert.Single(inPay).VersionFrom);
-            Assert.Empty(dal.GetEmployeeVersionInPayProcess(Caller.Criteria(("EmployeeId", 54001), ("VersionFrom", "2026-06-01")), Caller.Login()));
+            var InPay = EmployeeDAL.GetEmployeeVersionInPayProcess(Caller.Criteria(("EmployeeId", 54001), ("VersionFrom", "2026-04-01")), Caller.Login());
+            Assert.Equal(new DateTime(2026, 4, 1), Assert.Single(InPay).VersionFrom);
+            Assert.Empty(EmployeeDAL.GetEmployeeVersionInPayProcess(Caller.Criteria(("EmployeeId", 54001), ("VersionFrom", "2026-06-01")), Caller.Login()));
         }
 
         [Fact]
         public void NewEmployeeMultiPicklistShowsOnlyTheUsersUnits()
         {
-            var picks = dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "Iyer"), ("Name", "Iyer"), ("AadhaarNumber", "Iyer")), new LoginDTO { UserId = 54001, WorkOUId = 54001 });
-            Assert.Equal(new[] { "Bala Iyer ( HC02 ) " }, picks.Select(p => p.Name));
-            Assert.Equal(2, dal.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "HC0"), ("Name", "HC0"), ("AadhaarNumber", "HC0")), new LoginDTO { UserId = 54001 }).Count);
+            var Picks = EmployeeDAL.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "Iyer"), ("Name", "Iyer"), ("AadhaarNumber", "Iyer")), new LoginDTO { UserId = 54001, WorkOUId = 54001 });
+            Assert.Equal(new[] { "Bala Iyer ( HC02 ) " }, Picks.Select(Pick => Pick.Name));
+            Assert.Equal(2, EmployeeDAL.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Code", "HC0"), ("Name", "HC0"), ("AadhaarNumber", "HC0")), new LoginDTO { UserId = 54001 }).Count);
         }
 
         [Fact]
         public void BreakUpOfAUnitSplitsBySexTenureAndAgeAndByDepartment()
         {
             Db.Exec("update MEMPLOYEE set DATEOFJOINING = @joined - (EMPLOYEEID - 54001) * interval '1 month' where EMPLOYEEID in (54001, 54002)", ("joined", DateTime.Today.AddMonths(-77)));
-            var all = Assert.Single(dal.GetBreakUpEmployees(Caller.Criteria(("OUId", 54001)), Caller.Login()));
-            Assert.Equal((1, 1, 2, 50.0, 6.0, 5.0, 30.0, 0.0), (all.Male, all.Female, all.Total, all.MalePercent, all.AvgTenureYears, all.AvgTenureMonths, all.AvgAgeYears, all.AvgAgeMonths));
+            var AllDepartments = Assert.Single(EmployeeDAL.GetBreakUpEmployees(Caller.Criteria(("OUId", 54001)), Caller.Login()));
+            Assert.Equal((1, 1, 2, 50.0, 6.0, 5.0, 30.0, 0.0), (AllDepartments.Male, AllDepartments.Female, AllDepartments.Total, AllDepartments.MalePercent, AllDepartments.AvgTenureYears, AllDepartments.AvgTenureMonths, AllDepartments.AvgAgeYears, AllDepartments.AvgAgeMonths));
 
             Db.Exec("update MEMPLOYEE set DEPARTMENTID = 54002 where EMPLOYEEID = 54002");
-            var byDepartment = dal.GetDepartmentWiseBreakUpEmployees(Caller.Criteria(("OUId", 54001)), Caller.Login());
+            var ByDepartment = EmployeeDAL.GetDepartmentWiseBreakUpEmployees(Caller.Criteria(("OUId", 54001)), Caller.Login());
             Assert.Equal(new[] { "HC Accounts 0/1 50.00", "HC Stores 1/0 50.00", "Total 1/1 100.00" },
-                byDepartment.Select(d => $"{d.DepartmentName} {d.Female}/{d.Male} {d.SharePercent:0.00}").OrderBy(t => t));
+                ByDepartment.Select(Share => $"{Share.DepartmentName} {Share.Female}/{Share.Male} {Share.SharePercent:0.00}").OrderBy(Line => Line));
         }
     
         [Fact]
         public void Form12BBReportGivesTheCaptionLinesOfEachSectionWithTheDeclaredAmounts()
         {
-            var declared = Caller.Criteria(("PeriodId", 54001), ("EmployeeId", 54001));
-            var rows = dal.GETForm12BBReport(-1, -1, declared, Caller.Login());
-            Assert.Equal(24, rows.Count);
-            Assert.Equal(24, dal.GETForm12BBReport(-1, -1, declared, Caller.Login(), true).Single().NumberOfRecords);
-            var rent = rows.Where(r => r.SectionType == 1).OrderBy(r => r.SlNo).ToList();
-            Assert.Equal((60000m, "Latha Menon", "From01 Apr 2026 To 31 Mar 2027 - Metro"), (rent[1].Amount, rent[2].Particulars, rent[5].Particulars));
-            Assert.Equal(("Goa trip", 20000m, "1 Lake View Chennai 600001", "Manager"), rows.Where(r => r.SectionType == 2).Select(r => (r.Particulars, r.Amount, r.Address, r.DesignationName)).Single());
-            Assert.Throws<NotFoundException>(() => dal.GETForm12BBReport(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()));
+            var Declared = Caller.Criteria(("PeriodId", 54001), ("EmployeeId", 54001));
+            var Rows = EmployeeDAL.GETForm12BBReport(-1, -1, Declared, Caller.Login());
+            Assert.Equal(24, Rows.Count);
+            Assert.Equal(24, EmployeeDAL.GETForm12BBReport(-1, -1, Declared, Caller.Login(), true).Single().NumberOfRecords);
+            var Rent = Rows.Where(Row => Row.SectionType == 1).OrderBy(Row => Row.SlNo).ToList();
+            Assert.Equal((60000m, "Latha Menon", "From01 Apr 2026 To 31 Mar 2027 - Metro"), (Rent[1].Amount, Rent[2].Particulars, Rent[5].Particulars));
+            Assert.Equal(("Goa trip", 20000m, "1 Lake View Chennai 600001", "Manager"), Rows.Where(Row => Row.SectionType == 2).Select(Row => (Row.Particulars, Row.Amount, Row.Address, Row.DesignationName)).Single());
+            Assert.Throws<NotFoundException>(() => EmployeeDAL.GETForm12BBReport(-1, -1, Caller.Criteria(("EmployeeId", 54001)), Caller.Login()));
         }
 
         [Fact]
         public void MiscReportListsThePayProcessesWithLossOfPayDays()
         {
-            var april = Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001));
-            var row = Assert.Single(JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, april, Caller.Login())));
-            Assert.Equal("1", dal.GetEmployeeMISCReport(-1, -1, april, Caller.Login(), true));
-            Assert.Equal(("HC01", 2m, 0, "Staff pay", "April 2026"), ((string)row["EmployeeCode"], (decimal)row["LOPDays"], (int)row["PrevLOPDays"], (string)row["PayConfigurationName"], (string)row["PayPeriodName"]));
-            Assert.Equal(2, JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001), ("LopOnly", 1)), Caller.Login())).Count);
+            var April = Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001));
+            var Row = Assert.Single(JArray.Parse(EmployeeDAL.GetEmployeeMISCReport(-1, -1, April, Caller.Login())));
+            Assert.Equal("1", EmployeeDAL.GetEmployeeMISCReport(-1, -1, April, Caller.Login(), true));
+            Assert.Equal(("HC01", 2m, 0, "Staff pay", "April 2026"), ((string)Row["EmployeeCode"], (decimal)Row["LOPDays"], (int)Row["PrevLOPDays"], (string)Row["PayConfigurationName"], (string)Row["PayPeriodName"]));
+            Assert.Equal(2, JArray.Parse(EmployeeDAL.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001), ("LopOnly", 1)), Caller.Login())).Count);
         }
 
         [Fact]
@@ -242,13 +242,13 @@ namespace Evrenia.PayrollDAL.Tests
         {
             Db.Exec(@"update TPAYPROCESS set LOPDAYS = case PAYPROCESSID when 54001 then 1.5 else 0 end, PREVLOPDAYS = 0 where PAYPROCESSID between 54001 and 54003;
                 insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, L_LOP) values (54001, 54003, 3);");
-            var stored = JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("Type", 1), ("OnlyLOP", 0), ("EmployeeId", 54001)), Caller.Login()));
-            Assert.Equal(new[] { "April 2026" }, stored.Select(r => (string)r["PayPeriodName"]));
+            var Stored = JArray.Parse(EmployeeDAL.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("Type", 1), ("OnlyLOP", 0), ("EmployeeId", 54001)), Caller.Login()));
+            Assert.Equal(new[] { "April 2026" }, Stored.Select(Row => (string)Row["PayPeriodName"]));
 
-            var login = Caller.Login();
-            login.ClientId = -1399999814;
-            var variant = JArray.Parse(dal.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001)), login));
-            Assert.Equal(("HC02", 3m), variant.Select(r => ((string)r["EmployeeCode"], (decimal)r["LOPDays"])).Single());
+            var ClientLogin = Caller.Login();
+            ClientLogin.ClientId = -1399999814;
+            var Variant = JArray.Parse(EmployeeDAL.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001)), ClientLogin));
+            Assert.Equal(("HC02", 3m), Variant.Select(Row => ((string)Row["EmployeeCode"], (decimal)Row["LOPDays"])).Single());
         }
     
         [Fact]
@@ -267,11 +267,11 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MSERVICERULE (SERVICERULEID, SERVICERULECODE) values (54001, 'R1');
                 insert into MSERVICERULEVERSION (SERVICERULEVERSIONID, SERVICERULEID, WORKSUBTYPEID, EFFECTIVEFROM, EFFECTIVETO, BILLRATE) values (54001, 54001, 54001, '2026-01-01', '2026-12-31', 500);
                 update TPAYPROCESS set NETSALARY = 3000, MMDETAILID = 54001, RULEID = 54001, WORKSUBTYPEID = 54001, BILLDAYS = 10 where PAYPROCESSID = 54002;");
-            var criteria = Caller.Criteria(("EmployeeId", 54001), ("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)));
-            var row = Assert.Single(JArray.Parse(dal.GetCrewCostReportSummary(-1, -1, criteria, Caller.Login())));
+            var ReportCriteria = Caller.Criteria(("EmployeeId", 54001), ("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)));
+            var Row = Assert.Single(JArray.Parse(EmployeeDAL.GetCrewCostReportSummary(-1, -1, ReportCriteria, Caller.Login())));
             Assert.Equal(("PO-77", "Ocean Lines", "Rig 7", 400m, -1000m, 100m, -50m, 5000m, -3000m, 1450m),
-                ((string)row["ReferenceNumber"], (string)row["PartyName"], (string)row["ProjectName"], (decimal)row["ClaimPurchase"], (decimal)row["NonClaimPurchase"],
-                 (decimal)row["ClaimClaimAmount"], (decimal)row["NonClaimAmount"], (decimal)row["BillValue"], (decimal)row["NetSalary"], (decimal)row["Total"]));
+                ((string)Row["ReferenceNumber"], (string)Row["PartyName"], (string)Row["ProjectName"], (decimal)Row["ClaimPurchase"], (decimal)Row["NonClaimPurchase"],
+                 (decimal)Row["ClaimClaimAmount"], (decimal)Row["NonClaimAmount"], (decimal)Row["BillValue"], (decimal)Row["NetSalary"], (decimal)Row["Total"]));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class EmployeeDALProfileTests
     {
-        private readonly EmployeeDAL dal = new EmployeeDAL();
+        private readonly EmployeeDAL EmployeeDAL = new EmployeeDAL();
 
         // One department, two employees: Ravi (cost centre, shift pattern, old pay revision, canteen punches, a posting) and Meena.
         public EmployeeDALProfileTests()
@@ -169,189 +169,189 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void CanteenReportCountsEachEmployeesItemsInThePeriod()
         {
-            var march = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)), ("DepartmentId", 52001));
-            var tea = Assert.Single(dal.GETCanteenDetailReport(2, -1, -1, march, Caller.Login()));
-            Assert.Equal(1, dal.GETCanteenDetailReport(2, -1, -1, march, Caller.Login(), true).Single().NumberOfRecords);
-            Assert.Equal(("EA1", "Tea", 2m, 8m), (tea.Code, tea.ItemName, Convert.ToDecimal(tea.Quantity), Convert.ToDecimal(tea.EmployerContribution)));
+            var March = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)), ("DepartmentId", 52001));
+            var Tea = Assert.Single(EmployeeDAL.GETCanteenDetailReport(2, -1, -1, March, Caller.Login()));
+            Assert.Equal(1, EmployeeDAL.GETCanteenDetailReport(2, -1, -1, March, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(("EA1", "Tea", 2m, 8m), (Tea.Code, Tea.ItemName, Convert.ToDecimal(Tea.Quantity), Convert.ToDecimal(Tea.EmployerContribution)));
         }
 
         [Fact]
         public void AttendanceSyncGivesTheSavedDaysInsideThePosting()
         {
-            var rows = dal.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(("PostingPositionId", 52001), ("FromDate", Epoch(2026, 3, 1)), ("ToDate", Epoch(2026, 3, 31))), Caller.Login());
-            var day = Assert.Single(rows);
-            Assert.Equal((52001, "SITE", "LOAD"), (day.DailyAttendanceId, day.WorkTypeCode, day.WorkSubTypeCode));
+            var Rows = EmployeeDAL.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(("PostingPositionId", 52001), ("FromDate", Epoch(2026, 3, 1)), ("ToDate", Epoch(2026, 3, 31))), Caller.Login());
+            var Day = Assert.Single(Rows);
+            Assert.Equal((52001, "SITE", "LOAD"), (Day.DailyAttendanceId, Day.WorkTypeCode, Day.WorkSubTypeCode));
         }
 
         [Fact]
         public void AttendanceSyncNeedsAPostingOrAnEmployeeAndOrderLine()
         {
-            var march = new (string, object)[] { ("FromDate", Epoch(2026, 3, 1)), ("ToDate", Epoch(2026, 3, 31)) };
-            Assert.Throws<MethodNotAllowedException>(() => dal.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(march.Append(("EmployeeId", 52001)).ToArray()), Caller.Login()));
-            Assert.Throws<MethodNotAllowedException>(() => dal.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(march.Append(("PostingPositionId", 52999)).ToArray()), Caller.Login()));
-            var byLine = dal.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(march.Append(("EmployeeId", 52001)).Append(("MMDetailId", 52001)).ToArray()), Caller.Login());
-            Assert.Equal(new[] { new DateTime(2026, 3, 11) }, byLine.Select(d => d.DailyAttendanceAttendanceDate));
+            var March = new (string, object)[] { ("FromDate", Epoch(2026, 3, 1)), ("ToDate", Epoch(2026, 3, 31)) };
+            Assert.Throws<MethodNotAllowedException>(() => EmployeeDAL.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(March.Append(("EmployeeId", 52001)).ToArray()), Caller.Login()));
+            Assert.Throws<MethodNotAllowedException>(() => EmployeeDAL.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(March.Append(("PostingPositionId", 52999)).ToArray()), Caller.Login()));
+            var ByLine = EmployeeDAL.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(March.Append(("EmployeeId", 52001)).Append(("MMDetailId", 52001)).ToArray()), Caller.Login());
+            Assert.Equal(new[] { new DateTime(2026, 3, 11) }, ByLine.Select(Attendance => Attendance.DailyAttendanceAttendanceDate));
         }
 
         [Fact]
         public void IncrementListHoldsEmployeesNotRevisedForMoreThanTheYears()
         {
-            var criteria = Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("Minutes", 1), ("DepartmentId", 52001));
-            var rows = dal.GetEmployeeIncrementListReport(-1, -1, criteria, Caller.Login());
-            Assert.Equal(new[] { "EA1" }, rows.Select(r => r.EmployeeCode));
-            Assert.Equal(1, dal.GetEmployeeIncrementListReport(-1, -1, criteria, Caller.Login(), true).Single().NumberOfRecords);
-            Assert.Equal("01 Jan 2023", rows[0].LastRevisionDate);
+            var ReportCriteria = Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("Minutes", 1), ("DepartmentId", 52001));
+            var Rows = EmployeeDAL.GetEmployeeIncrementListReport(-1, -1, ReportCriteria, Caller.Login());
+            Assert.Equal(new[] { "EA1" }, Rows.Select(Row => Row.EmployeeCode));
+            Assert.Equal(1, EmployeeDAL.GetEmployeeIncrementListReport(-1, -1, ReportCriteria, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal("01 Jan 2023", Rows[0].LastRevisionDate);
         }
 
         [Fact]
         public void EmployeeVsShiftPatternListsAndCounts()
         {
-            var rows = dal.GetEmployeeVsShiftPattern(-1, -1, Caller.Criteria(("DepartmentId", 52001)), Caller.Login());
-            Assert.Equal(new[] { "EA1" }, rows.Select(r => r.EmployeeCode).Distinct());
-            Assert.Equal(("ROT", "Only Attendnace"), (rows[0].ShiftPatternCode, rows[0].PunchType));
-            Assert.Equal(1, dal.GetEmployeeVsShiftPattern(-1, -1, Caller.Criteria(("DepartmentId", 52001)), Caller.Login(), true).Single().NumberOfRecords);
+            var Rows = EmployeeDAL.GetEmployeeVsShiftPattern(-1, -1, Caller.Criteria(("DepartmentId", 52001)), Caller.Login());
+            Assert.Equal(new[] { "EA1" }, Rows.Select(Row => Row.EmployeeCode).Distinct());
+            Assert.Equal(("ROT", "Only Attendnace"), (Rows[0].ShiftPatternCode, Rows[0].PunchType));
+            Assert.Equal(1, EmployeeDAL.GetEmployeeVsShiftPattern(-1, -1, Caller.Criteria(("DepartmentId", 52001)), Caller.Login(), true).Single().NumberOfRecords);
         }
 
         [Fact]
         public void EmployeeVsCostCenterGivesSingleCentresAndPatternShares()
         {
-            var single = dal.GetEmployeeVsCostCenterReport(0, -1, -1, Caller.Criteria(("DepartmentId", 52001)), Caller.Login());
-            Assert.Equal(("EA1", "CC1", "OPS", "CLK"), (single.Single().EmployeeCode, single[0].CostCenterCode, single[0].CostCenterTypeCode, single[0].DesignationCode));
-            var shares = dal.GetEmployeeVsCostCenterReport(1, -1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login());
-            Assert.Equal(new[] { ("CC1", 60m), ("CC2", 40m) }, shares.Select(r => (r.CostCenterCode, Convert.ToDecimal(r.AllocationPercentage))).OrderBy(r => r.Item1));
-            Assert.Equal(2, dal.GetEmployeeVsCostCenterReport(1, -1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login(), true).Single().NumberOfRecords);
-            var byCentre = dal.GetEmployeeVsCostCenterReport(2, -1, -1, Caller.Criteria(("EmployeeId", 52001)), Caller.Login()).Single();
-            Assert.Equal(("EA1", "CC1", "SPLIT"), (byCentre.EmployeeCode, byCentre.CostCenterCode, byCentre.CostCenterPatternCode));
+            var SingleCentres = EmployeeDAL.GetEmployeeVsCostCenterReport(0, -1, -1, Caller.Criteria(("DepartmentId", 52001)), Caller.Login());
+            Assert.Equal(("EA1", "CC1", "OPS", "CLK"), (SingleCentres.Single().EmployeeCode, SingleCentres[0].CostCenterCode, SingleCentres[0].CostCenterTypeCode, SingleCentres[0].DesignationCode));
+            var Shares = EmployeeDAL.GetEmployeeVsCostCenterReport(1, -1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login());
+            Assert.Equal(new[] { ("CC1", 60m), ("CC2", 40m) }, Shares.Select(Share => (Share.CostCenterCode, Convert.ToDecimal(Share.AllocationPercentage))).OrderBy(Share => Share.Item1));
+            Assert.Equal(2, EmployeeDAL.GetEmployeeVsCostCenterReport(1, -1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login(), true).Single().NumberOfRecords);
+            var ByCentre = EmployeeDAL.GetEmployeeVsCostCenterReport(2, -1, -1, Caller.Criteria(("EmployeeId", 52001)), Caller.Login()).Single();
+            Assert.Equal(("EA1", "CC1", "SPLIT"), (ByCentre.EmployeeCode, ByCentre.CostCenterCode, ByCentre.CostCenterPatternCode));
         }
     
         [Fact]
         public void CrewCostDetailTotalsExpensesClaimsBillAndSalaryPerOrderLine()
         {
-            var sheet = JArray.Parse(dal.GetCrewCostReportDetail(-1, -1, Caller.Criteria(("EmployeeId", "52001")), Caller.Login(52001)));
-            var line = Assert.Single(sheet);
-            Assert.Equal(("SO-1", "Vessel crew"), ((string)line["ReferenceNumber"], (string)line["ProductDescription"]));
-            Assert.Equal((120m, -80m, 0m, -200m), ((decimal)line["TotalItemNetValueGCClaim"], (decimal)line["TotalItemNetValueGCNonClaim"], (decimal)line["TotalClaimAmount"], (decimal)line["TotalNonClaimAmount"]));
-            Assert.Equal((500m, -1500m), ((decimal)line["TotalBillValue"], (decimal)line["TotalSalary"]));
+            var Sheet = JArray.Parse(EmployeeDAL.GetCrewCostReportDetail(-1, -1, Caller.Criteria(("EmployeeId", "52001")), Caller.Login(52001)));
+            var Line = Assert.Single(Sheet);
+            Assert.Equal(("SO-1", "Vessel crew"), ((string)Line["ReferenceNumber"], (string)Line["ProductDescription"]));
+            Assert.Equal((120m, -80m, 0m, -200m), ((decimal)Line["TotalItemNetValueGCClaim"], (decimal)Line["TotalItemNetValueGCNonClaim"], (decimal)Line["TotalClaimAmount"], (decimal)Line["TotalNonClaimAmount"]));
+            Assert.Equal((500m, -1500m), ((decimal)Line["TotalBillValue"], (decimal)Line["TotalSalary"]));
         }
     
         [Fact]
         public void AttendanceShiftSummaryCountsPresentEmployeesBySex()
         {
-            var march = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
-            var rows = dal.GetAttendanceShiftSumamry(march, Caller.Login(52001)).OrderBy(r => r.ShiftCode);
-            Assert.Equal(new[] { ("GEN", 2, 1, 1), ("NGT", 1, 1, 0) }, rows.Select(r => (r.ShiftCode, r.NoofEmployee, r.MaleCount, r.FemaleCount)));
+            var March = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
+            var Rows = EmployeeDAL.GetAttendanceShiftSumamry(March, Caller.Login(52001)).OrderBy(Row => Row.ShiftCode);
+            Assert.Equal(new[] { ("GEN", 2, 1, 1), ("NGT", 1, 1, 0) }, Rows.Select(Row => (Row.ShiftCode, Row.NoofEmployee, Row.MaleCount, Row.FemaleCount)));
         }
 
         [Fact]
         public void ShiftChangedDetailListsDaysWorkedOffThePreviousShift()
         {
-            var march = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
-            var day = Assert.Single(dal.GetDailyAttedanceShiftChangedEmployeeDetail(march, Caller.Login(52001)));
-            Assert.Equal(("EA1", "NGT", "GEN", "F", "Chennai"), (day.EmployeeCode, day.ShiftCode, day.PreviousShiftCode, day.DayType, day.DailyAttendanceLocation));
+            var March = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
+            var Day = Assert.Single(EmployeeDAL.GetDailyAttedanceShiftChangedEmployeeDetail(March, Caller.Login(52001)));
+            Assert.Equal(("EA1", "NGT", "GEN", "F", "Chennai"), (Day.EmployeeCode, Day.ShiftCode, Day.PreviousShiftCode, Day.DayType, Day.DailyAttendanceLocation));
         }
 
         [Fact]
         public void WorkflowPendingCountsTheLevelsOfTheUnitsInstancesByType()
         {
-            var type = Assert.Single(dal.GetWorkflowPendingAndEntityDetails(Caller.Criteria(("OUId", 52001)), Caller.Login()));
-            Assert.Equal(("EALEAVE", 1, 1, 0, 2), (type.Type, type.Approved, type.Pending, type.Rejected, type.Total));
+            var PendingType = Assert.Single(EmployeeDAL.GetWorkflowPendingAndEntityDetails(Caller.Criteria(("OUId", 52001)), Caller.Login()));
+            Assert.Equal(("EALEAVE", 1, 1, 0, 2), (PendingType.Type, PendingType.Approved, PendingType.Pending, PendingType.Rejected, PendingType.Total));
         }
     
         [Fact]
         public void DashboardGathersTheUnitsPanelsAndTheUsersApprovalCounts()
         {
-            var march = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001));
-            var login = Caller.Login(52001);
-            login.UserId = 52001;
-            var board = dal.GetEmployeeDashboard(march, login);
-            Assert.Equal(new[] { "GEN", "NGT" }, board.AttendanceShiftSummaryDTOs.Select(r => r.ShiftCode).OrderBy(c => c));
-            Assert.Equal("EA1", Assert.Single(board.DailyAttedanceShiftChangedEmployeeDetailDTOs).EmployeeCode);
-            Assert.Equal("EALEAVE", Assert.Single(board.WorkflowPendingAndEntityDetailDTOs).Type);
-            var mine = Assert.Single(board.WorkflowCountDTOs);
-            Assert.Equal((1, 0, 0), (mine.ApprovedCount, mine.RejectedCount, mine.PendingCount));
+            var March = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001));
+            var ManagerLogin = Caller.Login(52001);
+            ManagerLogin.UserId = 52001;
+            var Board = EmployeeDAL.GetEmployeeDashboard(March, ManagerLogin);
+            Assert.Equal(new[] { "GEN", "NGT" }, Board.AttendanceShiftSummaryDTOs.Select(Row => Row.ShiftCode).OrderBy(Code => Code));
+            Assert.Equal("EA1", Assert.Single(Board.DailyAttedanceShiftChangedEmployeeDetailDTOs).EmployeeCode);
+            Assert.Equal("EALEAVE", Assert.Single(Board.WorkflowPendingAndEntityDetailDTOs).Type);
+            var Mine = Assert.Single(Board.WorkflowCountDTOs);
+            Assert.Equal((1, 0, 0), (Mine.ApprovedCount, Mine.RejectedCount, Mine.PendingCount));
         }
     
         [Fact]
         public void AllInOneReportListsTimeSlipsWithTheirPendingApprover()
         {
-            var employee = Caller.Criteria(("EmployeeId", 52001));
-            var slip = Assert.Single(JArray.Parse(dal.GetEmployeeAllInOneReport(-1, -1, employee, Caller.Login())));
-            Assert.Equal("1", dal.GetEmployeeAllInOneReport(-1, -1, employee, Caller.Login(), true));
+            var EmployeeCriteria = Caller.Criteria(("EmployeeId", 52001));
+            var Slip = Assert.Single(JArray.Parse(EmployeeDAL.GetEmployeeAllInOneReport(-1, -1, EmployeeCriteria, Caller.Login())));
+            Assert.Equal("1", EmployeeDAL.GetEmployeeAllInOneReport(-1, -1, EmployeeCriteria, Caller.Login(), true));
             Assert.Equal(("TS-1", "Official", "10:00", "11:30", 1.5m, "Pending", "payroll..EAHR"),
-                ((string)slip["Number"], (string)slip["Type"], (string)slip["InTime"], (string)slip["OutTime"], (decimal)slip["CallDuration"], (string)slip["Status"], (string)slip["PendingApproverName"]));
+                ((string)Slip["Number"], (string)Slip["Type"], (string)Slip["InTime"], (string)Slip["OutTime"], (decimal)Slip["CallDuration"], (string)Slip["Status"], (string)Slip["PendingApproverName"]));
         }
     
         [Fact]
         public void LocationWiseEmployeeListGivesEachPostingsWageRuleInThePayPeriod()
         {
-            var period = Caller.Criteria(("PayPeriodId", 52001), ("OUId", 52001));
-            var posting = Assert.Single(dal.GETLocationWiseEmployeeListReport(-1, -1, period, Caller.Login()));
-            Assert.Equal(1, dal.GETLocationWiseEmployeeListReport(-1, -1, period, Caller.Login(), true).Single().NumberOfRecords);
-            Assert.Equal(("EA1", "SR-CREW", "PP-1", "CL", "SVC", "CREW"), (posting.EmployeeCode, posting.ServiceRuleCode, posting.PostingNumber, posting.PartyCode, posting.CategoryCode, posting.SubCategoryCode));
-            Assert.Equal((700m, "Loading"), (Convert.ToDecimal(posting.WageRate), posting.WorkSubTypeName));
-            Assert.Equal(new DateTime(2026, 3, 1), posting.MonthlyAttendanceAttendanceFromDate);
+            var PayPeriodCriteria = Caller.Criteria(("PayPeriodId", 52001), ("OUId", 52001));
+            var Posting = Assert.Single(EmployeeDAL.GETLocationWiseEmployeeListReport(-1, -1, PayPeriodCriteria, Caller.Login()));
+            Assert.Equal(1, EmployeeDAL.GETLocationWiseEmployeeListReport(-1, -1, PayPeriodCriteria, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(("EA1", "SR-CREW", "PP-1", "CL", "SVC", "CREW"), (Posting.EmployeeCode, Posting.ServiceRuleCode, Posting.PostingNumber, Posting.PartyCode, Posting.CategoryCode, Posting.SubCategoryCode));
+            Assert.Equal((700m, "Loading"), (Convert.ToDecimal(Posting.WageRate), Posting.WorkSubTypeName));
+            Assert.Equal(new DateTime(2026, 3, 1), Posting.MonthlyAttendanceAttendanceFromDate);
         }
 
         [Fact]
         public void PTaxSlabSumsTheUnitsFormulaColumnsByMonthOfTheOctoberToMarchHalf()
         {
-            var march = Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001), ("EmployeeId", 52001));
-            var rows = dal.GetPTaxSlabReport(-1, -1, march, Caller.Login());
-            Assert.Equal(2, dal.GetPTaxSlabReport(-1, -1, march, Caller.Login(), true).Single().NumberOfRecords);
+            var March = Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001), ("EmployeeId", 52001));
+            var Rows = EmployeeDAL.GetPTaxSlabReport(-1, -1, March, Caller.Login());
+            Assert.Equal(2, EmployeeDAL.GetPTaxSlabReport(-1, -1, March, Caller.Login(), true).Single().NumberOfRecords);
             Assert.Equal(new[] { ("EA1", 3, "March", 2026, 15000m, 200m), ("EA1", 10, "October", 2025, 12000m, 150m) },
-                rows.Select(r => (r.EmployeeCode, r.Month, r.MonthName, r.Year, r.PTGross, r.PT)));
+                Rows.Select(Row => (Row.EmployeeCode, Row.Month, Row.MonthName, Row.Year, Row.PTGross, Row.PT)));
         }
     
         [Fact]
         public void EmployeesDetailFormReportGivesTheEmployeesProfile()
         {
-            var rows = JArray.Parse(dal.GetEmployeesDetailFormReport(0, -1, -1, Caller.Criteria(("EmployeeId", 52001)), Caller.Login(52001)));
-            var ravi = Assert.Single(rows);
-            Assert.Equal(("EA1", "Ravi Kumar", "Stores", "Male"), ((string)ravi["EmployeeCode"], (string)ravi["EmployeeName"], (string)ravi["DepartmentName"], (string)ravi["SexName"]));
+            var Rows = JArray.Parse(EmployeeDAL.GetEmployeesDetailFormReport(0, -1, -1, Caller.Criteria(("EmployeeId", 52001)), Caller.Login(52001)));
+            var Ravi = Assert.Single(Rows);
+            Assert.Equal(("EA1", "Ravi Kumar", "Stores", "Male"), ((string)Ravi["EmployeeCode"], (string)Ravi["EmployeeName"], (string)Ravi["DepartmentName"], (string)Ravi["SexName"]));
         }
     
         [Fact]
         public void CTCRegisterSumsTheYearsCostSalaryAndHeadCount()
         {
-            var year = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 12, 31)), ("EmployeeId", "52001"));
-            var total = Assert.Single(dal.GetEmployeeCTCRegisterReport(0, -1, -1, year, Caller.Login()));
-            Assert.Equal(1, dal.GetEmployeeCTCRegisterReport(0, -1, -1, year, Caller.Login(), true).Single().NumberOfRecords);
-            Assert.Equal((2000m, 1500m, 1m, 0m), (Convert.ToDecimal(total.YearCTC), Convert.ToDecimal(total.YearBudget), Convert.ToDecimal(total.YearHeadCount), Convert.ToDecimal(total.PYearCTC)));
+            var Year = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 12, 31)), ("EmployeeId", "52001"));
+            var Total = Assert.Single(EmployeeDAL.GetEmployeeCTCRegisterReport(0, -1, -1, Year, Caller.Login()));
+            Assert.Equal(1, EmployeeDAL.GetEmployeeCTCRegisterReport(0, -1, -1, Year, Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal((2000m, 1500m, 1m, 0m), (Convert.ToDecimal(Total.YearCTC), Convert.ToDecimal(Total.YearBudget), Convert.ToDecimal(Total.YearHeadCount), Convert.ToDecimal(Total.PYearCTC)));
         }
     
         [Fact]
         public void UserVsAllowedLocationsGivesARowForEachAllowedLocation()
         {
-            var rows = dal.GetUserVsAllowedLocationListReport(-1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login());
-            Assert.Equal(new[] { "Chennai", "Madurai" }, rows.Select(r => r.LocationName).Distinct().OrderBy(n => n));
-            Assert.Equal("Location", rows[0].AttendanceType);
-            Assert.Equal(2, dal.GetUserVsAllowedLocationListReport(-1, -1, Caller.Criteria(("EmployeeId", 52002), ("Location", "0")), Caller.Login(), true).Single().NumberOfRecords);
+            var Rows = EmployeeDAL.GetUserVsAllowedLocationListReport(-1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login());
+            Assert.Equal(new[] { "Chennai", "Madurai" }, Rows.Select(Row => Row.LocationName).Distinct().OrderBy(Name => Name));
+            Assert.Equal("Location", Rows[0].AttendanceType);
+            Assert.Equal(2, EmployeeDAL.GetUserVsAllowedLocationListReport(-1, -1, Caller.Criteria(("EmployeeId", 52002), ("Location", "0")), Caller.Login(), true).Single().NumberOfRecords);
         }
     
         [Fact]
         public void MailListTakesEmployeesOfTheListedGroupsAndLocations()
         {
-            var rows = dal.GetEmployeeForMailList(-1, -1, "-1", "-1", "-1", "52001;52009", "-1", "52001", "-1", Caller.Login());
-            Assert.Equal(new[] { (52001, "ravi@example.com") }, rows.Select(r => (r.Id, r.PrimaryEMailId)));
+            var Rows = EmployeeDAL.GetEmployeeForMailList(-1, -1, "-1", "-1", "-1", "52001;52009", "-1", "52001", "-1", Caller.Login());
+            Assert.Equal(new[] { (52001, "ravi@example.com") }, Rows.Select(Row => (Row.Id, Row.PrimaryEMailId)));
         }
     
         [Fact]
         public void ProfileReportGivesTheEmployeesMastersAndChosenHistory()
         {
-            var history = Caller.Criteria(("EmployeeId", "52001"), ("SalReportType", 0), ("SkillReportType", 0), ("WorReportType", 0), ("ExpReportType", 0),
+            var History = Caller.Criteria(("EmployeeId", "52001"), ("SalReportType", 0), ("SkillReportType", 0), ("WorReportType", 0), ("ExpReportType", 0),
                 ("QuaReportType", 0), ("RefReportType", 0));
-            var profile = Assert.Single(dal.GetEmployeeProfileReport(-1, -1, history, Caller.Login(52001)));
-            Assert.Equal(("EA1", "Stores", "Chennai", "EAB"), (profile.EmployeeCode, profile.DepartmentName, profile.LocationName, profile.OurBranchCode));
-            Assert.Equal(new[] { 2000m }, profile.EmployeeSalary.Select(e => Convert.ToDecimal(e.EmployeeSalaryC2C)));
-            Assert.Empty(profile.EmployeeSkill);
+            var Profile = Assert.Single(EmployeeDAL.GetEmployeeProfileReport(-1, -1, History, Caller.Login(52001)));
+            Assert.Equal(("EA1", "Stores", "Chennai", "EAB"), (Profile.EmployeeCode, Profile.DepartmentName, Profile.LocationName, Profile.OurBranchCode));
+            Assert.Equal(new[] { 2000m }, Profile.EmployeeSalary.Select(Salary => Convert.ToDecimal(Salary.EmployeeSalaryC2C)));
+            Assert.Empty(Profile.EmployeeSkill);
         }
     
         [Fact]
         public void SaveorUpdateEmployeeWritesTheStateInsuranceJoining()
         {
-            var esi = new Evrenia.PayrollDAL.DTO.Employee.EmployeeESIDTO { EmployeeESINumber = "ESI-52001", EmployeeESIJoinDate = new DateTime(2026, 2, 1),
+            var StateInsurance = new Evrenia.PayrollDAL.DTO.Employee.EmployeeESIDTO { EmployeeESINumber = "ESI-52001", EmployeeESIJoinDate = new DateTime(2026, 2, 1),
                 EmployeeEmployeeESIPercentage = 0.75, EmployeeIsESIApplicable = 1, EmployeeESIStatus = 1, EmployeeESIDispensary = "Adyar", EmployeeIsESIHourlyContribution = 0 };
-            dal.SaveorUpdateEmployee(esi, 52001, Caller.Login());
+            EmployeeDAL.SaveorUpdateEmployee(StateInsurance, 52001, Caller.Login());
             Assert.Equal("ESI-52001|2026-02-01|0.75|1|Adyar", Db.Scalar(@"select ESINUMBER || '|' || to_char(ESIJOINDATE, 'YYYY-MM-DD') || '|' || EMPLOYEEESIPERCENTAGE || '|' || ISESIAPPLICABLE || '|' || ESIDISPENSARY
                 from MEMPLOYEE where EMPLOYEEID = 52001"));
             Assert.Null(Db.Scalar("select ESINUMBER from MEMPLOYEE where EMPLOYEEID = 52002") as string);
@@ -360,15 +360,18 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void ReportsRefuseToRunWithoutTheirRequiredFilter()
         {
-            Assert.Throws<NotFoundException>(() => dal.GetCrewCostReportDetail(-1, -1, Caller.Criteria(("EmployeeId", "x")), Caller.Login(52001)));
-            Assert.Throws<NotFoundException>(() => dal.GETLocationWiseEmployeeListReport(-1, -1, Caller.Criteria(("OUId", 52001)), Caller.Login()));
+            Assert.Throws<NotFoundException>(() => EmployeeDAL.GetCrewCostReportDetail(-1, -1, Caller.Criteria(("EmployeeId", "x")), Caller.Login(52001)));
+            Assert.Throws<NotFoundException>(() => EmployeeDAL.GETLocationWiseEmployeeListReport(-1, -1, Caller.Criteria(("OUId", 52001)), Caller.Login()));
         }
 
         [Fact]
         public void EmployeesDetailFormReportFiltersByJoiningDateWhenAsked()
         {
-            string Joined(int Year) => dal.GetEmployeesDetailFormReport(0, -1, -1, Caller.Criteria(("EmployeeId", 52001), ("DateType", "2"),
-                ("PeriodFromDate", Epoch(Year, 1, 1)), ("PeriodToDate", Epoch(Year, 12, 31))), Caller.Login(52001));
+            string Joined(int Year)
+            {
+                return EmployeeDAL.GetEmployeesDetailFormReport(0, -1, -1, Caller.Criteria(("EmployeeId", 52001), ("DateType", "2"),
+                    ("PeriodFromDate", Epoch(Year, 1, 1)), ("PeriodToDate", Epoch(Year, 12, 31))), Caller.Login(52001));
+            }
             Assert.Equal("EA1", (string)Assert.Single(JArray.Parse(Joined(2015)))["EmployeeCode"]);
             Assert.Empty(JArray.Parse(Joined(2016)));
         }

@@ -5,7 +5,7 @@ namespace Evrenia.PayrollDAL.Tests
 {
     public class EmployeeReferenceDALTests
     {
-        private readonly EmployeeReferenceDAL dal = new EmployeeReferenceDAL();
+        private readonly EmployeeReferenceDAL EmployeeReferenceDAL = new EmployeeReferenceDAL();
 
         public EmployeeReferenceDALTests()
         {
@@ -18,7 +18,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteEmployeeReferenceOnEmployeeDeletesOnlyThatEmployeesRows()
         {
-            Assert.True(dal.DeleteEmployeeReferenceOnEmployee(32000, Caller.Login()));
+            Assert.True(EmployeeReferenceDAL.DeleteEmployeeReferenceOnEmployee(32000, Caller.Login()));
             Assert.Equal(0L, Db.Scalar("select count(*) from MEMPLOYEEREFERENCE where EMPLOYEEID = 32000"));
             Assert.Equal(1L, Db.Scalar("select count(*) from MEMPLOYEEREFERENCE where EMPLOYEEID = 32001"));
         }
@@ -26,7 +26,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void DeleteEmployeeNomineeOnEmployeeDeletesOnlyThatEmployeesNomineesOfTheType()
         {
-            Assert.True(dal.DeleteEmployeeNomineeOnEmployee(32000, 1, Caller.Login()));
+            Assert.True(EmployeeReferenceDAL.DeleteEmployeeNomineeOnEmployee(32000, 1, Caller.Login()));
             Assert.Equal(new[] { 32001, 32002 }, (int[])Db.Scalar("select array_agg(EMPLOYEENOMINEEID order by EMPLOYEENOMINEEID) from MEMPLOYEENOMINEE where EMPLOYEENOMINEEID between 32000 and 33999"));
         }
     }

@@ -24,13 +24,13 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PickListGivesTheWorkPeriodsJobsMatchingTheSearchAndStatus()
         {
-            var dal = new JobDAL();
-            var login = Caller.Login();
-            login.WorkPeriodId = 34000;
-            Assert.Equal(new[] { "JOB-34000", "JOB-34001" }, dal.GetSelectListJob(Caller.Criteria(("ToSearch", "Maint")), login).Select(j => j.JobNumber).OrderBy(n => n));
-            var open = dal.GetSelectListJob(Caller.Criteria(("ToSearch", "Indu"), ("JobStatus", "1,2")), login).Single();
-            Assert.Equal(("Welder", "Maintenance", "Indu Rao"), (open.JobTitle, open.DepartmentName, open.ReportingToEmployeeName));
-            Assert.Equal("Fitter", dal.GetSelectListJob(Caller.Criteria(("JobId", 34001)), login).Single().JobTitle);
+            var JobDAL = new JobDAL();
+            var PeriodLogin = Caller.Login();
+            PeriodLogin.WorkPeriodId = 34000;
+            Assert.Equal(new[] { "JOB-34000", "JOB-34001" }, JobDAL.GetSelectListJob(Caller.Criteria(("ToSearch", "Maint")), PeriodLogin).Select(ListedJob => ListedJob.JobNumber).OrderBy(Number => Number));
+            var OpenJob = JobDAL.GetSelectListJob(Caller.Criteria(("ToSearch", "Indu"), ("JobStatus", "1,2")), PeriodLogin).Single();
+            Assert.Equal(("Welder", "Maintenance", "Indu Rao"), (OpenJob.JobTitle, OpenJob.DepartmentName, OpenJob.ReportingToEmployeeName));
+            Assert.Equal("Fitter", JobDAL.GetSelectListJob(Caller.Criteria(("JobId", 34001)), PeriodLogin).Single().JobTitle);
         }
     }
 }

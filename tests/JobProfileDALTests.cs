@@ -18,12 +18,12 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void PickListsFilterProfilesAndTheirLinesByTypeAndText()
         {
-            var dal = new JobProfileDAL();
-            Assert.Equal(new[] { 34001 }, dal.GetSelectListJobProfile(Caller.Criteria(("JobProfileNumber", "JB "), ("JobProfileType", 2)), Caller.Login()).Select(p => p.Id));
+            var JobProfileDAL = new JobProfileDAL();
+            Assert.Equal(new[] { 34001 }, JobProfileDAL.GetSelectListJobProfile(Caller.Criteria(("JobProfileNumber", "JB "), ("JobProfileType", 2)), Caller.Login()).Select(Profile => Profile.Id));
 
-            var lines = dal.GetSelectListJobProfileDetail(Caller.Criteria(("Particulars", "JB reads"), ("JobProfileType", 1)), Caller.Login());
-            Assert.Equal(new[] { (34000, "JB reads drawings") }, lines.Select(l => (l.Id, l.Particulars)));
-            Assert.Equal(new[] { 34001 }, dal.GetSelectListJobProfileDetail(Caller.Criteria(("KRAId", 34001)), Caller.Login()).Select(l => l.Id));
+            var Lines = JobProfileDAL.GetSelectListJobProfileDetail(Caller.Criteria(("Particulars", "JB reads"), ("JobProfileType", 1)), Caller.Login());
+            Assert.Equal(new[] { (34000, "JB reads drawings") }, Lines.Select(Line => (Line.Id, Line.Particulars)));
+            Assert.Equal(new[] { 34001 }, JobProfileDAL.GetSelectListJobProfileDetail(Caller.Criteria(("KRAId", 34001)), Caller.Login()).Select(Line => Line.Id));
         }
     }
 }
