@@ -6,14 +6,15 @@ using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.PayrollDAL.CustomeCode.Advance;
 
+var Search = args.Length > 0 ? args[0] : "";
 var Login = new LoginDTO { UserId = 1, ClientId = 1, WorkOUId = 1, WorkPeriodId = 1, DatabaseName = "payroll" };
 var Section = new SectionCriteriaDTO();
-Section.AttributesCriteriaList.Add(new AttributesCriteriaDTO { FieldName = "AdvanceNumber", FieldValue = args.Length > 0 ? args[0] : "" });
+Section.AttributesCriteriaList.Add(new AttributesCriteriaDTO { FieldName = "AdvanceNumber", FieldValue = Search });
 var Criteria = new CriteriaDTO();
 Criteria.SectionCriteriaList.Add(Section);
 
 var Advances = new AdvanceDAL().GetSelectListAdvanceEmployee(Criteria, Login);
-Console.WriteLine($"{Advances.Count} advance(s) match \"{(args.Length > 0 ? args[0] : "")}\"");
+Console.WriteLine($"{Advances.Count} advance(s) match \"{Search}\"");
 foreach (var Advance in Advances)
 {
     Console.WriteLine($"{Advance.AdvanceNumber}  {Advance.EmployeeCode} {Advance.EmployeeName}  {Advance.AdvanceAmount:0.00} (remaining {Advance.AdvanceAmountRemaining:0.00})  {Advance.PaymentStatus}");

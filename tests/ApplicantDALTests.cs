@@ -58,12 +58,6 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
-        public void GetSelectListApplicantRefusesTypesOtherThanAllAndNotInSelection()
-        {
-            Assert.Throws<MethodNotAllowedException>(() => ApplicantDAL.GetSelectListApplicant(Caller.Criteria(("Type", 1)), Caller.Login()));
-        }
-
-        [Fact]
         public void GetSelectListApplicantMatchesTheSearchTextAndLeavesOutApplicantsInSelection()
         {
             var All = ApplicantDAL.GetSelectListApplicant(Caller.Criteria(("ToSearch", "zephyr")), Caller.Login());
@@ -72,6 +66,7 @@ namespace Evrenia.PayrollDAL.Tests
 
             var NotInSelection = ApplicantDAL.GetSelectListApplicant(Caller.Criteria(("Type", 0), ("JobId", "30001"), ("FirstName", "Zephyr")), Caller.Login());
             Assert.Equal(new[] { 30002 }, NotInSelection.Select(Applicant => Applicant.ApplicantId));
+            Assert.Throws<MethodNotAllowedException>(() => ApplicantDAL.GetSelectListApplicant(Caller.Criteria(("Type", 1)), Caller.Login()));
         }
 
         [Fact]

@@ -10,9 +10,9 @@ namespace Evrenia.PayrollDAL.Tests
     // What a caller hands to every DAL call: who is working where, and the filters of a screen.
     internal static class Caller
     {
-        public static LoginDTO Login(int OUId = 1)
+        public static LoginDTO Login(int OUId = 1, int UserId = 1, int PeriodId = 1, int ClientId = 1)
         {
-            return new LoginDTO { UserId = 1, ClientId = 1, WorkOUId = OUId, WorkPeriodId = 1, DatabaseName = "payroll" };
+            return new LoginDTO { UserId = UserId, ClientId = ClientId, WorkOUId = OUId, WorkPeriodId = PeriodId, DatabaseName = "payroll" };
         }
 
         // Dates go to the DAL as epoch milliseconds.

@@ -73,8 +73,7 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void RunErrorLogFlagsOddPunchesAndShortHoursOfTheErrorLogClient()
         {
-            var ClientLogin = Caller.Login(56001);
-            ClientLogin.ClientId = ErrorLogClient;
+            var ClientLogin = Caller.Login(56001, ClientId: ErrorLogClient);
             var Session = new GenericNhibernateLazyLoadingFrameDAL(ClientLogin);
             DailyAttendanceDAL.RunErrorLog("2026/05/04", "2026/05/05", ClientLogin, Session);
             var Errors = DailyAttendanceDAL.GetErorLogFromTemp(Session, "", ClientLogin);

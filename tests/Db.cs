@@ -20,10 +20,16 @@ namespace Evrenia.PayrollDAL.Tests
             return Run(Sql, Parameters, Command => Command.ExecuteScalar());
         }
 
-        // The rows of Table that the condition Where keeps.
-        public static object Count(string Table, string Where)
+        // The rows of Table whose Column holds Value.
+        public static object Count(string Table, string Column, object Value)
         {
-            return Scalar("select count(*) from " + Table + " where " + Where);
+            return Scalar("select count(*) from " + Table + " where " + Column + " = @value", ("value", Value));
+        }
+
+        // The keys of Table's rows from From to To, in order and joined by commas: "32000,32001"; null when none is left.
+        public static string Keys(string Table, string Key, int From, int To)
+        {
+            return Scalar("select string_agg(" + Key + "::text, ',' order by " + Key + ") from " + Table + " where " + Key + " between @from and @to", ("from", From), ("to", To)) as string;
         }
 
         // The employees that an applied report query keeps.

@@ -34,9 +34,7 @@ namespace Evrenia.PayrollDAL.Tests
 
         private static Evrenia.FrameworkDAL.DTO.Login.LoginDTO Login()
         {
-            var PeriodLogin = Caller.Login();
-            PeriodLogin.WorkPeriodId = 34000;
-            return PeriodLogin;
+            return Caller.Login(PeriodId: 34000);
         }
 
         [Fact]

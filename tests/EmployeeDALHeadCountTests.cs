@@ -235,18 +235,14 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("1", EmployeeDAL.GetEmployeeMISCReport(-1, -1, April, Caller.Login(), true));
             Assert.Equal(("HC01", 2m, 0, "Staff pay", "April 2026"), ((string)Row["EmployeeCode"], (decimal)Row["LOPDays"], (int)Row["PrevLOPDays"], (string)Row["PayConfigurationName"], (string)Row["PayPeriodName"]));
             Assert.Equal(2, JArray.Parse(EmployeeDAL.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001), ("LopOnly", 1)), Caller.Login())).Count);
-        }
 
-        [Fact]
-        public void MiscReportOfStoredDaysAndTheClientVariantReadTheirOwnColumns()
-        {
+            // The stored days and the client variant read their own columns.
             Db.Exec(@"update TPAYPROCESS set LOPDAYS = case PAYPROCESSID when 54001 then 1.5 else 0 end, PREVLOPDAYS = 0 where PAYPROCESSID between 54001 and 54003;
                 insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, L_LOP) values (54001, 54003, 3);");
             var Stored = JArray.Parse(EmployeeDAL.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("Type", 1), ("OnlyLOP", 0), ("EmployeeId", 54001)), Caller.Login()));
             Assert.Equal(new[] { "April 2026" }, Stored.Select(Row => (string)Row["PayPeriodName"]));
 
-            var ClientLogin = Caller.Login();
-            ClientLogin.ClientId = -1399999814;
+            var ClientLogin = Caller.Login(ClientId: -1399999814);
             var Variant = JArray.Parse(EmployeeDAL.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("OUId", 54001)), ClientLogin));
             Assert.Equal(("HC02", 3m), Variant.Select(Row => ((string)Row["EmployeeCode"], (decimal)Row["LOPDays"])).Single());
         }

@@ -181,11 +181,7 @@ namespace Evrenia.PayrollDAL.Tests
             var Rows = EmployeeDAL.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(("PostingPositionId", 52001), ("FromDate", Epoch(2026, 3, 1)), ("ToDate", Epoch(2026, 3, 31))), Caller.Login());
             var Day = Assert.Single(Rows);
             Assert.Equal((52001, "SITE", "LOAD"), (Day.DailyAttendanceId, Day.WorkTypeCode, Day.WorkSubTypeCode));
-        }
 
-        [Fact]
-        public void AttendanceSyncNeedsAPostingOrAnEmployeeAndOrderLine()
-        {
             var March = new (string, object)[] { ("FromDate", Epoch(2026, 3, 1)), ("ToDate", Epoch(2026, 3, 31)) };
             Assert.Throws<MethodNotAllowedException>(() => EmployeeDAL.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(March.Append(("EmployeeId", 52001)).ToArray()), Caller.Login()));
             Assert.Throws<MethodNotAllowedException>(() => EmployeeDAL.GetDailyAttendanceAfterSaveForSync(-1, -1, Caller.Criteria(March.Append(("PostingPositionId", 52999)).ToArray()), Caller.Login()));
@@ -232,6 +228,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(("SO-1", "Vessel crew"), ((string)Line["ReferenceNumber"], (string)Line["ProductDescription"]));
             Assert.Equal((120m, -80m, 0m, -200m), ((decimal)Line["TotalItemNetValueGCClaim"], (decimal)Line["TotalItemNetValueGCNonClaim"], (decimal)Line["TotalClaimAmount"], (decimal)Line["TotalNonClaimAmount"]));
             Assert.Equal((500m, -1500m), ((decimal)Line["TotalBillValue"], (decimal)Line["TotalSalary"]));
+            Assert.Throws<NotFoundException>(() => EmployeeDAL.GetCrewCostReportDetail(-1, -1, Caller.Criteria(("EmployeeId", "x")), Caller.Login(52001)));
         }
     
         [Fact]
@@ -261,8 +258,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void DashboardGathersTheUnitsPanelsAndTheUsersApprovalCounts()
         {
             var March = Caller.Criteria(("PeriodFromDate", Epoch(2026, 3, 1)), ("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001));
-            var ManagerLogin = Caller.Login(52001);
-            ManagerLogin.UserId = 52001;
+            var ManagerLogin = Caller.Login(52001, UserId: 52001);
             var Board = EmployeeDAL.GetEmployeeDashboard(March, ManagerLogin);
             Assert.Equal(new[] { "GEN", "NGT" }, Board.AttendanceShiftSummaryDTOs.Select(Row => Row.ShiftCode).OrderBy(Code => Code));
             Assert.Equal("EA1", Assert.Single(Board.DailyAttedanceShiftChangedEmployeeDetailDTOs).EmployeeCode);
@@ -290,6 +286,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(("EA1", "SR-CREW", "PP-1", "CL", "SVC", "CREW"), (Posting.EmployeeCode, Posting.ServiceRuleCode, Posting.PostingNumber, Posting.PartyCode, Posting.CategoryCode, Posting.SubCategoryCode));
             Assert.Equal((700m, "Loading"), (Convert.ToDecimal(Posting.WageRate), Posting.WorkSubTypeName));
             Assert.Equal(new DateTime(2026, 3, 1), Posting.MonthlyAttendanceAttendanceFromDate);
+            Assert.Throws<NotFoundException>(() => EmployeeDAL.GETLocationWiseEmployeeListReport(-1, -1, Caller.Criteria(("OUId", 52001)), Caller.Login()));
         }
 
         [Fact]
@@ -308,6 +305,14 @@ namespace Evrenia.PayrollDAL.Tests
             var Rows = JArray.Parse(EmployeeDAL.GetEmployeesDetailFormReport(0, -1, -1, Caller.Criteria(("EmployeeId", 52001)), Caller.Login(52001)));
             var Ravi = Assert.Single(Rows);
             Assert.Equal(("EA1", "Ravi Kumar", "Stores", "Male"), ((string)Ravi["EmployeeCode"], (string)Ravi["EmployeeName"], (string)Ravi["DepartmentName"], (string)Ravi["SexName"]));
+
+            string Joined(int Year)
+            {
+                return EmployeeDAL.GetEmployeesDetailFormReport(0, -1, -1, Caller.Criteria(("EmployeeId", 52001), ("DateType", "2"),
+                    ("PeriodFromDate", Epoch(Year, 1, 1)), ("PeriodToDate", Epoch(Year, 12, 31))), Caller.Login(52001));
+            }
+            Assert.Equal("EA1", (string)Assert.Single(JArray.Parse(Joined(2015)))["EmployeeCode"]);
+            Assert.Empty(JArray.Parse(Joined(2016)));
         }
     
         [Fact]
@@ -355,25 +360,6 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("ESI-52001|2026-02-01|0.75|1|Adyar", Db.Scalar(@"select ESINUMBER || '|' || to_char(ESIJOINDATE, 'YYYY-MM-DD') || '|' || EMPLOYEEESIPERCENTAGE || '|' || ISESIAPPLICABLE || '|' || ESIDISPENSARY
                 from MEMPLOYEE where EMPLOYEEID = 52001"));
             Assert.Null(Db.Scalar("select ESINUMBER from MEMPLOYEE where EMPLOYEEID = 52002") as string);
-        }
-    
-        [Fact]
-        public void ReportsRefuseToRunWithoutTheirRequiredFilter()
-        {
-            Assert.Throws<NotFoundException>(() => EmployeeDAL.GetCrewCostReportDetail(-1, -1, Caller.Criteria(("EmployeeId", "x")), Caller.Login(52001)));
-            Assert.Throws<NotFoundException>(() => EmployeeDAL.GETLocationWiseEmployeeListReport(-1, -1, Caller.Criteria(("OUId", 52001)), Caller.Login()));
-        }
-
-        [Fact]
-        public void EmployeesDetailFormReportFiltersByJoiningDateWhenAsked()
-        {
-            string Joined(int Year)
-            {
-                return EmployeeDAL.GetEmployeesDetailFormReport(0, -1, -1, Caller.Criteria(("EmployeeId", 52001), ("DateType", "2"),
-                    ("PeriodFromDate", Epoch(Year, 1, 1)), ("PeriodToDate", Epoch(Year, 12, 31))), Caller.Login(52001));
-            }
-            Assert.Equal("EA1", (string)Assert.Single(JArray.Parse(Joined(2015)))["EmployeeCode"]);
-            Assert.Empty(JArray.Parse(Joined(2016)));
         }
     }
 }

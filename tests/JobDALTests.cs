@@ -25,8 +25,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void PickListGivesTheWorkPeriodsJobsMatchingTheSearchAndStatus()
         {
             var JobDAL = new JobDAL();
-            var PeriodLogin = Caller.Login();
-            PeriodLogin.WorkPeriodId = 34000;
+            var PeriodLogin = Caller.Login(PeriodId: 34000);
             Assert.Equal(new[] { "JOB-34000", "JOB-34001" }, JobDAL.GetSelectListJob(Caller.Criteria(("ToSearch", "Maint")), PeriodLogin).Select(ListedJob => ListedJob.JobNumber).OrderBy(Number => Number));
             var OpenJob = JobDAL.GetSelectListJob(Caller.Criteria(("ToSearch", "Indu"), ("JobStatus", "1,2")), PeriodLogin).Single();
             Assert.Equal(("Welder", "Maintenance", "Indu Rao"), (OpenJob.JobTitle, OpenJob.DepartmentName, OpenJob.ReportingToEmployeeName));

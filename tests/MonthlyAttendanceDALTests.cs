@@ -97,9 +97,7 @@ namespace Evrenia.PayrollDAL.Tests
 
         private static LoginDTO Login(int UserId = 1)
         {
-            var LoginDTO = Caller.Login(47001);
-            LoginDTO.UserId = UserId;
-            return LoginDTO;
+            return Caller.Login(47001, UserId);
         }
 
         private static object Days(int MonthlyAttendanceId)

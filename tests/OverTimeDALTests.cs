@@ -57,19 +57,19 @@ namespace Evrenia.PayrollDAL.Tests
         public void DeleteOverTimeDetailsRemovesDetailsAndAddonsButKeepsTheHeader()
         {
             Run(OverTimeDAL.DeleteOverTimeDetails(40001));
-            Assert.Equal(0L, Db.Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID = 40001"));
-            Assert.Equal(0L, Db.Count("TOVERTIMEDETAIL", "OVERTIMEID = 40001"));
-            Assert.Equal(1L, Db.Count("TOVERTIME", "OVERTIMEID = 40001"));
-            Assert.Equal(1L, Db.Count("TOVERTIMEDETAIL", "OVERTIMEID = 40002"));
+            Assert.Equal(0L, Db.Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID", 40001));
+            Assert.Equal(0L, Db.Count("TOVERTIMEDETAIL", "OVERTIMEID", 40001));
+            Assert.Equal(1L, Db.Count("TOVERTIME", "OVERTIMEID", 40001));
+            Assert.Equal(1L, Db.Count("TOVERTIMEDETAIL", "OVERTIMEID", 40002));
         }
 
         [Fact]
         public void DeleteOverTimeDetailRemovesTheWholeOverTime()
         {
             Run(OverTimeDAL.DeleteOverTimeDetail(40001));
-            Assert.Equal(0L, Db.Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID = 40001"));
-            Assert.Equal(0L, Db.Count("TOVERTIME", "OVERTIMEID = 40001"));
-            Assert.Equal(1L, Db.Count("TOVERTIME", "OVERTIMEID = 40002"));
+            Assert.Equal(0L, Db.Count("TOVERTIMEDETAILADDON", "OVERTIMEDETAILID", 40001));
+            Assert.Equal(0L, Db.Count("TOVERTIME", "OVERTIMEID", 40001));
+            Assert.Equal(1L, Db.Count("TOVERTIME", "OVERTIMEID", 40002));
         }
 
         [Fact]

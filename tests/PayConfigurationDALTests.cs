@@ -20,26 +20,20 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MPAYCONFIGURATIONADDON (PAYCONFIGURATIONADDONID, PAYCONFIGURATIONID) values (32000, 32000), (32001, 32001);");
         }
 
-        private static string Left()
-        {
-            return (string)Db.Scalar(@"select concat_ws(' ',
-                (select string_agg(PAYCONFIGURATIONID::text, ',' order by PAYCONFIGURATIONID) from MPAYCONFIGURATION where PAYCONFIGURATIONID between 32000 and 33999),
-                (select string_agg(PAYCONFIGURATIONID::text, ',' order by PAYCONFIGURATIONID) from MPAYCONFIGURATIONDETAIL where PAYCONFIGURATIONDETAILID between 32000 and 33999),
-                (select string_agg(PAYCONFIGURATIONID::text, ',' order by PAYCONFIGURATIONID) from MPAYCONFIGURATIONADDON where PAYCONFIGURATIONADDONID between 32000 and 33999))");
-        }
-
         [Fact]
         public void DeletePayConfigurationDetailsKeepsTheHeader()
         {
             Run(PayConfigurationDAL.DeletePayConfigurationDetails(32000));
-            Assert.Equal("32000,32001 32001 32001", Left());
+            Assert.Equal(("32000,32001", "32002", "32001"), (Db.Keys("MPAYCONFIGURATION", "PAYCONFIGURATIONID", 32000, 33999), Db.Keys("MPAYCONFIGURATIONDETAIL", "PAYCONFIGURATIONDETAILID", 32000, 33999),
+                Db.Keys("MPAYCONFIGURATIONADDON", "PAYCONFIGURATIONADDONID", 32000, 33999)));
         }
 
         [Fact]
         public void DeletePayConfigurationDetailRemovesTheHeaderToo()
         {
             Run(PayConfigurationDAL.DeletePayConfigurationDetail(32000));
-            Assert.Equal("32001 32001 32001", Left());
+            Assert.Equal(("32001", "32002", "32001"), (Db.Keys("MPAYCONFIGURATION", "PAYCONFIGURATIONID", 32000, 33999), Db.Keys("MPAYCONFIGURATIONDETAIL", "PAYCONFIGURATIONDETAILID", 32000, 33999),
+                Db.Keys("MPAYCONFIGURATIONADDON", "PAYCONFIGURATIONADDONID", 32000, 33999)));
         }
     }
 }

@@ -18,25 +18,18 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MPAYROLLADDONADDON (PAYROLLADDONADDONID, PAYROLLADDONID) values (32000, 32000), (32001, 32000), (32002, 32001);");
         }
 
-        private static string Left()
-        {
-            return (string)Db.Scalar(@"select concat_ws(' ',
-                (select string_agg(PAYROLLADDONID::text, ',' order by PAYROLLADDONID) from MPAYROLLADDON where PAYROLLADDONID between 32000 and 33999),
-                (select string_agg(PAYROLLADDONID::text, ',' order by PAYROLLADDONID) from MPAYROLLADDONADDON where PAYROLLADDONADDONID between 32000 and 33999))");
-        }
-
         [Fact]
         public void DeletePayrollAddonKeepsTheHeader()
         {
             Run(PayrollAddonDAL.DeletePayrollAddon(32000));
-            Assert.Equal("32000,32001 32001", Left());
+            Assert.Equal(("32000,32001", "32002"), (Db.Keys("MPAYROLLADDON", "PAYROLLADDONID", 32000, 33999), Db.Keys("MPAYROLLADDONADDON", "PAYROLLADDONADDONID", 32000, 33999)));
         }
 
         [Fact]
         public void DeletePayrollAddonDetailRemovesTheHeaderToo()
         {
             Run(PayrollAddonDAL.DeletePayrollAddonDetail(32000));
-            Assert.Equal("32001 32001", Left());
+            Assert.Equal(("32001", "32002"), (Db.Keys("MPAYROLLADDON", "PAYROLLADDONID", 32000, 33999), Db.Keys("MPAYROLLADDONADDON", "PAYROLLADDONADDONID", 32000, 33999)));
         }
     }
 }

@@ -18,25 +18,18 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MPAYROLLOUADDON (PAYROLLOUADDONID, PAYROLLOUID) values (32000, 32000), (32001, 32000), (32002, 32001);");
         }
 
-        private static string Left()
-        {
-            return (string)Db.Scalar(@"select concat_ws(' ',
-                (select string_agg(PAYROLLOUID::text, ',' order by PAYROLLOUID) from MPAYROLLOU where PAYROLLOUID between 32000 and 33999),
-                (select string_agg(PAYROLLOUID::text, ',' order by PAYROLLOUID) from MPAYROLLOUADDON where PAYROLLOUADDONID between 32000 and 33999))");
-        }
-
         [Fact]
         public void DeletePayrollOUKeepsTheHeader()
         {
             Run(PayrollOUDAL.DeletePayrollOU(32000));
-            Assert.Equal("32000,32001 32001", Left());
+            Assert.Equal(("32000,32001", "32002"), (Db.Keys("MPAYROLLOU", "PAYROLLOUID", 32000, 33999), Db.Keys("MPAYROLLOUADDON", "PAYROLLOUADDONID", 32000, 33999)));
         }
 
         [Fact]
         public void DeletePayrollOUDetailRemovesTheHeaderToo()
         {
             Run(PayrollOUDAL.DeletePayrollOUDetail(32000));
-            Assert.Equal("32001 32001", Left());
+            Assert.Equal(("32001", "32002"), (Db.Keys("MPAYROLLOU", "PAYROLLOUID", 32000, 33999), Db.Keys("MPAYROLLOUADDON", "PAYROLLOUADDONID", 32000, 33999)));
         }
     }
 }

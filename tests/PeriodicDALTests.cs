@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
@@ -56,42 +55,37 @@ namespace Evrenia.PayrollDAL.Tests
                     (42060, 'FY26', '2026-27', '2026-04-01', '2027-03-31'), (42061, 'FY25', '2025-26', '2025-04-01', '2026-03-31');");
         }
 
-        private static long Count(string Sql)
-        {
-            return Convert.ToInt64(Db.Scalar(Sql));
-        }
-
         [Fact]
         public void DeletePeriodicRemovesOnlyTheAddons()
         {
             Run(PeriodicDAL.DeletePeriodic(42040));
-            Assert.Equal(0, Count("select count(*) from TPERIODICADDON where PERIODICID = 42040"));
-            Assert.Equal(1, Count("select count(*) from TPERIODIC where PERIODICID = 42040"));
+            Assert.Equal(0L, Db.Count("TPERIODICADDON", "PERIODICID", 42040));
+            Assert.Equal(1L, Db.Count("TPERIODIC", "PERIODICID", 42040));
         }
 
         [Fact]
         public void DeletePeriodicDetailRemovesTheAddonsAndTheEntry()
         {
             Run(PeriodicDAL.DeletePeriodicDetail(42040));
-            Assert.Equal(0, Count("select count(*) from TPERIODICADDON where PERIODICID = 42040"));
-            Assert.Equal(0, Count("select count(*) from TPERIODIC where PERIODICID = 42040"));
-            Assert.Equal(2, Count("select count(*) from TPERIODIC where PERIODICID between 42000 and 43999"));
+            Assert.Equal(0L, Db.Count("TPERIODICADDON", "PERIODICID", 42040));
+            Assert.Equal(0L, Db.Count("TPERIODIC", "PERIODICID", 42040));
+            Assert.Equal(2L, Db.Scalar("select count(*) from TPERIODIC where PERIODICID between 42000 and 43999"));
         }
 
         [Fact]
         public void PeriodicRowDeleteRemovesTheAddonsAndTheEntry()
         {
             Run(PeriodicDAL.PeriodicRowDelete(42041, Caller.Login(42001)));
-            Assert.Equal(0, Count("select count(*) from TPERIODIC where PERIODICID = 42041"));
-            Assert.Equal(2, Count("select count(*) from TPERIODICADDON where PERIODICID between 42000 and 43999"));
+            Assert.Equal(0L, Db.Count("TPERIODIC", "PERIODICID", 42041));
+            Assert.Equal(2L, Db.Scalar("select count(*) from TPERIODICADDON where PERIODICID between 42000 and 43999"));
         }
 
         [Fact]
         public void BulkDeleteTPeriodicRemovesThePeriodOfTheConfigurationAndRefusesAnEmptyList()
         {
             Run(PeriodicDAL.BulkDeleteTPeriodic(new List<PeriodicDTO> { new PeriodicDTO { PayPeriodId = 42020, PayConfigurationId = 42010 } }));
-            Assert.Equal(42042, Convert.ToInt32(Db.Scalar("select string_agg(PERIODICID::text, ',') from TPERIODIC where PERIODICID between 42000 and 43999")));
-            Assert.Equal(0, Count("select count(*) from TPERIODICADDON where PERIODICID between 42000 and 43999"));
+            Assert.Equal("42042", Db.Keys("TPERIODIC", "PERIODICID", 42000, 43999));
+            Assert.Equal(0L, Db.Scalar("select count(*) from TPERIODICADDON where PERIODICID between 42000 and 43999"));
 
             Assert.Throws<NotFoundException>(() => PeriodicDAL.BulkDeleteTPeriodic(new List<PeriodicDTO>()));
         }
@@ -107,13 +101,9 @@ namespace Evrenia.PayrollDAL.Tests
 
             Assert.Equal(2, PeriodicDAL.GetPeriodicDetails(42020, -1, -1, ConfigurationCriteria, Caller.Login(42001), true).Single().NumberOfRecords);
             Assert.Throws<MethodNotAllowedException>(() => PeriodicDAL.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001)));
-        }
 
-        // Without partial processing the list is of the crew posted on the order line in the period with a wage rule in
-        // force, whether or not their entry is made yet.
-        [Fact]
-        public void GetPeriodicDetailsWithoutPartialProcessListsThePostedCrewWithTheirWageRates()
-        {
+            // Without partial processing the list is of the crew posted on the order line in the period with a wage rule in
+            // force, whether or not their entry is made yet.
             Db.Exec(@"insert into MGCM (GCMID, GCMCODE, GCMNAME) values (42080, 'GUARD', 'Guard');
                 insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME) values (42002, 'JRO', 'JR office');
                 update TMMDETAIL set SERVICERULEID = 42082 where DOCUMENTDETAILID = 42074;
@@ -124,9 +114,9 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into TPOSTINGPOSITION (POSTINGPOSITIONID, MMDETAILID, EMPLOYEEID, OUID, WORKTYPEID, FROMDATE, TODATE, POSTINGSTATUS) values
                     (42085, 42074, 42030, 42001, 42080, '2025-12-01', '2026-06-30', 1), (42086, 42074, 42031, 42001, 42080, '2025-12-01', '2026-06-30', 1),
                     (42089, 42074, 42031, 42001, 42080, '2026-01-10', '2026-01-20', 3);");
-            var Rows = PeriodicDAL.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("PayConfigurationId", 42011), ("MMDetailId", 42074)), Caller.Login(42001)).OrderBy(Row => Row.EmployeeId).ToList();
-            Assert.Equal(new[] { (42040, 42030, 650m, 2), (0, 42031, 700m, 0) }, Rows.Select(Row => (Row.PeriodicId, Row.EmployeeId, Row.WageRate, Row.PeriodicAddon?.Count ?? 0)));
-            Assert.Equal(("GUARD", "SO-1"), (Rows[1].WorkExcelTypeCode, Rows[1].OrderNumber));
+            var Crew = PeriodicDAL.GetPeriodicDetails(42020, -1, -1, Caller.Criteria(("PayConfigurationId", 42011), ("MMDetailId", 42074)), Caller.Login(42001)).OrderBy(Row => Row.EmployeeId).ToList();
+            Assert.Equal(new[] { (42040, 42030, 650m, 2), (0, 42031, 700m, 0) }, Crew.Select(Row => (Row.PeriodicId, Row.EmployeeId, Row.WageRate, Row.PeriodicAddon?.Count ?? 0)));
+            Assert.Equal(("GUARD", "SO-1"), (Crew[1].WorkExcelTypeCode, Crew[1].OrderNumber));
         }
 
         [Fact]

@@ -27,9 +27,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void DeleteShiftPatternRemovesItsDaysAndTheirDetails()
         {
             Caller.Run(ShiftPatternDAL.DeleteShiftPattern(32000));
-            Assert.Equal("32001 32002", Db.Scalar(@"select concat_ws(' ',
-                (select string_agg(SHIFTPATTERNDAYSID::text, ',') from MSHIFTPATTERNDAYS where SHIFTPATTERNDAYSID between 32000 and 33999),
-                (select string_agg(SHIFTPATTERNDETAILID::text, ',') from MSHIFTPATTERNDETAIL where SHIFTPATTERNDETAILID between 32000 and 33999))"));
+            Assert.Equal(("32001", "32002"), (Db.Keys("MSHIFTPATTERNDAYS", "SHIFTPATTERNDAYSID", 32000, 33999), Db.Keys("MSHIFTPATTERNDETAIL", "SHIFTPATTERNDETAILID", 32000, 33999)));
         }
 
         [Fact]

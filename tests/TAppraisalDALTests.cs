@@ -23,15 +23,12 @@ namespace Evrenia.PayrollDAL.Tests
             var Evaluation = Loaded.TAppraisalEvalDetailArray.Single();
             Assert.Equal(38101, Evaluation.EvaluatorId);
             Assert.Equal(new[] { "On time", "Quality" }, Evaluation.TAppraisalEvalKRADetailArray.Single().TAppraisalDetailDetailArray.Select(Detail => Detail.MeasureName).OrderBy(Name => Name));
-        }
 
-        [Fact]
-        public void PeerPlanWithSelfAppraisalHasEachEmployeeRatedBySelfAndPeers()
-        {
+            // A peer plan with self appraisal has each employee rated by self and peers.
             Db.Exec(@"insert into MAPPRAISALPLAN (APPRAISALPLANID, NAME, APPRAISALTYPEID, NATURE, SELFAPPRAISAL) values (38602, 'Peer review', 38501, 0, 0)");
-            var Loaded = TAppraisalDAL.LoadAppraisalEmployee(38602, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38602)), Caller.Login());
+            var PeerLoaded = TAppraisalDAL.LoadAppraisalEmployee(38602, Caller.Criteria(("DepartmentId", 38001), ("AppraisalPlanId", 38602)), Caller.Login());
             Assert.Equal(new[] { "38101:38101", "38102:38102,38103", "38103:38102,38103" },
-                Loaded.OrderBy(Appraisal => Appraisal.EmployeeId).Select(Appraisal => Appraisal.EmployeeId + ":" + string.Join(",", Appraisal.TAppraisalEvalDetailArray.Select(Evaluation => Evaluation.EvaluatorId).OrderBy(Evaluator => Evaluator))));
+                PeerLoaded.OrderBy(Appraisal => Appraisal.EmployeeId).Select(Appraisal => Appraisal.EmployeeId + ":" + string.Join(",", Appraisal.TAppraisalEvalDetailArray.Select(Evaluation => Evaluation.EvaluatorId).OrderBy(Evaluator => Evaluator))));
         }
 
         [Fact]
@@ -80,17 +77,12 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
-        public void UpdateAppraislEvalSetsTheStatusOfTheChosenEvaluations()
-        {
-            Assert.True(TAppraisalDAL.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "5"), ("AppraisalPlanId", "38601"), ("EvaluatorIds", "38101"), ("EmployeeIds", "38102")), Caller.Login()));
-            Assert.Equal((short)5, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
-        }
-
-        [Fact]
-        public void UpdateAppraislEvalRefusesAnythingButIdListsAndChangesNothing()
+        public void UpdateAppraislEvalSetsTheStatusOfTheChosenEvaluationsAndRefusesAnythingButIdLists()
         {
             Assert.Throws<ArgumentException>(() => TAppraisalDAL.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "3"), ("AppraisalPlanId", "38601) or (1=1"), ("EvaluatorIds", "38101")), Caller.Login()));
             Assert.Equal((short)2, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
+            Assert.True(TAppraisalDAL.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "5"), ("AppraisalPlanId", "38601"), ("EvaluatorIds", "38101"), ("EmployeeIds", "38102")), Caller.Login()));
+            Assert.Equal((short)5, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
         }
     }
 }

@@ -55,21 +55,15 @@ namespace Evrenia.PayrollDAL.Tests
                     (40603, 40602, '2026-06-01', '2026-06-01', 1000, 1);");
         }
 
-        private static long June1
-        {
-            get
-            {
-                return new DateTimeOffset(2026, 6, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
-            }
-        }
+        private static readonly long June1 = Caller.Epoch(2026, 6, 1);
 
         [Fact]
         public void DeleteVisitorPassRemovesThePassAndItsPunches()
         {
             Caller.Run(VisitorPassDAL.DeleteVisitorPass(40601));
-            Assert.Equal(0L, Db.Count("TVISITORPUNCH", "VISITORPASSID = 40601"));
-            Assert.Equal(0L, Db.Count("TVISITORPASS", "VISITORPASSID = 40601"));
-            Assert.Equal(1L, Db.Count("TVISITORPASS", "VISITORPASSID = 40603"));
+            Assert.Equal(0L, Db.Count("TVISITORPUNCH", "VISITORPASSID", 40601));
+            Assert.Equal(0L, Db.Count("TVISITORPASS", "VISITORPASSID", 40601));
+            Assert.Equal(1L, Db.Count("TVISITORPASS", "VISITORPASSID", 40603));
         }
 
         [Fact]

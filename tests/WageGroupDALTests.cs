@@ -52,9 +52,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void DeleteWageGroupRemovesItsDetailsAndTheirWorkTypes()
         {
             Caller.Run(WageGroupDAL.DeleteWageGroup(32000));
-            Assert.Equal("32001 32002", Db.Scalar(@"select concat_ws(' ',
-                (select string_agg(WAGEGROUPDETAILID::text, ',') from MWAGEGROUPDETAIL where WAGEGROUPDETAILID between 32000 and 33999),
-                (select string_agg(WAGEGROUPWORKTYPEID::text, ',') from MWAGEGROUPWORKTYPE where WAGEGROUPWORKTYPEID between 32000 and 33999))"));
+            Assert.Equal(("32001", "32002"), (Db.Keys("MWAGEGROUPDETAIL", "WAGEGROUPDETAILID", 32000, 33999), Db.Keys("MWAGEGROUPWORKTYPE", "WAGEGROUPWORKTYPEID", 32000, 33999)));
         }
 
         [Fact]

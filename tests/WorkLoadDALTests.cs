@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.DTO.Login;
@@ -73,7 +72,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { "Assembly", "Paint" }, Rows.Select(Row => Row.DepartmentName));
             Assert.Equal(("Plant A", "Skilled", "Morning", 12m, 24), (Rows[0].UnitName, Rows[0].WorkTypeName, Rows[0].ShiftDescription, Rows[0].Strength, Rows[0].WorkingDay));
             Assert.Equal(2, WorkLoadDAL.GetWorkLoadDetailReport(-1, -1, VersionCriteria, Login, true).Single().NumberOfRecords);
-            Assert.Equal(new[] { 41203 }, WorkLoadDAL.GetWorkLoadDetailReport(-1, -1, Caller.Criteria(("OUId", 41201), ("PeriodFromDate", new DateTimeOffset(2026, 7, 1, 0, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds())), Login).Select(Row => Row.WorkLoadDetailId));
+            Assert.Equal(new[] { 41203 }, WorkLoadDAL.GetWorkLoadDetailReport(-1, -1, Caller.Criteria(("OUId", 41201), ("PeriodFromDate", Caller.Epoch(2026, 7, 1))), Login).Select(Row => Row.WorkLoadDetailId));
         }
 
         [Fact]
