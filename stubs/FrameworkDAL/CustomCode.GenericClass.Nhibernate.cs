@@ -398,16 +398,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
         private static bool GroupedAtTopLevel(string Query)
         {
             List<Tok> Tokens = TSql.Tokenize(Query);
-            int Depth = 0;
-            for (int Index = 0; Index + 1 < Tokens.Count; Index++)
-            {
-                Depth += Tokens[Index].IsOp("(") ? 1 : Tokens[Index].IsOp(")") ? -1 : 0;
-                if (Depth == 0 && Tokens[Index].Is("GROUP") && Tokens[Index + 1].Is("BY"))
-                {
-                    return true;
-                }
-            }
-            return false;
+            return TSql.Find(Tokens, 0, Tokens.Count - 1, Index => Tokens[Index].Is("GROUP") && Tokens[Index + 1].Is("BY")) < Tokens.Count - 1;
         }
 
         public int TotalCountSqlNew(string Query, LoginDTO LoginDTO, bool IsCountQuery, bool SameSession = false)

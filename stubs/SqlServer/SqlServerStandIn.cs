@@ -416,33 +416,12 @@ namespace Evrenia.Stubs.SqlServer
         {
             var Targets = new List<(Var Var, string Op)>();
             var Select = new List<Tok>(TSql.Tokenize("SELECT"));
-            int From = Tokens.Count, Depth = 0;
-            for (int Position = 0; Position < Tokens.Count; Position++)
-            {
-                if (Tokens[Position].IsOp("("))
-                {
-                    Depth++;
-                }
-                else if (Tokens[Position].IsOp(")"))
-                {
-                    Depth--;
-                }
-                if (Depth == 0 && Tokens[Position].Is("FROM", "WHERE", "GROUP", "ORDER", "HAVING", "UNION"))
-                {
-                    From = Position;
-                    break;
-                }
-            }
+            int From = TSql.Find(Tokens, 0, Tokens.Count, Index => Tokens[Index].Is("FROM", "WHERE", "GROUP", "ORDER", "HAVING", "UNION"));
             foreach (var Item in TSql.Split(Tokens, 0, From))
             {
                 var Variable = Lookup(Item[0]);
                 string Operator = Item[1].Text.Substring(0, 1);
                 var Expression = Item.Skip(2).ToList();
-                if (Operator == "=" && Expression.Count > 2 && Expression[0].Kind == TokKind.Var && Expression[0].Text == Item[0].Text && (Expression[1].IsOp("+") || Expression[1].IsOp("-")))
-                {
-                    Operator = Expression[1].Text;
-                    Expression = Expression.Skip(2).ToList();
-                }
                 if (Targets.Count > 0)
                 {
                     Select.Add(new Tok(TokKind.Op, ","));

@@ -153,7 +153,7 @@ namespace Evrenia.Stubs.SqlServer
                 else
                 {
                     string Pair = Sql.Substring(Position, Math.Min(2, Length - Position));
-                    string Operator = new[] { "<>", "!=", ">=", "<=", "!<", "!>", "+=", "-=", "||" }.Contains(Pair) ? Pair : Current.ToString();
+                    string Operator = new[] { "<>", "!=", ">=", "<=", "+=", "-=", "||" }.Contains(Pair) ? Pair : Current.ToString();
                     Position += Operator.Length;
                     int NextPosition = Position;
                     while (Operator.Length == 1 && "<>!".Contains(Current) && NextPosition < Length && char.IsWhiteSpace(Sql[NextPosition]))
@@ -165,7 +165,7 @@ namespace Evrenia.Stubs.SqlServer
                         Operator += Sql[NextPosition];
                         Position = NextPosition + 1;
                     }
-                    Token = new Tok(TokKind.Op, Operator == "!=" ? "<>" : Operator == "!<" ? ">=" : Operator == "!>" ? "<=" : Operator);
+                    Token = new Tok(TokKind.Op, Operator == "!=" ? "<>" : Operator);
                 }
                 Token.Ws = WhiteSpace.Length == 0 && Token.Kind == TokKind.Word && Tokens.Count > 0 && Tokens[Tokens.Count - 1].Kind == TokKind.Num ? " " : WhiteSpace.ToString();
                 WhiteSpace.Clear();
@@ -251,6 +251,28 @@ namespace Evrenia.Stubs.SqlServer
             return Parts;
         }
 
+        // Index of the first position in Tokens[From..To) outside parentheses that Match accepts; To where none does.
+        public static int Find(List<Tok> Tokens, int From, int To, Func<int, bool> Match)
+        {
+            int Nesting = 0;
+            for (int i = From; i < To; i++)
+            {
+                if (Tokens[i].IsOp("("))
+                {
+                    Nesting++;
+                }
+                else if (Tokens[i].IsOp(")"))
+                {
+                    Nesting--;
+                }
+                else if (Nesting == 0 && Match(i))
+                {
+                    return i;
+                }
+            }
+            return To;
+        }
+
         static readonly string[] Clause = { "FROM", "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "INTO", "ON", "JOIN", "LEFT", "RIGHT",
             "INNER", "OUTER", "CROSS", "FULL", "FOR", "PIVOT", "WITH", "OPTION", "SELECT", "SET", "AND", "OR", "WHEN", "THEN", "ELSE", "END", "AS" };
 
@@ -269,16 +291,13 @@ namespace Evrenia.Stubs.SqlServer
             {
                 case "varchar": case "nvarchar": case "char": case "nchar": case "character varying":
                     return IsMax ? "text" : "varchar(" + (Arguments.Length > 0 ? Arguments : InCast ? "30" : "1") + ")";
-                case "text": case "ntext": case "sysname": case "xml": return "text";
-                case "datetime": case "smalldatetime": case "datetime2": return "timestamp";
-                case "datetimeoffset": return "timestamptz";
+                case "text": case "ntext": return "text";
+                case "datetime": case "datetime2": return "timestamp";
                 case "tinyint": case "bit": return "smallint";
                 case "int": return "integer";
-                case "money": case "smallmoney": return "numeric(19,4)";
+                case "money": return "numeric(19,4)";
                 case "decimal": case "numeric": return "numeric(" + (Arguments.Length > 0 ? Arguments : "18,0") + ")";
                 case "float": case "real": return Name == "real" ? "real" : "double precision";
-                case "uniqueidentifier": return "uuid";
-                case "varbinary": case "binary": case "image": return "bytea";
                 default: return Text(TypeTokens);
             }
         }
@@ -396,9 +415,9 @@ namespace Evrenia.Stubs.SqlServer
                 List<Tok> Replacement;
                 if (Token.Is("CAST"))
                 {
-                    var Inner = Tokens.GetRange(i + 2, Closing - i - 2);
+                    var Inner = Arguments[0];
                     int Cut = Enumerable.Range(0, Inner.Count).Last(Index => Inner[Index].Is("AS") && Depth(Inner, Index) == 0);
-                    Replacement = Cast(Functions(Inner.GetRange(0, Cut)), Inner.GetRange(Cut + 1, Inner.Count - Cut - 1), null);
+                    Replacement = Cast(Inner.GetRange(0, Cut), Inner.GetRange(Cut + 1, Inner.Count - Cut - 1), null);
                 }
                 else if (Token.Is("CONVERT"))
                 {
@@ -522,7 +541,7 @@ namespace Evrenia.Stubs.SqlServer
                 {
                     continue;
                 }
-                int Opening = Open(Tokens, i), Closing = Close(Tokens, Opening), Nesting = 0;
+                int Opening = Open(Tokens, i), Closing = Close(Tokens, Opening);
                 int SelectPosition = Opening + 1;
                 if (!Tokens[SelectPosition].Is("SELECT"))
                 {
@@ -530,39 +549,11 @@ namespace Evrenia.Stubs.SqlServer
                 }
                 int Position = SelectPosition + 1;
                 var Head = new List<Tok>();
-                while (Tokens[Position].Is("DISTINCT", "ALL") || Tokens[Position].Is("TOP"))
+                while (Tokens[Position].Is("DISTINCT", "ALL"))
                 {
-                    Head.Add(Tokens[Position]);
-                    if (Tokens[Position++].Is("TOP"))
-                    {
-                        if (Tokens[Position].IsOp("("))
-                        {
-                            int TopClosing = Close(Tokens, Position);
-                            Head.AddRange(Tokens.GetRange(Position, TopClosing - Position + 1));
-                            Position = TopClosing + 1;
-                        }
-                        else
-                        {
-                            Head.Add(Tokens[Position++]);
-                        }
-                    }
+                    Head.Add(Tokens[Position++]);
                 }
-                int From = Position;
-                for (; From < i; From++)
-                {
-                    if (Tokens[From].IsOp("("))
-                    {
-                        Nesting++;
-                    }
-                    else if (Tokens[From].IsOp(")"))
-                    {
-                        Nesting--;
-                    }
-                    else if (Nesting == 0 && Tokens[From].Is("FROM", "WHERE", "GROUP", "ORDER"))
-                    {
-                        break;
-                    }
-                }
+                int From = Find(Tokens, Position, i, Index => Tokens[Index].Is("FROM", "WHERE", "GROUP", "ORDER"));
                 var Items = Split(Tokens, Position, From).Select(StripAlias).ToList();
                 var Body = new List<Tok>(Tokenize("SELECT"));
                 Body.AddRange(Head);
@@ -641,31 +632,12 @@ namespace Evrenia.Stubs.SqlServer
                 {
                     continue;
                 }
-                int End = LevelEnd(Tokens, i), From = End;
-                for (int Position = i + 2, Nesting = 0; Position < End; Position++)
-                {
-                    if (Tokens[Position].IsOp("("))
-                    {
-                        Nesting++;
-                    }
-                    else if (Tokens[Position].IsOp(")"))
-                    {
-                        Nesting--;
-                    }
-                    else if (Nesting == 0 && Tokens[Position].Is("ORDER"))
-                    {
-                        From = -1;
-                        break;
-                    }
-                    else if (Nesting == 0 && From == End && Tokens[Position].Is("FROM", "INTO"))
-                    {
-                        From = Position;
-                    }
-                }
-                if (From < 0)
+                int End = LevelEnd(Tokens, i);
+                if (Find(Tokens, i + 2, End, Index => Tokens[Index].Is("ORDER")) < End)
                 {
                     continue;
                 }
+                int From = Find(Tokens, i + 2, End, Index => Tokens[Index].Is("FROM", "INTO"));
                 var Items = Split(Tokens, i + 2, From);
                 if (Items.Any(Item => Item.Count == 0 || Item[Item.Count - 1].IsOp("*") || Item[0].Is("TOP")))
                 {
@@ -924,22 +896,7 @@ namespace Evrenia.Stubs.SqlServer
                     {
                         return Tokens; // a LEFT / RIGHT / FULL join on the target: left as written
                     }
-                    int OnPosition = Position, JoinNesting = 0;
-                    for (; OnPosition < Tail.Count; OnPosition++)
-                    {
-                        if (Tail[OnPosition].IsOp("("))
-                        {
-                            JoinNesting++;
-                        }
-                        else if (Tail[OnPosition].IsOp(")"))
-                        {
-                            JoinNesting--;
-                        }
-                        else if (JoinNesting == 0 && Tail[OnPosition].Is("ON", "INNER", "JOIN", "CROSS", "LEFT", "RIGHT", "FULL"))
-                        {
-                            break;
-                        }
-                    }
+                    int OnPosition = Find(Tail, Position, Tail.Count, Index => Tail[Index].Is("ON", "INNER", "JOIN", "CROSS", "LEFT", "RIGHT", "FULL"));
                     var Piece = Tail.GetRange(Position, OnPosition - Position);
                     if (Piece[0].Is("LATERAL") && SetPosition > 0)
                     {
@@ -952,22 +909,8 @@ namespace Evrenia.Stubs.SqlServer
                     Position = OnPosition;
                     if (Position < Tail.Count && Tail[Position].Is("ON"))
                     {
-                        for (Position++, JoinNesting = 0; Position < Tail.Count; Position++)
-                        {
-                            if (Tail[Position].IsOp("("))
-                            {
-                                JoinNesting++;
-                            }
-                            else if (Tail[Position].IsOp(")"))
-                            {
-                                JoinNesting--;
-                            }
-                            else if (JoinNesting == 0 && Tail[Position].Is("INNER", "JOIN", "CROSS", "LEFT", "RIGHT", "FULL"))
-                            {
-                                break;
-                            }
-                            Conditions.Add(Tail[Position]);
-                        }
+                        Position = Find(Tail, Position + 1, Tail.Count, Index => Tail[Index].Is("INNER", "JOIN", "CROSS", "LEFT", "RIGHT", "FULL"));
+                        Conditions.AddRange(Tail.GetRange(OnPosition + 1, Position - OnPosition - 1));
                         Conditions.Add(Keyword("AND"));
                     }
                 }
@@ -1009,7 +952,7 @@ namespace Evrenia.Stubs.SqlServer
             {
                 for (int i = 1; i < Tokens.Count; i++)
                 {
-                    if (!Tokens[i].Is("nvarchar", "varchar", "nchar", "ntext", "datetime", "smalldatetime", "datetime2", "tinyint", "bit", "money", "uniqueidentifier") || Tokens[i - 1].IsOp("."))
+                    if (!Tokens[i].Is("nvarchar", "varchar", "nchar", "ntext", "datetime", "datetime2", "tinyint", "bit", "money") || Tokens[i - 1].IsOp("."))
                     {
                         continue;
                     }
@@ -1028,27 +971,16 @@ namespace Evrenia.Stubs.SqlServer
             {
                 return Tokens;
             }
-            int Nesting = 0;
-            for (int i = 0; i + 1 < Tokens.Count; i++)
+            int IntoPosition = Find(Tokens, 0, Tokens.Count - 1, Index => Tokens[Index].Is("INTO"));
+            if (IntoPosition == Tokens.Count - 1)
             {
-                if (Tokens[i].IsOp("("))
-                {
-                    Nesting++;
-                }
-                else if (Tokens[i].IsOp(")"))
-                {
-                    Nesting--;
-                }
-                else if (Nesting == 0 && Tokens[i].Is("INTO"))
-                {
-                    var Name = Tokens[i + 1];
-                    Tokens.RemoveRange(i, 2);
-                    var Create = Tokenize((Name.Raw.StartsWith("#") ? "CREATE TEMP TABLE " : "CREATE TABLE ") + Name.Text + " AS");
-                    Tokens[0].Ws = " ";
-                    return Create.Concat(Tokens).ToList();
-                }
+                return Tokens;
             }
-            return Tokens;
+            var Name = Tokens[IntoPosition + 1];
+            Tokens.RemoveRange(IntoPosition, 2);
+            var Create = Tokenize((Name.Raw.StartsWith("#") ? "CREATE TEMP TABLE " : "CREATE TABLE ") + Name.Text + " AS");
+            Tokens[0].Ws = " ";
+            return Create.Concat(Tokens).ToList();
         }
 
         #endregion
