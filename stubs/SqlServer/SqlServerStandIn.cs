@@ -451,7 +451,7 @@ namespace Evrenia.Stubs.SqlServer
         // EXEC proc a, b: a procedure that the database holds (a stand-in of the schema) is CALLed; any other is refused.
         void ExecString(List<Tok> Tokens)
         {
-            if (Tokens.Count > 0 && Tokens[0].Kind == TokKind.Word && Rows(TSql.Tokenize("SELECT proname FROM pg_proc WHERE prokind = 'p'"), false).Skip(1).Any(Row => Tokens[0].Is((string)Row[0])))
+            if (Tokens.Count > 0 && Rows(TSql.Tokenize("SELECT proname FROM pg_proc WHERE prokind = 'p'"), false).Skip(1).Any(Row => Tokens[0].Is((string)Row[0])))
             {
                 Execute(TSql.Tokenize("CALL " + Tokens[0].Text + "(").Concat(Tokens.Skip(1)).Concat(TSql.Tokenize(")")).ToList());
                 return;
