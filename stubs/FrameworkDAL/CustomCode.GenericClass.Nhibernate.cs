@@ -373,7 +373,7 @@ namespace Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate
 
         public int ExceuteUpdateQuery(string Sql, LoginDTO LoginDTO, EventLogDTO EventLogDTO = null)
         {
-            return Work(() => Run(Sql).RowsAffected);
+            return ExceuteQuery(Sql, LoginDTO, EventLogDTO);
         }
 
         public int TotalCountSql(string Query, LoginDTO LoginDTO, bool IsCountQuery = false, bool clearParameters = false, bool IgnoreArchival = false)

@@ -8,8 +8,6 @@ alter table mgcm add column if not exists gcmtypeid integer;
 alter table maddress add column if not exists stateid integer;
 alter table maddress add column if not exists locationid integer;
 create table if not exists mstate (stateid integer primary key, statecode text, statename text);
-alter table mlocation add column if not exists locationcode text;
-alter table mlocation add column if not exists locationname text;
 alter table mreason add column if not exists reasoncode text;
 alter table mreason add column if not exists reasonname text;
 alter table mworktype add column if not exists worktypecode text;
@@ -61,10 +59,8 @@ alter table mpartybranch add column if not exists partybranchshortname text;
 alter table mitem add column if not exists itemcode text, add column if not exists itemname text, add column if not exists itemdescription text;
 alter table msku add column if not exists skucode text, add column if not exists skuname text;
 alter table mallocation add column if not exists allocationname text, add column if not exists allocationshortname text;
-create table if not exists tpostingposition (postingpositionid serial primary key);
-alter table tpostingposition add column if not exists mmdetailid integer, add column if not exists employeeid integer,
-    add column if not exists planfromdate timestamp, add column if not exists plantodate timestamp, add column if not exists fromdate timestamp,
-    add column if not exists todate timestamp, add column if not exists postingstatus smallint, add column if not exists postingtypeid integer;
+create table if not exists tpostingposition (postingpositionid serial primary key, mmdetailid integer, employeeid integer,
+    planfromdate timestamp, plantodate timestamp, fromdate timestamp, todate timestamp, postingstatus smallint, postingtypeid integer);
 -- Appraisal, objective and OU level setting SQL: LOVs and their scores, companies, user groups, sub-periods, formulas, accounts, business transactions.
 alter table mlov add column if not exists lovcode text;
 alter table mlov add column if not exists lovname text;
@@ -74,8 +70,6 @@ alter table mlovtype add column if not exists lovtypecode text;
 alter table mlovtype add column if not exists lovtypename text;
 alter table mlovtype add column if not exists scorerequired smallint;
 alter table morganizationunit add column if not exists status smallint;
-alter table morganizationunit add column if not exists divisionid integer;
-alter table morganizationunit add column if not exists branchid integer;
 create table if not exists mcompany (companyid serial primary key, companycode text, companyname text);
 create table if not exists musergroup (usergroupid serial primary key, usergroupcode text, usergroupname text);
 alter table mcontact add column if not exists name text;
@@ -85,8 +79,6 @@ alter table mformula add column if not exists formulacode text;
 alter table mformula add column if not exists formulaname text;
 alter table mbiztransaction add column if not exists biztransactioncode text;
 alter table mbiztransaction add column if not exists biztransactionname text;
-alter table maccount add column if not exists accountcode text;
-alter table maccount add column if not exists accountname text;
 -- The crew wage addendum: unit display names and logos, address GSTIN, currency symbol.
 alter table morganizationunit add column if not exists displayname text, add column if not exists oulogo1 text, add column if not exists oulogo2 text;
 alter table maddress add column if not exists gstin text;
@@ -132,11 +124,9 @@ create table if not exists mgcmtype (gcmtypeid integer primary key, gcmtypecode 
 -- Price lists (canteen report), cost centres, their types and patterns (EmployeeDAL cost centre report), geo-fencing setting.
 create table if not exists mpricelist (pricelistid integer primary key, itemid integer, skuid integer, ouid integer);
 create table if not exists mpricelistdetail (pricelistdetailid integer primary key, pricelistid integer, rate numeric, discountamount numeric, discountpercent numeric);
-alter table mcostcenter add column if not exists costcentercode text, add column if not exists costcentername text,
-    add column if not exists costcentershortname text, add column if not exists costcentertypeid integer;
+alter table mcostcenter add column if not exists costcentershortname text, add column if not exists costcentertypeid integer;
 create table if not exists mcostcentertype (costcentertypeid integer primary key, costcentertypecode text, costcentertypename text);
-alter table mcostcenterpattern add column if not exists costcenterpatterncode text, add column if not exists costcenterpatternname text,
-    add column if not exists remarks text;
+alter table mcostcenterpattern add column if not exists remarks text;
 create table if not exists mcostcenterpatterndetail (costcenterpatterndetailid integer primary key, costcenterpatternid integer,
     costcenterid integer, allocationpercentage numeric);
 alter table mdblevelsetting add column if not exists geofencing smallint;
@@ -161,9 +151,6 @@ alter table mitemsubcategory add column if not exists itemsubcategorycode text, 
 -- A contact's owner type (EmployeeDAL.GetEmployeesDetailFormReport: an employee's contact).
 alter table mcontact add column if not exists objecttypeid integer, add column if not exists status smallint;
 alter table muser add column if not exists defaultcmsid text, add column if not exists esignaturecmsid text;
-alter table mbranch add column if not exists branchcode text;
-alter table mdivision add column if not exists divisioncode text, add column if not exists divisionname text;
-alter table morganizationgroup add column if not exists organizationgroupcode text, add column if not exists organizationgroupname text;
 -- A grouping period's type (2: the bonus / gratuity year of monthly sub-periods) and a unit's add-on bonus percent.
 alter table mgbperiod add column if not exists periodtype smallint;
 create table if not exists morganizationunitaddon (organizationunitid integer primary key, bonusper numeric);
