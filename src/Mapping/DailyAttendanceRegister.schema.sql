@@ -19,8 +19,6 @@ select case daytype::int when 0 then 'PP' when 1 then 'PA' when 2 then 'WO' when
 alter table mshift add column if not exists graceminutes integer, add column if not exists cutoffminutes integer,
     add column if not exists cutoffminutesout integer, add column if not exists punchtoattendancetype integer,
     add column if not exists firsthalfendtime integer, add column if not exists secondhalfstarttime integer, add column if not exists halfdayminutes integer, add column if not exists worktimemethod integer;
--- Minutes as hh:mm also for minutes in floating point (the work hours register's totals).
-create or replace function minutestoduration(m double precision) returns text language plpgsql immutable as $f$ begin return minutestoduration(m::numeric); end $f$;
 -- A time slip's start and end (minutes of the day) under the names the attendance update's SQL gives them.
 alter table ttimeslip add column if not exists fromtime smallint generated always as (timeslipstarttime) stored,
     add column if not exists totime smallint generated always as (timeslipendtime) stored;

@@ -2,8 +2,6 @@
 -- fnzerodiv(x): a divisor made safe, 1 in place of 0 (or null), else x itself.
 create or replace function fnzerodiv(x numeric) returns numeric language sql immutable as
     'select case when coalesce(x, 0) = 0 then 1 else x end';
--- The resource type's code and name that the transfer report lists.
-alter table mresourcetype add column if not exists resourcetypecode varchar(50), add column if not exists resourcetypename varchar(200);
 -- A posting's reference, hitch number, remarks and rotation (shift pattern), and a party branch's default address,
 -- which the employee's posting pick list reads.
 alter table tpostingposition add column if not exists referenceid integer, add column if not exists hitchslno smallint,

@@ -6,7 +6,6 @@ alter table tpayprocessaddon add column if not exists f_itamount numeric(18,2), 
     add column if not exists f_tdstotalamount numeric(18,2);
 alter table morganizationunit add column if not exists companyid integer;
 alter table mcompany add column if not exists companyshortname text;
-alter table mbranch add column if not exists branchname text;
 alter table mstate add column if not exists gststatecode text;
 alter table mcity add column if not exists stdcode text;
 alter table ttdsreturn add column if not exists version integer, add column if not exists createdbyid integer,

@@ -5,8 +5,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
 
     using System;
     using System.Collections.Generic;
-    using Evrenia.FrameworkDAL.GenericClassDAL;
 
+    using Evrenia.FrameworkDAL.GenericClassDAL;
     using Evrenia.FrameworkDAL.DTO.Login;
     using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
     using Evrenia.FrameworkDAL.DTO.Criteria;

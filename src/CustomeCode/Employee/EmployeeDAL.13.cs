@@ -18,8 +18,8 @@ using System.Collections;
 
 
 using Evrenia.PayrollDAL.DTO.Employee;
-using Evrenia.FrameworkDAL.DTO.DBObject;
 
+using Evrenia.FrameworkDAL.DTO.DBObject;
 
 
 

@@ -11,8 +11,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
 	using Evrenia.FrameworkDAL.DTO.Criteria;
 	using Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes;
 	using Evrenia.FrameworkDAL.DTO.Login;
-	using Evrenia.FrameworkDAL.GenericClassDAL;
 
+	using Evrenia.FrameworkDAL.GenericClassDAL;
 	using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 	using Evrenia.FrameworkDAL.CustomCode.GenericClass;
 	#endregion
