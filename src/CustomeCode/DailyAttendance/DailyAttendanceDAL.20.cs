@@ -163,9 +163,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     IListPayPeriodDTO = iGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayPeriodDTO>(strQuery, LoginDTO, -1, -1);
 
                 }
-                // Count mode of Type 0 uses its own detail query and only counts its rows; no
-                // ORDER BY is added. Type 1 counts the rows of the same query as its list, so
-                // it is built in both modes.
+                // In count mode Type 0 builds no query here: its count reads the rows of the
+                // pay-period query above. Type 1 counts the rows of the same query as its list,
+                // so it is built in both modes.
                 if (!Count || Type == 1)
                 {
                     if (Type == 0)
