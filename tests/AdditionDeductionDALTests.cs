@@ -26,5 +26,12 @@ namespace Evrenia.PayrollDAL.Tests
             var Both = AdditionDeductionDAL.GetAdditionDeductionFields(Caller.Criteria(("PayIds", 34002)), Caller.Login());
             Assert.Equal(new[] { ("JBBONUS", (byte)6), ("JBOTHRS", (byte)3) }, Both.Select(Field => (Field.EntityCode, Field.AddOnFieldDataType)).OrderBy(Field => Field.EntityCode));
         }
+
+        [Fact]
+        public void FieldsOfSeveralPayConfigurationsAreListedOnce()
+        {
+            var Fields = new AdditionDeductionDAL().GetAdditionDeductionFields(null, Caller.Login());
+            Assert.Single(Fields, Field => Field.EntityCode == "JBOTHRS");
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.AdditionDeduction
                 string sql = "";
                 IGnhibernate = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 sql = @"SELECT 
-             MAD.FIELDCODE AS EntityCode,
+             DISTINCT MAD.FIELDCODE AS EntityCode,
              MAD.OPERATIONTYPE AS OperationType,
              MAD.FIELDNAME AS AddOnFieldFieldName,
              CAST(CASE WHEN MAD.FIELDDATATYPE=0 THEN 3 
