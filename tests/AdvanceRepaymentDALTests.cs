@@ -54,5 +54,15 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { ("REP-34051", "Manual"), ("REP-34050", "Auto") }, Picks.Select(Pick => (Pick.RepaymentNumber, Pick.Nature)));
             Assert.Empty(AdvanceRepaymentDAL.GetSelectListAdvanceRepayment(-1, -1, Search, Caller.Login(1)));
         }
+
+        [Fact]
+        public void RepaymentReportNamesTheAdvancesStatusFromItsStatus()
+        {
+            Db.Exec("update TADVANCE set STATUS = 1 where ADVANCEID = 34040");
+            var Repayments = AdvanceRepaymentDAL.GetAdvanceRepaymentReport(-1, -1, Caller.Criteria(("Type", 1), ("EmployeeId", 34010)), Caller.Login());
+            Assert.Equal(new[] { ("Active", "Repayment"), ("Active", "Repayment") }, Repayments.Select(Row => (Row.AdvanceStatusName, Row.PaymentStatusName)));
+            var Advance = AdvanceRepaymentDAL.GetAdvanceRepaymentReport(-1, -1, Caller.Criteria(("Type", 0), ("EmployeeId", 34010)), Caller.Login()).First();
+            Assert.Equal(("ADV-34040", "Active", "Repayment"), (Advance.AdvanceAdvanceNumber, Advance.AdvanceStatusName, Advance.PaymentStatusName));
+        }
     }
 }

@@ -103,12 +103,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.AdvanceRepayment
                 when advance.PAYMENTSTATUS=3 then 'Paid'
                 when advance.PAYMENTSTATUS=4 then 'Repayment'
                 when advance.PAYMENTSTATUS=5 then 'Closed' else '' end as PaymentStatusName,
-                case when advance.PAYMENTSTATUS=0 then 'Pending'
-                when advance.PAYMENTSTATUS=1 then 'Active'
-                when advance.PAYMENTSTATUS=2 then 'Deleted'                 
-                when advance.PAYMENTSTATUS=3 then 'Amended'
-                when advance.PAYMENTSTATUS=4 then 'Inactive'
-                when advance.PAYMENTSTATUS=5 then 'Archived' else '' end as AdvanceStatusName,
+                case when advance.STATUS=0 then 'Pending'
+                when advance.STATUS=1 then 'Active'
+                when advance.STATUS=2 then 'Deleted'                 
+                when advance.STATUS=3 then 'Amended'
+                when advance.STATUS=4 then 'Inactive'
+                when advance.STATUS=5 then 'Archived' else '' end as AdvanceStatusName,
                 emptype.GCMCode as EmployeeTypeCode,
                 emptype.GCMNAME as EmployeeTypeName
 
@@ -164,12 +164,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.AdvanceRepayment
                 when advance.PAYMENTSTATUS=3 then 'Paid'
                 when advance.PAYMENTSTATUS=4 then 'Repayment'
                 when advance.PAYMENTSTATUS=5 then 'Closed' else '' end as PaymentStatusName,
-                case when advance.PAYMENTSTATUS=0 then 'Pending'
-                when advance.PAYMENTSTATUS=1 then 'Active'
-                when advance.PAYMENTSTATUS=2 then 'Deleted'                 
-                when advance.PAYMENTSTATUS=3 then 'Amended'
-                when advance.PAYMENTSTATUS=4 then 'Inactive'
-                when advance.PAYMENTSTATUS=5 then 'Archived' else '' end as AdvanceStatusName,
+                case when advance.STATUS=0 then 'Pending'
+                when advance.STATUS=1 then 'Active'
+                when advance.STATUS=2 then 'Deleted'                 
+                when advance.STATUS=3 then 'Amended'
+                when advance.STATUS=4 then 'Inactive'
+                when advance.STATUS=5 then 'Archived' else '' end as AdvanceStatusName,
                 emptype.GCMCode as EmployeeTypeCode,
                 emptype.GCMNAME as EmployeeTypeName
 
