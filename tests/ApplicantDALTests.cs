@@ -113,5 +113,22 @@ namespace Evrenia.PayrollDAL.Tests
 
             Assert.Equal(2, ApplicantDAL.GetJobVsApplicantSelectionStatusReport(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login(), true).Single().NumberOfRecords);
         }
+
+        [Fact]
+        public void GetJOBVsApplicantCountsEachSelectionOnceWhateverTheEmployeesAddresses()
+        {
+            Db.Exec("insert into MADDRESS (ADDRESSID, OBJECTID, ADDRESSLINE1) values (30002, 30002, 'Home'), (30003, 30002, 'Office')");
+            Assert.Equal(1, ApplicantDAL.GetJOBVsApplicant(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login(), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
+        public void GetJobVsApplicantSelectionStatusReportGivesTheAddOnsOfTheApplicantsOnALaterPage()
+        {
+            Db.Exec(@"insert into TSELECTION (SELECTIONID, JOBID, SELECTIONTYPE, APPLICANTID, EMPLOYEEID, SELECTIONSTATUS, SELECTIONSTAGEID, SELECTIONSTEPID) values
+                    (30002, 30001, 1, 30002, 30002, 0, 30010, 30011);
+                update TAPPLICANTADDON set FEADDON = 'Java, SQL' where APPLICANTADDONID = 30001;");
+            var Ravi = ApplicantDAL.GetJobVsApplicantSelectionStatusReport(1, 1, Caller.Criteria(("JOBId", 30001)), Caller.Login()).Single();
+            Assert.Equal((30001, "Java, SQL"), (Ravi.ApplicantId, Ravi.ApplicantAddonDetailDTOs.Single().FieldValue));
+        }
     }
 }

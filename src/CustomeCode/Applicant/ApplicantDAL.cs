@@ -813,7 +813,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
             left outer join MEMPLOYEE emp on (a.EMPLOYEEID=emp.EMPLOYEEID) 
             left outer join mgcm stg on (w.STAGEID = stg.gcmid) 
             left outer join mgcm stp  on  (w.STEPID =  stp.gcmid) 
-            left outer join maddress madd on (madd.objectid=emp.employeeid) 
             left outer join ttask t on (w.worktypedetailid = t.worktypedetailid and t.objecttypeid=-1397380365 and t.objectid = a.selectionid)  
             left outer join memployee te on ( t.ASSIGNEDTOEMPLOYEEID = te.employeeid) 
             OUTER APPLY  (SELECT top 1 * from TACTIONDETAIL ac where w.worktypedetailid = ac.worktypedetailid  
@@ -824,7 +823,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
             left outer join TACTION act on ( act.actionid = ac.actionid )  
              left outer join MEMPLOYEE actemp on (act.personid = actemp.employeeid),  
              MDEPARTMENT d,MGCM e,MGCM f,MGCM g, MGCM gr,MGCM i,TAPPLICANT c 
-            ,MEMPLOYEE hrm,MEMPLOYEE inc,MEMPLOYEE em 
+            ,MEMPLOYEE hrm,MEMPLOYEE inc,MEMPLOYEE em ,maddress madd
             where 1=1  
             and a.APPLICANTID =c.APPLICANTID  
             and b.DEPARTMENTID =d.DEPARTMENTID   
@@ -836,6 +835,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
             and b.EDUCATIONLEVEL =i.GCMID  
             and b.GRADEID =gr.GCMID  
             and a.EMPLOYEEID=em.EMPLOYEEID
+            and madd.addressid=c.addressid
 ";
                 }
 
@@ -1250,28 +1250,30 @@ else
                         // ":fields" is replaced with the built column list. An "ouid" value is
                         // supplied, but the text shown has no :ouid placeholder.
                         Sql = commonFunctionFrameDAL.ChangedByNamedParam(Sql, new string[] { "fields", "ouid" }, new object[] { fields, LoginDTO.WorkOUId });
+                        Sql += " and a.APPLICANTID in (" + SanitizeIdList(string.Join(",", ApplicantList.ConvertAll(x => Convert.ToString(x.ApplicantId)))) + ")";
 
-                        // The add-on rows are read in the same session and with the same
-                        // FirstNumber and MaxResult as the main page.
+                        // The add-on rows are read in the same session, limited to the
+                        // applicants of the main page.
                         ListResult = genericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession(Sql,
                                                                               LoginDTO,
-                                                                              FirstNumber,
-                                                                              MaxResult);
+                                                                              0,
+                                                                              int.MaxValue);
                         if (ApplicantAddonObjectTypeDTOs.Count > 0)
                         {
                             for (int SingleUser = 0; SingleUser < ApplicantList.Count; SingleUser++)
                             {
                                 for (int Singleresult = 0; Singleresult < ListResult.Count; Singleresult++)
                                 {
-                                    // Each result row is serialized to JSON and split on commas,
-                                    // and the brackets are stripped first. Element 0 is
+                                    // Each column value of the result row is serialized to
+                                    // JSON on its own. Element 0 is
                                     // APPLICANTID, and element i+1 is the i-th add-on field, in
                                     // the order it was added to the list.
                                     object uuuu = ListResult[Singleresult];
                                     var test2 = commonFunctionFrameDAL.SerializeJson(uuuu);
                                     test2 = test2.Replace("[", "");
                                     test2 = test2.Replace("]", "");
-                                    string[] listResultArray = test2.Split(',');
+                                    object[] row = uuuu as object[];
+                                    string[] listResultArray = row != null ? Array.ConvertAll(row, v => commonFunctionFrameDAL.SerializeJson(v)) : test2.Split(',');
                                     string id = listResultArray[0].ToString();
 
                                     // Convert.ToInt32 throws if element 0 does not hold an
