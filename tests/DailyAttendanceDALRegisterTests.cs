@@ -143,6 +143,14 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => DailyAttendanceDAL.GetDailyAttendanceWorkHoursReport(-1, -1, Caller.Criteria(("OUId", "60001")), Caller.Login(60001)));
         }
 
+        [Fact]
+        public void GetDailyAttendanceWorkHoursReportShowsTheMinutesOfAPartHour()
+        {
+            Db.Exec("update TDAILYATTENDANCE set WORKEDHOURS = 495 where DAILYATTENDANCEID = 60001");
+            var Rows = JArray.Parse(DailyAttendanceDAL.GetDailyAttendanceWorkHoursReport(-1, -1, Caller.Criteria(("HourType", "0"), ("OUId", "60001")), Caller.Login(60001)));
+            Assert.Equal("8:15", (string)Rows.Single(Row => (string)Row["EmployeeCode"] == "R001")["CallDATE4"]);
+        }
+
         private const string RegisterQuery = "select employee.EMPLOYEEID from TDAILYATTENDANCE da, MEMPLOYEE employee, MORGANIZATIONUNIT ou, (select date '2026-05-04' as d union all select date '2026-05-05') datetally where da.ATTENDANCEDATE = datetally.d and da.EMPLOYEEID = employee.EMPLOYEEID and ou.OUID = employee.WORKOUID and da.DAILYATTENDANCEID between 60000 and 61999";
 
         [Fact]
