@@ -298,6 +298,16 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GetDailyAttendanceWithLeaveSummaryReportWithoutAUnitTakesTheUsersUnit()
+        {
+            Db.Exec("update MEMPLOYEE set STATUS = 1, EMPLOYEESTATUS = 0, BASICON = 0 where EMPLOYEEID in (56001, 56002)");
+            var May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("HourType", "0"), ("EmployeeId", 56001));
+            var Rows = DailyAttendanceDAL.GetDailyAttendanceWithLeaveSummaryReport(-1, -1, May, Caller.Login(56001));
+            Assert.NotEmpty(Rows);
+            Assert.All(Rows, Row => Assert.Equal(("D001", 480), (Row.EmployeeCode, Row.DATE4)));
+        }
+
+        [Fact]
         public void GETEmployeeTimeSheetPrintingReportListsTimeSheetsWithTheirWorkedDays()
         {
             Db.Exec(@"insert into MCOUNTRY (COUNTRYID, COUNTRYCODE, COUNTRYNAME) values (56001, 'IN', 'India');

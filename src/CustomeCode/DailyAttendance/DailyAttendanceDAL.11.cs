@@ -66,11 +66,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                                 // Period dates arrive as epoch numbers and are turned into
                                 // "dd-MMM-yyyy" text for the SQL. A value that is not a number
                                 // makes Convert.ToInt64 throw.
-                                periodfromdate = ICommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[SacNo].AttributesCriteriaList[attrno].FieldValue)).ToString("dd-MMM-yyyy"); ;
+                                periodfromdate = ICommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[SacNo].AttributesCriteriaList[attrno].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture); ;
                             }
                             if (CriteriaDTO.SectionCriteriaList[SacNo].AttributesCriteriaList[attrno].FieldName.ToLower() == "periodtodate")
                             {
-                                periodtodate = ICommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[SacNo].AttributesCriteriaList[attrno].FieldValue)).ToString("dd-MMM-yyyy");
+                                periodtodate = ICommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[SacNo].AttributesCriteriaList[attrno].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             }
                         }
                     }
@@ -168,7 +168,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 // The placeholders are in quotes in the SQL text, so the dates are replaced as
                 // "dd-MMM-yyyy" strings and ouid as the comma list cleaned above.
                 string[] Paramname = new string[] { "periodfromdate", "periodtodate", "ouid" };
-                object[] Paramvalue = new object[] { periodfromdate, periodtodate, OUId };
+                object[] Paramvalue = new object[] { periodfromdate, periodtodate, OUId == "" ? LoginDTO.WorkOUId.ToString() : OUId };
                 Hql = ICommonFunctionFrameDAL.ChangedByNamedParam(Hql, Paramname, Paramvalue);
                 GenericNhibernateLazyLoadingFrameDAL.ExceuteQuery(Hql, LoginDTO, null);
 
@@ -316,6 +316,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     int Count1 = GenericNhibernateLazyLoadingFrameDAL.TotalCountSqlSameSession(Hql, LoginDTO, false);
                     DailyAttendanceWithLeaveSummaryReportDTO.NumberOfRecords = Count1;
                     DailyAttendanceWithLeaveSummaryReportList.Add(DailyAttendanceWithLeaveSummaryReportDTO);
+                    GenericNhibernateLazyLoadingFrameDAL.Commit();
                     return DailyAttendanceWithLeaveSummaryReportList;
                 }
             }
