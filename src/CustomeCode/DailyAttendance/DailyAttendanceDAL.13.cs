@@ -224,6 +224,7 @@ and a.EMPLOYEEID<>-1
                     int Count1 = GenericDAL.TotalCountSql(Hql, LoginDTO, false);
                     ADTO.NumberOfRecords = Count1;
                     AttendanceList.Add(ADTO);
+                    GenericLazyLoadingDAL.Commit();
                     return AttendanceList;
                 }
 
