@@ -76,6 +76,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GetEmployeeWiseLateComingSummaryReportKeepsTheEmployeesWithTheAbsentDaysAskedFor()
+        {
+            Db.Exec("update TDAILYATTENDANCE set DAYTYPE = 8 where DAILYATTENDANCEID = 60002");
+            var OneAbsentDay = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"), ("AbsentDays", "1"));
+            Assert.Equal(new[] { "R001" }, DailyAttendanceDAL.GetEmployeeWiseLateComingSummaryReport(-1, -1, OneAbsentDay, Caller.Login(60001)).Select(Row => Row.EmployeeCode));
+        }
+
+        [Fact]
         public void AdjustmentNumberSelectlistListsAttendanceRowsByAdjustmentNumber()
         {
             var Rows = DailyAttendanceDAL.AdjustmentNumberSelectlist(-1, -1, Caller.Criteria(("AdjustmentNumber", "ADJ")), Caller.Login(60001));

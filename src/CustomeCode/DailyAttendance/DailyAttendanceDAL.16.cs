@@ -123,6 +123,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 Hql += "AND emp.CODEDEFINEID = define.CODEDEFINEID" + "\r\n";
                 Hql += "AND datt.DEPARTMENTID = dept.DEPARTMENTID" + "\r\n";
                 Hql += "AND emp.WORKOUID=ou.OUID" + "\r\n";
+                Hql += ":employeecount" + "\r\n";
 
                 // Type 0 limits rows to day types 1, 8, 5 and 4. Type 1 keeps arrivals after shift
                 // start, and type 2 keeps departures before shift end.
