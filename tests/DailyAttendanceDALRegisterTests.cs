@@ -191,6 +191,22 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GetAttendanceRegisterReportNewRunsUnderAGermanCulture()
+        {
+            var Culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var MayOfUnit = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "60001"));
+                Assert.Equal(new[] { "R001", "R002" }, DailyAttendanceDAL.GetAttendanceRegisterReportNew(-1, -1, MayOfUnit, Caller.Login(60001)).Select(Row => Row.EmployeeCode));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = Culture;
+            }
+        }
+
+        [Fact]
         public void GetDailyAttendanceSummaryCountsEachEmployeesDaysAndTheDaysSinceLastPresent()
         {
             Db.Exec("update TDAILYATTENDANCE set WORKTYPEID = 60012 where DAILYATTENDANCEID between 60000 and 61999");

@@ -50,13 +50,13 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                             {
                                 // The epoch value is converted by FromEpoch and formatted as day,
                                 // abbreviated month name and four-digit year. MMM takes the month
-                                // name from the current thread culture. The resulting string is
+                                // name from the invariant culture. The resulting string is
                                 // placed into the SQL as a quoted date literal.
-                                periodFromDate = commonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd/MMM/yyyy");
+                                periodFromDate = commonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd/MMM/yyyy", CultureInfo.InvariantCulture);
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "periodtodate")
                             {
-                                periodToDate = commonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd/MMM/yyyy");
+                                periodToDate = commonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd/MMM/yyyy", CultureInfo.InvariantCulture);
                             }
                         }
                     }
