@@ -228,6 +228,15 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GetDailyAttendanceMultiEmployeeDetailCountsTheSinglePunchDaysItLists()
+        {
+            Db.Exec("update TDAILYATTENDANCE set WORKTYPEID = 60012 where DAILYATTENDANCEID between 60000 and 61999");
+            var SinglePunchDays = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 5)), ("SinglePunch", 1));
+            Assert.Equal(new[] { 60002 }, DailyAttendanceDAL.GetDailyAttendanceMultiEmployeeDetail(SinglePunchDays, Caller.Login(60001), -1, -1).Select(Row => Row.DailyAttendanceId));
+            Assert.Equal(1, DailyAttendanceDAL.GetDailyAttendanceMultiEmployeeDetail(SinglePunchDays, Caller.Login(60001), -1, -1, true).Single().Count);
+        }
+
+        [Fact]
         public void GetAttendanceVsPunchReportSetsEachDaysPunchesBesideTheAttendanceAndCountsThem()
         {
             Db.Exec(@"update MEMPLOYEE set PUNCHTYPE = 1, DATEOFJOINING = '2020-01-01', ACTUALDATEOFRETIRMENT = '2060-01-01' where EMPLOYEEID = 60001;

@@ -84,12 +84,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                                 {
                                     // Both dates are formatted as dd-MMM-yyyy text because they
                                     // are passed on as strings to RunErrorLog.
-                                    FromDate = CommonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd-MMM-yyyy");
+                                    FromDate = CommonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                                 }
                                 if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "periodtodate")
                                 {
-                                    ToDate = CommonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd-MMM-yyyy");
+                                    ToDate = CommonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                                 }
                                 if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "errorlogids")
                                 {
@@ -277,18 +277,65 @@ and dailyatt.SHIFTID=shift.SHIFTID and dailyatt.OUID=:ouid
                 {
                     string Hql = "";
                     GenericDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
+                    int SinglePunch = -1;
+                    int WithErrorLog = -1;
+                    string FromDate = "";
+                    string ToDate = "";
+                    string ErrorLogIds = "";
+                    if (CriteriaDTO != null)
+                    {
+                        for (int i = 0; i < CriteriaDTO.SectionCriteriaList.Count; i++)
+                        {
+                            for (int j = 0; j < CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList.Count; j++)
+                            {
+                                string FieldName = CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower();
+                                var FieldValue = CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue;
+                                if (FieldName == "singlepunch")
+                                {
+                                    SinglePunch = Convert.ToInt32(FieldValue);
+                                }
+                                if (FieldName == "witherrorlog")
+                                {
+                                    WithErrorLog = Convert.ToInt32(FieldValue);
+                                }
+                                if (FieldName == "periodfromdate")
+                                {
+                                    FromDate = CommonFunc.FromEpoch(Convert.ToInt64(FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                                }
+                                if (FieldName == "periodtodate")
+                                {
+                                    ToDate = CommonFunc.FromEpoch(Convert.ToInt64(FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                                }
+                                if (FieldName == "errorlogids")
+                                {
+                                    ErrorLogIds = Convert.ToString(FieldValue);
+                                }
+                            }
+                        }
+                    }
+                    if (WithErrorLog != -1)
+                    {
+                        if (FromDate == "" || ToDate == "")
+                        {
+                            throw new MethodNotAllowedException("From Date and To Date must be given for errorlog..");
+                        }
+                        RunErrorLog(FromDate, ToDate, LoginDTO, GenericDAL, -1);
+                    }
 
 
 
 
-                    // This count joins fewer tables than the list query. It does not apply the
-                    // date range, SinglePunch, WithErrorLog or error-id filters, and it does not
-                    // run the error log.
+                    // This count joins the same tables as the list query and applies the same
+                    // SinglePunch, WithErrorLog and error-id filters. The error log is only run
+                    // when the WithErrorLog filter needs it.
                     Hql = @"Select 
 COUNT(*)
 from  
-    TDAILYATTENDANCE dailyatt,MGCM worktype,MEMPLOYEE employee,MLEAVE lv,MSHIFT shift 
+    TDAILYATTENDANCE dailyatt,MGCM worktype,MEMPLOYEE employee,MLEAVE lv,MSHIFT shift,MGCM EMPTYPE,MORGANIZATIONUNIT OU,MDEPARTMENT dep 
 where  1=1
+ AND employee.EMPLOYEETYPEID=EMPTYPE.GCMID
+ AND dailyatt.OUID=OU.OUID
+ and dailyatt.DEPARTMENTID=dep.DEPARTMENTID
  and dailyatt.WorkTypeId=worktype.GCMID 
  and employee.EmployeeId=dailyatt.EmployeeId
  and lv.LEAVEID=dailyatt.LEAVEID
@@ -301,6 +348,28 @@ and dailyatt.SHIFTID=shift.SHIFTID and dailyatt.OUID=:ouid
                     Hql = ApplyDailyMultilEmployeeDetail(Hql, CriteriaDTO, LoginDTO);
                     Hql = ApplyDailyMultilEmployeeDetail(Hql, LoginDTO.UserCriteriaDTO, LoginDTO);
                     Hql = CommonFunc.ChangedByNamedParam(Hql, Name2, Value2);
+                    if (WithErrorLog != -1)
+                    {
+                        string ErrorLogFilter = "";
+                        if (ErrorLogIds != "")
+                        {
+                            List<string> SafeErrorLogIds = new List<string>();
+                            foreach (string ErrorLogId in ErrorLogIds.Split(','))
+                            {
+                                long ParsedErrorLogId;
+                                if (long.TryParse(ErrorLogId.Trim(), out ParsedErrorLogId))
+                                {
+                                    SafeErrorLogIds.Add(ParsedErrorLogId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                                }
+                            }
+                            ErrorLogFilter = " and aaa.ERRORLOGID in(" + string.Join(",", SafeErrorLogIds) + ")";
+                        }
+                        Hql = Hql + "\r\n and " + (WithErrorLog == 1 ? "NOT " : "") + "EXISTS(select 1 from #FINALATTENDANCE aaa, MGCM bbb where aaa.ERRORLOGID=bbb.GCMID and aaa.ERRORLOGID<>-1 and aaa.EMployeeid=dailyatt.employeeid and aaa.ATTENDANCEDATE=dailyatt.ATTENDANCEDATE" + ErrorLogFilter + ")";
+                    }
+                    if (SinglePunch != -1)
+                    {
+                        Hql = Hql + " and dailyatt.INTIME=dailyatt.OUTTIME \r\n";
+                    }
                     int TotalRow = GenericDAL.TotalCountSql(Hql, LoginDTO, true);
                     DailyAttendanceLoadFromPunchDTO DailyAttendanceLoadFromPunchDTO = new DailyAttendanceLoadFromPunchDTO();
                     DailyAttendanceLoadFromPunchDTO.Count = TotalRow;
