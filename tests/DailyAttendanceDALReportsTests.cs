@@ -80,6 +80,23 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { (56001, "ODD"), (56002, "SHORT") }, Errors.Select(Error => (Error.EmployeeId, Error.ErrorLogCode)).OrderBy(Error => Error.EmployeeId));
         }
 
+        [Fact]
+        public void RunErrorLogOverThreeDaysWorksOutEachDayOnItsOwn()
+        {
+            // Asha punched in and out on 3 May, and in, in, in, out on 4 May.
+            Db.Exec(@"delete from MGCM where GCMID = 1200001520;
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (1200001520, 'SWAP', 'Swapped punches');
+                update TPUNCH set PUNCHSTATUS = 0 where PUNCHID = 56002;
+                insert into TPUNCH (PUNCHID, EMPLOYEEID, ATTENDANCEDATE, PUNCHDATE, PUNCHTIME, PUNCHSTATUS, PUNCHTYPE, RECORDTYPE) values
+                    (56006, 56001, '2026-05-04', '2026-05-04', 1080, 1, 0, 0),
+                    (56007, 56001, '2026-05-03', '2026-05-03', 540, 0, 0, 0), (56008, 56001, '2026-05-03', '2026-05-03', 1080, 1, 0, 0);");
+            var ClientLogin = Caller.Login(56001, ClientId: ErrorLogClient);
+            var Session = new GenericNhibernateLazyLoadingFrameDAL(ClientLogin);
+            DailyAttendanceDAL.RunErrorLog("2026/05/02", "2026/05/04", ClientLogin, Session);
+            var Errors = DailyAttendanceDAL.GetErorLogFromTemp(Session, "", ClientLogin);
+            Assert.Equal(new[] { (56001, "SWAP"), (56002, "SHORT") }, Errors.Select(Error => (Error.EmployeeId, Error.ErrorLogCode)).OrderBy(Error => Error.EmployeeId));
+        }
+
         private const string AttendanceQuery = "select datt.EMPLOYEEID from TDAILYATTENDANCE datt, MEMPLOYEE emp, MORGANIZATIONUNIT ou where datt.EMPLOYEEID = emp.EMPLOYEEID and ou.OUID = emp.WORKOUID and datt.DAILYATTENDANCEID between 56000 and 57999";
 
         [Fact]

@@ -60,11 +60,13 @@ DECLARE @Counter INT
 DECLARE @ToTalDays INT
 SET @Counter = 0
 SET @ToTalDays = Datediff(day, @FROMDATE, @TODATE)
+DECLARE @STARTDATE DATETIME
+SET @STARTDATE = @FROMDATE
 WHILE(@Counter <= @ToTalDays )
  BEGIN
     --PRINT Cast(Dateadd(day, @Counter, @Fromdate) AS DATE)
-    SET @FROMDATE = Cast(Dateadd(day, @Counter, @Fromdate) AS DATE)
-    SET @TODATE = Cast(Dateadd(day, @Counter, @Fromdate) AS DATE)
+    SET @FROMDATE = Cast(Dateadd(day, @Counter, @STARTDATE) AS DATE)
+    SET @TODATE = Cast(Dateadd(day, @Counter, @STARTDATE) AS DATE)
     IF Object_id('TEMPDB.DBO.#TEMPATTENDANCE', 'U') IS NOT NULL
       DROP TABLE #TEMPATTENDANCE;
     IF Object_id('TEMPDB.DBO.#TPUNCH', 'U') IS NOT NULL
