@@ -370,5 +370,15 @@ namespace Evrenia.PayrollDAL.Tests
                 Rows.OrderBy(Row => Row.DailyAttendanceId).Select(Row => (Row.DailyAttendanceId, Row.DayType, Row.DailyAttendanceCalInTime, Row.NoofTimes, Row.TotalMinutes)));
             Assert.Equal(3, DailyAttendanceDAL.GetDailyAttendanceReport(-1, -1, MayOfUnit, Caller.Login(60001), true).Single().NumberOfRecords);
         }
+
+        // issue 14, helper 2
+
+        [Fact]
+        public void LoadDailyAttendanceFromPunchCountsTheDaysOfEveryUnitForTheAllUnitsLogin()
+        {
+            var Filter = new DailyAttendanceFilterDTO { AttendanceDate = Epoch(2026, 5, 4) };
+            Assert.Equal(Convert.ToInt32(Db.Scalar("select count(*) from TDAILYATTENDANCE a, MEMPLOYEE b where a.ATTENDANCEDATE = '2026-05-04' and a.EMPLOYEEID = b.EMPLOYEEID")),
+                DailyAttendanceDAL.LoadDailyAttendanceFromPunch(Filter, Caller.Login(-2100000000), -1, -1, true).Single().Count);
+        }
     }
 }

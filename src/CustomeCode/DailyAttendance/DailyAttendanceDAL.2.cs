@@ -58,6 +58,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     string Querystr = "";
                     string replacefields = "";
                     string innerreplacefields = "";
+                    string orderby = "";
                     string attenddate = "";
                                         
 
@@ -1118,34 +1119,34 @@ and   emp.LocationId =location.LOCATIONID
                     // Sort choice. When both flags are 1, rows are ordered by SORTORDER. A code
                     // flag of 0 with a name flag of 1 sorts by code, and the reverse sorts by
                     // name. The AscDesc value picks the direction. Any other combination adds no
-                    // ORDER BY. The clause is appended to the select that fills #tempdaily.
+                    // ORDER BY. The clause is appended to the final paged select that reads #tempdaily.
                     if (DailyAttendanceFilterDTO.EmployeeCodeSort == 1 && DailyAttendanceFilterDTO.EmployeeNameSort == 1)
                     {
-                        Querystr = Querystr + @" Order By  emp.SORTORDER 
+                        orderby = orderby + @" Order By  emp.SORTORDER 
 ";
                     }
 
                     if (DailyAttendanceFilterDTO.EmployeeCodeSort == 0 && DailyAttendanceFilterDTO.EmployeeNameSort == 1 && DailyAttendanceFilterDTO.EmployeeCodeSortASCDesc == 0)
                     {
-                        Querystr = Querystr + @" Order By  emp.EMPLOYEECODE asc
+                        orderby = orderby + @" Order By  emp.EMPLOYEECODE asc
 ";
                     }
 
                     if (DailyAttendanceFilterDTO.EmployeeCodeSort == 0 && DailyAttendanceFilterDTO.EmployeeNameSort == 1 && DailyAttendanceFilterDTO.EmployeeCodeSortASCDesc == 1)
                     {
-                        Querystr = Querystr + @" Order By  emp.EMPLOYEECODE desc
+                        orderby = orderby + @" Order By  emp.EMPLOYEECODE desc
 ";
                     }
 
                     if (DailyAttendanceFilterDTO.EmployeeCodeSort == 1 && DailyAttendanceFilterDTO.EmployeeNameSort == 0 && DailyAttendanceFilterDTO.EmployeeNameSortASCDesc == 0)
                     {
-                        Querystr = Querystr + @" Order By  emp.EMPLOYEENAME asc
+                        orderby = orderby + @" Order By  emp.EMPLOYEENAME asc
 ";
                     }
 
                     if (DailyAttendanceFilterDTO.EmployeeCodeSort == 1 && DailyAttendanceFilterDTO.EmployeeNameSort == 0 && DailyAttendanceFilterDTO.EmployeeNameSortASCDesc == 1)
                     {
-                        Querystr = Querystr + @" Order By  emp.EMPLOYEENAME desc
+                        orderby = orderby + @" Order By  emp.EMPLOYEENAME desc
 ";
                     }
 
@@ -1218,7 +1219,8 @@ from
 #tempdaily a
 left outer join  TDAILYATTENDANCE b on(a.DailyAttendanceId=b.DailyAttendanceId)
 left outer join  MLEAVE c on(b.LEAVEID=c.LEAVEID)
-";
+left outer join  MEMPLOYEE emp on(a.EmployeeId=emp.EMPLOYEEID)
+" + orderby;
                     // The paged read runs on the same session, which keeps #tempdaily in reach.
                     DailyAttendanceLoadFromPunchDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceLoadFromPunchDTO>(Querystr, LoginDTO, FirstNumber, MaxResult, null);
                     // Commit only after the paged read, since the temp tables have to stay
@@ -1254,7 +1256,7 @@ left outer join  MLEAVE c on(b.LEAVEID=c.LEAVEID)
                     GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                     // Counts saved attendance rows only, joined to employees to limit them to the
                     // login's work OU.
-                    Querystr = "select COUNT(*) from  TDAILYATTENDANCE a,MEMPLOYEE b where ATTENDANCEDATE=':attendancedate' and a.EMPLOYEEID=b.EMPLOYEEID and b.WORKOUID=:ouid";
+                    Querystr = "select COUNT(*) from  TDAILYATTENDANCE a,MEMPLOYEE b where ATTENDANCEDATE=':attendancedate' and a.EMPLOYEEID=b.EMPLOYEEID and b.WORKOUID=case when :ouid=-2100000000 then b.WORKOUID else :ouid end";
                     string[] Parammeters = { "attendancedate", "ouid" };
                     object[] CriteriaValues = { attenddate, LoginDTO.WorkOUId };
                     Querystr = CommonFunctionFrameDAL.ChangedByNamedParam(Querystr, Parammeters, CriteriaValues);
