@@ -380,5 +380,33 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(Convert.ToInt32(Db.Scalar("select count(*) from TDAILYATTENDANCE a, MEMPLOYEE b where a.ATTENDANCEDATE = '2026-05-04' and a.EMPLOYEEID = b.EMPLOYEEID")),
                 DailyAttendanceDAL.LoadDailyAttendanceFromPunch(Filter, Caller.Login(-2100000000), -1, -1, true).Single().Count);
         }
+
+        [Fact]
+        public void GETEmployeePendingTimeSheetCountsTheDaysOfEachPosting()
+        {
+            Db.Exec(@"delete from TMMDETAIL where DOCUMENTDETAILID = 60001; delete from TMMHEAD where DOCUMENTID = 60001;
+                delete from MPARTYBRANCH where PARTYBRANCHID = 60001; delete from MPARTY where PARTYID = 60001; delete from MITEM where ITEMID = 60001;
+                insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (60001, 'RG-ACME', 'Acme');
+                insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID, PARTYBRANCHCODE, PARTYBRANCHNAME) values (60001, 60001, 'ACME-S', 'Acme site');
+                insert into TMMHEAD (DOCUMENTID, DOCUMENTNUMBER, PARTYID, PARTYBRANCHID) values (60001, 'SO-1', 60001, 60001);
+                insert into MITEM (ITEMID, ITEMCODE, ITEMNAME) values (60001, 'RG-RIG', 'Rigger');
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID, ITEMID) values (60001, 60001, 60001);
+                insert into MGCM (GCMID, GCMCODE, GCMNAME, GCMTYPEID) values (60015, 'RG-RIG', 'Rigger', -1399999995);
+                insert into TPOSTINGPOSITION (POSTINGPOSITIONID, EMPLOYEEID, PARTYBRANCHID, POSTINGSTATUS, FROMDATE, TODATE, MMDETAILID, WORKTYPEID) values
+                    (60001, 60001, 60001, 1, '2026-05-01', '2026-05-31', 60001, 60015), (60002, 60002, 60001, 1, '2026-05-01', '2026-05-10', 60001, 60015);");
+            var Rows = DailyAttendanceDAL.GETEmployeePendingTimeSheet(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login(60001));
+            Assert.Equal(41, Rows.Single(Row => Row.PartyCode == "RG-ACME").TotalDays);
+
+            // The postings of a pay period, with no unit chosen.
+            Db.Exec(@"delete from MSHIFTPATTERN where SHIFTPATTERNID = 60001; delete from MALLOCATION where ALLOCATIONID = 60001; delete from MPAYPERIOD where PAYPERIODID = 60001;
+                insert into MSHIFTPATTERN (SHIFTPATTERNID, SHIFTPATTERNCODE, SHIFTPATTERNNAME) values (60001, 'R14', 'Fourteen on');
+                insert into MALLOCATION (ALLOCATIONID, ALLOCATIONNAME) values (60001, 'Rig 7');
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, FROMDATE, TODATE) values (60001, 'MAY26', '2026-05-01', '2026-05-31');
+                update TMMDETAIL set ALLOCATIONID = 60001 where DOCUMENTDETAILID = 60001;
+                update TPOSTINGPOSITION set SHIFTPATTERNID = 60001 where POSTINGPOSITIONID between 60001 and 60002;");
+            Rows = DailyAttendanceDAL.GETEmployeePendingTimeSheet(0, -1, -1, Caller.Criteria(("PayPeriodId", 60001)), Caller.Login(60001));
+            Assert.Equal(new[] { (60001, 31), (60002, 10) }, Rows.Where(Row => Row.PostingPositionId >= 60000 && Row.PostingPositionId <= 61999).Select(Row => (Row.PostingPositionId, Row.Days)));
+            Db.Exec("delete from MPAYPERIOD where PAYPERIODID = 60001");
+        }
     }
 }

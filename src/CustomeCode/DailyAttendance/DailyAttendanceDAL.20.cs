@@ -401,7 +401,7 @@ and ib.ouid in (:ouid)
                         END, CASE
                                WHEN a.todate < @periodtodate THEN A.todate
                                ELSE @periodtodate
-                             END))  +1      TotalDays,
+                             END) + 1)      TotalDays,
       Sum(Isnull(dr.drdays, 0))           TotalDrDays,
       Sum(CASE
             WHEN Isnull(ts.timesheetid, -1) <> -1 THEN 1
@@ -763,6 +763,10 @@ and ib.ouid in (:ouid)
                 // ":ouid" is replaced after ":employeeid" and ":partyid" and is matched as plain
                 // text, so a token whose name begins with one already replaced would be consumed
                 // by the earlier call; keep new placeholder names distinct from these prefixes.
+                if (strOUIdFilter.Trim() == "")
+                {
+                    strQuery = strQuery.Replace("and ib.ouid in (:ouid)", "");
+                }
                 strQuery = strQuery.Replace(":ouid", strOUIdFilter);
                if (Type == 0)
                 {
