@@ -408,5 +408,18 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { (60001, 31), (60002, 10) }, Rows.Where(Row => Row.PostingPositionId >= 60000 && Row.PostingPositionId <= 61999).Select(Row => (Row.PostingPositionId, Row.Days)));
             Db.Exec("delete from MPAYPERIOD where PAYPERIODID = 60001");
         }
+
+        [Fact]
+        public void DetailsOfEmployeeListsTheWageVersionsInForceDuringThePeriod()
+        {
+            Db.Exec(@"delete from MWAGERULEVERSION where WAGERULEVERSIONID between 60000 and 61999; delete from MWAGERULE where WAGERULEID between 60000 and 61999;
+                delete from MSERVICERULE where SERVICERULEID between 60000 and 61999;
+                insert into MSERVICERULE (SERVICERULEID, SERVICERULECODE, SERVICERULENAME) values (60001, 'SR', 'Site rule');
+                insert into MWAGERULE (WAGERULEID, SERVICERULEID, EMPLOYEEID, WORKTYPEID) values (60001, 60001, 60002, 60012);
+                insert into MWAGERULEVERSION (WAGERULEVERSIONID, WAGERULEID, WORKSUBTYPEID, EFFECTIVEFROM, EFFECTIVETO, WAGERATE) values
+                    (60001, 60001, 60011, '2026-01-01', '2026-05-09', 100), (60002, 60001, 60011, '2026-05-10', null, 120), (60003, 60001, 60011, '2026-06-01', null, 130);");
+            var Detail = DailyAttendanceDAL.DetailsOfEmployee(60002, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login(60001));
+            Assert.Equal(new[] { 100m, 120m }, Detail.EmployeeWageDetailDTOs.Select(Wage => Wage.WageRate));
+        }
     }
 }

@@ -64,7 +64,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
                 if (PeriodFromDate != "" && PeriodToDate != "")
                 {
-                    Hql = Hql + "\r\n and wageversion.EffectiveFrom<='" + PeriodFromDate + "' and wageversion.EffectiveTo>='" + PeriodToDate + "'";
+                    Hql = Hql + "\r\n and wageversion.EffectiveFrom<='" + PeriodToDate + "' and (wageversion.EffectiveTo>='" + PeriodFromDate + "' or wageversion.EffectiveTo is null)";
                 }
                 Hql = Hql + "\r\n  order by  Emp.EmployeeId,a.workTypeId,wageversion.WORKSUBTYPEID,wageversion.EffectiveFrom\r\n";
                 EmployeeWageDetailDTOs = IGenLazyDAL.ExceuteSelectQuery<EmployeeWageDetailDTO>(Hql, LoginDTO, -1, -1, null);
