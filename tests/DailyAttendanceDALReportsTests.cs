@@ -346,5 +346,17 @@ namespace Evrenia.PayrollDAL.Tests
             var Day = Sheet["TimeSheetDetailArray"].Single();
             Assert.Equal((new DateTime(2026, 5, 18), "Welding", "Pipe line"), ((DateTime)Day["AttendanceDate"], (string)Day["WorkSubTypeName"], (string)Day["Remarks"]));
         }
+
+        // issue 14, helper 2
+
+        [Fact]
+        public void GetSingleAttendancePunchDashboardListsShiftChangesOfTheUnit()
+        {
+            Db.Exec(@"insert into MOULEVELSETTING (OUID) values (56001);
+                insert into MSHIFT (SHIFTID, SHIFTCODE, SHIFTDESCRIPTION, STARTTIME, ENDTIME) values (56002, 'NGT', 'Night', 1320, 360);
+                update TDAILYATTENDANCE set PREVIOUSSHIFTID = 56002 where DAILYATTENDANCEID = 56001;");
+            var Changed = JArray.Parse(DailyAttendanceDAL.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(("Type", 5), ("OUId", 56001)), Caller.Login(56001))).Single();
+            Assert.Equal((56001, "General", "Night"), ((int)Changed["EmployeeId"], (string)Changed["ActualShift"], (string)Changed["PlannedShift"]));
+        }
     }
 }

@@ -428,15 +428,15 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 else if (Type == 5)
                 {
                     // Type 5 lists days on which the worked shift differs from the planned shift.
-                    // A PREVIOUSSHIFTID of -1 is excluded. It does not join MOULEVELSETTING, so a
-                    // criterion mapped to the ou alias has no table to refer to in this query.
+                    // A PREVIOUSSHIFTID of -1 is excluded. It left joins MOULEVELSETTING on the
+                    // employee's work OU, so a criterion mapped to the ou alias has a table here.
                     Sql = @"select CONVERT(varchar,Attendancedate,6) as AttendanceDate,EmployeeCode,EmployeeName,
                         a.employeeid as EmployeeId, 
                             [dbo].Minutestoduration(intime) as InTime, [dbo].Minutestoduration(outtime) as OutTime , 
                             [dbo].Minutestoduration(workedhours) as WOHrs,'Not Enough Minutes' as Type,:type as ReportType,b.PRIMARYEMAILID as MailId,b.SECONDARYMOBILE as MobileNumber,0 as Num, 
 s.SHIFTDESCRIPTION as ActualShift,
 ps.SHIFTDESCRIPTION as PlannedShift,m.departmentcode as DepartmentCode,m.departmentname as DepartmentName 
-                            from tdailyattendance a , memployee b,
+                            from tdailyattendance a , memployee b left join MOULEVELSETTING ou on b.workouid = ou.ouid,
 mshift s,
 mshift ps,mdepartment m
                             where
