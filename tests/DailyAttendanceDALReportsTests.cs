@@ -358,5 +358,14 @@ namespace Evrenia.PayrollDAL.Tests
             var Changed = JArray.Parse(DailyAttendanceDAL.GetSingleAttendancePunchDashboard(-1, -1, Caller.Criteria(("Type", 5), ("OUId", 56001)), Caller.Login(56001))).Single();
             Assert.Equal((56001, "General", "Night"), ((int)Changed["EmployeeId"], (string)Changed["ActualShift"], (string)Changed["PlannedShift"]));
         }
+
+        [Fact]
+        public void GetEmployeeTDSDetailService2ReportKeepsANameWithACommaAndFiltersThePayPeriod()
+        {
+            TaxSheets();
+            Db.Exec("update MPAYPERIOD set PERIODTYPE = 0 where PAYPERIODID in (56001, 56002); update MEMPLOYEE set EMPLOYEENAME = 'Rao, Asha' where EMPLOYEEID = 56001");
+            var Rows = JArray.Parse(DailyAttendanceDAL.GetEmployeeTDSDetailService2Report(-1, -1, Caller.Criteria(("PayTaxTypeId", 56001), ("EmployeeId", "56001"), ("PayPeriodId", 56002)), Caller.Login(56001)));
+            Assert.Equal(("Rao, Asha", "Jun-2026", 52000m), ((string)Rows.Single()["EMPLOYEENAME"], (string)Rows[0]["MonthYear "], decimal.Parse((string)Rows[0]["GROSS"])));
+        }
     }
 }

@@ -69,7 +69,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodid".ToLower())
                     {
-                        strPeriodId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
+                        strPeriodId = SanitizeIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "paytaxtypeid".ToLower())
                     {
@@ -248,7 +248,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "paytaxtypeid".ToLower())
                     {
-                        strPayTaxTypeId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
+                        strPayTaxTypeId = SanitizeIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "employeeid".ToLower())
                     {
@@ -407,6 +407,8 @@ from
  --AND b.POSTTYPE IN ( 1 )   
  AND b.PAYTAXTYPEDETAILSETTINGID <>- 1  
  and B.FIELDCODE <> 'NONAVL'
+ and (p.PAYPERIODID = @PAYPERIODID or isnull(@PAYPERIODID, -1) = -1)
+ and (pd.PAYTAXTYPEDETAILID = @PayTaxTypeDetailId or isnull(@PayTaxTypeDetailId, -1) = -1)
  and e.PAYTAXTYPEID = @paytaxtypeid
  and d.FROMDATE = f.Date 
  --filter 
@@ -451,7 +453,7 @@ from
                         string tmp2 = objCommonDAL.SerializeJson(dbrecord);
                         tmp2 = tmp2.Replace("[", "");
                         tmp2 = tmp2.Replace("]", "");
-                        insertcolum = tmp2.Split(',');
+                        insertcolum = SplitJsonValues(tmp2);
                         if (insertcolum.Length != (dbstrColumn.Count + 5)) /// insertcolum length is the depening on  query select field number.
                                                                     /// here 5 HardCode fields are there in query, named {EMPLOYEECODE,EMPLOYEENAME,MonthYear=TAXPERIOD,FromDate,PeriodType}
                         {
@@ -524,6 +526,40 @@ from
                 return value;
             }
             return new string(value.Where(c => (c >= '0' && c <= '9') || c == ',' || c == '-' || c == ' ').ToArray());
+        }
+
+        private static string[] SplitJsonValues(string value)
+        {
+            List<string> parts = new List<string>();
+            System.Text.StringBuilder current = new System.Text.StringBuilder();
+            bool inQuotes = false;
+            bool escaped = false;
+            foreach (char c in value)
+            {
+                if (inQuotes && escaped)
+                {
+                    escaped = false;
+                }
+                else if (inQuotes && c == '\\')
+                {
+                    escaped = true;
+                }
+                else if (c == '"')
+                {
+                    inQuotes = !inQuotes;
+                }
+                if (c == ',' && !inQuotes)
+                {
+                    parts.Add(current.ToString());
+                    current.Clear();
+                }
+                else
+                {
+                    current.Append(c);
+                }
+            }
+            parts.Add(current.ToString());
+            return parts.ToArray();
         }
 
         private static string EscapeSqlText(string value)
