@@ -542,7 +542,7 @@ WHERE  1 = 1
                 EmployeeLeavebalanceList = (List<EmployeeAttendanceMonthwiseReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeAttendanceMonthwiseReportDTO>(Query, LoginDTO, FirstNumber, MaxResult);
 
                
-                    int count1 = GenericLazyLoadingFrameDAL.TotalCountSql(Query, LoginDTO, true);
+                    int count1 = GenericLazyLoadingFrameDAL.TotalCountSqlSameSession(Query, LoginDTO, true);
                     EmployeeAttendanceMonthwiseReportDTO EmployeeLeavebalanceDTO1 = new EmployeeAttendanceMonthwiseReportDTO();
                     EmployeeLeavebalanceDTO1.NumberOfRecords = count1;
                     EmployeeLeavebalanceList.Add(EmployeeLeavebalanceDTO1);
