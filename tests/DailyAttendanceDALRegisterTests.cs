@@ -421,5 +421,23 @@ namespace Evrenia.PayrollDAL.Tests
             var Detail = DailyAttendanceDAL.DetailsOfEmployee(60002, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31))), Caller.Login(60001));
             Assert.Equal(new[] { 100m, 120m }, Detail.EmployeeWageDetailDTOs.Select(Wage => Wage.WageRate));
         }
+
+        [Fact]
+        public void GetDailyAttendanceReportShowsHoursAndMinutesAndTheSalaryGrade()
+        {
+            Db.Exec(@"delete from MVILLAGE where VILLAGEID = 60001; delete from MCOSTCENTER where COSTCENTERID = 60001;
+                delete from TMMDETAIL where DOCUMENTDETAILID = 60001; delete from TMMHEAD where DOCUMENTID = 60001;
+                insert into MVILLAGE (VILLAGEID, VILLAGECODE, VILLAGENAME) values (60001, 'V1', 'Village');
+                insert into MCOSTCENTER (COSTCENTERID, COSTCENTERCODE, COSTCENTERNAME) values (60001, 'CC1', 'Plant cost');
+                insert into TMMHEAD (DOCUMENTID, DOCUMENTNUMBER) values (60001, 'MM-1');
+                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID) values (60001, 60001);
+                update MEMPLOYEE set VILLAGEID = 60001, COSTCENTERID = 60001, REPORTINGTOEMPLOYEEID = 60001, SALARYGRADEID = 60013, STAFFTYPEID = 60013, PUNCHTYPE = 1
+                    where EMPLOYEEID between 60000 and 61999;
+                update MDEPARTMENT set DEPARTMENTHEADID = 60001 where DEPARTMENTID = 60001;
+                update TDAILYATTENDANCE set WORKTYPEID = 60012, PREVIOUSSHIFTID = 60001, MMDETAILID = 60001, WORKEDHOURS = 485 where DAILYATTENDANCEID between 60000 and 61999;");
+            var Criteria = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 4)), ("PeriodTo", Epoch(2026, 5, 4)), ("OUId", "60001"), ("HoursType", "4"));
+            var Asha = DailyAttendanceDAL.GetDailyAttendanceReport(-1, -1, Criteria, Caller.Login(60001)).Single(Row => Row.DailyAttendanceId == 60001);
+            Assert.Equal((8.05m, "08:05", "PERM"), (Asha.Time, Asha.CallTime, Asha.SalaryGradeCode));
+        }
     }
 }

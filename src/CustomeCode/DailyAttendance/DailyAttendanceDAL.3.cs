@@ -204,30 +204,30 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         // The hours and remainder minutes are joined as text with '.' and then
                         // converted to a decimal. For example, 150 minutes gives '2.30', which
                         // becomes 2.30.
-                        HourReplace = "case when datt.EXTRAHOURS >0  then CONVERT(NUMERIC(18, 2),cast(  (datt.ExtraHours / 60)  AS varchar(10))+'.'+ cast((datt.ExtraHours % 60) AS varchar(10) )) else 0 end as Time,\r\n";
+                        HourReplace = "case when datt.EXTRAHOURS >0  then CONVERT(NUMERIC(18, 2),cast(  (datt.ExtraHours / 60)  AS varchar(10))+'.'+ RIGHT('0'+cast((datt.ExtraHours % 60) AS varchar(10) ),2)) else 0 end as Time,\r\n";
                     }
                     //Short hrs  
                     
                     if (HourType == "3")
                     {
-                        HourReplace = "case when datt.SHORTHOURS >0  then CONVERT(NUMERIC(18, 2),cast(  (datt.SHORTHOURS / 60)  AS varchar(10))+'.'+ cast((datt.SHORTHOURS % 60) AS varchar(10) )) else 0 end as Time,\r\n";
+                        HourReplace = "case when datt.SHORTHOURS >0  then CONVERT(NUMERIC(18, 2),cast(  (datt.SHORTHOURS / 60)  AS varchar(10))+'.'+ RIGHT('0'+cast((datt.SHORTHOURS % 60) AS varchar(10) ),2)) else 0 end as Time,\r\n";
 
                     }
 
                     if (HourType == "4")
                     {
 
-                        HourReplace = "case when datt.WORKEDHOURS >0  then CONVERT(NUMERIC(18, 2),cast(  (datt.WORKEDHOURS / 60)  AS varchar(10))+'.'+ cast((datt.WORKEDHOURS % 60) AS varchar(10) )) else 0 end as Time,\r\n";
+                        HourReplace = "case when datt.WORKEDHOURS >0  then CONVERT(NUMERIC(18, 2),cast(  (datt.WORKEDHOURS / 60)  AS varchar(10))+'.'+ RIGHT('0'+cast((datt.WORKEDHOURS % 60) AS varchar(10) ),2)) else 0 end as Time,\r\n";
 
                     }
                     if (HourType == "5")
                     {
-                        HourReplace = "case when datt.OTHOURS >0  then CONVERT(NUMERIC(18, 2),cast(  (datt.OTHOURS / 60)  AS varchar(10))+'.'+ cast((datt.OTHOURS % 60) AS varchar(10) )) else 0 end as Time,\r\n";
+                        HourReplace = "case when datt.OTHOURS >0  then CONVERT(NUMERIC(18, 2),cast(  (datt.OTHOURS / 60)  AS varchar(10))+'.'+ RIGHT('0'+cast((datt.OTHOURS % 60) AS varchar(10) ),2)) else 0 end as Time,\r\n";
 
                     }
                     if (HourType == "6")
                     {
-                        HourReplace = "case when datt.BUSHOURS >0  then CONVERT(NUMERIC(18, 2),cast(  (datt.BUSHOURS / 60)  AS varchar(10))+'.'+ cast((datt.BUSHOURS % 60) AS varchar(10) )) else 0 end as Time,\r\n";
+                        HourReplace = "case when datt.BUSHOURS >0  then CONVERT(NUMERIC(18, 2),cast(  (datt.BUSHOURS / 60)  AS varchar(10))+'.'+ RIGHT('0'+cast((datt.BUSHOURS % 60) AS varchar(10) ),2)) else 0 end as Time,\r\n";
 
                     }
 
@@ -399,8 +399,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         "   emt.GCMCODE         AS EmployeeTypeCode,\r\n" +
                         "   emt.GCMNAME         AS EmployeeTypeName,\r\n" +
                         "   emp.SALARYGRADEID        AS SalaryGradeId,\r\n" +
-                        "   wktype.GCMCODE         AS SalaryGradeCode,\r\n" +
-                        "   wktype.GCMNAME         AS SalaryGradeName,\r\n" +
+                        "   grade.GCMCODE         AS SalaryGradeCode,\r\n" +
+                        "   grade.GCMNAME         AS SalaryGradeName,\r\n" +
                         "   emp.DESIGNATIONID        AS DesignationId,\r\n" +
                         "   desg.GCMCODE         AS DesignationCode,\r\n" +
                         "   desg.GCMNAME         AS DesignationName,\r\n" +
@@ -706,8 +706,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     "   emt.GCMCODE         AS EmployeeTypeCode,\r\n" +
                     "   emt.GCMNAME         AS EmployeeTypeName,\r\n" +
                     "   emp.SALARYGRADEID        AS SalaryGradeId,\r\n" +
-                    "   wktype.GCMCODE         AS SalaryGradeCode,\r\n" +
-                    "   wktype.GCMNAME         AS SalaryGradeName,\r\n" +
+                    "   grade.GCMCODE         AS SalaryGradeCode,\r\n" +
+                    "   grade.GCMNAME         AS SalaryGradeName,\r\n" +
                     "   emp.DESIGNATIONID        AS DesignationId,\r\n" +
                     "   desg.GCMCODE         AS DesignationCode,\r\n" +
                     "   desg.GCMNAME         AS DesignationName,\r\n" +
@@ -985,7 +985,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                             NetSalaryListDTO[j].DailyAttendanceCallDuration = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceWorkedHours));
                             NetSalaryListDTO[j].DailyAttendanceCalTotalWorkedHrs = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].TotalWorkedHrs));
 
-                            NetSalaryListDTO[j].CallTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].Time));
+                            decimal TimeValue = Convert.ToDecimal(NetSalaryListDTO[j].Time);
+                            NetSalaryListDTO[j].CallTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(Math.Truncate(TimeValue) * 60 + Math.Round((TimeValue - Math.Truncate(TimeValue)) * 100)));
 
                         }
 
