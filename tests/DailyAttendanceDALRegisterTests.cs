@@ -439,5 +439,12 @@ namespace Evrenia.PayrollDAL.Tests
             var Asha = DailyAttendanceDAL.GetDailyAttendanceReport(-1, -1, Criteria, Caller.Login(60001)).Single(Row => Row.DailyAttendanceId == 60001);
             Assert.Equal((8.05m, "08:05", "PERM"), (Asha.Time, Asha.CallTime, Asha.SalaryGradeCode));
         }
+
+        [Fact]
+        public void GetAttendanceRegisterReportMarksAHalfLeaveHalfAbsentDayHL()
+        {
+            Db.Exec("update TDAILYATTENDANCE set DAYTYPE = 10, PREVIOUSDAYTYPE = 10 where DAILYATTENDANCEID = 60003");
+            Assert.Equal("HL", DailyAttendanceDAL.GetAttendanceRegisterReport(-1, -1, May, Caller.Login(60001)).Single(Row => Row.EmployeeCode == "R002").R4);
+        }
     }
 }
