@@ -446,5 +446,21 @@ namespace Evrenia.PayrollDAL.Tests
             Db.Exec("update TDAILYATTENDANCE set DAYTYPE = 10, PREVIOUSDAYTYPE = 10 where DAILYATTENDANCEID = 60003");
             Assert.Equal("HL", DailyAttendanceDAL.GetAttendanceRegisterReport(-1, -1, May, Caller.Login(60001)).Single(Row => Row.EmployeeCode == "R002").R4);
         }
+
+        [Fact]
+        public void UpdateDailyattendanceforSameAndAcrossDateBooksAShiftOfBusinessHoursForTwoWorkingDayHalfLeaves()
+        {
+            var Filter = Recompute(-1);
+            Db.Exec(@"delete from TLEAVEDETAIL where LEAVEDETAILID between 60000 and 61999; delete from TLEAVE where LEAVEID between 60000 and 61999;
+                delete from MBIZTRANSACTIONTYPE where BIZTRANSACTIONTYPEID between 60000 and 61999;
+                insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME, LEAVETYPE) values (60003, 'OD', 'On duty', 0);
+                insert into MBIZTRANSACTIONTYPE (BIZTRANSACTIONTYPEID, BIZTRANSACTIONTYPECODE, BIZTRANSACTIONCLASSID) values (60001, 'LRQ', -1399999955);
+                insert into TLEAVE (LEAVEID, OUID, BIZTRANSACTIONTYPEID, LEAVENUMBER, STATUS) values (60001, 60001, 60001, 'LV-1', 1);
+                insert into TLEAVEDETAIL (LEAVEDETAILID, LEAVEID, EMPLOYEEID, LEAVETYPEID, LEAVEDATE, NUMBEROFDAYS, DAYTYPE) values
+                    (60001, 60001, 60002, 60003, '2026-05-04', 0.5, 1), (60002, 60001, 60002, 60003, '2026-05-04', 0.5, 2);
+                update TDAILYATTENDANCE set FIRSTHALFLEAVEID = 60003, SECONDHALFLEAVEID = 60003, BUSHOURS = 0 where DAILYATTENDANCEID = 60003;");
+            DailyAttendanceDAL.UpdateDailyattendanceforSameAndAcrossDate(Filter, Caller.Login(60001));
+            Assert.Equal(540, Convert.ToInt32(Db.Scalar("select BUSHOURS from TDAILYATTENDANCE where DAILYATTENDANCEID = 60003")));
+        }
     }
 }

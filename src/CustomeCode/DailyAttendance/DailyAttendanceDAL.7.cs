@@ -737,7 +737,7 @@ FROM
        SUM(Isnull(CASE
                 WHEN TTIMESLIP.TYPE = 1 THEN TTIMESLIP.DURATION--PERSONAL
               END, 0)) AS PERHOURS
-FROM   TTIMESLIP,TDAILYATTENDANCE  WHERE TTIMESLIP.ATTENDANCEDATE=':attedancedate' AND TTIMESLIP.STATUS=1
+FROM   TTIMESLIP,TDAILYATTENDANCE  WHERE (':attedancedate'='' OR TTIMESLIP.ATTENDANCEDATE=':attedancedate') AND TTIMESLIP.STATUS=1
  AND TTIMESLIP.ATTENDANCEDATE = TDAILYATTENDANCE.ATTENDANCEDATE  AND TTIMESLIP.EMPLOYEEID = TDAILYATTENDANCE.EMPLOYEEID
  AND ( ( TDAILYATTENDANCE.INTIME = 0 AND TDAILYATTENDANCE.OUTTIME = 0 ) OR ( TTIMESLIP.FROMTIME < TDAILYATTENDANCE.INTIME ) )
  group by TTIMESLIP.EMPLOYEEID,TTIMESLIP.ATTENDANCEDATE,TTIMESLIP.MMDETAILID )SUB,MEMPLOYEE EMP
@@ -792,11 +792,11 @@ AND   TDAILYATTENDANCE.EMPLOYEEID=EMP.EMPLOYEEID
                 // Each run adds that portion of shift minutes of working-day leave (LEAVETYPE 0)
                 // to BUSHOURS. A half that crosses midnight wraps: start 1320, first-half end 60
                 // gives -1260 + 1440 = 180. When both half-leave ids are working-day leave, the
-                // whole SHIFTMINUTES is added instead.
+                // whole SHIFTMINUTES is added instead, once: the second-half run adds nothing.
                 for (int intDayType = 0; intDayType < 3; intDayType++)
                 {
                     strquery = @"UPDATE TDAILYATTENDANCE
-SET    BUSHOURS =BUSHOURS+CASE WHEN ((FH.LEAVETYPE=0  and FH.LEAVEID<>-1)  AND (SH.LEAVETYPE=0 and SH.LEAVEID<>-1)) THEN B.SHIFTMINUTES ELSE CASE SUB.DAYTYPE
+SET    BUSHOURS =BUSHOURS+CASE WHEN ((FH.LEAVETYPE=0  and FH.LEAVEID<>-1)  AND (SH.LEAVETYPE=0 and SH.LEAVEID<>-1)) THEN CASE SUB.DAYTYPE WHEN 'SH' THEN 0 ELSE B.SHIFTMINUTES END ELSE CASE SUB.DAYTYPE
                     WHEN 'FULLDAY' THEN B.SHIFTMINUTES
                     WHEN 'FH' THEN CASE WHEN  B.FIRSTHALFENDTIME - B.STARTTIME<0 THEN B.FIRSTHALFENDTIME - B.STARTTIME+1440 ELSE  B.FIRSTHALFENDTIME - B.STARTTIME END
                     ELSE CASE WHEN B.ENDTIME - B.SECONDHALFSTARTTIME<0 THEN B.ENDTIME - B.SECONDHALFSTARTTIME+1440 ELSE B.ENDTIME - B.SECONDHALFSTARTTIME END
@@ -829,7 +829,7 @@ WHERE  TDAILYATTENDANCE.EMPLOYEEID = SUB.EMPLOYEEID
       -- AND TDAILYATTENDANCE.MMDETAILID= SUB.MMDETAILID
        AND TDAILYATTENDANCE.FIRSTHALFLEAVEID=FH.LEAVEID AND TDAILYATTENDANCE.SECONDHALFLEAVEID=SH.LEAVEID
       :innerreplace
-       AND TDAILYATTENDANCE.SHIFTID = B.SHIFTID AND TDAILYATTENDANCE.ATTENDANCEDATE=':attedancedate'
+       AND TDAILYATTENDANCE.SHIFTID = B.SHIFTID AND (':attedancedate'='' OR TDAILYATTENDANCE.ATTENDANCEDATE=':attedancedate')
 ";
                     strarfields = new string[4] { "attedancedate", "innerreplace", "ouid", "daytype" };
                     strarval = new Object[4] { strAttendanceDate, strIWhere, LoginDTO.WorkOUId, intDayType };
@@ -2234,7 +2234,7 @@ WHERE  1 = 1
                         // Runs only for dates at least BatchOTPIRunDays old, or dates in an
                         // earlier month. With a value of 3 on the 10th at 09:00, the condition
                         // holds from the 7th at 09:00 back, and for any date in a past month.
-                        if (DateTime.Now.AddDays(OULevelSettingBatchOTPIRunDays * -1) >= Convert.ToDateTime(strAttendanceDate) || Convert.ToDateTime(strAttendanceDate) <= DtPrevMonthLastDateTime)
+                        if (DailyAttendanceFilterDTO.AttendanceDate != 0 && (DateTime.Now.AddDays(OULevelSettingBatchOTPIRunDays * -1) >= Convert.ToDateTime(strAttendanceDate) || Convert.ToDateTime(strAttendanceDate) <= DtPrevMonthLastDateTime))
                         {
                             GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                             strquery = "";
