@@ -462,5 +462,15 @@ namespace Evrenia.PayrollDAL.Tests
             DailyAttendanceDAL.UpdateDailyattendanceforSameAndAcrossDate(Filter, Caller.Login(60001));
             Assert.Equal(540, Convert.ToInt32(Db.Scalar("select BUSHOURS from TDAILYATTENDANCE where DAILYATTENDANCEID = 60003")));
         }
+
+        [Fact]
+        public void UpdateDailyattendanceforSameAndAcrossDateFineTunedWithNoDateWorksOutTheDaysOfTheDates()
+        {
+            var Filter = Recompute(-1);
+            Filter.AttendanceDate = 0;
+            var Day = new DateTime(2026, 5, 4);
+            DailyAttendanceDAL.UpdateDailyattendanceforSameAndAcrossDateFineTuned(Day, Day, Filter, Caller.Login(60001));
+            Assert.Equal("480:0:PP 240:1:PA", Days());
+        }
     }
 }

@@ -653,6 +653,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 				// The date placeholders take the yyyy/MM/dd strings held in FromAttendanceDate and
 				// ToAttendanceDate at this point.
+				FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
+				ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
 				SqlCmd = SqlCmd.Replace(":fromattendancedate", FromAttendanceDate);
 				SqlCmd = SqlCmd.Replace(":toattendancedate", ToAttendanceDate);
 				if (DailyAttendanceFilterDTO.EmployeeId != -1)
