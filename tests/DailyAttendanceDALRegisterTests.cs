@@ -472,5 +472,15 @@ namespace Evrenia.PayrollDAL.Tests
             DailyAttendanceDAL.UpdateDailyattendanceforSameAndAcrossDateFineTuned(Day, Day, Filter, Caller.Login(60001));
             Assert.Equal("480:0:PP 240:1:PA", Days());
         }
+
+        [Fact]
+        public void UpdateDailyattendanceforSameAndAcrossDateKeepsTheBreakTimeOfAFormulaOfAnotherType()
+        {
+            var Filter = Recompute(60001);
+            Db.Exec("update MFORMULA set FORMULATYPE = 2 where FORMULAID = 60001; update TDAILYATTENDANCE set BREAKTIME = 45 where DAILYATTENDANCEID = 60001");
+            DailyAttendanceDAL.UpdateDailyattendanceforSameAndAcrossDate(Filter, Caller.Login(60001));
+            Assert.Equal("480:0:PP 240:1:PA", Days());
+            Assert.Equal(45, Convert.ToInt32(Db.Scalar("select BREAKTIME from TDAILYATTENDANCE where DAILYATTENDANCEID = 60001")));
+        }
     }
 }

@@ -367,5 +367,15 @@ namespace Evrenia.PayrollDAL.Tests
             var Rows = JArray.Parse(DailyAttendanceDAL.GetEmployeeTDSDetailService2Report(-1, -1, Caller.Criteria(("PayTaxTypeId", 56001), ("EmployeeId", "56001"), ("PayPeriodId", 56002)), Caller.Login(56001)));
             Assert.Equal(("Rao, Asha", "Jun-2026", 52000m), ((string)Rows.Single()["EMPLOYEENAME"], (string)Rows[0]["MonthYear "], decimal.Parse((string)Rows[0]["GROSS"])));
         }
+
+        [Fact]
+        public void GetDailyVsMonthlyComparisonReportAddsUpTheTimeSlipsOfEmployeesWithoutOvertime()
+        {
+            Db.Exec(@"delete from MPAYPERIOD where PAYPERIODID not between 56000 and 57999 and FROMDATE >= '2026-05-01' and TODATE <= '2026-05-31';
+                update MEMPLOYEE set STATUS = 1, EMPLOYEESTATUS = 0 where EMPLOYEEID in (56001, 56002);
+                insert into TTIMESLIP (TIMESLIPID, EMPLOYEEID, ATTENDANCEDATE, TYPE, DURATION, STATUS) values (56001, 56001, '2026-05-11', 1, 60, 1), (56002, 56001, '2026-05-12', 1, 30, 1);");
+            var May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", "56001"));
+            Assert.Equal(90, DailyAttendanceDAL.GetDailyVsMonthlyComparisonReport(-1, -1, May, Caller.Login(56001)).Single().Official);
+        }
     }
 }

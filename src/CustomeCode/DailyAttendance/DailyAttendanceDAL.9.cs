@@ -59,8 +59,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     // FormulaType 0 is a stored expression whose braces become parentheses so it
                     // can run as SQL. Type 1 calls a named SQL function, with an empty-string
                     // default for text results (DataType 1) and zero otherwise. Any other type
-                    // sets only strExpressionFormula, so sqlFunction stays empty when it is
-                    // substituted.
+                    // keeps the column's current value.
                     if (formula.FormulaType == 0)//Expression
                     {
                         strExpressionFormula= formula.Expression;
@@ -78,6 +77,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     else
                     {
                         strExpressionFormula = "OTHOURS";
+                        sqlFunction = strExpressionFormula;
                     }
                 }
                 // Each filter line starts with " and", so it can be appended after the fixed
@@ -329,6 +329,7 @@ and TDAILYATTENDANCE.ATTENDANCEDATE=vv.ATTENDANCEDATE
                 else
                 {
                     strExpressionFormula = "BREAKTIME";
+                    sqlFunction = strExpressionFormula;
                 }
 
 
@@ -547,9 +548,8 @@ LEFT OUTER JOIN (SELECT employeeid,
                         AND status IN ( 0, 1 )
                         :timeslipoureplace
                         :timeslipemployeereplace
-                 GROUP  BY employeeid,
-                           attendancedate) TS
-  ON ( ts.employeeid = f.employeeid )
+                 GROUP  BY employeeid) TS
+  ON ( ts.employeeid = b.employeeid )
 LEFT OUTER JOIN tmonthlyattendance m
   ON ( b.employeeid = m.employeeid
        AND a.payperiodid = m.payperiodid )
@@ -564,9 +564,8 @@ order  by c.departmentcode,b.employeeCode
                 }
                 else
                 {
-                    // The count query selects only what it needs to count rows. Its pay-period
-                    // date test and its employee status filters are not the same as those in the
-                    // detail query, so the two can return different row counts.
+                    // The count query selects only what it needs to count rows, with the same
+                    // pay-period date test and employee status filters as the detail query.
                     sSQLReportValidation = @"select 
 count(*)
 from   
@@ -606,15 +605,16 @@ LEFT OUTER JOIN (SELECT employeeid,
                         AND status IN ( 0, 1 )
                         :timeslipoureplace
                         :timeslipemployeereplace
-                 GROUP  BY employeeid,
-                           attendancedate) TS
-  ON ( ts.employeeid = f.employeeid )
+                 GROUP  BY employeeid) TS
+  ON ( ts.employeeid = b.employeeid )
 LEFT OUTER JOIN tmonthlyattendance m
   ON ( b.employeeid = m.employeeid
        AND a.payperiodid = m.payperiodid )
 where  1=1
-and a.FROMDATE <=':periodfromdate'
-and a.TODATE >=':periodtodate'
+and a.FROMDATE >=':periodfromdate'
+and a.TODATE <=':periodtodate'
+and b.status=1
+and b.employeestatus=0
      :replacefilter
 ";
                 }
