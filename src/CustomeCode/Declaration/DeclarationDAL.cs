@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Microsoft.Extensions.ObjectPool;
 
@@ -40,7 +41,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Declaration
                         // into a yyyy/MM/dd string and compared as a literal against
                         // DATEOFJOINING.
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaSectionIndex].FieldName.ToLower() == "dateofjoining")
-                            vdateofjoining = o_ICommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaSectionIndex].FieldValue)).ToString("yyyy/MM/dd");
+                            vdateofjoining = o_ICommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaSectionIndex].FieldValue)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaSectionIndex].FieldName.ToLower() == "employeeid")
                             vemployeeId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaSectionIndex].FieldValue);
 
@@ -355,8 +356,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Declaration
                 {
                     List<PayrollDAL.DTO.Declaration.DeclarationReportDTO> lstAllDetail = o_IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayrollDAL.DTO.Declaration.DeclarationReportDTO>(strsql, LoginDTO, FirstNumber, MaxResult
                                                                                , null);
-                    // The count branch uses a separate DAL and never commits the lazy session
-                    // opened above.
+                    // The count branch uses a separate DAL for the count and commits the lazy
+                    // session opened above afterwards.
                     o_IGenericLazyLoadingFrameDAL.Commit();
                     return lstAllDetail;
                 }
@@ -368,6 +369,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Declaration
                     // FirstNumber and MaxResult do not limit the count. The single returned row
                     // carries the total in NumberOfRecords.
                     int vcount = o_GenericNhibernateFrameDAL.TotalCountSql(strsql, LoginDTO, true);
+                    o_IGenericLazyLoadingFrameDAL.Commit();
                     o_DeclarationReportDTO.NumberOfRecords = vcount;
                     Count1.Add(o_DeclarationReportDTO);
 
