@@ -272,6 +272,16 @@ namespace Evrenia.PayrollDAL.Tests
     
 
         [Fact]
+        public void PostingPickListFromInventoryFindsTheWorkOrdersBySearchText()
+        {
+            Posting();
+            var Orders = EmployeeDAL.EmployeePostingSelectionList(-1, -1, Caller.Criteria(("employeeid", 58001), ("frominventory", 1), ("searchquery", "Acme"),
+                ("fromdate", Epoch(2026, 3, 1)), ("todate", Epoch(2026, 3, 31))), Caller.Login());
+            Assert.Equal(new[] { "WO-1 Acme Ltd Project X" }, Orders.Select(Order => $"{Order.DocumentNumber} {Order.PartyName} {Order.ProjectName}"));
+        }
+    
+
+        [Fact]
         public void PickListOfACallKeepsTheUsersTheCallIsAllocatedTo()
         {
             Db.Exec(@"delete from MUSER where USERID between 58000 and 59999;

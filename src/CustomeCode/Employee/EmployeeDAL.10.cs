@@ -259,13 +259,17 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
           if (Searchquery != "")
           {
             Sql += "\r\n and (f.PARTYNAME like '%:searchquery%' or g.PARTYBRANCHNAME like '%:searchquery%' or e.GCMNAME like '%:searchquery%' or pbaddcountry.CountryName like '%:searchquery%' or YEAR(CASE when a.FROMDATE >= ':periodfromdate' then  a.FROMDATE else ':periodfromdate' end) like '%:searchquery%' or YEAR(CASE when a.todate   >= ':periodtodate' then  ':periodtodate' else a.todate end) like '%:searchquery%')";
-            Sql = functionFrameDal.ChangedByNamedParam(Sql, new string[3]
+            Sql = functionFrameDal.ChangedByNamedParam(Sql, new string[5]
             {
+              "periodfromdate",
+              "periodtodate",
               "ouid",
               "employeeid",
               "searchquery"
-            }, new object[3]
+            }, new object[5]
             {
+              (object) Periodfromdate,
+              (object) Periodtodate,
               (object) Ouid,
               (object) Employeeid,
               (object) Searchquery
