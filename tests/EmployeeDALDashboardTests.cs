@@ -126,6 +126,26 @@ namespace Evrenia.PayrollDAL.Tests
     
 
         [Fact]
+        public void StrengthReportsShareTheSalariesByDepartmentAndKeepToTheUsersUnits()
+        {
+            Db.Exec(@"delete from MPAYCONFIGURATION where PAYCONFIGURATIONID between 58000 and 59999;
+                insert into MPAYCONFIGURATION (PAYCONFIGURATIONID, PAYCONFIGURATIONCODE, PAYCONFIGURATIONNAME) values (58001, 'ECS', 'EC Staff');
+                update MPAYPERIOD set PERIODTYPE = 0 where PAYPERIODID between 58000 and 59999;
+                update MEMPLOYEE set EMPLOYEETYPEID = 58002 where EMPLOYEEID between 58000 and 59999;
+                update TPAYPROCESS set ISINTERNAL = 1, TOTALEARNINGS = 1000 * (PAYPROCESSID - 58000) where PAYPROCESSID between 58000 and 59999;");
+            var Departments = Newtonsoft.Json.Linq.JArray.Parse(EmployeeDAL.GetEmployeeStrengthReport(0, 2, -1, -1, Caller.Criteria(("PayPeriodId", "58001"), ("WorkOUId", "58001")), Caller.Login()));
+            Assert.Equal(new[] { "ECA 40 0", "ECS 60 100" }, Departments.Select(Department => $"{Department["Code"]} {(decimal)Department["CurrentPercent"]:0} {(decimal)Department["PrevPercent"]:0}"));
+
+            string EmployeeTypes(int UserId)
+            {
+                return string.Join(" ", Newtonsoft.Json.Linq.JArray.Parse(EmployeeDAL.GetEmployeeStrengthReport(0, 7, -1, -1, Caller.Criteria(("PayPeriodId", "58001")), Caller.Login(UserId: UserId)))
+                    .Select(EmployeeType => $"{EmployeeType["Name"]} {EmployeeType["Total"]}"));
+            }
+            Assert.Equal(("EC Clerk 4", ""), (EmployeeTypes(1), EmployeeTypes(2)));
+        }
+    
+
+        [Fact]
         public void TransferReportPairsThePreviousAndTheNewPlacement()
         {
             Db.Exec(@"delete from TEMPLOYEETRANSFERDETAIL where EMPLOYEETRANSFERDETAILID between 58000 and 59999;

@@ -1603,6 +1603,7 @@ and p.payperiodid in (:payperiodid)
        and p.isinternal=1
        and p.payperiodid=pa.payperiodid
 :ouid
+       and p.OUId  in (select ouid from MUSERACCESSRIGHTS where userid =:userid )
        and p.payperiodid in 
 (select b.payperiodid from mpayperiod b,
 (
@@ -1624,6 +1625,7 @@ b.paydate  = a.prevpaydate)
        and e.employeetypeid=et.gcmid
        and p.isinternal=1
 :ouid
+       and p.OUId  in (select ouid from MUSERACCESSRIGHTS where userid =:userid )
        and p.payperiodid in(:payperiodid)
 :payconfigid
          group by case when et.GCMID in (1100000024,1100000025) then 'Staff' else et.gcmname end
@@ -2791,11 +2793,12 @@ and p.payperiodid=pay.payperiodid
 
                         for (int i = 0; i < EmployeeStrengthReportDTOs.Count; i++)
                         {
-                            if (PrevEmployeeStrengthReportDTO.Count > 0)
+                            var Match = PrevEmployeeStrengthReportDTO.FindAll(ERDTO => ERDTO.PayConfigId == EmployeeStrengthReportDTOs[i].PayConfigId);
+                            if (Match.Count > 0)
                             {
-                                EmployeeStrengthReportDTOs[i].TotalEmployee = PrevEmployeeStrengthReportDTO[0].TotalEmployee;
-                                EmployeeStrengthReportDTOs[i].TotalPrevEmployee = PrevEmployeeStrengthReportDTO[0].TotalPrevEmployee;
-                                EmployeeStrengthReportDTOs[i].TotalCurrentSalary = PrevEmployeeStrengthReportDTO[0].TotalCurrentSalary;
+                                EmployeeStrengthReportDTOs[i].TotalEmployee = Match[0].TotalEmployee;
+                                EmployeeStrengthReportDTOs[i].TotalPrevEmployee = Match[0].TotalPrevEmployee;
+                                EmployeeStrengthReportDTOs[i].TotalCurrentSalary = Match[0].TotalCurrentSalary;
                             }
                         }
 
@@ -2808,7 +2811,7 @@ and p.payperiodid=pay.payperiodid
                             else
                             {
                                 var DTO = PrevEmployeeStrengthReportDTO.FindAll(ERDTO => ERDTO.PayConfigId == EmployeeStrengthReportDTOs[i].PayConfigId);
-                                if (EmployeeStrengthReportDTOs[i].CurrentPercent == 0)
+                                if (DTO.Count == 0 || DTO[0].TotalCurrentSalary == 0)
                                 {
                                     EmployeeStrengthReportDTOs[i].CurrentPercent = 0;
                                 }
@@ -2837,7 +2840,7 @@ and p.payperiodid=pay.payperiodid
                             else
                             {
                                 var DTO = PrevEmployeeStrengthReportDTO.FindAll(ERDTO => ERDTO.PayConfigId == EmployeeStrengthReportDTOs[i].PayConfigId);
-                                if (EmployeeStrengthReportDTOs[i].PrevPercent == 0)
+                                if (DTO.Count == 0 || DTO[0].TotalPrevSalary == 0)
                                 {
                                     EmployeeStrengthReportDTOs[i].PrevPercent = 0;
                                 }
