@@ -248,6 +248,13 @@ namespace Evrenia.PayrollDAL.Tests
         }
     
         [Fact]
+        public void MiscReportOfTheStoredDaysKeepsToTheChosenPeriod()
+        {
+            var Stored = JArray.Parse(EmployeeDAL.GetEmployeeMISCReport(-1, -1, Caller.Criteria(("PayPeriodId", 54001), ("Type", 1), ("EmployeeId", 54001)), Caller.Login()));
+            Assert.Equal(new[] { "April 2026" }, Stored.Select(Row => (string)Row["PayPeriodName"]));
+        }
+    
+        [Fact]
         public void CrewCostSummaryAddsRecoverablePurchasesClaimsAndBillingLessTheCosts()
         {
             Db.Exec(@"insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (54001, 'OCN', 'Ocean Lines');

@@ -457,6 +457,7 @@ FROM   tpayprocess a
                 }
                 else
                 {
+                    Hql = Hql + "and a.PAYPERIODID in(:payperiodid)\r\n";
                     if (OnlyLOP == 0)
                     {
 
