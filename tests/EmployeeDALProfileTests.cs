@@ -352,6 +352,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
     
         [Fact]
+        public void ProfileReportPageKeepsTheWholeHistoryOfItsEmployees()
+        {
+            Db.Exec("insert into MEMPLOYEESALARY (EMPLOYEESALARYID, EMPLOYEEID, SLNO, FROMDATE, MONTH, YEAR, C2C) values (52002, 52001, 2, '2026-04-01', 4, 2026, 2500)");
+            var Profile = Assert.Single(EmployeeDAL.GetEmployeeProfileReport(0, 1, Caller.Criteria(("EmployeeId", "52001"), ("SalReportType", 0)), Caller.Login(52001)));
+            Assert.Equal(new[] { 2000m, 2500m }, Profile.EmployeeSalary.Select(Salary => Convert.ToDecimal(Salary.EmployeeSalaryC2C)).OrderBy(C2C => C2C));
+        }
+    
+        [Fact]
         public void SaveorUpdateEmployeeWritesTheStateInsuranceJoining()
         {
             var StateInsurance = new Evrenia.PayrollDAL.DTO.Employee.EmployeeESIDTO { EmployeeESINumber = "ESI-52001", EmployeeESIJoinDate = new DateTime(2026, 2, 1),

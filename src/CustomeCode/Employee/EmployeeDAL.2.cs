@@ -381,8 +381,8 @@ if(EmployeeStatus !="")
                  // exactly.
                  query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"NormalReplacement"},new object[]{empcon});
 
-                 // The main list is read without paging (-1, -1), while the child sections below
-                 // pass FirstNumber and MaxResult through.
+                 // The main list is read without paging (-1, -1), and so are the child sections
+                 // below, which cover all the selected employees.
                  List<EmployeeProfileReportDTO> EmployeeProfileReportDTOs=(List<EmployeeProfileReportDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeProfileReportDTO>(query,LoginDTO,-1,-1,null);
                 
                 
@@ -430,8 +430,8 @@ WHERE 1=1
                              query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"SalReportReplacement"},new object[]{salcon});
 
               // The salary list covers every selected employee, not one employee. With no id
-              // filter it covers all employees, limited only by FirstNumber and MaxResult.
-              EmployeeSalaryList=(List<EmployeeSalaryDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeSalaryDTO>(query,LoginDTO,FirstNumber,MaxResult,null);
+              // filter it covers all employees, read without paging.
+              EmployeeSalaryList=(List<EmployeeSalaryDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeSalaryDTO>(query,LoginDTO,-1,-1,null);
 
                    }
                      #endregion
@@ -496,7 +496,7 @@ WHERE 1=1
                      // The working-history condition uses the same sanitised id text as the
                      // employee query, so both lists are restricted to the same ids.
                      query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"WorReportReplacement"},new object[]{worcon});
-                         EmployeeWorkingList=(List<EmployeeWorkingDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeWorkingDTO>(query,LoginDTO,FirstNumber,MaxResult,null);
+                         EmployeeWorkingList=(List<EmployeeWorkingDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeWorkingDTO>(query,LoginDTO,-1,-1,null);
 
 
                    }
@@ -535,7 +535,7 @@ WHERE 1=1
             }
            
                      query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"ExpReportReplacement"},new object[]{expcon});
-                         EmployeeExperienceList=(List<EmployeeExperienceDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeExperienceDTO>(query,LoginDTO,FirstNumber,MaxResult,null);
+                         EmployeeExperienceList=(List<EmployeeExperienceDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeExperienceDTO>(query,LoginDTO,-1,-1,null);
                    }
                      #endregion
                    #region Qualification
@@ -571,7 +571,7 @@ WHERE 1=1
                 
           
                      query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"QuaReportReplacement"},new object[]{quacon});
-                         EmployeeQualificationList=(List<EmployeeQualificationDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeQualificationDTO>(query,LoginDTO,FirstNumber,MaxResult,null);
+                         EmployeeQualificationList=(List<EmployeeQualificationDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeQualificationDTO>(query,LoginDTO,-1,-1,null);
 
                    }
                      #endregion
@@ -612,7 +612,7 @@ WHERE 1=1
                  
                  
                      query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"RefReportReplacement"},new object[]{refcon});
-                       EmployeeReferenceList=(List<EmployeeReferenceDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeReferenceDTO>(query,LoginDTO,FirstNumber,MaxResult,null);
+                       EmployeeReferenceList=(List<EmployeeReferenceDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeReferenceDTO>(query,LoginDTO,-1,-1,null);
 
 
 
@@ -652,7 +652,7 @@ WHERE 1=1
                 
 
                      query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"SkillReportReplacement"},new object[]{skillcon});
-                       EmployeeSkillList=(List<EmployeeSkillDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeSkillDTO>(query,LoginDTO,FirstNumber,MaxResult,null);
+                       EmployeeSkillList=(List<EmployeeSkillDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeSkillDTO>(query,LoginDTO,-1,-1,null);
 
 
 
