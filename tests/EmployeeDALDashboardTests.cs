@@ -394,5 +394,28 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { "6 UNIT CODE ECO ECO", "101 LOP 2 1" },
                 Rows.Where(Row => new[] { 6, 101 }.Contains((int)Row["SlNo"])).Select(Row => $"{Row["SlNo"]} {Row["Particulars"]} {Row["Details"]} {Row["PreviousDetails"]}"));
         }
+    
+
+        [Fact]
+        public void CurrentAndPreviousPayReportTakesSeveralUnitsAndThePreviousPeriodOfItsOwnConfiguration()
+        {
+            Db.Exec(@"delete from TPAYPROCESSADDON where PAYPROCESSADDONID between 58000 and 59999;
+                delete from MADDITIONDEDUCTION where FIELDID between 58000 and 59999;
+                delete from MBANKBRANCH where BANKBRANCHID between 58000 and 59999;
+                delete from MCOSTCENTER where COSTCENTERID between 58000 and 59999;
+                insert into MBANKBRANCH (BANKBRANCHID, BANKID, BANKBRANCHNAME, IFSC) values (58001, 58002, 'EC Branch', 'ECB0001');
+                insert into MCOSTCENTER (COSTCENTERID, COSTCENTERCODE, COSTCENTERNAME) values (58001, 'CC1', 'EC Cost');
+                update MORGANIZATIONUNIT set BRANCHID = 58002;
+                update MPAYPERIOD set PERIODTYPE = 1, APPLICABLEPAYCONFIGIDS = '58001' where PAYPERIODID between 58000 and 59999;
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE, PERIODTYPE, APPLICABLEPAYCONFIGIDS) values
+                    (58003, 'ECOTH', 'EC other pay', @month - interval '10 days', @month - interval '1 day', 1, '580012');
+                update MEMPLOYEE set SALARYGRADEID = 58001, PAYGROUPID = 58002, EMPLOYEEBANKBRANCHID = 58001, COSTCENTERID = 58001 where EMPLOYEEID = 58001;
+                insert into MADDITIONDEDUCTION (FIELDID, FIELDCODE, DISPLAYNAME, APPLICABLETYPE, NATURE, SORTORDER) values (58001, 'L_LOP', 'LOP', 5, 0, 1);
+                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, L_LOP) values (58001, 58001, 2), (58002, 58005, 1);",
+                ("month", new DateTime(Year, Today.Month, 1)));
+            var Rows = Newtonsoft.Json.Linq.JArray.Parse(EmployeeDAL.GetCurrentandPreviousPayProcessReport(-1, -1,
+                Caller.Criteria(("PayPeriodId", 58001), ("PayConfigId", 58001), ("OUId", "58001,58002"), ("EmployeeId", 58001)), Caller.Login()));
+            Assert.Equal("LOP 2 1", Rows.Where(Row => (int)Row["SlNo"] == 101).Select(Row => $"{Row["Particulars"]} {Row["Details"]} {Row["PreviousDetails"]}").Single());
+        }
     }
 }

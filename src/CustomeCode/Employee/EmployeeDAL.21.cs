@@ -86,10 +86,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 prevperiodname.PAYPERIODID as PayPeriodId 
 from
 MPAYPERIOD a
-outer apply (select MAX(pr.FROMDATE) FROMDATE from MPAYPERIOD pr where pr.PERIODTYPE=a.PERIODTYPE and pr.FROMDATE<a.FROMDATE and (pr.APPLICABLEPAYCONFIGIDS like '%-1%' or  pr.APPLICABLEPAYCONFIGIDS like '%:payconfigid%') )pr
-outer apply(select prevperiodname.* from MPAYPERIOD prevperiodname where prevperiodname.PERIODTYPE=a.PERIODTYPE and pr.FROMDATE=prevperiodname.FROMDATE and  (prevperiodname.APPLICABLEPAYCONFIGIDS like '%-1%' or  prevperiodname.APPLICABLEPAYCONFIGIDS like '%:payconfigid%') )prevperiodname
+outer apply (select MAX(pr.FROMDATE) FROMDATE from MPAYPERIOD pr where pr.PERIODTYPE=a.PERIODTYPE and pr.FROMDATE<a.FROMDATE and (pr.APPLICABLEPAYCONFIGIDS like '%-1%' or  ','+pr.APPLICABLEPAYCONFIGIDS+',' like '%,:payconfigid,%') )pr
+outer apply(select prevperiodname.* from MPAYPERIOD prevperiodname where prevperiodname.PERIODTYPE=a.PERIODTYPE and pr.FROMDATE=prevperiodname.FROMDATE and  (prevperiodname.APPLICABLEPAYCONFIGIDS like '%-1%' or  ','+prevperiodname.APPLICABLEPAYCONFIGIDS+',' like '%,:payconfigid,%') )prevperiodname
 where a.PAYPERIODID=:payperiodid
-and  (a.APPLICABLEPAYCONFIGIDS like '%-1%' or  a.APPLICABLEPAYCONFIGIDS like '%:payconfigid%')
+and  (a.APPLICABLEPAYCONFIGIDS like '%-1%' or  ','+a.APPLICABLEPAYCONFIGIDS+',' like '%,:payconfigid,%')
 ";
                
                 string[] paramname = { "payperiodid", "payconfigid","ouid","EmployeeId","replacefilter" };
@@ -129,7 +129,7 @@ and  (a.APPLICABLEPAYCONFIGIDS like '%-1%' or  a.APPLICABLEPAYCONFIGIDS like '%:
     SET @CPAYPERIODID = :payperiodid    --FILTER
     SET @PPAYPERIODID =:prevpayperiodid
     --FILTER
-    SET @OUID  = :ouid                    --FILTER   
+    SET @OUID  = -1                    --FILTER   
     SET @OUIDS = ':ouid'                  --FILTER  
     SET @PAYCONFIGID=:payconfigid                --FILTER 
     -----------------------------------
@@ -316,7 +316,7 @@ and  (a.APPLICABLEPAYCONFIGIDS like '%-1%' or  a.APPLICABLEPAYCONFIGIDS like '%:
        SET @SQL = @SQL + '  AND A.COSTCENTERID = CC.COSTCENTERID '
        SET @SQL = @SQL + '  AND CB.BANKID  =BNAME.GCMID '
        SET @SQL = @SQL + '  AND ('+ cast(@OUID as varchar(20))+'=-1 OR ('+cast(@OUID as varchar(20))+' <>-1 AND A.WORKOUID ='+  cast(@OUID as varchar(20))+'))'
-       SET @SQL = @SQL + '  AND ('+cast(@OUIDS as varchar(20))+' = '+''''+'-1' +''''+' OR ('+ cast(@OUIDS as varchar(20))+' <> '+''''+'-1'+''''+'  AND A.WORKOUID IN ('+cast(@OUIDS as varchar(20))+'))) '
+       SET @SQL = @SQL + '  AND ('''+@OUIDS+''' = '+''''+'-1' +''''+' OR ('''+@OUIDS+''' <> '+''''+'-1'+''''+'  AND A.WORKOUID IN ('+@OUIDS+'))) '
        SET @SQL = @SQL + '  AND ('+cast(@PAYCONFIGID as varchar(20))+' = -1 OR ('+cast(@PAYCONFIGID as varchar(20))+'<>-1 AND A.PAYCONFIGURATIONID ='+  cast(@PAYCONFIGID as varchar(20))+') ) '
         SET @SQL = @SQL + '  UNION ALL '
         SET @SQL = @SQL + '  SELECT EMPLOYEEID,EMPLOYEECODE ,EMPLOYEENAME, SLNO,PARTICULARS ,DETAILS , PREVIOUSDETAILS FROM '
