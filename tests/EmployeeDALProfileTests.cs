@@ -325,6 +325,13 @@ namespace Evrenia.PayrollDAL.Tests
         }
     
         [Fact]
+        public void CTCRegisterTakesAnEmptyUnitAsAnyUnit()
+        {
+            var Year = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 12, 31)), ("EmployeeId", "52001"), ("OUId", ""));
+            Assert.Equal(2000m, Convert.ToDecimal(Assert.Single(EmployeeDAL.GetEmployeeCTCRegisterReport(0, -1, -1, Year, Caller.Login())).YearCTC));
+        }
+    
+        [Fact]
         public void UserVsAllowedLocationsGivesARowForEachAllowedLocation()
         {
             var Rows = EmployeeDAL.GetUserVsAllowedLocationListReport(-1, -1, Caller.Criteria(("EmployeeId", 52002)), Caller.Login());

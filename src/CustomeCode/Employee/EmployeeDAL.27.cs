@@ -80,9 +80,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                         // repeated ouid attribute appends another AND clause, so a row must then
                         // match every list.
                         ouid = ToSafeCtcIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
-                        oureplace = oureplace + " and e.ouid in(" + ouid + ")";
-                        pvoureplace = pvoureplace + " and g.ouid in(" + ouid + ")";
-                        employeeoureplace = employeeoureplace + " and a.workouid in(" + ouid + ")";
+                        if (!string.IsNullOrEmpty(ouid))
+                        {
+                            oureplace = oureplace + " and e.ouid in(" + ouid + ")";
+                            pvoureplace = pvoureplace + " and g.ouid in(" + ouid + ")";
+                            employeeoureplace = employeeoureplace + " and a.workouid in(" + ouid + ")";
+                        }
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfromdate")
                     {
