@@ -374,6 +374,26 @@ namespace Evrenia.PayrollDAL.Tests
     
 
         [Fact]
+        public void LtaReportCountsTheLinesItLists()
+        {
+            Db.Exec(@"delete from TPAYREQUESTDETAIL where PAYREQUESTDETAILID between 58000 and 59999;
+                delete from TPAYREQUEST where PAYREQUESTID between 58000 and 59999;
+                delete from MACCOUNT where ACCOUNTID between 58000 and 59999;
+                delete from MBANKBRANCH where BANKBRANCHID between 58000 and 59999;
+                insert into MGCM (GCMID, GCMCODE, GCMNAME) values (58013, 'BNK', 'EC Bank'), (58014, 'LTA', 'EC LTA');
+                insert into MBANKBRANCH (BANKBRANCHID, BANKBRANCHCODE, BANKID, BANKBRANCHNAME) values (58001, 'BR', 58013, 'EC Branch'), (58002, 'BR2', 58013, 'EC Branch 2');
+                insert into MACCOUNT (ACCOUNTID, ACCOUNTBANKBRANCHID, ACCOUNTCODE, ACCOUNTNAME) values (58001, 58002, 'A1', 'Asha'), (58002, 58009, 'A2', 'Bala');
+                update MEMPLOYEE set ACCOUNTID = EMPLOYEEID, EMPLOYEEBANKBRANCHID = 58001 where EMPLOYEEID in (58001, 58002);
+                insert into TPAYREQUEST (PAYREQUESTID, OUID, PAYREQUESTNUMBER, PAYREQUESTDATE, POSTTYPEID) values (58001, 58001, 'LTA-1', '2026-02-01', 58014), (58002, 58001, 'LTA-2', '2026-03-01', 58014);
+                insert into TPAYREQUESTDETAIL (PAYREQUESTDETAILID, PAYREQUESTID, SLNO, EMPLOYEEID, AMOUNT, PAYOUTID) values (58001, 58001, 1, 58001, 2000, 58001), (58002, 58002, 1, 58002, 1000, -1);");
+            foreach (var (View, Lines) in new[] { (Caller.Criteria(("OUId", 58001)), 2), (Caller.Criteria(("OUId", 58001), ("ReportType", "1")), 1) })
+            {
+                Assert.Equal((Lines, Lines), (EmployeeDAL.GetLTAReport(-1, -1, View, Caller.Login()).Count, EmployeeDAL.GetLTAReport(-1, -1, View, Caller.Login(), true).Single().NumberOfRecords));
+            }
+        }
+    
+
+        [Fact]
         public void CurrentAndPreviousPayReportComparesDetailsAndPayFieldsOfThePeriods()
         {
             Db.Exec(@"delete from TPAYPROCESSADDON where PAYPROCESSADDONID between 58000 and 59999;

@@ -70,9 +70,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO,false,false);
 
                 // The row query and the count query must keep the same joins and filters, or the
-                // count will not match the number of rows paged out. Right now they join the bank
-                // branch differently, through MEMPLOYEE in the row query and through MACCOUNT in
-                // the count query.
+                // count will not match the number of rows paged out. Both join the bank branch
+                // through MEMPLOYEE.
                 if (!Count)
                 {
                     // Every join is an inner join, so an employee with no account, bank branch,
@@ -145,7 +144,7 @@ from
                 and a.PAYREQUESTID=b.PAYREQUESTID
                 and b.EMPLOYEEID= c.EMPLOYEEID
                 and c.ACCOUNTID= d.ACCOUNTID
-                and d.ACCOUNTBANKBRANCHID= e.BANKBRANCHID
+                and c.EMPLOYEEBANKBRANCHID= e.BANKBRANCHID
                 and e.BANKID= f.gcmid
                 and a.POSTTYPEID=g.gcmid
 ";
@@ -169,8 +168,12 @@ from
                     sql =sql??"";
                 }
 
-                // The count query gets no ORDER BY and no payout filter. So for report type "1"
-                // the count can be higher than the number of rows the row query returns.
+                // The count query gets no ORDER BY, but for report type "1" it gets the same
+                // payout filter as the row query.
+                if (Count && aReportType == "1")
+                {
+                    sql = sql + "and b.payoutid <>-1\r\n";
+                }
                 if (!Count)
                 {
                     if (aReportType == "2")
