@@ -352,6 +352,33 @@ namespace Evrenia.PayrollDAL.Tests
     
 
         [Fact]
+        public void TdsCalculationReportTakesTheChosenUnit()
+        {
+            Db.Exec(@"delete from TPAYTAXCALCULATION where PAYTAXCALCULATIONID between 58000 and 59999;
+                delete from MPAYTAXTYPECALCULATION where PAYTAXTYPECALCULATIONID between 58000 and 59999;
+                delete from MPERIOD where PERIODID between 58000 and 59999;
+                insert into MPERIOD (PERIODID, PERIODCODE, PERIODNAME) values (58001, 'FY26', 'EC 2026');
+                update MEMPLOYEE set ISTDSAPPLICABLE = 0 where EMPLOYEEID between 58001 and 58005;
+                insert into MPAYTAXTYPECALCULATION (PAYTAXTYPECALCULATIONID, SLNO, PHASE, PARTICULARS, DISPLAYLEVEL, ISZEROSUPPRESS, VIEWTYPE, DATASOURCE, MAXLIMIT) values
+                    (58001, 1, 1, 'Gross salary', 1, 0, 1, 0, 0);
+                insert into TPAYTAXCALCULATION (PAYTAXCALCULATIONID, PAYTAXTYPECALCULATIONID, EMPLOYEEID, PERIODID, NUMERICVALUE) values
+                    (58001, 58001, 58001, 58001, 900000), (58002, 58001, 58004, 58001, 800000);");
+            var Lines = EmployeeDAL.GetEmployeeTDSCalculationReport(-1, -1, Caller.Criteria(("periodid", "58001"), ("ouid", "58002")), Caller.Login(58001));
+            Assert.Equal(new[] { "EC04 800000" }, Lines.Select(Line => $"{Line.EmployeeCode} {Line.Amount:0}"));
+        }
+    
+
+        [Fact]
+        public void EmployeeMasterPickListFindsEachEmployeeOnceByTheNameAlone()
+        {
+            Db.Exec(@"insert into MUSERACCESSRIGHTS (USERACCESSRIGHTSID, USERID, OUID) values (58002, 2, 58001);
+                update MEMPLOYEE set LOCATIONID = 58001 where EMPLOYEEID between 58001 and 58005;");
+            var Picks = EmployeeDAL.GetEmployeePicklistList(-1, -1, Caller.Criteria(("filterforempmaster", 0), ("oufiltertype", 0), ("name", "Bala")), Caller.Login(58001));
+            Assert.Equal(new[] { "EC02" }, Picks.Select(Pick => Pick.Code));
+        }
+    
+
+        [Fact]
         public void LtaReportListsRequestLinesAndKeepsOnlyPaidOnesForThePayoutView()
         {
             Db.Exec(@"delete from TPAYREQUESTDETAIL where PAYREQUESTDETAILID between 58000 and 59999;

@@ -165,8 +165,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                ml.LOCATIONCODE as LocationCode,
                ml.LOCATIONNAME as LocationName
                FROM
-               MEmployee emp,MUSERACCESSRIGHTS uar,MLOCATION ml
-               WHERE 1=1 and emp.workouid=uar.ouid and emp.LOCATIONID=ml.LOCATIONID
+               MEmployee emp,MLOCATION ml
+               WHERE 1=1 and exists (select 1 from MUSERACCESSRIGHTS uar where uar.ouid=emp.workouid) and emp.LOCATIONID=ml.LOCATIONID
 ";
                     string[] FieldNames = { "ouid" };
                     Object[] FieldValues = { LoginDTO.WorkOUId };
@@ -177,14 +177,16 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 
                     if (Aadhaarbased == 0)
                     {
-                        SQLQuery = SQLQuery + " and (emp.employeeCode like'%" + SearchCode +
-                                   "%' or emp.EmployeeName like '%" + SearchName +
-                                   "%' or emp.ADHARNUMBER like '%" + Aadhaarnumber + "%')";
+                        SQLQuery = SQLQuery + " and (" + (SearchCode + SearchName + Aadhaarnumber == "" ? "1=1" : "1=0")
+                                   + (SearchCode == "" ? "" : " or emp.employeeCode like'%" + SearchCode + "%'")
+                                   + (SearchName == "" ? "" : " or emp.EmployeeName like '%" + SearchName + "%'")
+                                   + (Aadhaarnumber == "" ? "" : " or emp.ADHARNUMBER like '%" + Aadhaarnumber + "%'") + ")";
                     }
                     else
                     {
-                        SQLQuery = SQLQuery + " and (emp.employeeCode like'%" + SearchCode +
-                                 "%' or emp.EmployeeName like '%" + SearchName + "%')";
+                        SQLQuery = SQLQuery + " and (" + (SearchCode + SearchName == "" ? "1=1" : "1=0")
+                                 + (SearchCode == "" ? "" : " or emp.employeeCode like'%" + SearchCode + "%'")
+                                 + (SearchName == "" ? "" : " or emp.EmployeeName like '%" + SearchName + "%'") + ")";
 
                     }
 
@@ -213,7 +215,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     if (UserBasedFilter == 0)
                     {
 
-                        SQLQuery = SQLQuery + " and uar.USERID=" + LoginDTO.UserId.ToString() + "\r\n";
+                        SQLQuery = SQLQuery + " and emp.workouid in (select ouid from MUSERACCESSRIGHTS where USERID=" + LoginDTO.UserId.ToString() + ")\r\n";
                     }
 
 
@@ -324,11 +326,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 
                     if (Aadhaarbased == 0)
                     {
-                        SQLQuery = SQLQuery + " and (emp.employeeCode like'%" + SearchCode +
-                                   "%' or emp.EmployeeName like '%" + SearchName +
-                                   "%' or emp.ADHARNUMBER like '%" + Aadhaarnumber +
-
-                                   "%' or B.DepartmentName like '%" + Aadhaarnumber + "%')";
+                        SQLQuery = SQLQuery + " and (" + (SearchCode + SearchName + Aadhaarnumber == "" ? "1=1" : "1=0")
+                                   + (SearchCode == "" ? "" : " or emp.employeeCode like'%" + SearchCode + "%'")
+                                   + (SearchName == "" ? "" : " or emp.EmployeeName like '%" + SearchName + "%'")
+                                   + (Aadhaarnumber == "" ? "" : " or emp.ADHARNUMBER like '%" + Aadhaarnumber + "%' or B.DepartmentName like '%" + Aadhaarnumber + "%'") + ")";
                     }
                     else
                     {
@@ -631,7 +632,7 @@ and c.periodid=:periodid
                     periodid = Convert.ToInt32(PeriodId);
                 }
                 string[] FieldNames = { "periodid", "ouid", "iszerosupress", "displaylevel" };
-                Object[] FieldValues = { periodid, LoginDTO.WorkOUId, IsZeroSupress, DisplayLevel };
+                Object[] FieldValues = { periodid, OuId != "" ? (Object)ToIdList(OuId) : LoginDTO.WorkOUId, IsZeroSupress, DisplayLevel };
                 SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, FieldNames, FieldValues);
 
 
