@@ -316,6 +316,19 @@ namespace Evrenia.PayrollDAL.Tests
         }
     
         [Fact]
+        public void NomineeFormsGiveTheNomineesOfTheirOwnKind()
+        {
+            Db.Exec(@"delete from MEMPLOYEENOMINEE where EMPLOYEENOMINEEID between 52000 and 53999;
+                insert into MEMPLOYEENOMINEE (EMPLOYEENOMINEEID, EMPLOYEEID, NOMINEETYPE, SLNO, NOMINEENAME, RELATION) values (52001, 52001, 1, 1, 'Lata Kumar', 'Wife');");
+            string Form(int Type)
+            {
+                return EmployeeDAL.GetEmployeesDetailFormReport(Type, -1, -1, Caller.Criteria(("EmployeeId", 52001)), Caller.Login(52001));
+            }
+            Assert.Empty(JArray.Parse(Form(1)));
+            Assert.Equal(("EA1", "Lata Kumar", "Wife"), JArray.Parse(Form(2)).Select(Nominee => ((string)Nominee["EmployeeCode"], (string)Nominee["NomineeName"], (string)Nominee["NRelation"])).Single());
+        }
+    
+        [Fact]
         public void CTCRegisterSumsTheYearsCostSalaryAndHeadCount()
         {
             var Year = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 12, 31)), ("EmployeeId", "52001"));

@@ -679,7 +679,7 @@ outer apply(select totempexp.EMPLOYEEID,sum(totempexp.NumberOfYear ) as TotalNum
 outer apply(select *from  MEMPLOYEEQUALIFICATION empqua where emp.employeeid=empqua.employeeid and empqua.SLNO =(select max(slno) from MEMPLOYEEQUALIFICATION where EMPLOYEEID= emp.employeeid)) empqua
 outer apply(select *from  MEMPLOYEEREFERENCE empref where emp.employeeid=empref.employeeid and empref.SLNO =(select max(slno) from MEMPLOYEEREFERENCE where EMPLOYEEID= emp.employeeid)) empref
 outer apply(select *from MEMPLOYEESKILL empskill where emp.employeeid=empskill.employeeid and empref.SLNO =(select max(slno) from MEMPLOYEESKILL where EMPLOYEEID= emp.employeeid)) empskill
-outer apply(select top(1) *from MEMPLOYEESALARY  empsal where emp.EMPLOYEEID= emp.EMPLOYEEID order by FROMDATE desc) empsal
+outer apply(select top(1) *from MEMPLOYEESALARY  empsal where empsal.EMPLOYEEID= emp.EMPLOYEEID order by FROMDATE desc) empsal
 left outer join MDEPARTMENT empworkdepart on(empworkdepart.DEPARTMENTID=emp.DEPARTMENTID) 
 left outer join Mgcm empworkdesign on(empworkdesign.GCMID=emp.DESIGNATIONID) 
 left outer join Mgcm empworkloc on(empworkloc.GCMID=emp.LOCATIONID) 
@@ -2047,7 +2047,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                             string json1 = objCommonNew.SerializeJson(addditionaladdon1);
                             json1 = json1.Replace("[", "");
                             json1 = json1.Replace("]", "");
-                            string[] json11 = json1.Split(',');
+                            string[] json11 = SplitJsonValues(json1);
                             string payrevid = json11[0].ToString();
                             if (Convert.ToInt32(payrevid) != EmployeesDetailFormReport[i].LatestPayRevisionId)
                             {
@@ -2126,7 +2126,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                         string json1 = objCommonNew.SerializeJson(addditionaladdon1);
                         json1 = json1.Replace("[", "");
                         json1 = json1.Replace("]", "");
-                        string[] json11 = json1.Split(',');
+                        string[] json11 = SplitJsonValues(json1);
                         string payrevid = json11[0].ToString();
                         if (Convert.ToInt32(payrevid) != EmployeesDetailFormReport[i].EmployeeId)
                         {
@@ -2193,7 +2193,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                     object[] valuese = { Replacefieldsnewe, LoginDTO.WorkOUId };
 
                     querye = objCommonNew.ChangedByNamedParam(querye, parametere, valuese);
-                    ouaddondetails = objGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession(querye, LoginDTO, FirstNumber, MaxResult, null);
+                    ouaddondetails = objGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession(querye, LoginDTO, -1, -1, null);
 
                     if (Oulist.Count > 0)
                     {
@@ -2205,7 +2205,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                                 string json1 = objCommonNew.SerializeJson(ouaddondetails1);
                                 json1 = json1.Replace("[", "");
                                 json1 = json1.Replace("]", "");
-                                string[] json11 = json1.Split(',');
+                                string[] json11 = SplitJsonValues(json1);
                                 string ouid = json11[0].ToString();
                                 if (Convert.ToInt32(ouid) == EmployeesDetailFormReport[i].WorkOuId)
                                 {
@@ -2598,9 +2598,17 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                             object deserializedPerson = objCommonNew.JsonDeserializerString(data, typeof(object));
                             objectlist.Add(deserializedPerson);
                         }
+                        else
+                        {
+                            objectlist.Add(EmployeesDetailFormReport[i]);
+                        }
 
                     }
-                    if (addoncount == 0)
+                    if (Type >= 1 && Type <= 9)
+                    {
+                        // Str already holds the report of the type, built above.
+                    }
+                    else if (addoncount == 0)
                     {
                         Str = objCommonNew.SerializeJosn(EmployeesDetailFormReport);
                     }
@@ -2624,6 +2632,38 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                 }
                 throw ex;
             }
+        }
+
+        private static string[] SplitJsonValues(string json)
+        {
+            List<string> parts = new List<string>();
+            System.Text.StringBuilder current = new System.Text.StringBuilder();
+            bool inString = false;
+            for (int k = 0; k < json.Length; k++)
+            {
+                char c = json[k];
+                if (c == '\\' && inString && k + 1 < json.Length)
+                {
+                    current.Append(c).Append(json[k + 1]);
+                    k++;
+                    continue;
+                }
+                if (c == '"')
+                {
+                    inString = !inString;
+                }
+                if (c == ',' && !inString)
+                {
+                    parts.Add(current.ToString());
+                    current.Clear();
+                }
+                else
+                {
+                    current.Append(c);
+                }
+            }
+            parts.Add(current.ToString());
+            return parts.ToArray();
         }
         #endregion
     }
