@@ -70,6 +70,13 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void DesignationBreakUpTakesSeveralDepartments()
+        {
+            var Rows = EmployeeDAL.GetDesignationWiseBreakUpEmployees(Caller.Criteria(("OUId", 58001), ("DepartmentId", "58002,58003")), Caller.Login());
+            Assert.Equal(new[] { "EC Clerk 1", "Total 1" }, Rows.Select(Row => $"{Row.Designation} {Row.Total}").OrderBy(Line => Line));
+        }
+
+        [Fact]
         public void HeadCountTrendAndPeriodCountsFollowJoiningAndResignation()
         {
             var Years = EmployeeDAL.GetBreakUpEmployeesByYear(Caller.Criteria(("ouid", "58001")), Caller.Login());

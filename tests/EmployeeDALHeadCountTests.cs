@@ -202,6 +202,13 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void NewEmployeeMultiPicklistSearchesByTheNameAlone()
+        {
+            var Picks = EmployeeDAL.GetNewEmployeeMultiPicklists(-1, -1, Caller.Criteria(("Name", "Iyer")), new LoginDTO { UserId = 54001 });
+            Assert.Equal(new[] { "Bala Iyer ( HC02 ) " }, Picks.Select(Pick => Pick.Name));
+        }
+
+        [Fact]
         public void BreakUpOfAUnitSplitsBySexTenureAndAgeAndByDepartment()
         {
             Db.Exec("update MEMPLOYEE set DATEOFJOINING = @joined - (EMPLOYEEID - 54001) * interval '1 month' where EMPLOYEEID in (54001, 54002)", ("joined", DateTime.Today.AddMonths(-77)));

@@ -96,11 +96,15 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // both sets of conditions hold together.
                 Sql = ApplyEmployeesCriteira(Sql, CriteriaDTO, LoginDTO);
                 Sql = ApplyEmployeesCriteira(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
-                // Code, name and Aadhaar number are ORed as substring matches. An empty value
-                // becomes '%%', which matches every non-null column, so leaving one box empty lets
-                // the OR match almost every employee. Single quotes are doubled so that a name
-                // such as O'Neil stays inside the literal.
-                Sql = Sql + " and (emp.employeeCode like'%" + (code ?? "").Replace("'", "''") +@"%' or emp.EmployeeName like '%" + (name ?? "").Replace("'", "''") +@"%' or emp.ADHARNUMBER like '%"+(AadhaarNumber ?? "").Replace("'", "''")+@"%') and uar.USERID="+LoginDTO.UserId;
+                // Code, name and Aadhaar number are ORed as substring matches. An empty value is
+                // left out of the OR, and when all three are empty every employee matches. Single
+                // quotes are doubled so that a name such as O'Neil stays inside the literal.
+                bool NoSearchText = string.IsNullOrEmpty(code) && string.IsNullOrEmpty(name) && string.IsNullOrEmpty(AadhaarNumber);
+                Sql = Sql + " and (" + (NoSearchText ? "1=1" : "1=0")
+                    + (string.IsNullOrEmpty(code) ? "" : " or emp.employeeCode like '%" + code.Replace("'", "''") + "%'")
+                    + (string.IsNullOrEmpty(name) ? "" : " or emp.EmployeeName like '%" + name.Replace("'", "''") + "%'")
+                    + (string.IsNullOrEmpty(AadhaarNumber) ? "" : " or emp.ADHARNUMBER like '%" + AadhaarNumber.Replace("'", "''") + "%'")
+                    + ") and uar.USERID=" + LoginDTO.UserId;
 
                 List<EmployeePicklistDTO> EmployeePicklistDTOLst = (List<EmployeePicklistDTO>)GenericClassDAL.ExceuteSelectQuery<EmployeePicklistDTO>(
                     Sql, LoginDTO, FirstNumber, MaxResult, null);
@@ -329,9 +333,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // The department condition is added only when a department was given. It sits
                 // before GROUP BY here and again in the total query below, so both parts count the
                 // same employees.
-                if (DepartmentId != "-1")
+                if (!string.IsNullOrEmpty(DepartmentId) && DepartmentId != "-1")
                 {
-                    Sql = Sql + " and a.departmentid =:departmentid\r\n";
+                    Sql = Sql + " and a.departmentid in (:departmentid)\r\n";
                 }
                 Sql = Sql + " Group By a.designationid,b.gcmcode,b.gcmname\r\n";
                 Sql = Sql + " Union all \r\n";
@@ -359,9 +363,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 Sql = Sql + "   and a.employeestatus in (0)\r\n";
                 Sql = Sql + "   and a.EMPLOYEEID <> -1\r\n";
                 Sql = ApplyHrmsDashBoardFilter(Sql, CriteriaDTO, LoginDTO);
-                if (DepartmentId != "-1")
+                if (!string.IsNullOrEmpty(DepartmentId) && DepartmentId != "-1")
                 {
-                    Sql = Sql + " and a.departmentid =:departmentid\r\n";
+                    Sql = Sql + " and a.departmentid in (:departmentid)\r\n";
                 }
 
                 string[] ParameterName = { "departmentid" };
