@@ -470,6 +470,7 @@ where 1=1
 
                 List<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO> WorkflowPendingAndEntityDetailDTO = ((List<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO>)cenericSessionDAL.ExceuteSelectQuerySameSession<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO>(strsql, LoginDTO));
 
+                cenericSessionDAL.Commit();
                 return WorkflowPendingAndEntityDetailDTO;
             }
             catch (Exception ee)
