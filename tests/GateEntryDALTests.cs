@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Evrenia.PayrollDAL.CustomeCode.GateEntry;
 using Evrenia.PayrollDAL.DTO.GateEntry;
 using Xunit;
@@ -37,6 +38,22 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("2026-03-05 14:30:00 32010 32020 2 32030 500 120 620 1 7 1500.5 880.25", Db.Scalar(@"select concat_ws(' ', DATE, VEHICLEID, ASSIGNEDSTOREID,
                 ENTRYSTATUS, ITEMID, LOADINGWEIGHT, UNLOADINGWEIGHT, GROSSWEIGHT, RATEFINALIZE, VALUES, FIRSTWEIGHTMENT, SECONDWEIGHTMENT) from TGATEENTRY where GATEENTRYID = 32000"));
             Assert.Equal(0, Db.Scalar("select ENTRYSTATUS from TGATEENTRY where GATEENTRYID = 32001"));
+        }
+
+        [Fact]
+        public void UpdateGinningWritesTheDateUnderACultureWithOtherSeparators()
+        {
+            var Culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fi-FI");
+            try
+            {
+                GateEntryDAL.UpdateGinning(new GateEntryDTO { GateEntryId = 32000, GateEntryDate = new DateTime(2026, 3, 5, 14, 30, 0) }, Caller.Login());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = Culture;
+            }
+            Assert.Equal("2026-03-05 14:30:00", Db.Scalar("select DATE::text from TGATEENTRY where GATEENTRYID = 32000"));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
@@ -77,7 +78,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.GateEntry
                 string GateInDatetime = "";
                 // The format has no leading zeros on month or day and uses a 24-hour clock. The
                 // database must be able to parse this form.
-                GateInDatetime = string.Format("{0:yyyy/M/d HH:mm:ss}", GateEntryDTO.GateEntryDate);
+                GateInDatetime = string.Format(CultureInfo.InvariantCulture, "{0:yyyy/M/d HH:mm:ss}", GateEntryDTO.GateEntryDate);
 
                 // Fields and Values are matched by position, so both arrays must keep the same
                 // order.
