@@ -31,5 +31,11 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(("Welder", "Maintenance", "Indu Rao"), (OpenJob.JobTitle, OpenJob.DepartmentName, OpenJob.ReportingToEmployeeName));
             Assert.Equal("Fitter", JobDAL.GetSelectListJob(Caller.Criteria(("JobId", 34001)), PeriodLogin).Single().JobTitle);
         }
+
+        [Fact]
+        public void PickListGivesTheJobsOfTheChosenPeriod()
+        {
+            Assert.Equal(new[] { "JOB-34000", "JOB-34001" }, new JobDAL().GetSelectListJob(Caller.Criteria(("PeriodId", 34000)), Caller.Login()).Select(ListedJob => ListedJob.JobNumber).OrderBy(Number => Number));
+        }
     }
 }

@@ -108,7 +108,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Job
 
                 // The placeholder is filled from the login's work period, so by default the list
                 // is limited to the period the user is working in.
-                Sql = Sql.Replace(":periodid", LoginDTO.WorkPeriodId.ToString() ?? "");
+                if (_periodid == -1) Sql = Sql.Replace(":periodid", LoginDTO.WorkPeriodId.ToString() ?? "");
 
 
                 Sql = Sql.Replace(":periodid", _periodid.ToString() ?? "");
