@@ -25,5 +25,13 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { (34000, "JB reads drawings") }, Lines.Select(Line => (Line.Id, Line.Particulars)));
             Assert.Equal(new[] { 34001 }, JobProfileDAL.GetSelectListJobProfileDetail(Caller.Criteria(("KRAId", 34001)), Caller.Login()).Select(Line => Line.Id));
         }
+
+        [Fact]
+        public void PickListsTakeSeveralIds()
+        {
+            var JobProfileDAL = new JobProfileDAL();
+            Assert.Equal(new[] { 34000, 34001 }, JobProfileDAL.GetSelectListJobProfile(Caller.Criteria(("JobProfileId", "34000,34001")), Caller.Login()).Select(Profile => Profile.Id).OrderBy(Id => Id));
+            Assert.Equal(new[] { 34000, 34001 }, JobProfileDAL.GetSelectListJobProfileDetail(Caller.Criteria(("KRAId", "34000,34001")), Caller.Login()).Select(Line => Line.Id).OrderBy(Id => Id));
+        }
     }
 }

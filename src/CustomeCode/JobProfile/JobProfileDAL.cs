@@ -72,8 +72,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.JobProfile
                 if (_jobprofileid != "")
                 {
                     // The id passes through ToIdList, so only digits and commas reach the SQL.
-                    // Input made only of other characters leaves nothing after the equals sign.
-                    Sql = Sql + " and JOBPROFILE.JobProfileId = " + ToIdList(_jobprofileid);
+                    // Input made only of other characters becomes NULL and matches no row.
+                    Sql = Sql + " and JOBPROFILE.JobProfileId in (" + ToIdList(_jobprofileid) + ")";
                 }
                 if (_jobprofilenumber != "")
                 {
@@ -85,7 +85,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.JobProfile
                 {
                     // The profile type is compared as a number after being stripped to digits and
                     // commas.
-                    Sql = Sql + " and JOBPROFILE.JobProfileType = " + ToIdList(_jobprofiletype);
+                    Sql = Sql + " and JOBPROFILE.JobProfileType in (" + ToIdList(_jobprofiletype) + ")";
                 }
 
                 // Paging arguments of -1 return every matching row. The cast requires the executor
@@ -189,19 +189,19 @@ namespace Evrenia.PayrollDAL.CustomeCode.JobProfile
                 {
                     // Each id-style filter is stripped by ToIdList before concatenation, so only
                     // digits and commas are inserted.
-                    Sql = Sql + " and JBPD.JobProfileDetailId = " + ToIdList(_jobprofiledetailid);
+                    Sql = Sql + " and JBPD.JobProfileDetailId in (" + ToIdList(_jobprofiledetailid) + ")";
                 }
                 if (_domainid != "")
                 {
-                    Sql = Sql + " and JBPD.DomainId = " + ToIdList(_domainid);
+                    Sql = Sql + " and JBPD.DomainId in (" + ToIdList(_domainid) + ")";
                 }
                 if (_sectionid != "")
                 {
-                    Sql = Sql + " and JBPD.SectionId = " + ToIdList(_sectionid);
+                    Sql = Sql + " and JBPD.SectionId in (" + ToIdList(_sectionid) + ")";
                 }
                 if (_jobprofileid != "")
                 {
-                    Sql = Sql + " and JBPD.JobProfileId = " + ToIdList(_jobprofileid);
+                    Sql = Sql + " and JBPD.JobProfileId in (" + ToIdList(_jobprofileid) + ")";
                 }
                 if (_particulars != "")
                 {
@@ -211,16 +211,16 @@ namespace Evrenia.PayrollDAL.CustomeCode.JobProfile
                 }
                 if (_objectvieid != "")
                 {
-                    Sql = Sql + " and JBPD.ObjectiveId = " + ToIdList(_objectvieid);
+                    Sql = Sql + " and JBPD.ObjectiveId in (" + ToIdList(_objectvieid) + ")";
                 }
                 if (_kraid != "")
                 {
-                    Sql = Sql + " and JBPD.KRAID = " + ToIdList(_kraid);
+                    Sql = Sql + " and JBPD.KRAID in (" + ToIdList(_kraid) + ")";
                 }
                 if (_jobprofiletype != "")
                 {
                     // The type filter applies to the parent profile (JOBP), not to the detail row.
-                    Sql = Sql + " and JOBP.JobProfileType = " + ToIdList(_jobprofiletype);
+                    Sql = Sql + " and JOBP.JobProfileType in (" + ToIdList(_jobprofiletype) + ")";
                 }
 
                 // Paging arguments of -1 return every matching row. The result is cast to List.
@@ -242,12 +242,13 @@ namespace Evrenia.PayrollDAL.CustomeCode.JobProfile
         }
 
         /// <summary>
-        /// Keeps only digits and commas. For example, "12a,3" becomes "12,3", and null becomes an
-        /// empty string.
+        /// Keeps only digits and commas, dropping empty entries. For example, "12a,3" becomes "12,3",
+        /// and a value with no digits becomes NULL, which matches no row.
         /// </summary>
         private static string ToIdList(string Value)
         {
-            return new string((Value ?? "").Where(c => char.IsDigit(c) || c == ',').ToArray());
+            string ids = string.Join(",", new string((Value ?? "").Where(c => char.IsDigit(c) || c == ',').ToArray()).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+            return ids == "" ? "NULL" : ids;
         }
     }
 }
