@@ -70,6 +70,16 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void AttendanceBasedContractReportTakesTheDaysOfTheChosenPayPeriod()
+        {
+            Db.Exec(@"delete from TMONTHLYATTENDANCE where MONTHLYATTENDANCEID between 34000 and 35999;
+                insert into TMONTHLYATTENDANCE (MONTHLYATTENDANCEID, PAYPERIODID, EMPLOYEEID, MMDETAILID, WORKEDDAYS, PAIDDAYS) values
+                    (34000, 34001, 34010, 34000, 31, 31), (34001, 34001, 34011, 34000, 31, 30);");
+            var Row = ManPowerDAL.GetContractvsPostingReport(1, -1, -1, January(("PayPeriodId", 34001), ("DocumentId", 34000)), Caller.Login()).Single();
+            Assert.Equal((248m, 61m, 187m), (Row.CalculatedDays, Row.PaidDays, Row.Shortage));
+        }
+
+        [Fact]
         public void ContractRegisterListsTheLinesInForceWithThePartOfThePeriodTheyCover()
         {
             var Row = ManPowerDAL.GetContractDetailRegister(-1, -1, January(), Caller.Login()).Single();

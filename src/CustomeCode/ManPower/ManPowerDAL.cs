@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Evrenia.FrameworkDAL.DTO.Login;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.FrameworkDAL.CustomCode.GenericClass;
@@ -47,7 +48,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
             IGenericLazyLoadingFrameDAL GenericNhibernateLazyLoadingFrameDAL = null;
             try
             {
-                string StrQuery = "", payperiodid = "", periodfromdate = "", periodtodate = "";
+                string StrQuery = "", payperiodid = "-1", periodfromdate = "", periodtodate = "";
                 int ouid = -1, reportType = 0;
 
                 if (CriteriaDTO == null)
@@ -63,7 +64,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldName.ToLower() == "payperiodid".ToLower())
                         {
 
-                            payperiodid = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue);
+                            payperiodid = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue).ToString();
                         }
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldName.ToLower() == "reporttype".ToLower())
@@ -79,12 +80,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldName.ToLower() == "periodtodate")
                         {
-                            periodtodate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("yyyy/MM/dd");
+                            periodtodate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                         }
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldName.ToLower() == "periodfromdate")
                         {
-                            periodfromdate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("yyyy/MM/dd");
+                            periodfromdate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -163,7 +164,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                 Set @ouid = -1
                 Set @fromdate = ':periodfromdate'
                 Set @todate   = ':periodtodate'
-                Set @payperiodid = -1
+                Set @payperiodid = (:payperiodid)
 
                 select
                 a.documentid as DocumentId,
@@ -400,12 +401,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldName.ToLower() == "periodtodate")
                         {
-                            periodtodate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("yyyy/MM/dd");
+                            periodtodate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                         }
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldName.ToLower() == "periodfromdate")
                         {
-                            periodfromdate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("yyyy/MM/dd");
+                            periodfromdate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -622,12 +623,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
 
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldName.ToLower() == "periodfromdate")
                     {
-                        periodfromdate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("dd/MMM/yyyy");
+                        periodfromdate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("dd/MMM/yyyy", CultureInfo.InvariantCulture);
                     }
 
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldName.ToLower() == "periodtodate")
                     {
-                        periodtodate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("dd/MMM/yyyy");
+                        periodtodate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldValue)).ToString("dd/MMM/yyyy", CultureInfo.InvariantCulture);
                     }
 
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[count].FieldName.ToLower() == "ougroupid".ToLower())
