@@ -218,8 +218,17 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { "Rig A drilling" }, MonthlyAttendanceDAL.ProjectSelectListBasedOnClient(-1, -1, CriteriaDTO, Login()).Select(Project => Project.Description));
             Assert.Equal(new[] { "RIG" }, MonthlyAttendanceDAL.WorkTypeSelectListBasedOnClient(-1, -1, CriteriaDTO, Login()).Select(WorkType => WorkType.Code));
             Assert.Equal(new[] { "RIG" }, MonthlyAttendanceDAL.WorkTypeSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("ProjectId", 47001)), Login()).Select(WorkType => WorkType.Code));
-            Assert.Empty(MonthlyAttendanceDAL.CrewSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("PeriodFrom", "2025-11-01")), Login()));
+            Assert.Empty(MonthlyAttendanceDAL.CrewSelectListBasedOnClient(-1, -1, Caller.Criteria(("PartyId", 47001), ("PeriodFrom", "2026-05-01")), Login()));
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException>(() => MonthlyAttendanceDAL.ProjectSelectListBasedOnClient(-1, -1, Caller.Criteria(("PeriodFrom", "2026-01-01")), Login()));
+        }
+
+        [Fact]
+        public void PickListsBasedOnClientTakeAPostingThatOverlapsOnlyPartOfThePeriod()
+        {
+            var CriteriaDTO = Caller.Criteria(("PartyId", 47001), ("PeriodFrom", "2026-04-01"), ("PeriodTo", "2026-05-31"));
+            Assert.Equal(new[] { "JM01" }, MonthlyAttendanceDAL.CrewSelectListBasedOnClient(-1, -1, CriteriaDTO, Login()).Select(Employee => Employee.Code));
+            Assert.Equal(new[] { "Rig A drilling" }, MonthlyAttendanceDAL.ProjectSelectListBasedOnClient(-1, -1, CriteriaDTO, Login()).Select(Project => Project.Description));
+            Assert.Equal(new[] { "RIG" }, MonthlyAttendanceDAL.WorkTypeSelectListBasedOnClient(-1, -1, CriteriaDTO, Login()).Select(WorkType => WorkType.Code));
         }
 
         [Fact]

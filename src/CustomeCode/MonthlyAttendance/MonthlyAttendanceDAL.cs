@@ -455,7 +455,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                     }
                     if (Convert.ToString(sortby).ToLower() == "project")
                     {
-                        order += " e.AllocationName";
+                        order += " e.DESCRIPTION";
                     }
                     if (Convert.ToString(sortby).ToLower() == "role")
                     {
@@ -1639,19 +1639,19 @@ GROUP  BY A.TIMESHEETID,
              WHERE 1=1 
 ";
                 queryStr = ApplyCrewSeleclistFilter(queryStr, CriteriaDTO, LoginDTO);
-                // Overlap test: the posting starts before the period starts and ends after the
-                // period ends, as written with PeriodFrom against PLANFROMDATE.
+                // Overlap test: the posting ends on or after the period starts and starts on or
+                // before the period ends, as written with PeriodFrom against PLANTODATE.
                 if (fromdateperiod != "")
                 {
                     queryStr = queryStr + @"
- and vvv.PLANFROMDATE<='" + EscapeSqlLiteral(fromdateperiod) + @"'
+ and vvv.PLANTODATE>='" + EscapeSqlLiteral(fromdateperiod) + @"'
 ";
                 }
 
                 if (todateperiod != "")
                 {
                     queryStr = queryStr + @"
- and vvv.PLANTODATE>='" + EscapeSqlLiteral(todateperiod) + @"'
+ and vvv.PLANFROMDATE<='" + EscapeSqlLiteral(todateperiod) + @"'
 ";
                 }
                 QueryLoad.ExceuteQuery(queryStr, LoginDTO);
@@ -1783,14 +1783,14 @@ GROUP  BY A.TIMESHEETID,
                 if (fromdateperiod != "")
                 {
                     queryStr = queryStr + @"
- and vvv.PLANFROMDATE<='" + EscapeSqlLiteral(fromdateperiod) + @"'
+ and vvv.PLANTODATE>='" + EscapeSqlLiteral(fromdateperiod) + @"'
 ";
                 }
 
                 if (todateperiod != "")
                 {
                     queryStr = queryStr + @"
- and vvv.PLANTODATE>='" + EscapeSqlLiteral(todateperiod) + @"'
+ and vvv.PLANFROMDATE<='" + EscapeSqlLiteral(todateperiod) + @"'
 ";
                 }
                 QueryLoad.ExceuteQuery(queryStr, LoginDTO);
@@ -1898,14 +1898,14 @@ GROUP  BY A.TIMESHEETID,
                 if (fromdateperiod != "")
                 {
                     queryStr = queryStr + @"
- and vvv.PLANFROMDATE<='" + EscapeSqlLiteral(fromdateperiod) + @"'
+ and vvv.PLANTODATE>='" + EscapeSqlLiteral(fromdateperiod) + @"'
 ";
                 }
 
                 if (todateperiod != "")
                 {
                     queryStr = queryStr + @"
- and vvv.PLANTODATE>='" + EscapeSqlLiteral(todateperiod) + @"'
+ and vvv.PLANFROMDATE<='" + EscapeSqlLiteral(todateperiod) + @"'
 ";
                 }
                 QueryLoad.ExceuteQuery(queryStr, LoginDTO);
