@@ -61,6 +61,17 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void SaveOULevelSettingReplacesTheRowOfAUnitWithoutCompOffLeave()
+        {
+            var SettingDTO = Setting(38002, 58);
+            SettingDTO.CompOffLeaveId = 0;
+            Assert.True(OULevelSettingDAL.SaveOULevelSetting(SettingDTO, Caller.Login(38002)));
+            SettingDTO.OULevelSettingRetirementAge = 60;
+            Assert.True(OULevelSettingDAL.SaveOULevelSetting(SettingDTO, Caller.Login(38002)));
+            Assert.Equal(60.0, Db.Scalar("select RETIREMENTAGE from MOULEVELSETTING where OUID = 38002"));
+        }
+
+        [Fact]
         public void SaveOULevelSettingForAllOuWritesEveryActiveUnit()
         {
             OULevelSettingDAL.SaveOULevelSettingForAllOu(Setting(0, 58), Caller.Login(38001));

@@ -477,11 +477,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.OULevelSetting
                 // other value limits it to that unit's row.
                 query = CommonFunctionDAL.ChangedByNamedParam(query,new String[] { "ouid"},new object[]{ OULevelSettingDTO.Id });
                 List<OULevelSettingDTO> OULevelSettingDTOList = (List<OULevelSettingDTO>)GenericLazyLoadingDAL.ExceuteSelectQuery<OULevelSettingDTO>(query, LoginDTO);
+                if (OULevelSettingDTOList.Count == 0)
+                    OULevelSettingDTOList = (List<OULevelSettingDTO>)GenericLazyLoadingDAL.ExceuteSelectQuery<OULevelSettingDTO>(CommonFunctionDAL.ChangedByNamedParam("SELECT OUID AS Id FROM MOULEVELSETTING WHERE (OUID=:ouid or -1=:ouid)", new String[] { "ouid" }, new object[] { OULevelSettingDTO.Id }), LoginDTO);
                 string sqlQuery;
                 // The lookup joins every reference column with a plain inner join, so a stored row
                 // only comes back when every one of its ids resolves. If a row exists but one
-                // reference is missing, the list is empty and the else branch inserts a second row
-                // for the same unit.
+                // reference is missing, a plain lookup on the unit's row decides instead.
                 if (OULevelSettingDTOList.Count > 0)
                 {
                     sqlQuery = " ";
