@@ -57,6 +57,12 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PickListTakesSeveralObjectiveIds()
+        {
+            Assert.Equal(new[] { 38900, 38901 }, ObjectiveDAL.GetSelectListObjective(Caller.Criteria(("ObjectiveId", "38900,38901")), Caller.Login()).Select(Objective => Objective.Id).OrderBy(Id => Id));
+        }
+
+        [Fact]
         public void ObjectiveListReportRatesTheObjectiveAndCountsIt()
         {
             var Row = ObjectiveDAL.GetObjectiveListReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901)), Caller.Login()).Single();
@@ -76,6 +82,14 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var Rows = ObjectiveDAL.GetOKRDetailReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901), ("GoalId", 38951)), Caller.Login());
             Assert.Equal(new[] { ("Close ten deals", 40m), ("Grow sales", 30m) }, Rows.Select(Row => (Row.ObjectiveName, Row.Score)).OrderBy(Row => Row.ObjectiveName));
+        }
+
+        [Fact]
+        public void OKRDetailReportOfAStatusGivesTheOwnersManagerAsEvaluator()
+        {
+            Db.Exec(@"insert into MOBJECTIVE (OBJECTIVEID, OBJECTIVENAME, OWNERID, OBJECTIVESTATUS, PERCENTAGE, WEIGHTAGE) values (38902, 'Train juniors', 38102, 4, 50, 20)");
+            var Row = ObjectiveDAL.GetOKRDetailReport(-1, -1, Caller.Criteria(("ObjectiveId", 38902), ("ObjectiveStatus", 4)), Caller.Login()).Single(Row => Row.ObjectiveId == 38902);
+            Assert.Equal(("E38102", "E38101", "Asha Rao"), (Row.EmployeeCode, Row.EvaluatorCode, Row.Evaluatorname));
         }
 
         [Fact]

@@ -94,7 +94,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Objective
                 // leaves the base query unrestricted on that column.
                 if (ObjectiveId != "")
                 {
-                    qry = qry + " and obj.ObjectiveId = " + ToIdList(ObjectiveId);
+                    qry = qry + " and obj.ObjectiveId in (" + (ToIdList(ObjectiveId) != "" ? ToIdList(ObjectiveId) : "NULL") + ")";
                 }
                 if (objectiveCode != "")
                 {
@@ -799,8 +799,8 @@ and a.TASKID =t.TASKID
             DEPARTMENTCODE as DepartmentCode,
             DEPARTMENTNAME as DepartmentName,
             REPORTINGTOEMPLOYEEID as ReportingToEmployeeId,
-            EMPLOYEECODE as EvaluatorCode,
-            EMPLOYEENAME as Evaluatorname,
+            EvaluatorCode as EvaluatorCode,
+            Evaluatorname as Evaluatorname,
             WORKOUID as WorkOUId,
             ORGANIZATIONUNITCODE as OrganizationUnitCode,
             ORGANIZATIONUNITNAME as OrganizationUnitName
@@ -901,7 +901,7 @@ and a.TASKID =t.TASKID
                  {"ObjectiveId", "o.ObjectiveId"},
                   {"EmployeeId", "b.EmployeeId" },
                    {"ReportingToEmployeeId" , "b.ReportingToEmployeeId"},
-                 { "ObjectiveStatus", "a.ObjectiveStatus"},
+                 { "ObjectiveStatus", "o.ObjectiveStatus"},
                   {"PeriodFromDate", "o.ForPeriodFrom" },
                    {"PeriodToDate", "o.ForPeriodTo" },
                             };
