@@ -482,6 +482,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                             lstOverTimeDailyDTO[i].DateTime31 = _ICommonFunctionFrameDAL.MinutesIntoTime(Convert.ToInt32(lstOverTimeDailyDTO[i].DATE31));
                         }
                     }
+                    objBaseDAL.Commit();
                     return lstOverTimeDailyDTO;
                 }
                 else
@@ -598,7 +599,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
 
 
                     }
-                    // Only the count path commits the lazy-loading session before returning.
+                    // The count path commits the lazy-loading session here before returning.
                     objBaseDAL.Commit();
                     return OverTimeReportDTO;
                 }
@@ -815,6 +816,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                         }
                     }
                 }
+                objBaseLazyLoadDAL.Commit();
                 objBaseLazyLoadDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, true);
                 SqlViewName = @"select overtime.OVERTIMEID as Id,
             overtime.OVERTIMENUMBER as OverTimeNumber,
@@ -1117,6 +1119,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                             lstOverTimeDailyDTO[i].DateTime31 = _ICommonFunctionFrameDAL.MinutesIntoTime(Convert.ToInt32(lstOverTimeDailyDTO[i].DATE31));
                         }
                     }
+                    objBaseDAL.Commit();
                     return lstOverTimeDailyDTO;
                 }
                 else
