@@ -269,6 +269,13 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void SalaryReconciliationWithoutAUnitTakesEveryUnit()
+        {
+            var MarchRow = PayProcessDAL.GETSalaryReconcillationReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001")), Caller.Login(50001)).Single();
+            Assert.Equal(("HO", "MAR26", 29000m, 32000m), (MarchRow.OUCode, MarchRow.PayPeriodCode, MarchRow.PreviousEarnings, MarchRow.TotalEarnings));
+        }
+
+        [Fact]
         public void UndoPayPeriodChecksCountTheProcessesNotYetPostedToAccounts()
         {
             Assert.Equal(1, PayProcessDAL.UndoPayPeriod(50001, 50001, "50001", Caller.Login(50001)).Single().PostNumber);

@@ -485,6 +485,8 @@ group by
   p.payperiodid,pp.ouid, p.PAYPERIODCODE,p.FROMDATE  
 ";
                     
+                    if (OUID == "")
+                        ConvertedFrom = ConvertedFrom.Replace("and pp.ouid   in(:ouid)", "");
                     string []paramnames = { "periodtodate", "ouid", "payperiodid" };
                     object[] val = { ConvertedToDate, OUID, PayPeriodId };
                     // Only :ouid is present in this text. The other names are substituted in the
