@@ -179,6 +179,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void SalaryAbstractEmployeeWiseByMonthReadsTheAddOnForTheBonusFieldNotChosen()
+        {
+            var Months = PayProcessDAL.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT"), ("GBPeriodId", 50001), ("Type", "1"), ("BonusType1", "JQBONUS")), Caller.Login(50001));
+            var MarchRow = Months.Single(Row => Row.EmployeeCode == "E50001" && Row.SubPeriodName == "Mar");
+            Assert.Equal((500m, 2000m), (MarchRow.AddonFieldValue1, MarchRow.AddonFieldValue2));
+        }
+
+        [Fact]
         public void SettlementSheetGivesTheLeaversPayslipWithTheSettlementLinesAndTotal()
         {
             var Sheet = PayProcessDAL.GetSettlementSheetForIndividual(-1, -1, Caller.Criteria(March), Caller.Login(50001)).Single();

@@ -539,8 +539,8 @@ mgcm desg,
                     // all three value slots.
                     if (Type == "1")
                     {
-                        daddonfieldtype = "payprocessaddonon." + BonusType + "\r\n";
-                        ptaddonfieldtype = "payprocessaddonon." + BonusType1 + "\r\n";
+                        daddonfieldtype = "payprocessaddonon." + (BonusType != "" ? BonusType : AddonType) + "\r\n";
+                        ptaddonfieldtype = "payprocessaddonon." + (BonusType1 != "" ? BonusType1 : AddonType) + "\r\n";
                     }
                     else
                     {
