@@ -309,6 +309,36 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void SalaryAbstractSummaryTotalsTheUnitThePayGroupAndTheSharedCostCenters()
+        {
+            // Chitra, of no pay group, makes a second head count group.
+            Db.Exec("insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME) values (50003, 'E50003', 'Chitra Das')");
+            var Overall = PayProcessDAL.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("PayPeriodId", 50001), ("OUId", "50001"), ("SalaryAbstractType", 3)), Caller.Login(50001)).Single();
+            Assert.Equal(("Income tax", 2000m, 30000m), (Overall.FieldName, Overall.FieldValue, Overall.NetSalary));
+            var PayGroup = PayProcessDAL.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("PayPeriodId", 50001), ("OUId", "50001"), ("SalaryAbstractType", 6)), Caller.Login(50001)).Single();
+            Assert.Equal(("CREW", 2000m, 30000m, 2), (PayGroup.Code, PayGroup.FieldValue, PayGroup.NetSalary, PayGroup.TotalCount));
+            Db.Exec("update MGCM set GCMTYPEID = -1799999993 where GCMID = 50007");
+            var Units = PayProcessDAL.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("PayPeriodId", 50001), ("SalaryAbstractType", 2), ("OUType", 0)), Caller.Login(50001));
+            Assert.Equal(("HO", 30000m), Units.Where(Row => Row.FieldName == "Personal Account").Select(Row => (Row.Code, Row.FieldValue)).Single());
+            // Asha's pay is shared by her pattern alone, she has no cost center of her own.
+            Db.Exec(@"update MEMPLOYEE set COSTCENTERID = -1 where EMPLOYEEID = 50001;
+                delete from MBRANCH where BRANCHID between 50000 and 51999;
+                insert into MBRANCH (BRANCHID, BRANCHCODE, BRANCHNAME) values (50001, 'CHN', 'Chennai');
+                update MORGANIZATIONUNIT set BRANCHID = 50001 where OUID = 50001;");
+            var CostCenters = PayProcessDAL.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("PayPeriodId", 50001), ("OUId", "50001"), ("SalaryAbstractType", 7)), Caller.Login(50001));
+            Assert.Equal(new[] { ("DECK", 19200m, 18000m), ("ENG", 12800m, 12000m) }, CostCenters.Select(Row => (Row.Code, Row.TotalEarnings, Row.NetSalary)));
+        }
+
+        [Fact]
+        public void SalaryAbstractSummaryBySubPeriodGivesEachPayPeriodInsideItForTheLoginsUnit()
+        {
+            Db.Exec(@"insert into MGBPERIOD (GBPERIODID, GBPERIODCODE, PERIODTYPE) values (50002, 'H1', 2);
+                insert into MGBPERIODDETAIL (GBPERIODDETAILID, GBPERIODID, SLNO, SUBPERIODNAME, SUBPERIODFROMDATE, SUBPERIODTODATE) values (50004, 50002, 1, 'Spring', '2026-03-01', '2026-04-30');");
+            var Rows = PayProcessDAL.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("GBPeriodId", 50002), ("SalaryAbstractType", 2)), Caller.Login(50001));
+            Assert.Equal(new[] { ("HO", "Spring", "March 2026", 30000m), ("HO", "Spring", "April 2026", 20000m) }, Rows.Select(Row => (Row.Code, Row.SubPeriodName, Row.PayPeriodName, Row.NetSalary)));
+        }
+
+        [Fact]
         public void CostCenterNetSalaryReportSharesThePayOverTheEmployeesCostCenters()
         {
             var CriteriaDTO = Caller.Criteria(("OUId", "50001"), ("PayPeriodId", 50001));

@@ -24,11 +24,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                 int int_PayconfigID = 0;
                 int int_SalaryAbstractType = 0;
                 int gbPeriodId = 0;
-                // The defaults make sure an absent criterion never trips a check. The pay period
-                // starts at -1, so its zero check below fires only when a pay period is sent
-                // explicitly as 0. MonthlyWage starts at -1, so leaving it out takes the
+                // The defaults decide how an absent criterion is checked. The pay period starts
+                // at 0, so its zero check below fires when no pay period is sent or it is sent
+                // as 0. MonthlyWage starts at -1, so leaving it out takes the
                 // non-monthly branch.
-                int int_PayPeriodId = -1;
+                int int_PayPeriodId = 0;
                 string str_OUId = "";
                 string str_EmployeeId = "";
                 // OUTYPE defaults to 1, so the bank-wise breakdown is added only when the request
@@ -112,8 +112,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
 
                 }
                 // A monthly wage value of exactly 0 requires both dates. Any other value,
-                // including none, only requires that the pay period id and both dates are not all
-                // missing at once.
+                // including none, only requires that the pay period id, the sub-period id and both
+                // dates are not all missing at once.
                 if (MonthlyWage == 0)
                 {
                     if (str_PeriodFromDate == "")
@@ -127,7 +127,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                 }
                 else
                 {
-                    if (int_PayPeriodId == 0 && str_PeriodFromDate == "" && str_PeriodToDate == "")
+                    if (int_PayPeriodId == 0 && gbPeriodId == 0 && str_PeriodFromDate == "" && str_PeriodToDate == "")
                     {
                         throw new FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException(FrameworkDAL.CustomCode.ErrorHandling.ExceptionHandlers.ExceptionMessages.UNID0170);
                     }
@@ -282,10 +282,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                    else payconfigurationdetail.FIELDCODE end  end   end  end As FieldName ,
                    payconfigurationdetail.FIELDTYPE as PayConfigurationDetailFieldType ,
                    payconfigurationdetail.OPERATIONTYPE as PayConfigurationDetailOperationType,
-                   Sum(payprocess.totaldays * (case when employee.COSTCENTERID = -1 then 1 else ccpd.ALLOCATIONPERCENTAGE/100.0 end)) AS TotalDays,
-                   Sum(payprocess.workingdays * (case when employee.COSTCENTERID = -1 then 1 else ccpd.ALLOCATIONPERCENTAGE/100.0 end)) AS WorkingDays,
-                   Sum(payprocess.TOTALEARNINGS * (case when employee.COSTCENTERID = -1 then 1 else ccpd.ALLOCATIONPERCENTAGE/100.0 end)) AS TotalEarnings,
-                   Sum(payprocess.TOTALDEDUCTIONS * (case when employee.COSTCENTERID = -1 then 1 else ccpd.ALLOCATIONPERCENTAGE/100.0 end))      AS TotalDeductions,
+                   Sum(payprocess.totaldays * (case when employee.COSTCENTERTYPE = 0 then 1 else ccpd.ALLOCATIONPERCENTAGE/100.0 end)) AS TotalDays,
+                   Sum(payprocess.workingdays * (case when employee.COSTCENTERTYPE = 0 then 1 else ccpd.ALLOCATIONPERCENTAGE/100.0 end)) AS WorkingDays,
+                   Sum(payprocess.TOTALEARNINGS * (case when employee.COSTCENTERTYPE = 0 then 1 else ccpd.ALLOCATIONPERCENTAGE/100.0 end)) AS TotalEarnings,
+                   Sum(payprocess.TOTALDEDUCTIONS * (case when employee.COSTCENTERTYPE = 0 then 1 else ccpd.ALLOCATIONPERCENTAGE/100.0 end))      AS TotalDeductions,
                    Count(*) AS NoofCount,
                    Sum(payprocess.NETSALARY * (case when employee.COSTCENTERTYPE =  0 then 1 else ccpd.ALLOCATIONPERCENTAGE/100.0 end)) AS NetSalary,
                    Sum(payprocess. C2C * (case when employee.COSTCENTERTYPE = 0 then 1 else ccpd.ALLOCATIONPERCENTAGE/100.0 end)) AS C2C,
@@ -463,9 +463,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                 else
                 {
                     // This sub-period template is used for every type when the sub-period id is
-                    // non-zero. :gbperiodid and :ouid are filled in by the named-parameter step
-                    // below. Together, the two FROMDATE conditions match only pay periods starting
-                    // exactly on the sub-period start date. MonthName needs no aggregation because
+                    // non-zero. :gbperiodid is filled in by the named-parameter step below, and
+                    // the OU by the IN lists appended after it. Together, the two FROMDATE conditions match pay periods starting
+                    // within the sub-period. MonthName needs no aggregation because
                     // payperiod.FROMDATE is in every GROUP BY appended for this template.
                     Sqlquery = @"Select 
                     :HeaderReplacePart
@@ -496,10 +496,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                    and orgunit.OUID=payprocess.OUID
                     and employee.employeetypeid=gcm.gcmid and gbperiod.GBPERIODID=perioddetail.GBPERIODID 
                    and gbperiod.GBPERIODID=:gbperiodid
-                   and payprocess.OUID=:ouid
                     and payprocess.IsInternal=1  
                    and payperiod.FROMDATE>=   perioddetail.SUBPERIODFROMDATE
-                    and payperiod.FROMDATE<=   perioddetail.SUBPERIODFROMDATE 
+                    and payperiod.FROMDATE<=   perioddetail.SUBPERIODTODATE 
                 ";
                 }
                 string UserAccessOUId = "";
@@ -675,7 +674,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                         Sqlquery += " group by \r\n";
                         Sqlquery += "orgunit.ORGANIZATIONUNITCODE,orgunit.ORGANIZATIONUNITNAME,\r\n";
                         Sqlquery += "perioddetail.SUBPERIODNAME, payperiod.FROMDATE,payperiod.payperiodname, perioddetail.SlNo\r\n";
-                        Sqlquery += "  order by orgunit.departmentcode, payperiod.FROMDATE\r\n";
+                        Sqlquery += "  order by orgunit.ORGANIZATIONUNITCODE, payperiod.FROMDATE\r\n";
                     }
 
 
@@ -688,6 +687,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                         // The overall abstract has no header columns and no grouping key other
                         // than the field, giving one row per configured field.
                         Sqlquery = Sqlquery.Replace(":HeaderReplacePart", HeaderReplace);
+                        Sqlquery = Sqlquery.Replace(":CountReplacePart", "(Select COUNT(*) As TotalCount   from MEMPLOYEE ) subdept\r\n");
+                        Sqlquery = Sqlquery.Replace(":DownReplacePart", "");
                         Sqlquery += " group by \r\n";
                         Sqlquery += "payconfigurationdetail.slno,case when payconfigurationdetail.FIELDTYPE=0 then addded.FIELDNAME\r\n";
                         Sqlquery += "else  case when payconfigurationdetail.FIELDTYPE=1 then formula.FormulaName else case when payconfigurationdetail.FIELDTYPE=2 then payconfigurationdetail.FIELDCODE\r\n";
@@ -793,7 +794,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                         CountReplace += "(Select COUNT(*) As TotalCount,PAYGROUPID   from MEMPLOYEE group by PAYGROUPID) subdept\r\n";
                         Sqlquery = Sqlquery.Replace(":CountReplacePart", CountReplace);
                         string DownReplacePart = "";
-                        DownReplacePart += "\r\n";
+                        DownReplacePart += "and subdept.PAYGROUPID=employee.PAYGROUPID\r\n";
                         Sqlquery = Sqlquery.Replace(":DownReplacePart", DownReplacePart);
                         Sqlquery += " group by \r\n";
                         Sqlquery += "payprocess.EmployeeId,paygroup.paygroupcode,paygroup.paygroupname,payconfigurationdetail.slno,case when payconfigurationdetail.FIELDTYPE=0 then addded.FIELDNAME\r\n";
@@ -1014,7 +1015,7 @@ ORDER  BY sub.OUID,
 
                     string[] para1 = { "ouid", "payperiodid", "payconfigid", "replacefield" };
                     // The same paging arguments are passed again to this separate query.
-                    object[] values1 = { str_OUId, int_PayPeriodId, int_PayconfigID, BankWiseReplace };
+                    object[] values1 = { str_OUId == "" ? LoginDTO.WorkOUId.ToString() : str_OUId, int_PayPeriodId, int_PayconfigID, BankWiseReplace };
                     Querys = CommonFunctionDAL.ChangedByNamedParam(Querys, para1, values1);
                     List<PayProcessNewDTO> OUWiseBank = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayProcessNewDTO>(Querys, LoginDTO, FirstNumber, MaxResult); GenericLazyLoadingFrameDAL.Commit();
                     for (int i = 0; i < OUWiseBank.Count; i++)
