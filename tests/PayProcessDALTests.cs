@@ -164,6 +164,16 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PaySlipReportTakesItsPeriodFromThePayPeriodAloneOrFromTheDatesAlone()
+        {
+            var ByPayPeriod = JArray.Parse(PayProcessDAL.GetPaySlipReport(-1, -1, Caller.Criteria(("PayPeriodId", 50001), ("PayConfigurationId", 50001), ("OUId", "")), Caller.Login(50001))).Single();
+            Assert.Equal(12m, (decimal)ByPayPeriod["LeaveStatusDTOs"].Single(Leave => (string)Leave["LeaveCode"] == "JQCL")["Opening"]);
+            var ByDates = JArray.Parse(PayProcessDAL.GetPaySlipReport(-1, -1, Caller.Criteria(("MonthlyWage", 0), ("PayConfigurationId", 50001), ("OUId", "50001"),
+                ("PeriodFrom", Epoch(2026, 3, 1)), ("PeriodTo", Epoch(2026, 3, 31))), Caller.Login(50001))).Single();
+            Assert.Equal((30000m, 12m), ((decimal)ByDates["TotalNetSalary"], (decimal)ByDates["LeaveStatusDTOs"].Single(Leave => (string)Leave["LeaveCode"] == "JQCL")["Opening"]));
+        }
+
+        [Fact]
         public void SalaryAbstractEmployeeWiseGivesEachPaidPeriodWithTheChosenAddOnAndTakesTheReportCriteria()
         {
             var Rows = PayProcessDAL.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT")), Caller.Login(50001));

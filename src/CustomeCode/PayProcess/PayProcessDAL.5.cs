@@ -197,13 +197,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                             if (oufilter != "")
                             {
                                 oufilter = string.Join(",", oufilter.Split(',').Select(ou => Convert.ToInt64(ou.Trim())));
+                                // The fragments are only appended when ouid is not empty.
+                                replacefilter += " and  emp.WORKOUID in(" + oufilter + ")";
+                                innerreplace += " and TLEAVE.OUId in(" + oufilter + ")";
+                                leaveinsidereplace += " and  a.OUId in(" + oufilter + ")";
+                                dailyouinsidereplace += " and  TLEAVE.OUId in(" + oufilter + ")";
                             }
-                            // An empty ouid still appends "in()" to these fragments. Keep that in
-                            // mind when the fragments are used.
-                            replacefilter += " and  emp.WORKOUID in(" + oufilter + ")";
-                            innerreplace += " and TLEAVE.OUId in(" + oufilter + ")";
-                            leaveinsidereplace += " and  a.OUId in(" + oufilter + ")";
-                            dailyouinsidereplace += " and  TLEAVE.OUId in(" + oufilter + ")";
                             
                         }
 
@@ -544,10 +543,10 @@ else payconfigurationdetail.FIELDCODE end  end   end  end,payconfigurationdetail
                 //Leave Start here
                 PayPeriod PayPeriod = GenericLazyFrameDAL.Get<PayPeriod>(payperiodid, LoginDTO);
 
-                // From here on, the leave and pay revision queries use the pay period's own dates,
-                // not the criteria's periodfrom and periodto.
-                DateTime From = PayPeriod.FromDate;
-                DateTime To = PayPeriod.ToDate;
+                // From here on, the leave and pay revision queries use the pay period's own dates
+                // when one is loaded, otherwise the criteria's periodfrom and periodto.
+                DateTime From = PayPeriod != null ? PayPeriod.FromDate : DateTime.ParseExact(periodfrom, "dd-MMM-yyyy", null);
+                DateTime To = PayPeriod != null ? PayPeriod.ToDate : DateTime.ParseExact(periodto, "dd-MMM-yyyy", null);
 
                 // The count includes both ends. For example, 1 Jan to 31 Jan gives 30 + 1 = 31
                 // days.
@@ -561,6 +560,15 @@ else payconfigurationdetail.FIELDCODE end  end   end  end,payconfigurationdetail
                 periodfrom = string.Format("{0:dd-MMM-yyyy}", From);
                 periodto = string.Format("{0:dd-MMM-yyyy}", To);
                 allotedtodateto = string.Format("{0:dd-MMM-yyyy}", To);
+                if (leaveavailedperiodfrom == "")
+                {
+                    leaveavailedperiodfrom = periodfrom;
+                }
+                if (leaveavailedperiodto == "")
+                {
+                    leaveavailedperiodto = periodto;
+                    expiredperiodto = periodto;
+                }
 
 
                 ArrayList ArrayList = new ArrayList();
@@ -574,7 +582,7 @@ else payconfigurationdetail.FIELDCODE end  end   end  end,payconfigurationdetail
                 for (int i = 0; i < Leaves.Count; i++)
                 {
                     // The last code closes the CASE with "else 0 end )". If no leave of type 1
-                    // exists, the fragment is left unclosed.
+                    // exists, the fragments are closed after the loops.
                     if (Leaves.Count - 1 == i)
                     {
                         LeaveTakenFields = LeaveTakenFields + " when  '" + Leaves[i].Code + "' then  monthattendaddon.L_" + Leaves[i].Code + "\r\n else 0 end )";
@@ -614,6 +622,12 @@ else payconfigurationdetail.FIELDCODE end  end   end  end,payconfigurationdetail
                     }
                 }
 
+                if (Leaves.Count == 0)
+                {
+                    LeaveTakenFields = LeaveTakenFields + " when '' then 0\r\n else 0 end )";
+                    LeaveOpeningFields = LeaveOpeningFields + " when '' then 0\r\n end )";
+                    AllotedLeaveFields1 = AllotedLeaveFields1 + " when '' then 0\r\n else 0 end )\r\n";
+                }
                 string replacedailyouousfilter = "";
                 string oureplace = "";
                 // With ispaidleave 0 the leave master rows are limited to LeaveType 1.
