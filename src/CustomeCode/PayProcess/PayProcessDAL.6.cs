@@ -346,7 +346,7 @@ where a.GRATUITYGROUPID=c.GRATUITYGROUPID
 -- and d.OuId=:ouid
  and c.GRATUITYGROUPID<>-1
 ";
-                IList<Evrenia.PayrollDAL.DTO.PayProcess.EmployeeGratuityDTO> GratuityGroupFormulaDTO = LazyGenericDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.PayProcess.EmployeeGratuityDTO>(tSql, LoginDTO, FromNumber, MaxResult, null);
+                IList<Evrenia.PayrollDAL.DTO.PayProcess.EmployeeGratuityDTO> GratuityGroupFormulaDTO = LazyGenericDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.PayProcess.EmployeeGratuityDTO>(tSql, LoginDTO, -1, -1, null);
 
                 tSql = @"SELECT Max(C.FORMULACODE) as FormulaCode,MAX(d.FORMULACODE) as  OneDayFormulaCode
 FROM   MEMPLOYEE a,
@@ -359,7 +359,7 @@ WHERE  a.PAYCONFIGURATIONID = b.PAYCONFIGURATIONID
        AND A.EMPLOYEEID <> -1 
        and a.PAYCONFIGURATIONID<>-1
 ";
-                var SalaryGrossFormulaDT = LazyGenericDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.PayProcess.EmployeeGratuityDTO>(tSql, LoginDTO, FromNumber, MaxResult, null);
+                var SalaryGrossFormulaDT = LazyGenericDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.PayProcess.EmployeeGratuityDTO>(tSql, LoginDTO, -1, -1, null);
 
 
 
@@ -501,7 +501,7 @@ WHERE  1=1
        AND a.employeeid = d.employeeid
        AND d.payprocessid = e.payprocessid
        and vvv.Formulaid=formula.FORMULAid
-       and b.years >=vvv.ELIGIBILITYYEARS
+       and (b.years + CASE WHEN b.months > 6 THEN 1 WHEN b.months = 6 AND b.days > 0 THEN 1 ELSE 0 END) >=vvv.ELIGIBILITYYEARS
        --AND a.dateofresignation BETWEEN '01-jun-2018' AND '30-jun-2018' --- from and to date
        AND a.Departmentid = f.Departmentid
        AND a.DESIGNATIONID = g.gcmid
@@ -533,8 +533,8 @@ order by a.EmployeeiD
                 }
                 else
                 {
-                    // The count repeats the eligibility test from the list query. Here it is
-                    // applied to the rounded years instead of b.years.
+                    // The count repeats the eligibility test from the list query. Here too it is
+                    // applied to the rounded years.
                     string SqlPN = @"SELECT 
 count(a.EmployeeId)
 FROM   memployee a
