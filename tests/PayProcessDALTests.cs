@@ -236,6 +236,19 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void ServiceBreakUpAndBonusCountOnlyTheLeaversTheyList()
+        {
+            // Asha, 4 years 2 months in, falls short of the gratuity's 5 years, and her bonus is paid up to the end of March.
+            Db.Exec(@"update MEMPLOYEE set DATEOFJOINING = '2022-01-15' where EMPLOYEEID = 50001;
+                insert into MPAYPERIOD (PAYPERIODID, PERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE, PERIODTYPE) values (50004, 50001, 'BON26', 'Bonus 2026', '2026-01-01', '2026-03-31', 2);
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID) values (50004, 50001, 50004, 50001);");
+            Assert.Empty(PayProcessDAL.GetServiceBreakUpDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001)));
+            Assert.Equal(0, PayProcessDAL.GetServiceBreakUpDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001), true).Single().TotalCount);
+            Assert.Empty(PayProcessDAL.GetBonusDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001)));
+            Assert.Equal(0, PayProcessDAL.GetBonusDetails(-1, -1, Caller.Criteria(LeftInMarch), Caller.Login(50001), true).Single().TotalCount);
+        }
+
+        [Fact]
         public void CrewReconciliationComparesEachPeriodsPayWithThePreviousPeriodOfTheContractBranch()
         {
             var Unit = Caller.Criteria(("OUId", "50001"));

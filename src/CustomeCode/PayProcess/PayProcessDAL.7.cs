@@ -121,6 +121,7 @@ END>=vvv.ELIGIBILITYYEARS
                 {
                     string sql = @" SELECT count(A.EMPLOYEEID)
 FROM   MEMPLOYEE A
+       CROSS apply dbo.Getagesplit(a.employeeid, a.dateofjoining, a.dateofresignation) gratuity
        LEFT OUTER JOIN MGBPERIOD B
          ON( 1 = 1 )
        LEFT OUTER JOIN MGBPERIODDETAIL C
@@ -132,9 +133,24 @@ FROM   MEMPLOYEE A
        MGCM e,
        MDEPARTMENT f,
        MGCM g,TRELIEVING rel
-        ,MORGANIZATIONUNIT ou
+        ,MORGANIZATIONUNIT ou,MGRATUITYGROUP vvv
 WHERE  1 = 1
        ---AND A.WORKOUID =:ouid
+       AND A.GRATUITYGROUPID=vvv.GRATUITYGROUPID
+       and CASE
+  WHEN ( gratuity.years + CASE
+                     WHEN gratuity.months > 6 THEN 1
+                     WHEN gratuity.months = 6
+                          AND gratuity.days > 0 THEN 1
+                     ELSE 0
+                   END ) >= vvv.ELIGIBILITYYEARS THEN ( gratuity.years + CASE
+                                                 WHEN gratuity.months > 6 THEN 1
+                                                 WHEN gratuity.months = 6
+                                                      AND gratuity.days > 0 THEN 1
+                                                 ELSE 0
+                                               END )
+  ELSE 0
+END>=vvv.ELIGIBILITYYEARS
        AND a.DESIGNATIONID = e.GCMID
        AND a.DEPARTMENTID = f.DEPARTMENTID
        AND a.UNITID = g.GCMID 
@@ -307,6 +323,7 @@ WHERE  A.EMPLOYEEID = C.EMPLOYEEID
        AND a.DEPARTMENTID = f.DEPARTMENTID 
        AND a.UNITID = g.GCMID       
       and a.WORKOUID=h.ORGANIZATIONUNITID 
+      and c.FROMDATE>= Isnull(vvv.ToDate,'01-Jan-1899')
    ---and a.WORKOUID IN(:ouid)  
        AND rel.EMPLOYEEID=a.employeeId and rel.SETTLEMENTTYPE in (1,2)
       and a.WORKOUID=ou.OUID
