@@ -71,7 +71,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                 }
                 igenericDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);                
                 string sql = "SELECT Max(C.FORMULACODE) as FormulaCode,MAX(d.FORMULACODE) as  OneDayFormulaCode\r\nFROM   MEMPLOYEE a,\r\n       MPAYCONFIGURATION b,\r\n       MFORMULA c,\r\n       MFORMULA d\r\nWHERE  a.PAYCONFIGURATIONID = b.PAYCONFIGURATIONID\r\n       AND b.STDSALARYGROSSFORMULAID = c.FORMULAID\r\n       AND b.STDONEDAYSALARYFORMULAID = d.FORMULAID\r\n       AND A.EMPLOYEEID <> -1 \r\n       and a.PAYCONFIGURATIONID<>-1\r\n";
-                IList<EmployeeGratuityDTO> l1 = igenericDAL.ExceuteSelectQuery<EmployeeGratuityDTO>(sql, LoginDTO, FromNumber, MaxResult, null);
+                IList<EmployeeGratuityDTO> l1 = igenericDAL.ExceuteSelectQuery<EmployeeGratuityDTO>(sql, LoginDTO, -1, -1, null);
                 // Every later step depends on the pay configuration formulas, so the method stops
                 // with a MethodNotAllowedException when none are found.
                 if (l1.Count == 0)
@@ -112,12 +112,14 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
 
                     // #temp holds each employee's working days and basic pay from the latest
                     // regular pay run per OU. ':basicpay' becomes the addon column name, read from
-                    // the pay configuration. When that name is 'NONE', the CASE yields 0 instead
-                    // of reading addon.F_NONE.
+                    // the pay configuration. When that name is 'NONE', the column reference
+                    // addon.F_NONE is replaced with 0 before the query runs.
                     sss = "SELECT a.EMPLOYEEID,\r\na.OUID,\r\nb.WORKINGDAYS,\r\ncase when ':basicpay'='NONE' then 0 else  addon.F_:basicpay end as BasicPay\r\ninto #temp\r\nFROM   Tpayprocess a,\r\n       TPAYPROCESSADDON addon,\r\n       Mpayperiod b,\r\n       (SELECT a.ouid,\r\n               a.Employeeid,\r\n               Max(C.Todate)Todate\r\n        FROM   Tpayprocess a,\r\n               Mpayperiod c\r\n        WHERE  1 = 1\r\n               AND a.PAYPERIODID = c.PAYPERIODID\r\n               AND c.PERIODTYPE = 0\r\n             --  AND a.employeeid = 15005576\r\n        GROUP  BY a.ouid,\r\n                  a.Employeeid) sub\r\nWHERE  A.payperiodid = b.payperiodid\r\n       AND A.Employeeid = sub.Employeeid\r\n       AND A.ouid = sub.ouid\r\n       AND b.Todate = sub.todate\r\n       --AND a.Employeeid = 15005576\r\n       AND b.periodtype = 0\r\n       AND a.PAYPROCESSID = addon.PAYPROCESSID \r\n";
                     string[] keys = { "onedaysalaryformula", "replace1", "basicpay" };
                     object[] newvalues = { Formula, replace1, basicylist[0].BasicPay };
                     sss = comFun.ChangedByNamedParam(sss, keys, newvalues);
+                    if (Convert.ToString(basicylist[0].BasicPay) == "NONE")
+                        sss = sss.Replace("addon.F_NONE", "0");
                     igenericDAL.ExceuteQuery(sss, LoginDTO, null);
 
                     // Type 0 gives one row per employee and paid leave (LEAVETYPE = 1), with bank
