@@ -403,6 +403,16 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GratuityCountsAPartYearOverSixMonthsTowardsTheEligibility()
+        {
+            Db.Exec("update MEMPLOYEE set DATEOFJOINING = '2021-08-15' where EMPLOYEEID = 50001");
+            var Gratuity = PayProcessDAL.GetGratuityDetails(-1, -1, Caller.Criteria(ResignedInMarch), Caller.Login(50001)).Single();
+            Assert.Equal(("E50001", 4, 5m, 45000m), (Gratuity.EmployeeCode, Gratuity.Years, Gratuity.FinalGratuityYears, Gratuity.FinalGratuityAmount));
+            var Leaver = PayProcessDAL.GetFullAndFinalRegister(-1, -1, Caller.Criteria(ResignedInMarch), Caller.Login(50001)).Single();
+            Assert.Equal((5, 45000m), (Leaver.GratuityYears, Leaver.FinalGratuityAmount));
+        }
+
+        [Fact]
         public void FullAndFinalRegisterGathersTheLeaversGratuityLeaveAndBonus()
         {
             var LeftInMarchCriteria = Caller.Criteria(ResignedInMarch);
@@ -410,6 +420,22 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(("E50001", 6, 54000m), (Leaver.EmployeeCode, Leaver.GratuityYears, Leaver.FinalGratuityAmount));
             Assert.Equal((9m, 5400m, 1666m), (Leaver.LeaveBalance, Leaver.BalanceAmount, Leaver.BonusAmount));
             Assert.Equal(1, PayProcessDAL.GetFullAndFinalRegister(-1, -1, LeftInMarchCriteria, Caller.Login(50001), true).Single().TotalCount);
+        }
+
+        [Fact]
+        public void LeaverReportsGiveALaterPage()
+        {
+            Assert.Empty(PayProcessDAL.GetGratuityDetails(1, 10, Caller.Criteria(ResignedInMarch), Caller.Login(50001)));
+            Assert.Empty(PayProcessDAL.GetFullAndFinalRegister(1, 10, Caller.Criteria(ResignedInMarch), Caller.Login(50001)));
+            Assert.Empty(PayProcessDAL.GetBalanceLeaveDetails(1, 1, 10, Caller.Criteria(("EmployeeId", 50001)), Caller.Login(50001)));
+        }
+
+        [Fact]
+        public void LeaverReportsRunWhenThePaySetupNamesNoBasicPay()
+        {
+            Db.Exec("update MPAYCONFIGURATIONDETAIL set ACTUALFIELDNAME = 'NONE' where PAYCONFIGURATIONDETAILID = 50001");
+            Assert.Equal(9m, PayProcessDAL.GetBalanceLeaveDetails(1, -1, -1, Caller.Criteria(("EmployeeId", 50001)), Caller.Login(50001)).Single().LeaveBalance);
+            Assert.Equal(54000m, PayProcessDAL.GetFullAndFinalRegister(-1, -1, Caller.Criteria(ResignedInMarch), Caller.Login(50001)).Single().FinalGratuityAmount);
         }
     }
 }

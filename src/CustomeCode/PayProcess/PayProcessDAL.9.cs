@@ -66,7 +66,7 @@ where a.GRATUITYGROUPID=c.GRATUITYGROUPID
 -- and d.OuId=:ouid
  and c.GRATUITYGROUPID<>-1
 ";
-                IList<EmployeeGratuityDTO> GratuityGroupdtlList = GenericDAO.ExceuteSelectQuery<EmployeeGratuityDTO>(SQL1, LoginDTO, FromNumber, MaxResult);
+                IList<EmployeeGratuityDTO> GratuityGroupdtlList = GenericDAO.ExceuteSelectQuery<EmployeeGratuityDTO>(SQL1, LoginDTO, -1, -1);
 
                 SQL1 = @"SELECT Max(C.FORMULACODE) as FormulaCode,MAX(d.FORMULACODE) as  OneDayFormulaCode
 FROM   MEMPLOYEE a,
@@ -79,7 +79,7 @@ WHERE  a.PAYCONFIGURATIONID = b.PAYCONFIGURATIONID
        AND A.EMPLOYEEID <> -1 
        and a.PAYCONFIGURATIONID<>-1
 ";
-                IList<EmployeeGratuityDTO> SalaryGrossdtlList = GenericDAO.ExceuteSelectQuery<EmployeeGratuityDTO>(SQL1, LoginDTO, FromNumber, MaxResult);
+                IList<EmployeeGratuityDTO> SalaryGrossdtlList = GenericDAO.ExceuteSelectQuery<EmployeeGratuityDTO>(SQL1, LoginDTO, -1, -1);
                 string d = "";
                 string s2 = "";
                 if (GratuityGroupdtlList.Count == 0)
@@ -201,7 +201,7 @@ WHERE  1=1
        AND a.employeeid = d.employeeid
        AND d.payprocessid = e.payprocessid
        and vvv.Formulaid=formula.FORMULAid
-       and b.years >=vvv.ELIGIBILITYYEARS
+       and (b.years + CASE WHEN b.months > 6 THEN 1 WHEN b.months = 6 AND b.days > 0 THEN 1 ELSE 0 END) >=vvv.ELIGIBILITYYEARS
        --AND a.dateofresignation BETWEEN '01-jun-2018' AND '30-jun-2018' --- from and to date
        AND a.Departmentid = f.Departmentid
        AND a.DESIGNATIONID = g.gcmid
@@ -263,6 +263,8 @@ WHERE  A.payperiodid = b.payperiodid
                 object[] oSQLValueList = { s2, BasicPay };
 
                 SQL1 = ComFun.ChangedByNamedParam(SQL1, oSQLFieldList, oSQLValueList);
+                if (BasicPay == "NONE")
+                    SQL1 = SQL1.Replace("addon.F_NONE", "0");
 
                 GenericDAO.ExceuteQuery(SQL1, LoginDTO);
                 #endregion
