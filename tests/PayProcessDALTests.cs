@@ -371,6 +371,13 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void CostCenterNetSalaryReportWithoutAUnitTakesTheLoginsUnit()
+        {
+            var Rows = PayProcessDAL.GetCostCenterNetSalaryReport(-1, -1, Caller.Criteria(("PayPeriodId", 50001)), Caller.Login(50001));
+            Assert.Equal(new[] { ("DECK", 18000m), ("ENG", 12000m) }, Rows.Select(Row => (Row.CostCenterCode, Row.FinalSalary)));
+        }
+
+        [Fact]
         public void CashAndBankStatementListsThePeriodsPayWithTheBankAndContract()
         {
             var Period = Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001"));

@@ -75,7 +75,6 @@ from
   MCOSTCENTERPATTERN costpatt,MCOSTCENTERPATTERNDETAIL costdtl,MCOSTCENTER COSTEMPLOYEE
 where 1=1 
     AND payprocess.EmployeeId=employee.EmployeeId 
-    AND payprocess.OUId=:ouid 
     AND payprocess.PayPeriodId=payperiod.PayPeriodId 
      AND costdtl.CostCenterId=costcenter.COSTCENTERID 
      AND COSTEMPLOYEE.COSTCENTERID=employee.COSTCENTERID
@@ -436,7 +435,14 @@ where 1=1
 
                 // Rows are ordered by pay mode, then bank, then branch, so cash and bank payouts
                 // come out grouped for the statement.
-                Hql = Hql + "employee.PayMode,gcm.GCMName,bankbranch.BankBranchName\r\n";
+                if (StaffType != 0)
+                {
+                    Hql = Hql + "employee.PayMode,gcm.Name,bankbranch.BankBranchName\r\n";
+                }
+                else
+                {
+                    Hql = Hql + "employee.PayMode,gcm.GCMName,bankbranch.BankBranchName\r\n";
+                }
 
                 if (!Count)
                 {
