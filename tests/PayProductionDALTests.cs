@@ -36,6 +36,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PickListFindsByTheEmployeeAloneAndGivesTheAskedPage()
+        {
+            var Ravi = PayProductionDAL.GetSelectListPayProduction(-1, -1, Caller.Criteria(("BizTransactionTypeId", 7), ("EmployeeName", "ravi")), Caller.Login());
+            Assert.Equal("PP-1/P44002", Assert.Single(Ravi.Select(Production => Production.Number + "/" + Production.EmployeeCode)));
+            Assert.Equal(2, PayProductionDAL.GetSelectListPayProduction(0, 2, Caller.Criteria(("BizTransactionTypeId", 7)), Caller.Login()).Count);
+        }
+
+        [Fact]
         public void DeletePayProductionGivesTheStatementsThatRemoveTheEntryAndItsLines()
         {
             Caller.Run(PayProductionDAL.DeletePayProduction(44001));

@@ -109,10 +109,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProduction
                     SQLString = commonFuctionDAL.ChangedByNamedParam(SQLString, ParameterDeclarationName, ValueToBeChanged);
                         
                    
-                    // An empty criterion becomes '%%', which matches every non-null value. With
-                    // the three tests joined by OR, an empty number filter alone matches any entry
-                    // whose number is not null.
-                    SQLString = SQLString + " and (p.PAYPRODUCTIONNUMBER like'%" + EscapeSqlLiteral(Number) + "%' or emp.EMPLOYEECODE like '%"+EscapeSqlLiteral(EmployeeCode)+"%' or emp.EMPLOYEENAME like '%"+EscapeSqlLiteral(EmployeeName)+"%')";
+                    // An empty criterion becomes '%%', which matches every non-null value. A blank
+                    // criterion is left out of the OR group when another one is given; with all
+                    // three blank, any entry whose number is not null matches.
+                    bool AnyText = !string.IsNullOrEmpty(Number) || !string.IsNullOrEmpty(EmployeeCode) || !string.IsNullOrEmpty(EmployeeName);
+                    SQLString = SQLString + " and (" + (AnyText && string.IsNullOrEmpty(Number) ? "1=0" : "p.PAYPRODUCTIONNUMBER like'%" + EscapeSqlLiteral(Number) + "%'") + " or " + (AnyText && string.IsNullOrEmpty(EmployeeCode) ? "1=0" : "emp.EMPLOYEECODE like '%"+EscapeSqlLiteral(EmployeeCode)+"%'") + " or " + (AnyText && string.IsNullOrEmpty(EmployeeName) ? "1=0" : "emp.EMPLOYEENAME like '%"+EscapeSqlLiteral(EmployeeName)+"%'") + ")";
 
                     // A zero id, unit, status or type means "no filter" for that field.
                     if (Id != 0)
@@ -153,7 +154,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProduction
               from #payprodtemp 
                
 ";
-                    List<PayProductionPicklistDTO> LstPayProductionPicklistDTO = (List<PayProductionPicklistDTO>)LazyDAL.ExceuteSelectQuerySameSession<PayProductionPicklistDTO>(SQLString, LoginDTO, -1, -1, (EventLogDTO)null);
+                    List<PayProductionPicklistDTO> LstPayProductionPicklistDTO = (List<PayProductionPicklistDTO>)LazyDAL.ExceuteSelectQuerySameSession<PayProductionPicklistDTO>(SQLString, LoginDTO, FirstNumber, MaxResult, (EventLogDTO)null);
                     // Commits only after the temporary table has been read back.
                     LazyDAL.Commit();
                     return LstPayProductionPicklistDTO;
