@@ -140,6 +140,16 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void ArrearCalculationCheckGivesTheLaterRevisionsOfEveryEntry()
+        {
+            var Kiran = Revision(42198, new DateTime(2025, 12, 1), new DateTime(2025, 12, 1));
+            Kiran.EmployeeId = 42131;
+            Kiran.PayRevisionNature = 1;
+            var Later = PayRevisionDAL.ArrearCalculationCheck(new List<PayRevisionDTO> { Revision(42199, new DateTime(2026, 1, 1), new DateTime(2026, 1, 1)), Kiran }, Caller.Login(42101));
+            Assert.Equal(new[] { 42150, 42151, 42152 }, Later.Select(Row => Row.PayRevisionId));
+        }
+
+        [Fact]
         public void PayRevisionPickListsMatchTheTextAndTheNature()
         {
             var Normal = PayRevisionDAL.PayRevisionSelectListEmployee(Caller.Criteria(("BizTransactionTypeId", 42140), ("EmployeeName", "meera")), Caller.Login(42101));

@@ -573,6 +573,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
             IGenericLazyLoadingFrameDAL genLazyLoad = null;
             ICommonFunctionFrameDAL comFun = new CommonFunctionFrameDAL();
             IList<Evrenia.PayrollDAL.Poco.PayRevision> result = new List<PayRevision>();
+            List<PayRevision> allResult = new List<PayRevision>();
 
             try
             {
@@ -648,11 +649,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                             result = new List<PayRevision>();
                         }
                     }
+                    allResult.AddRange(result);
                 }
                 List<PayRevisionDTO> PayRevisionDTONew = new List<PayRevisionDTO>();
-                for (int i = 0; i < result.Count; i++)
+                for (int i = 0; i < allResult.Count; i++)
                 {
-                    PayRevisionDTO Dto = comFun.GenericConversionPocoToDTo<PayRevisionDTO>(result[i]);
+                    PayRevisionDTO Dto = comFun.GenericConversionPocoToDTo<PayRevisionDTO>(allResult[i]);
                     PayRevisionDTONew.Add(Dto);
                 }
                 genLazyLoad.Commit();
