@@ -112,8 +112,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
                     SqlCount = ApplyCriteriaForLoadPaySlipIssue(SqlCount, LoginDTO.UserCriteriaDTO, LoginDTO);
                     PaySlipIssueDTO countObj = new PaySlipIssueDTO();
 
-                    // The count path does not close the connection here, unlike the list path.
+                    // The connection is closed after the count, as on the list path.
                     int count = GenericNhibernateSPFrameDAL.TotalCountSql(SqlCount, LoginDTO, true);
+                    GenericNhibernateSPFrameDAL.CloseConnection();
                     countObj.NumberOfRecords = count;
                     List<PaySlipIssueDTO> PaySlipIssueDTOList = new List<PaySlipIssueDTO>();
                     PaySlipIssueDTOList.Add(countObj);
@@ -342,9 +343,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
                 // the query.
                 Sql = ApplyCriteriaForGetPaySlipIssue(Sql, CriteriaDTO, LoginDTO);
                 Sql = ApplyCriteriaForGetPaySlipIssue(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
-                // The connection is closed only on failure. On success it is left open.
+                // The connection is closed after the rows have been read, and also on failure.
                 GenericNhibernateSPFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
                 List<PaySlipIssueDTO> PaySlipIssueDTOList = (List<PaySlipIssueDTO>)GenericNhibernateSPFrameDAL.ExceuteSelectQuery<PaySlipIssueDTO>(Sql, LoginDTO, -1, -1);
+                GenericNhibernateSPFrameDAL.CloseConnection();
                 return PaySlipIssueDTOList;
             }
             catch (Exception _exc)
