@@ -96,6 +96,23 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PayTaxTypeReportsCountTheCalculationsAndTheMaps()
+        {
+            var TaxTypeCriteria = Caller.Criteria(("PayTaxTypeId", 31031));
+            Assert.Equal((1, 1), (PayTaxTypeDAL.GetPayTaxTypeReports(1, -1, -1, TaxTypeCriteria, Caller.Login(), true).Single().NumberOfRecords,
+                PayTaxTypeDAL.GetPayTaxTypeReports(2, -1, -1, TaxTypeCriteria, Caller.Login(), true).Single().NumberOfRecords));
+        }
+
+        [Fact]
+        public void PeriodWiseSalaryDetailReportPivotsTheFieldsOfAnEmployeeWithACommaInTheName()
+        {
+            Db.Exec("update MEMPLOYEE set EMPLOYEENAME = 'Rao, Asha' where EMPLOYEEID = 31021");
+            var AprilOfAsha = JArray.Parse(PayTaxTypeDAL.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()))
+                .Single(Row => ((string)Row["EmployeeCode"]).Contains("E31021") && ((string)Row["PayperiodCode"]).Contains("April"));
+            Assert.Equal((30000m, 12000m), ((decimal)AprilOfAsha["Basic"], (decimal)AprilOfAsha["HRA"]));
+        }
+
+        [Fact]
         public void PeriodWiseSalaryDetailReportPivotsTheFieldsPerEmployeeAndPayPeriod()
         {
             var Rows = JArray.Parse(PayTaxTypeDAL.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()))

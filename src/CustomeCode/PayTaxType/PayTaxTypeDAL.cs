@@ -567,6 +567,27 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxType
                      and a.PAYTAXTYPEID =b.PAYTAXTYPEID 
                      and a.PERIODID =c.PERIODID
 ";
+                    if (Type == 1) //Calculation
+                    {
+                        hql = @"select
+                   count( a.PayTaxTypeId) as PayTaxTypeId
+               from MPAYTAXTYPE a,MPAYTAXTYPECALCULATION b,MPERIOD c
+               where 1=1
+                     and a.PAYTAXTYPEID =b.PAYTAXTYPEID 
+                     and a.PERIODID =c.PERIODID
+";
+                    }
+                    else if (Type == 2) //Map
+                    {
+                        hql = @"select
+                   count( a.PayTaxTypeId) as PayTaxTypeId
+               from MPAYTAXTYPE a,MPAYTAXTYPEDETAIL b,MPERIOD c,MPAYTAXTYPEDETAILSETTING d
+               where 1=1
+                     and a.PAYTAXTYPEID =b.PAYTAXTYPEID 
+                     and b.PAYTAXTYPEDETAILID =d.PAYTAXTYPEDETAILID 
+                     and a.PERIODID =c.PERIODID
+";
+                    }
                 }
 
                 //Filter Value
@@ -806,10 +827,10 @@ select @query  as AddOnFieldFieldDescription
                             ConvertedJSON = ConvertedJSON.Replace("[", "");
                             ConvertedJSON = ConvertedJSON.Replace("]", "");
 
-                            string[] SplittedArray = ConvertedJSON.Split(',');
+                            string[] SplittedArray = SplitJsonValues(ConvertedJSON);
 
                             // Each pivoted row is serialized to JSON, its brackets stripped and
-                            // the result split on commas. The parts must be the three fixed
+                            // the result split on the commas between values. The parts must be the three fixed
                             // columns plus one per add-on field, otherwise the row is rejected.
                             // For example, with add-on fields "Basic" and "HRA" every row must
                             // split into 5 parts.
@@ -880,5 +901,31 @@ select @query  as AddOnFieldFieldDescription
                 GenericFrameDAL = null;
             }
         }//GetPeriodWiseSalaryDetailReport
+
+        private static string[] SplitJsonValues(string Json)
+        {
+            List<string> Parts = new List<string>();
+            bool InString = false;
+            int Start = 0;
+            for (int i = 0; i < Json.Length; i++)
+            {
+                if (InString && Json[i] == '\\')
+                {
+                    i++;
+                    continue;
+                }
+                if (Json[i] == '"')
+                {
+                    InString = !InString;
+                }
+                else if (Json[i] == ',' && !InString)
+                {
+                    Parts.Add(Json.Substring(Start, i - Start));
+                    Start = i + 1;
+                }
+            }
+            Parts.Add(Json.Substring(Start));
+            return Parts.ToArray();
+        }
     }//PayTaxTypeDAL
 }//Namespace
