@@ -60,6 +60,18 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void AmountAndModesOfAnActivityNotBasedOnCityClassNeedNoCity()
+        {
+            Db.Exec(@"insert into MACTIVITY (ACTIVITYID, ACTIVITYCODE, ACTIVITYNAME, ISCITYCLASS, ISGRADE, ISDISTANCE, ISTRAVEL, ISMODE, ISVEHICLETYPE) values
+                    (36002, 'LOC', 'Local conveyance', 1, 0, 1, 0, 0, 0);
+                insert into MPOLICYVERSIONDETAIL (POLICYVERSIONDETAILID, POLICYVERSIONID, SLNO, HEADID, CITYCLASSID, SALARYGRADEID, MODEID, VEHICLETYPEID, AMOUNT) values
+                    (36004, 36001, 3, 36002, -1, 36041, 36043, 36045, 800);");
+            var January = Caller.Criteria(("ActivityId", 36002), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"));
+            Assert.Equal(800m, PolicyDAL.GetGradeBasedPolicyAmount(-1, -1, January, Caller.Login()).Single().EligibleAmount);
+            Assert.Equal("AIR", PolicyDAL.ModeAndVehiclePicklistBasedonPolicyVersion(0, -1, -1, January, Caller.Login()).Single().Code);
+        }
+
+        [Fact]
         public void ModeAndVehiclePicklistListsTheModesOrTheVehiclesOfAModeThatThePolicyAllows()
         {
             var January = Caller.Criteria(("ActivityId", 36001), ("CityId", 36001), ("EmployeeId", 36001), ("AsOnDate", "15-Jan-2026"));

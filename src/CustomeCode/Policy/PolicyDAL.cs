@@ -348,7 +348,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Policy
             activityid=@activityid
 
          
-             select @cityclassid=case when @IScityclass=0 then cityclassid else -1 end  from mcity where cityid = @cityid
+             select @cityclassid=case when @IScityclass=0 then (select cityclassid from mcity where cityid = @cityid) else -1 end
           
              select @Salarygradeid=case when @ISgrade=0 then salarygradeid else -1 end  from memployee where employeeid = @employeeid   -- function
 
@@ -541,7 +541,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Policy
             activityid=@activityid
 
          
-             select @cityclassid=case when @IScityclass=0 then cityclassid else -1 end  from mcity where cityid = @cityid
+             select @cityclassid=case when @IScityclass=0 then (select cityclassid from mcity where cityid = @cityid) else -1 end
           
              select @Salarygradeid=case when @ISgrade=0 then salarygradeid else -1 end  from memployee where employeeid = @employeeid   -- function
 
