@@ -349,8 +349,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.Selection
 					  }
 					 
 				var lst_Selection = _GenericLazyLoadingFrameDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.Selection.SelectionApplicantPicklistDTO>(strQuery, LoginDTO) as System.Collections.Generic.List<Evrenia.PayrollDAL.DTO.Selection.SelectionApplicantPicklistDTO>;
+				_GenericLazyLoadingFrameDAL.Commit ();
 				return lst_Selection;
 			} catch (Exception _Exception) {
+				if (_GenericLazyLoadingFrameDAL != null) {
+					_GenericLazyLoadingFrameDAL.Rollback ();
+				}
 				throw _Exception;
 			} finally {
 				_GenericLazyLoadingFrameDAL = null;
