@@ -146,6 +146,13 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GetSelectListServiceBasedOnEmployeeGivesTheBranchCodeAndName()
+        {
+            var Main = ServiceRuleDAL.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201)), Caller.Login()).Single(Row => Row.Id == 45041);
+            Assert.Equal(("CLI-DXB", "Dubai yard"), (Main.PartyBranchCode, Main.PartyBranchName));
+        }
+
+        [Fact]
         public void GetMINMAXRateReportListsTheRateVersionsOfActiveRules()
         {
             var Party = Caller.Criteria(("PartyId", 45001));
@@ -172,6 +179,15 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(1, Summary.NumberOfEmployees);
             Assert.Equal(1, Summary.Billed);
             Assert.Equal(4800m, Summary.CalculatedBillValue);
+        }
+
+        [Fact]
+        public void TimeSheetVsPayBillSummaryOfARuleWithoutABillRateGivesAZeroMarginPercent()
+        {
+            Db.Exec("update MSERVICERULEVERSION set BILLRATE = 0 where SERVICERULEID = 45041");
+            var January = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("PeriodToDate", Epoch(2026, 1, 31)));
+            var Summary = Assert.Single(ServiceRuleDAL.GetTimeSheetVsPayBillReport(1, -1, -1, January, Caller.Login()));
+            Assert.Equal((0m, 0m), (Summary.CalculatedBillValue, Summary.CalcMarginPercentMD));
         }
     }
 }

@@ -1823,8 +1823,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                     "        c.ReferenceNumber as SONumber,\r\n" +
                     "        P.PARTYCODE as PartyCode ,\r\n" +
                     "        P.PARTYNAME as PartyName,\r\n" +
-                    "        PB.PARTYBRANCHNAME as PartyBranchCode ,\r\n" +
-                    "        PB.PARTYBRANCHCODE as PartyBranchName,\r\n" +
+                    "        PB.PARTYBRANCHCODE as PartyBranchCode ,\r\n" +
+                    "        PB.PARTYBRANCHNAME as PartyBranchName,\r\n" +
                     "        I.ITEMCODE as RoleCode,\r\n" +
                     "        I.ITEMNAME as RoleName,\r\n" +
                     "        Case when isnull(wr.wageruleid,-1) = -1 then 'Wage Rule Not set' else 'Wage Rule set' end as  WRstatus,\r\n" +
@@ -2359,8 +2359,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                         "               sum(case when a.slno=1 then a.BillValue else 0 end) BillValue,\r\n" +
                         "               sum(a.yardbillvalue+a.sitebillvalue+a.othersbillvalue)  CalculatedBillValue,\r\n" +
                         "               sum(a.yardbillvalue+a.sitebillvalue+a.othersbillvalue)  - sum(a.payearnings)  CalcMargin,\r\n" +
-                        "               round((sum(a.yardbillvalue+a.sitebillvalue+a.othersbillvalue)  - sum(a.payearnings))\r\n" +
-                        "               /sum(a.yardbillvalue+a.sitebillvalue+a.othersbillvalue)*100,2)   CalcMarginPercentMD ,\r\n" +
+                        "               case when sum(a.yardbillvalue+a.sitebillvalue+a.othersbillvalue) <> 0 then round((sum(a.yardbillvalue+a.sitebillvalue+a.othersbillvalue)  - sum(a.payearnings))\r\n" +
+                        "               /sum(a.yardbillvalue+a.sitebillvalue+a.othersbillvalue)*100,2) else 0 end   CalcMarginPercentMD ,\r\n" +
                         "               case when sum(a.payearnings) <> 0 then round((sum(a.yardbillvalue+a.sitebillvalue+a.othersbillvalue)  - sum(a.payearnings))\r\n" +
                         "               /sum(a.payearnings)*100,2) else 0 end  CalcMarginPercentMU ,             \r\n" +
                         "               sum(case when a.slno=1 then a.BillValue else 0 end) -\r\n" +
