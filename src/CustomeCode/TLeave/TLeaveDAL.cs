@@ -399,7 +399,7 @@ leavedetail.LEAVEID=leave.LEAVEID and emp.EMPLOYEEID=leavedetail.EMPLOYEEID and 
                 // condition is absent.
                 if (TypeOfLeave != "")
                 {
-                    Query += " and leave.TypeOfLeave =:typeofleave \r\n";
+                    Query += " and leave.TypeOfLeave =':typeofleave' \r\n";
                 }
 
                 string[] FilterParameterName = new string[] {
@@ -408,7 +408,7 @@ leavedetail.LEAVEID=leave.LEAVEID and emp.EMPLOYEEID=leavedetail.EMPLOYEEID and 
 };
                 Object[] FilterValue = new Object[] {
                        BizTransactionTypeId
-                       ,TypeOfLeave
+                       ,EscapeSqlLiteral(TypeOfLeave)
 };
 
                 Query = CommonFunctionFrameDAL.ChangedByNamedParam(Query, FilterParameterName, FilterValue);
