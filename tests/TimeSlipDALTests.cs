@@ -77,5 +77,14 @@ namespace Evrenia.PayrollDAL.Tests
             var Month = TimeSlipDAL.GetTimeSlipSummary(February, Caller.Login(36001)).Single();
             Assert.Equal((2026, 2, 3, -1, 3.25m, 0.75m), (Month.YearPart, Month.MonthPart, Month.PermissionTakenTimes, Month.BalanceTimes, Month.TimeSlipDuration, Month.BalanceHours));
         }
+
+        [Fact]
+        public void TimeSlipSummaryCoversTheListedEmployeesOrEveryEmployee()
+        {
+            var Listed = Caller.Criteria(("PeriodFromDate", Epoch(2026, 2, 1)), ("PeriodToDate", Epoch(2026, 3, 31)), ("EmployeeId", "36001,36002"));
+            Assert.Equal(new[] { 36001, 36002 }, TimeSlipDAL.GetTimeSlipSummary(Listed, Caller.Login(36001)).Select(Month => Month.EmployeeId));
+            var Every = Caller.Criteria(("PeriodFromDate", Epoch(2026, 2, 1)), ("PeriodToDate", Epoch(2026, 3, 31)));
+            Assert.Equal(new[] { 36001, 36002 }, TimeSlipDAL.GetTimeSlipSummary(Every, Caller.Login(36001)).Select(Month => Month.EmployeeId));
+        }
     }
 }

@@ -422,8 +422,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.TimeSlip
                     }
                 }
                 // If no OU is given in the criteria, the query falls back to the login's work OU.
-                // An empty employee id is not given a fallback. It goes through ToIdList
-                // unchanged.
+                // An empty employee id is not given a fallback. The employee condition is then
+                // left out below.
                 if (ou == "")
                 {
                     ou = Convert.ToString(LoginDTO.WorkOUId);                    
@@ -481,10 +481,17 @@ namespace Evrenia.PayrollDAL.CustomeCode.TimeSlip
                 and timeslip.ATTENDANCEDATE<=':periodtodate' 
                 and (timeslip.OUID in (:ouids)) 
                 and (biztransactiontype.BIZTRANSACTIONCLASSID in (-1399999975)) 
-                and employee.EMPLOYEEID =:employeeid
+                and (employee.EMPLOYEEID in (:employeeid))
                 group by DATEPART(year, timeslip.TIMESLIPDATE), DATEPART(month, timeslip.TIMESLIPDATE), timeslip.EMPLOYEEID, employee.EMPLOYEECODE , employee.EMPLOYEENAME
                 order by DATEPART(year, timeslip.TIMESLIPDATE), DATEPART(month, timeslip.TIMESLIPDATE)
 ";
+
+                // Without an employee id the summary covers every employee, so the employee
+                // condition is taken out of the query.
+                if (string.IsNullOrWhiteSpace(EmployeeId))
+                {
+                    Hql = Hql.Replace("and (employee.EMPLOYEEID in (:employeeid))", "");
+                }
 
                 // The period dates are already wrapped in quotes in the SQL text. They are passed
                 // as strings in dd/MMM/yyyy form, and the ids are passed through ToIdList so that
