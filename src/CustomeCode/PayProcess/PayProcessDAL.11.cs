@@ -598,6 +598,7 @@ and a.payperiodid	=  leaveinc.payperiodid
                 int TotalRecordsCount = CGenericLazyLoadingFrameDAL.TotalCountSqlSameSession(ConvertedFrom, LoginDTO, false);
                 dto.NumberOfRecords = TotalRecordsCount;
                 dtoList.Add(dto);
+                CGenericLazyLoadingFrameDAL.Commit();
                 return dtoList;
             }
             catch (Exception Exceptions)

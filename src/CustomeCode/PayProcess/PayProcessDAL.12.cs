@@ -297,6 +297,7 @@ and mc.countryid=pa.countryid
 
                     ObjCountDTO.NumberOfRecords = TotalCount;
                     CountReturnListDTO.Add(ObjCountDTO);
+                    GenericObjILazyNHibernateFrameDAL.Commit();
 
                     return CountReturnListDTO;
                 }
