@@ -369,7 +369,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     // First pass for Type 4. It copies leave rows for the open pay period into the
                     // session temp table #temp. Only dates before today count. The pay period is
                     // the row of PERIODTYPE 0 whose date range contains today. It applies when its
-                    // APPLICABLEPAYCONFIGIDS text contains the employee's pay configuration id, or
+                    // APPLICABLEPAYCONFIGIDS list holds the employee's pay configuration id, or
                     // when it equals '-1'.
                     Sql = @"select CONVERT(varchar,Attendancedate,6) as AttendanceDate,EmployeeCode,EmployeeName,
                         a.employeeid as EmployeeId,
@@ -384,7 +384,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                          and a.LEAVEID =ou.ABSENTLEAVEID
                          and a.previousdaytype = 0 
                          and b.PAYCONFIGURATIONID=d.PAYCONFIGURATIONID
-                         and  (e.APPLICABLEPAYCONFIGIDS like '%'+cast(d.PAYCONFIGURATIONID as varchar(20)) +'%' or e.APPLICABLEPAYCONFIGIDS='-1')
+                         and  (','+e.APPLICABLEPAYCONFIGIDS+',' like '%,'+cast(d.PAYCONFIGURATIONID as varchar(20)) +',%' or e.APPLICABLEPAYCONFIGIDS='-1')
                          and  cast( GETDATE()  as date) between  e.FROMDATE and e.TODATE
                          and e.PERIODTYPE=0
                          and a.attendancedate >= e.FROMDATE

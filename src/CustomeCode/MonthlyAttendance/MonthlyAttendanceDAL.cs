@@ -2374,7 +2374,7 @@ GROUP  BY A.TIMESHEETID,
                             and aa.MMDETAILID=dd.DOCUMENTDETAILID 
 		                    and dd.DOCUMENTID=ee.DOCUMENTID      
 		                  -- and b.PAYPERIODID=-1499999899
-                           and bb.APPLICABLEPAYCONFIGIDS like '%'+ cast(cc.payconfigurationid as varchar(20))+'%'
+                           and ','+bb.APPLICABLEPAYCONFIGIDS+',' like '%,'+ cast(cc.payconfigurationid as varchar(20))+',%'
                             and bb.applicableouids like '%'+ cast(ee.ouid as varchar(20))+'%'        
                )postpos
 
