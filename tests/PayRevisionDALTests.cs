@@ -160,6 +160,13 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void FixedPayRevisionPickListSearchedByEmployeeNameAloneLeavesOutOtherEmployees()
+        {
+            // PR-152 is Kiran's; Meera has no fixed revision.
+            Assert.Empty(PayRevisionDAL.PayRevisionSelectListFixedEmployee(Caller.Criteria(("BizTransactionTypeId", 42140), ("EmployeeName", "meera")), Caller.Login(42101)));
+        }
+
+        [Fact]
         public void CheckPayRevisionDeleteKeepsAPaidRevisionAndRemovesTheLatestReopeningThePreviousOne()
         {
             Db.Exec("update TPAYREVISION set EFFECTIVETO = '2026-03-31' where PAYREVISIONID = 42150");

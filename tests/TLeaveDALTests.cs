@@ -75,6 +75,13 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GetLeaveSelectListSearchedByLeaveNumberAloneGivesThatLeave()
+        {
+            var Second = Caller.Criteria(("LeaveNumber", "LV-36002"), ("BizTransactionTypeId", 36001));
+            Assert.Equal(new[] { 36002 }, TLeaveDAL.GetLeaveSelectList(-1, -1, Second, Caller.Login()).Select(Leave => Leave.Id));
+        }
+
+        [Fact]
         public void CheckLeaveDetailforEntriesLeavesOutRejectedLeavesUnlessCalledFromOutsideTheLeaveScreen()
         {
             var FromFebruary = Caller.Criteria(("EmployeeId", 36001), ("LeaveDate", Epoch(2026, 2, 1)));

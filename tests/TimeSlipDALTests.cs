@@ -71,6 +71,13 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void TimeSlipSelectListSearchedByEmployeeNameAloneGivesThatEmployeesSlips()
+        {
+            var Bala = Caller.Criteria(("BizTransactionTypeId", 36011), ("EmployeeName", "Bala"));
+            Assert.Equal(new[] { "TS-36004" }, TimeSlipDAL.GetTimeSlipSelectList(-1, -1, Bala, Caller.Login()).Select(Slip => Slip.Number));
+        }
+
+        [Fact]
         public void TimeSlipSummaryCountsAMonthsSlipsAgainstTheLimits()
         {
             var February = Caller.Criteria(("PeriodFromDate", Epoch(2026, 2, 1)), ("PeriodToDate", Epoch(2026, 2, 28)), ("EmployeeId", 36001));

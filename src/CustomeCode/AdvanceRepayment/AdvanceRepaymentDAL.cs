@@ -411,7 +411,12 @@ and ad.EMPLOYEEID=emp.EMPLOYEEID
                 Sql = ApplyLeaveSelectList(Sql, CriteriaDTO, LoginDTO);
                 Sql = CF.ChangedByNamedParam(Sql, ParameterArray, ValueArray);
                 Sql = ApplyLeaveSelectList(Sql, CriteriaDTO, LoginDTO);
-                Sql = Sql + " and (ar.REPAYMENTNUMBER like'%" + RepaymentNumber.Replace("'", "''") + "%' or emp.EMPLOYEECODE like '%" + EmployeeCode.Replace("'", "''") + "%' or emp.EMPLOYEENAME like '%" + EmployeeName.Replace("'", "''") + "%')  order by ar.REPAYMENTNUMBER desc";
+                bool NoSearchText = string.IsNullOrEmpty(RepaymentNumber) && string.IsNullOrEmpty(EmployeeCode) && string.IsNullOrEmpty(EmployeeName);
+                Sql = Sql + " and (" + (NoSearchText ? "1=1" : "1=0")
+                    + (string.IsNullOrEmpty(RepaymentNumber) ? "" : " or ar.REPAYMENTNUMBER like'%" + RepaymentNumber.Replace("'", "''") + "%'")
+                    + (string.IsNullOrEmpty(EmployeeCode) ? "" : " or emp.EMPLOYEECODE like '%" + EmployeeCode.Replace("'", "''") + "%'")
+                    + (string.IsNullOrEmpty(EmployeeName) ? "" : " or emp.EMPLOYEENAME like '%" + EmployeeName.Replace("'", "''") + "%'")
+                    + ")  order by ar.REPAYMENTNUMBER desc";
 
 
 

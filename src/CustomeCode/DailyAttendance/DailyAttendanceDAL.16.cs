@@ -551,12 +551,13 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 Hql = objCommonFunctionFrameDAL.ChangedByNamedParam(Hql, FieldName, FieldValue);
 
                 // The three terms are joined by OR, and quotes are doubled so a value such as
-                // O'Neil stays inside its literal. An empty field becomes like '%%', which matches
-                // every non-null value. So a search leaving any field blank returns all rows that
-                // join to an employee.
-                Hql += " and (a.ADJUSTMENTNUMBER like'%" + Adjustmentnumber.Replace("'", "''") + "%'" +
-                " or b.EMPLOYEECODE like '%" + EmployeeCode.Replace("'", "''") + "%'" +
-                " or b.EMPLOYEENAME like '%" + EmployeeName.Replace("'", "''") + "%') ";
+                // O'Neil stays inside its literal. An empty field is left out of the OR, and when
+                // all three are empty every row that joins to an employee is returned.
+                bool NoSearchText = string.IsNullOrEmpty(Adjustmentnumber) && string.IsNullOrEmpty(EmployeeCode) && string.IsNullOrEmpty(EmployeeName);
+                Hql += " and (" + (NoSearchText ? "1=1" : "1=0") +
+                (string.IsNullOrEmpty(Adjustmentnumber) ? "" : " or a.ADJUSTMENTNUMBER like'%" + Adjustmentnumber.Replace("'", "''") + "%'") +
+                (string.IsNullOrEmpty(EmployeeCode) ? "" : " or b.EMPLOYEECODE like '%" + EmployeeCode.Replace("'", "''") + "%'") +
+                (string.IsNullOrEmpty(EmployeeName) ? "" : " or b.EMPLOYEENAME like '%" + EmployeeName.Replace("'", "''") + "%'") + ") ";
 
                 // Ordering by adjustment number keeps paging by FirstNumber and MaxResult stable
                 // across calls.

@@ -833,9 +833,14 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                 var Value = new object[] { iBiztransactiontypeId };
                 SqlViewName = _ICommonFunctionFrameDAL.ChangedByNamedParam(SqlViewName, Column, Value);
                 // The three search texts are OR-ed together with single quotes doubled. An empty
-                // text becomes like '%%', which matches any non-null value, so an empty search
-                // does not narrow the list.
-                SqlViewName = SqlViewName + " and (overtime.OVERTIMENUMBER like'%" + (OverTimeNumber ?? "").Replace("'", "''") + "%' or employee.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%' or employee.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%')";
+                // text is left out of the OR, and when all three are empty the search does not
+                // narrow the list.
+                bool NoSearchText = string.IsNullOrEmpty(OverTimeNumber) && string.IsNullOrEmpty(EmployeeCode) && string.IsNullOrEmpty(EmployeeName);
+                SqlViewName = SqlViewName + " and (" + (NoSearchText ? "1=1" : "1=0")
+                    + (string.IsNullOrEmpty(OverTimeNumber) ? "" : " or overtime.OVERTIMENUMBER like'%" + (OverTimeNumber ?? "").Replace("'", "''") + "%'")
+                    + (string.IsNullOrEmpty(EmployeeCode) ? "" : " or employee.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%'")
+                    + (string.IsNullOrEmpty(EmployeeName) ? "" : " or employee.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%'")
+                    + ")";
                 // The date range is applied only when both dates are present. The employee filter
                 // is added only together with the range.
                 if (OverTimeFromDate != "" && OverTimeToDate != "" && EmployeeId != -1)

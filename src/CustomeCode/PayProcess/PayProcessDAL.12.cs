@@ -427,7 +427,7 @@ and a.FIELDCODE <>'NONE'
                 }
                 if (codeFilter != "" || NameFilter != "")
                 {
-                    Hql = Hql + "and ((b.DISPLAYcODE like '%" + codeFilter.Replace("'", "''") + "%') or (b.DISPLAYnAME like '%" + NameFilter.Replace("'", "''") + "%'))";
+                    Hql = Hql + "and (1=0" + (codeFilter == "" ? "" : " or (b.DISPLAYcODE like '%" + codeFilter.Replace("'", "''") + "%')") + (NameFilter == "" ? "" : " or (b.DISPLAYnAME like '%" + NameFilter.Replace("'", "''") + "%')") + ")";
                 }
                 List<AdditionDeductionPicklistDTO> ReturnListDTO = new List<AdditionDeductionPicklistDTO>();
 

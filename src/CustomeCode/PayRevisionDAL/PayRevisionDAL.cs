@@ -732,9 +732,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
             string[] paramName = { "biztransactiontypeid" };
             object[] paramValue = { BizTransactionTypeId };
             Hql = comFun.ChangedByNamedParam(Hql, paramName, paramValue);
-            Hql += " and (payrevision.PAYREVISIONNUMBER like'%" + (PayRevisionPayRevisionNumber ?? "").Replace("'", "''") + "%' " +
-                "or employee.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%' " +
-                "or employee.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%') " +
+            bool NoSearchText = string.IsNullOrEmpty(PayRevisionPayRevisionNumber) && string.IsNullOrEmpty(EmployeeCode) && string.IsNullOrEmpty(EmployeeName);
+            Hql += " and (" + (NoSearchText ? "1=1" : "1=0") +
+                (string.IsNullOrEmpty(PayRevisionPayRevisionNumber) ? "" : " or payrevision.PAYREVISIONNUMBER like'%" + (PayRevisionPayRevisionNumber ?? "").Replace("'", "''") + "%'") +
+                (string.IsNullOrEmpty(EmployeeCode) ? "" : " or employee.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%'") +
+                (string.IsNullOrEmpty(EmployeeName) ? "" : " or employee.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%'") + ") " +
                 " order by payrevision.PAYREVISIONNUMBER";
             List<TempPayRevisionDTO> result = (List<TempPayRevisionDTO>)genLazyLoad.ExceuteSelectQuery<TempPayRevisionDTO>(Hql, LoginDTO);
             return result;
@@ -800,9 +802,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
             string[] paramName = { "biztransactiontypeid" };
             object[] paramValue = { BizTransactionTypeId };
             Hql = comFun.ChangedByNamedParam(Hql, paramName, paramValue);
-            Hql += " and (payrevision.PAYREVISIONNUMBER like'%" + (PayRevisionPayRevisionNumber ?? "").Replace("'", "''") + "%' " +
-                "or employee.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%' " +
-                "or employee.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%') " +
+            bool NoSearchText = string.IsNullOrEmpty(PayRevisionPayRevisionNumber) && string.IsNullOrEmpty(EmployeeCode) && string.IsNullOrEmpty(EmployeeName);
+            Hql += " and (" + (NoSearchText ? "1=1" : "1=0") +
+                (string.IsNullOrEmpty(PayRevisionPayRevisionNumber) ? "" : " or payrevision.PAYREVISIONNUMBER like'%" + (PayRevisionPayRevisionNumber ?? "").Replace("'", "''") + "%'") +
+                (string.IsNullOrEmpty(EmployeeCode) ? "" : " or employee.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%'") +
+                (string.IsNullOrEmpty(EmployeeName) ? "" : " or employee.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%'") + ") " +
                 " order by payrevision.PAYREVISIONNUMBER";
             List<TempPayRevisionDTO> result = (List<TempPayRevisionDTO>)genLazyLoad.ExceuteSelectQuery<TempPayRevisionDTO>(Hql, LoginDTO);
             return result;

@@ -137,7 +137,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
                 Hql = ApplySelectListRelieving(Hql, CriteriaDTO, LoginDTO);
                 Hql = ApplySelectListRelieving(Hql, LoginDTO.UserCriteriaDTO, LoginDTO);
 
-                Hql = Hql + "and (a.RELIEVINGNUMBER like '%" + (RelievingNumber ?? "").Replace("'", "''") + "%' or b.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%' or b.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%') ";
+                bool NoSearchText = string.IsNullOrEmpty(RelievingNumber) && string.IsNullOrEmpty(EmployeeCode) && string.IsNullOrEmpty(EmployeeName);
+                Hql = Hql + "and (" + (NoSearchText ? "1=1" : "1=0")
+                    + (string.IsNullOrEmpty(RelievingNumber) ? "" : " or a.RELIEVINGNUMBER like '%" + (RelievingNumber ?? "").Replace("'", "''") + "%'")
+                    + (string.IsNullOrEmpty(EmployeeCode) ? "" : " or b.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%'")
+                    + (string.IsNullOrEmpty(EmployeeName) ? "" : " or b.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%'")
+                    + ") ";
 
                 Hql += " order by a.MODIFIEDON  desc ";
 

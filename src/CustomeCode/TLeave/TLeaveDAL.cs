@@ -420,9 +420,16 @@ leavedetail.LEAVEID=leave.LEAVEID and emp.EMPLOYEEID=leavedetail.EMPLOYEEID and 
                 Query = ApplyLeaveSelectList(Query, CriteriaDTO, LoginDTO);
 
                 // The five terms are ORed, so a row matches if any one column contains its term. A
-                // term left at "" becomes '%%', which matches any non-null value in that column.
-                // So with no search text, the filter keeps nearly every row.
-                Query = Query + " and (leave.LeaveNumber like'%" + EscapeSqlLiteral(LeaveNumber) + "%' or emp.EMPLOYEECODE like '%" + EscapeSqlLiteral(EmployeeCode) + "%' or emp.EMPLOYEENAME like '%" + EscapeSqlLiteral(EmployeeName) + "%' or ml.LEAVECODE like '%" + EscapeSqlLiteral(LeaveCode) + "%' or ml.LEAVENAME like '%" + EscapeSqlLiteral(LeaveName) + "%')  ORDER BY leave.leaveid DESC ";
+                // term given as "" is left out of the OR. So with no search text, the filter keeps
+                // every row.
+                bool NoSearchText = string.IsNullOrEmpty(LeaveNumber) && string.IsNullOrEmpty(EmployeeCode) && string.IsNullOrEmpty(EmployeeName) && string.IsNullOrEmpty(LeaveCode) && string.IsNullOrEmpty(LeaveName);
+                Query = Query + " and (" + (NoSearchText ? "1=1" : "1=0")
+                    + (string.IsNullOrEmpty(LeaveNumber) ? "" : " or leave.LeaveNumber like'%" + EscapeSqlLiteral(LeaveNumber) + "%'")
+                    + (string.IsNullOrEmpty(EmployeeCode) ? "" : " or emp.EMPLOYEECODE like '%" + EscapeSqlLiteral(EmployeeCode) + "%'")
+                    + (string.IsNullOrEmpty(EmployeeName) ? "" : " or emp.EMPLOYEENAME like '%" + EscapeSqlLiteral(EmployeeName) + "%'")
+                    + (string.IsNullOrEmpty(LeaveCode) ? "" : " or ml.LEAVECODE like '%" + EscapeSqlLiteral(LeaveCode) + "%'")
+                    + (string.IsNullOrEmpty(LeaveName) ? "" : " or ml.LEAVENAME like '%" + EscapeSqlLiteral(LeaveName) + "%'")
+                    + ")  ORDER BY leave.leaveid DESC ";
                 System.Collections.Generic.IEnumerable<Evrenia.PayrollDAL.DTO.TLeave.TLeavePicklistDTO> lstLeavePicklist = LazyLoadingFrameDAL.ExceuteSelectQueryEnum<Evrenia.PayrollDAL.DTO.TLeave.TLeavePicklistDTO>(Query, LoginDTO, FirstNumber, MaxResult);
 
                 LazyLoadingFrameDAL.Commit();

@@ -316,10 +316,15 @@ namespace Evrenia.PayrollDAL.CustomeCode.TimeSlip
                 sql = objCommon.ChangedByNamedParam(sql, new string[] { "biztransactiontypeid" }, new object[] { TimeSliptBIZTransactionTypeId });
                 sql = ApplyTimeSlipSelectList(sql, CriteriaDTO, LoginDTO);
                 // Single quotes are doubled before the search text goes into the LIKE literals.
-                // The three conditions are joined with OR, so one match is enough, and an empty
-                // value matches every row. Rows with TIMESLIPID -1 are excluded.
-                sql = sql + " and (timeslip.TIMESLIPNUMBER like'%" + (TimesliptNumber ?? "").Replace("'", "''") + "%' or employee.EMPLOYEECODE like '%" + (TimesliptEmployeeCode ?? "").Replace("'", "''")
-                   + "%' or employee.EMPLOYEENAME like '%" + (TimesliptEmployeeName ?? "").Replace("'", "''") + "%') and timeslip.TIMESLIPID<>-1  order by timeslip.TIMESLIPNUMBER desc";
+                // The three conditions are joined with OR, so one match is enough. An empty value
+                // is left out of the OR, and when all three are empty every row matches. Rows with
+                // TIMESLIPID -1 are excluded.
+                bool NoSearchText = string.IsNullOrEmpty(TimesliptNumber) && string.IsNullOrEmpty(TimesliptEmployeeCode) && string.IsNullOrEmpty(TimesliptEmployeeName);
+                sql = sql + " and (" + (NoSearchText ? "1=1" : "1=0")
+                   + (string.IsNullOrEmpty(TimesliptNumber) ? "" : " or timeslip.TIMESLIPNUMBER like'%" + (TimesliptNumber ?? "").Replace("'", "''") + "%'")
+                   + (string.IsNullOrEmpty(TimesliptEmployeeCode) ? "" : " or employee.EMPLOYEECODE like '%" + (TimesliptEmployeeCode ?? "").Replace("'", "''") + "%'")
+                   + (string.IsNullOrEmpty(TimesliptEmployeeName) ? "" : " or employee.EMPLOYEENAME like '%" + (TimesliptEmployeeName ?? "").Replace("'", "''") + "%'")
+                   + ") and timeslip.TIMESLIPID<>-1  order by timeslip.TIMESLIPNUMBER desc";
 
                 IEnumerable<TimeSlipPicklistDTO> ToDoPicklistDTOs = (IEnumerable<TimeSlipPicklistDTO>)
                 LazyGenericDAL.ExceuteSelectQueryEnum<TimeSlipPicklistDTO>(sql, LoginDTO, FirstNumber, MaxResult);
