@@ -174,6 +174,23 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PaySlipReportFromTheDatesRunsUnderAGermanCulture()
+        {
+            var Culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var ByDates = JArray.Parse(PayProcessDAL.GetPaySlipReport(-1, -1, Caller.Criteria(("MonthlyWage", 0), ("PayConfigurationId", 50001), ("OUId", "50001"),
+                    ("PeriodFrom", Epoch(2026, 3, 1)), ("PeriodTo", Epoch(2026, 3, 31))), Caller.Login(50001))).Single();
+                Assert.Equal(30000m, (decimal)ByDates["TotalNetSalary"]);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = Culture;
+            }
+        }
+
+        [Fact]
         public void SalaryAbstractEmployeeWiseGivesEachPaidPeriodWithTheChosenAddOnAndTakesTheReportCriteria()
         {
             var Rows = PayProcessDAL.SalaryAbstractEmployeeWise(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("AddonType", "F_ITAMOUNT")), Caller.Login(50001));

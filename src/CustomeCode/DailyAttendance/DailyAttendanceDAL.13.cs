@@ -72,11 +72,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     {
                         // FieldValue holds epoch ticks as a string, so a non-numeric value throws
                         // a FormatException here before any query runs.
-                        PeriodToDate = CommFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd");
+                        PeriodToDate = CommFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfromdate")
                     {
-                        PeriodFromDate = CommFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd");
+                        PeriodFromDate = CommFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                 }

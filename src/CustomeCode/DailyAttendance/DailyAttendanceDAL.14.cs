@@ -53,11 +53,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     {
                         DateTime dt = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
                         Today = dt;
-                        ToDate = dt.ToString("yyyy/MM/dd");
+                        ToDate = dt.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfromdate")
                     {
-                        FromDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd");
+                        FromDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "absentdays".ToLower())
                     {

@@ -189,11 +189,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 {
                     if (item.FieldName.ToLower() == "periodtodate")
                     {
-                        ToDate = CommonFunctionFrameDAL.FromEpoch(global::System.Convert.ToInt64(item.FieldValue)).ToString("yyyy/MM/dd");
+                        ToDate = CommonFunctionFrameDAL.FromEpoch(global::System.Convert.ToInt64(item.FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (item.FieldName.ToLower() == "periodfromdate")
                     {
-                        FromDate = CommonFunctionFrameDAL.FromEpoch(global::System.Convert.ToInt64(item.FieldValue)).ToString("yyyy/MM/dd");
+                        FromDate = CommonFunctionFrameDAL.FromEpoch(global::System.Convert.ToInt64(item.FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
                 if (FromDate == "" || ToDate == "")
@@ -399,11 +399,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 {
                     if (item.FieldName.ToLower() == "periodtodate")
                     {
-                        ToDate = CommonFunctionFrameDAL.FromEpoch(global::System.Convert.ToInt64(item.FieldValue)).ToString("yyyy/MM/dd");
+                        ToDate = CommonFunctionFrameDAL.FromEpoch(global::System.Convert.ToInt64(item.FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (item.FieldName.ToLower() == "periodfromdate")
                     {
-                        FromDate = CommonFunctionFrameDAL.FromEpoch(global::System.Convert.ToInt64(item.FieldValue)).ToString("yyyy/MM/dd");
+                        FromDate = CommonFunctionFrameDAL.FromEpoch(global::System.Convert.ToInt64(item.FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (item.FieldName.ToLower() == "daytype")
                     {

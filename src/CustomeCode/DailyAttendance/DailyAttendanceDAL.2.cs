@@ -75,7 +75,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                     {
                         attenddate = CurrentCommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate)
-                                 .ToString("yyyy/MM/dd");
+                                 .ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                     // An empty date string means no date was supplied, and every query stage keys
@@ -1243,7 +1243,7 @@ left outer join  MEMPLOYEE emp on(a.EmployeeId=emp.EMPLOYEEID)
                     if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                     {
                         attenddate = CurrentCommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate)
-                                 .ToString("yyyy/MM/dd");
+                                 .ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                     if (attenddate == "")

@@ -58,11 +58,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     {
                         // Epoch values become yyyy/MM/dd strings; the Type 1 checks below compare
                         // against these exact string forms, so the format must not change.
-                        strfromdate = iCommonFunctionalDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd");
+                        strfromdate = iCommonFunctionalDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                      }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodtodate")
                     {
-                        strtodate= iCommonFunctionalDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd");
+                        strtodate= iCommonFunctionalDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                       }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "ouid".ToLower())
                     {
@@ -773,8 +773,8 @@ and ib.ouid in (:ouid)
                   // In Type 0 the period dates come from the pay period row read earlier, not from
                   // the criteria, so these replacements must run before ChangedByNamedParam;
                   // IListPayPeriodDTO[0] throws if that pay period id matched no row.
-                  strQuery = strQuery.Replace(":periodfromdate", IListPayPeriodDTO[0].PayPeriodFromDate.ToString("dd-MMM-yyyy"));
-                strQuery = strQuery.Replace(":periodtodate", IListPayPeriodDTO[0].PayPeriodToDate.ToString("dd-MMM-yyyy"));
+                  strQuery = strQuery.Replace(":periodfromdate", IListPayPeriodDTO[0].PayPeriodFromDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture));
+                strQuery = strQuery.Replace(":periodtodate", IListPayPeriodDTO[0].PayPeriodToDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture));
                 }
 
                 String[] strparmname = { "periodtodate", "periodfromdate", "replacefilter","periodid" };

@@ -75,11 +75,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldName.ToLower() == "periodfromdate")
                     {
-                        FromDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldValue)).ToString("yyyy/MM/dd");
+                        FromDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldName.ToLower() == "periodtodate")
                     {
-                        ToDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldValue)).ToString("yyyy/MM/dd");
+                        ToDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldName.ToLower() == "ouid".ToLower())
                     {

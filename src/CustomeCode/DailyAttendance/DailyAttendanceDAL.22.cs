@@ -44,11 +44,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         {
                             if (CriteriaDTO.SectionCriteriaList[Key].AttributesCriteriaList[Key1].FieldName.ToLower() == "periodfromdate")
                             {
-                                PeriodFromDate = ICFunDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[Key].AttributesCriteriaList[Key1].FieldValue)).ToString("dd-MMM-yyyy");
+                                PeriodFromDate = ICFunDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[Key].AttributesCriteriaList[Key1].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             }
                             if (CriteriaDTO.SectionCriteriaList[Key].AttributesCriteriaList[Key1].FieldName.ToLower() == "periodtodate")
                             {
-                                PeriodToDate = ICFunDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[Key].AttributesCriteriaList[Key1].FieldValue)).ToString("dd-MMM-yyyy");
+                                PeriodToDate = ICFunDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[Key].AttributesCriteriaList[Key1].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             }
                         }
                     }

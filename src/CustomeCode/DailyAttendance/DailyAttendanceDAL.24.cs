@@ -52,11 +52,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 {
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfromdate")
                     {
-                        PeriodFromDate = (objCommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue))).ToString("yyyy/MM/dd");
+                        PeriodFromDate = (objCommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue))).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodtodate")
                     {
-                        PeriodToDate = (objCommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue))).ToString("yyyy/MM/dd");
+                        PeriodToDate = (objCommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue))).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "ouid".ToLower())
                     {
@@ -232,11 +232,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 {
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfromdate")
                     {
-                        PeriodFromDate = (objCommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue))).ToString("yyyy/MM/dd");
+                        PeriodFromDate = (objCommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue))).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodtodate")
                     {
-                        PeriodToDate = (objCommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue))).ToString("yyyy/MM/dd");
+                        PeriodToDate = (objCommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue))).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "ouid".ToLower())
                     {

@@ -65,7 +65,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 // every date that matches the other filters.
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and   Tdailyattendance.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                 }
@@ -153,7 +153,7 @@ and emp.PUNCHTYPE  in (1)
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and   Tdailyattendance.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
                     strIWhere += " and   a.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
@@ -270,7 +270,7 @@ and sub.employeeid=emp.employeeid
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and   Tdailyattendance.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                 }
@@ -380,7 +380,7 @@ and sub.InDate=Tdailyattendance.attendancedate
                 strIWhere = "";
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and   Tdailyattendance.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
                     strIWhere += " and   a.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
                 }
@@ -686,7 +686,7 @@ and Tdailyattendance.shiftid=shift.shiftid
                 {
                     // This section formats the date as dd-MMM-yyyy while others use yyyy/MM/dd.
                     // Both are put into SQL text as quoted literals.
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     strIWhere += " and  TDAILYATTENDANCE.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
                 }
                 if (DailyAttendanceFilterDTO.EmployeeId != -1)
@@ -757,7 +757,7 @@ AND   TDAILYATTENDANCE.EMPLOYEEID=EMP.EMPLOYEEID
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     strIWhere += " and  TDAILYATTENDANCE.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
                 }
                 if (DailyAttendanceFilterDTO.EmployeeId != -1)
@@ -844,7 +844,7 @@ WHERE  TDAILYATTENDANCE.EMPLOYEEID = SUB.EMPLOYEEID
                 strIWhere = "";
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and   TDAILYATTENDANCE.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
                     strIWhere += " and   TDAILYATTENDANCE.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
                 }
@@ -984,7 +984,7 @@ WHERE  TDAILYATTENDANCE.EMPLOYEEID = SUB.EMPLOYEEID
 
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and   TDAILYATTENDANCE.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                 }
@@ -1049,7 +1049,7 @@ WHERE  1=1
 
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     strIWhere += " and   B.LEAVEDATE='" + strAttendanceDate + "'\r\n";
 
                 }
@@ -1184,7 +1184,7 @@ FROM  (SELECT B.EMPLOYEEID,
                 strWhere = "";
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and   TDAILYATTENDANCE.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                 }
@@ -1251,7 +1251,7 @@ WHERE  1=1
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and  a.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                 }
@@ -1337,7 +1337,7 @@ WHERE  1 = 1
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and  a.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                 }
@@ -1440,7 +1440,7 @@ WHERE  SUB.DAILYATTENDANCEID = TDAILYATTENDANCE.DAILYATTENDANCEID
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and  b.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                     // The from and to bounds hold the same date, so this still selects a single
@@ -1893,7 +1893,7 @@ WHERE    1=1
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and  a.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
                 }
                 if (DailyAttendanceFilterDTO.EmployeeId != -1)
@@ -1972,7 +1972,7 @@ WHERE    1=1
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and  a.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
                 }
                 if (DailyAttendanceFilterDTO.EmployeeId != -1)
@@ -2051,7 +2051,7 @@ WHERE    1=1
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and   Tdailyattendance.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                 }
@@ -2192,7 +2192,7 @@ WHERE  1 = 1
                         if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                         {
                             dttAttendaceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate);
-                            strAttendanceDate = dttAttendaceDate.ToString("yyyy/MM/dd");
+                            strAttendanceDate = dttAttendaceDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                             strWhere += " and   Tdailyattendance.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                         }
@@ -2245,7 +2245,7 @@ WHERE  1 = 1
                             // Values and names are matched by position, so the two arrays must
                             // keep the same order. The procedure receives the whole month from the
                             // first to the last day, plus the attendance date.
-                            object[] strarval2 = new Object[13] { OrganizationUnitDTOs[intCount].OrganizationUnitId, strWhere, strAttendanceDate, DtfromAttDateNew.ToString("yyyy/MM/dd"), DttoAttDate.ToString("yyyy/MM/dd"), OULevelSettingOTEligableMinutes, OULevelSettingMaxAllowedOTForMale, OULevelSettingMaxAllowedOTForFemale, OULevelSettingMaximumOTInMonth, OULevelSettingFemaleOTHoursInEvenDays, OULevelSettingFemaleOTHoursInOddDays, OULevelSettingMaleOTHoursInEvenDays, OULevelSettingMaleOTHoursInOddDays };
+                            object[] strarval2 = new Object[13] { OrganizationUnitDTOs[intCount].OrganizationUnitId, strWhere, strAttendanceDate, DtfromAttDateNew.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), DttoAttDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), OULevelSettingOTEligableMinutes, OULevelSettingMaxAllowedOTForMale, OULevelSettingMaxAllowedOTForFemale, OULevelSettingMaximumOTInMonth, OULevelSettingFemaleOTHoursInEvenDays, OULevelSettingFemaleOTHoursInOddDays, OULevelSettingMaleOTHoursInEvenDays, OULevelSettingMaleOTHoursInOddDays };
                             string[] strarfields2 = new string[13] { "ouid", "replacefields", "attendancedate", "startdateofmonth", "enddateofmonth", "oteligableminutes", "maxallowedotformale", "maxallowedotforfemale", "maximumotinmonth", "femaleothoursinevendays", "femaleothoursinodddays", "maleothoursinevendays", "maleothoursinodddays" };
 
                             strquery = CommonFunctionFrameDAL.ChangedByNamedParam(strquery, strarfields2, strarval2);
@@ -2298,7 +2298,7 @@ WHERE  1 = 1
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and   Tdailyattendance.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                 }
@@ -2368,7 +2368,7 @@ WHERE  1 = 1
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                 {
-                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd");
+                    strAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     strWhere += " and   Tdailyattendance.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
                 }
                 if (DailyAttendanceFilterDTO.EmployeeId != -1)

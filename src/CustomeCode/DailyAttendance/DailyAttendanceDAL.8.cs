@@ -67,8 +67,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 				// the column alias changes with the statement.
 				if ((DailyAttendanceFilterDTO.AttendanceDate != 0))
 				{
-					FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-					ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+					FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+					ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 				}
@@ -162,8 +162,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 				GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
 				if ((DailyAttendanceFilterDTO.AttendanceDate!=0))
 				{
-					FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-					ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+					FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+					ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 					// innerReplace filters the punch rows through alias a. SQLExpressionCriteria
@@ -260,8 +260,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 				GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
 				if ((DailyAttendanceFilterDTO.AttendanceDate!=0))
 				{
-					FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-					ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+					FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+					ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 				}
@@ -341,8 +341,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 				// carries the ShiftId filter, because the shift is what is being decided here.
 				if ((DailyAttendanceFilterDTO.AttendanceDate != 0))
 				{
-					FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-					ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+					FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+					ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 					PunchCriteria = PunchCriteria + " and   a.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
@@ -603,8 +603,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 				if ((DailyAttendanceFilterDTO.AttendanceDate!=0))
 				{
-					FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-					ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+					FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+					ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 				}
@@ -653,8 +653,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 				// The date placeholders take the yyyy/MM/dd strings held in FromAttendanceDate and
 				// ToAttendanceDate at this point.
-				FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-				ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+				FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+				ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 				SqlCmd = SqlCmd.Replace(":fromattendancedate", FromAttendanceDate);
 				SqlCmd = SqlCmd.Replace(":toattendancedate", ToAttendanceDate);
 				if (DailyAttendanceFilterDTO.EmployeeId != -1)
@@ -745,8 +745,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 				{
 					// The leave section formats dates as dd-MMM-yyyy, not yyyy/MM/dd. Both are
 					// compared with ATTENDANCEDATE and LEAVEDATE as string literals.
-					FromAttendanceDate = FromDate.ToString("dd-MMM-yyyy");
-					ToAttendanceDate = ToDate.ToString("dd-MMM-yyyy");
+					FromAttendanceDate = FromDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+					ToAttendanceDate = ToDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
 					SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 				}
@@ -799,8 +799,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 				GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
 				if ((DailyAttendanceFilterDTO.AttendanceDate!=0))
 				{
-                    FromAttendanceDate = FromDate.ToString("dd-MMM-yyyy");
-                    ToAttendanceDate = ToDate.ToString("dd-MMM-yyyy");
+                    FromAttendanceDate = FromDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    ToAttendanceDate = ToDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     // innerReplace filters the leave subquery by LEAVEDATE and employee.
                     // SQLExpressionCriteria, used on the outer row, carries only the shift filter
                     // here.
@@ -876,8 +876,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 				if ((DailyAttendanceFilterDTO.AttendanceDate != 0))
 				{
-                    FromAttendanceDate = FromDate.ToString("dd-MMM-yyyy");
-                    ToAttendanceDate = ToDate.ToString("dd-MMM-yyyy");
+                    FromAttendanceDate = FromDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    ToAttendanceDate = ToDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
                     SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 
@@ -952,8 +952,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
             // From this region on, the date range is always applied, even when AttendanceDate is
             // 0.
-            FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-            ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+            FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 			innerReplace = innerReplace + " and   a.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
 			innerReplace = innerReplace + " and   a.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 
@@ -1025,8 +1025,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 			GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
 
-            FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-            ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+            FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 			innerReplace = innerReplace + " and   b.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
 			innerReplace = innerReplace + " and   b.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 			TimeSlipCriteria = TimeSlipCriteria + " and   a.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
@@ -1455,8 +1455,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 			GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
 
-            FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-            ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+            FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 			// In this region alias a is the attendance row, b the shift and d the employee. The
 			// filter is placed inside the subquery through :innerreplace.
 			SQLExpressionCriteria = SQLExpressionCriteria + " and   a.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
@@ -1527,8 +1527,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 			GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
 
-            FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-            ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+            FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
             SQLExpressionCriteria = SQLExpressionCriteria + " and   a.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
             SQLExpressionCriteria = SQLExpressionCriteria + " and   a.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 
@@ -1603,8 +1603,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 			if ((DailyAttendanceFilterDTO.AttendanceDate!=0))
 			{
-				FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-				ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+				FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+				ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 				SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
 				SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 
@@ -1692,8 +1692,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
                 if ((DailyAttendanceFilterDTO.AttendanceDate != 0))
                 {
-                    FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-                    ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+                    FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                    ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
                     SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
 
@@ -1753,7 +1753,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         // The replacefields value is carried along but does not appear in the exec
                         // template. The date strings fill quoted placeholders, and the numbers
                         // fill unquoted ones.
-                        object[] objValues8 = { LoginDTO.WorkOUId, SQLExpressionCriteria, FromDate.AddDays(j).ToString("yyyy/MM/dd"), _startDateOfMonth.ToString("yyyy/MM/dd"), _endDateOfMonth.ToString("yyyy/MM/dd"), OTExpressiongLevel, MaxAllowedOTForMale, MaxAllowedOTForFemale, MaxAllowedOTinaMonthMins, FemaleOTHoursInEvenDays, FemaleOTHoursInOddDays, MaleOTHoursInEvenDays, MaleOTHoursInOddDays };
+                        object[] objValues8 = { LoginDTO.WorkOUId, SQLExpressionCriteria, FromDate.AddDays(j).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), _startDateOfMonth.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), _endDateOfMonth.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), OTExpressiongLevel, MaxAllowedOTForMale, MaxAllowedOTForFemale, MaxAllowedOTinaMonthMins, FemaleOTHoursInEvenDays, FemaleOTHoursInOddDays, MaleOTHoursInEvenDays, MaleOTHoursInOddDays };
 
                         SqlCmd = CommonFunctionFrameDAL.ChangedByNamedParam(SqlCmd, strFields8, objValues8);
                         SqlCmd = CommonFunctionFrameDAL.ChangedByNamedParam(SqlCmd, strFields8, objValues8);
@@ -1804,8 +1804,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
             if ((DailyAttendanceFilterDTO.AttendanceDate != 0))
             {
-                FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-                ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+                FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                 SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
                 SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
             }
@@ -1859,8 +1859,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
             if ((DailyAttendanceFilterDTO.AttendanceDate != 0))
             {
-                FromAttendanceDate = FromDate.ToString("yyyy/MM/dd");
-                ToAttendanceDate = ToDate.ToString("yyyy/MM/dd");
+                FromAttendanceDate = FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                ToAttendanceDate = ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                 SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE>='" + FromAttendanceDate + "'\r\n";
                 SQLExpressionCriteria = SQLExpressionCriteria + " and   Tdailyattendance.ATTENDANCEDATE<='" + ToAttendanceDate + "'\r\n";
             }

@@ -44,8 +44,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
             {
                 // Dates are written as text in dd-MMM-yyyy form and compared against
                 // ATTENDANCEDATE; both ends of the range are inclusive.
-                string sFromDate = FromDate.ToString("dd-MMM-yyyy");
-                string sToDate = ToDate.ToString("dd-MMM-yyyy");
+                string sFromDate = FromDate.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture);
+                string sToDate = ToDate.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture);
                 // -1 means the overtime value comes from attributes, so no update is made and
                 // nothing is committed.
                 if (OTExpressionFormulaId== -1) //From Attributes
@@ -150,8 +150,8 @@ and  TDAILYATTENDANCE.EMPLOYEEID=MEMPLOYEE.EMPLOYEEID
             string strReplacePart = "";
             try
             {
-                string sFromDate = FromDate.ToString("dd-MMM-yyyy");
-                string sToDate = ToDate.ToString("dd-MMM-yyyy");
+                string sFromDate = FromDate.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture);
+                string sToDate = ToDate.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture);
                 // Aliases a and b refer to TPUNCH and MEMPLOYEE inside the CTE, so these filters
                 // limit which punches are paired.
                 strReplacePart = strReplacePart + " and   a.ATTENDANCEDATE>='" + sFromDate + "'" + Environment.NewLine;
@@ -302,8 +302,8 @@ and TDAILYATTENDANCE.ATTENDANCEDATE=vv.ATTENDANCEDATE
             string sqlFunction = "";
             try
             {
-                string sFromDate = FromDate.ToString("dd-MMM-yyyy");
-                string sToDate = ToDate.ToString("dd-MMM-yyyy");
+                string sFromDate = FromDate.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture);
+                string sToDate = ToDate.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture);
                 // -1 means break time comes from attributes, so nothing is updated.
                 if (BreakTimeExpressionFormulaId == -1) //From Attributes
                 {
@@ -423,11 +423,11 @@ and  TDAILYATTENDANCE.EMPLOYEEID=MEMPLOYEE.EMPLOYEEID
                     {
                         // Criteria dates arrive as epoch values and are converted to yyyy/MM/dd
                         // text for the SQL.
-                        periodtodate = commonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd");
+                        periodtodate = commonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfromdate")
                     {
-                        periodfromdate = commonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd");
+                        periodfromdate = commonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "ouid".ToLower())
                     {

@@ -162,9 +162,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
               if (CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldName.ToLower() == "frominventory")
                 Frominventory = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldValue);
               if (CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldName.ToLower() == "fromdate")
-                Periodfromdate = functionFrameDal.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldValue)).ToString("yyyy/MM/dd");
+                Periodfromdate = functionFrameDal.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
               if (CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldName.ToLower() == "todate")
-                Periodtodate = functionFrameDal.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldValue)).ToString("yyyy/MM/dd");
+                Periodtodate = functionFrameDal.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
               if (CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldName.ToLower() == "searchquery")
                 Searchquery = Convert.ToString(CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldValue).Replace("'", "''");
               if (CriteriaDTO.SectionCriteriaList[index1].AttributesCriteriaList[index2].FieldName.ToLower() == "isdrilldown")
@@ -182,8 +182,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
           PayPeriod payPeriod = lazyLoadingFrameDal.Get<PayPeriod>(Payperiodid, LoginDTO, (EventLogDTO) null);
           if (Isdrilldown != 0)
           {
-            Periodfromdate = payPeriod.FromDate.ToString("dd-MMM-yyyy");
-            Periodtodate = payPeriod.ToDate.ToString("dd-MMM-yyyy");
+            Periodfromdate = payPeriod.FromDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            Periodtodate = payPeriod.ToDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
           }
         }
         string Sql;

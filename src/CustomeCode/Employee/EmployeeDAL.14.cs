@@ -210,11 +210,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                                 // Epoch values become dd-MMM-yyyy text because they are
                                 // substituted into the SQL as quoted literals. An empty string
                                 // means the date was not supplied.
-                                FromDate = _CommonFunctionFrameDALDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldValue)).ToString("dd-MMM-yyyy");
+                                FromDate = _CommonFunctionFrameDALDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             }
                             if (CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldName.ToLower() == "todate")
                             {
-                                ToDate = _CommonFunctionFrameDALDAL.FromEpoch( Convert.ToInt64(CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldValue)).ToString("dd-MMM-yyyy");
+                                ToDate = _CommonFunctionFrameDALDAL.FromEpoch( Convert.ToInt64(CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             }
 
                             if (CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldName.ToLower() == "postingpositionid")
@@ -401,11 +401,11 @@ and mmhead.partybranchid=partybranch.partybranchid
                 {
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[counter].FieldName.ToLower() == "periodtodate")
                     {
-                        Todate = CommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[counter].FieldValue)).ToString("yyyy/MM/dd");
+                        Todate = CommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[counter].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[counter].FieldName.ToLower() == "periodfromdate")
                     {
-                        FromDate = CommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[counter].FieldValue)).ToString("yyyy/MM/dd");
+                        FromDate = CommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[counter].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[counter].FieldName.ToLower() == "minutes")
                     {

@@ -56,11 +56,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[index].FieldName.ToLower() == "periodfromdate")
                     {
-                        fromdate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[index].FieldValue)).ToString("dd-MMM-yyyy");
+                        fromdate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[index].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[index].FieldName.ToLower() == "periodtodate")
                     {
-                        todate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[index].FieldValue)).ToString("dd-MMM-yyyy");
+                        todate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[index].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
 

@@ -45,11 +45,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                         {
                             // Epoch values are turned into yyyy/MM/dd strings for substitution
                             // into the SQL text.
-                            PeriodToDate = _ICommonFunctionDAO.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd");
+                            PeriodToDate = _ICommonFunctionDAO.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldName.ToLower() == "periodfromdate")
                         {
-                            PeriodFromDate = _ICommonFunctionDAO.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd");
+                            PeriodFromDate = _ICommonFunctionDAO.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
 
                     }
@@ -371,7 +371,7 @@ WHERE  1 = 1
                         {
                             // Formatted as dd-MMM-yyyy because it is placed inside quotes and
                             // assigned to a SQL date variable.
-                            PeriodToDate = _ICommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue)).ToString("dd-MMM-yyyy");
+                            PeriodToDate = _ICommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldName.ToLower() == "OUId".ToLower())
                         {

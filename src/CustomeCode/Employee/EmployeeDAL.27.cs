@@ -91,15 +91,15 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     {
                         // The date is formatted as dd/MMM/yyyy and pasted inside quotes into SET
                         // @fromdate, so SQL Server has to be able to parse that text as a DATE.
-                        // MMM takes the month abbreviation from the current thread culture.
-                        timezone = commonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy");
+                        // MMM takes the month abbreviation from the invariant culture.
+                        timezone = commonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         fromDate = (string)timezone;
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodtodate")
                     {
                         // The upper bound goes through the same dd/MMM/yyyy text format as the
                         // lower bound.
-                        timezone = commonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy");
+                        timezone = commonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         toDate = (string)timezone;
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "fields".ToLower())

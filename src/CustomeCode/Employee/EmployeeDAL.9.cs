@@ -40,11 +40,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "periodfromdate")
                             {
-                                periodfromdate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd");
+                                periodfromdate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "periodtodate")
                             {
-                                periodtodate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd");
+                                periodtodate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                             }
                         }
                     }
@@ -76,7 +76,7 @@ group by c.SHIFTID,c.SHIFTCODE,c.SHIFTDESCRIPTION
                 if (periodfromdate == "" || periodtodate == "")
                 {
                     string[] array = { "periodfromdate", "periodtodate", "ouid" };
-                    object[] array1= { System.DateTime.Now.ToString("dd-MMM-yyyy"), System.DateTime.Now.ToString("dd-MMM-yyyy"), LoginDTO.WorkOUId };
+                    object[] array1= { System.DateTime.Now.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture), System.DateTime.Now.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture), LoginDTO.WorkOUId };
 
                     strsql = CommonFunction.ChangedByNamedParam(strsql, array, array1);
                 }
@@ -129,11 +129,11 @@ group by c.SHIFTID,c.SHIFTCODE,c.SHIFTDESCRIPTION
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "periodfromdate")
                             {
-                                periodfromdate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd");
+                                periodfromdate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "periodtodate")
                             {
-                                periodtodate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd");
+                                periodtodate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                             }
                         }
                     }
@@ -217,7 +217,7 @@ and datt.PREVIOUSSHIFTID<>-1
                 if (periodfromdate == "" || periodtodate == "")
                 {
                     string[] array = { "periodfromdate", "periodtodate", "ouid" };
-                    object[] array1 = { System.DateTime.Now.ToString("dd-MMM-yyyy"), System.DateTime.Now.ToString("dd-MMM-yyyy"), LoginDTO.WorkOUId };
+                    object[] array1 = { System.DateTime.Now.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture), System.DateTime.Now.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture), LoginDTO.WorkOUId };
 
                     strsql = CommonFunction.ChangedByNamedParam(strsql, array, array1);
                 }
@@ -403,11 +403,11 @@ FROM FNPENDINGAPPROVAL(':userocde', ':databasename','NONE',-1)
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfromdate")
                         {
-                            periodfromdate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd");
+                            periodfromdate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodtodate")
                         {
-                            periodtodate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd");
+                            periodtodate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         
                     }

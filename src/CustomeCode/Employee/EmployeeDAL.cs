@@ -181,7 +181,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 string Hql = "";
                 // The pattern date is turned into dd-MMM-yyyy text because it is substituted
                 // inside the quoted ':patterndate' literal.
-                Hql = EmployeeShiftPatternDTO.EmployeePatternDate.ToString("dd-MMM-yyyy");
+                Hql = EmployeeShiftPatternDTO.EmployeePatternDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 // Param and Values pair up by index, so any added or reordered name must be
                 // matched in Values at the same position.
                 string[] Param = { "shiftid", "shiftpatterndetailid", "patterndate", "employeeid", "numberofdays" };

@@ -279,7 +279,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                     {
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[attIndex].FieldName.ToLower() == "periodtodate")
                         {
-                            ConvertedToDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[attIndex].FieldValue)).ToString("yyyy/MM/dd");
+                            ConvertedToDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[attIndex].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[attIndex].FieldName.ToLower() == "periodfromdate")

@@ -137,7 +137,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                     {
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[m].FieldName.ToLower() == "periodtodate")
                         {
-                            month = ObjCommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[m].FieldValue)).ToString("yyyy/MM/dd");
+                            month = ObjCommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[m].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[m].FieldName.ToLower() == "periodfromdate")
                         {

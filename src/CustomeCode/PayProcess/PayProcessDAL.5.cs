@@ -134,14 +134,14 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                             // The value arrives as epoch time and is stored as a dd-MMM-yyyy
                             // string, because it is pasted straight into SQL text as a quoted date
                             // literal.
-                            periodfrom = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy");
+                            periodfrom = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             // The leave-availed start follows periodfrom at first. The pay period
                             // dates loaded later replace periodfrom but not this copy.
                             leaveavailedperiodfrom = periodfrom;
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodto")
                         {
-                            periodto = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy");
+                            periodto = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             // One periodto value seeds three separate cut-offs. Only
                             // allotedtodateto and periodto are reset later from the pay period.
                             expiredperiodto = periodto;
@@ -545,21 +545,21 @@ else payconfigurationdetail.FIELDCODE end  end   end  end,payconfigurationdetail
 
                 // From here on, the leave and pay revision queries use the pay period's own dates
                 // when one is loaded, otherwise the criteria's periodfrom and periodto.
-                DateTime From = PayPeriod != null ? PayPeriod.FromDate : DateTime.ParseExact(periodfrom, "dd-MMM-yyyy", null);
-                DateTime To = PayPeriod != null ? PayPeriod.ToDate : DateTime.ParseExact(periodto, "dd-MMM-yyyy", null);
+                DateTime From = PayPeriod != null ? PayPeriod.FromDate : DateTime.ParseExact(periodfrom, "dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                DateTime To = PayPeriod != null ? PayPeriod.ToDate : DateTime.ParseExact(periodto, "dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                 // The count includes both ends. For example, 1 Jan to 31 Jan gives 30 + 1 = 31
                 // days.
                 int NoOfDays = (To.Subtract(From).Days) + 1;
 
-                string FromDateString = string.Format("{0:dd-MMM-yyyy}", From);
-                string ToDateString = string.Format("{0:dd-MMM-yyyy}", To);
+                string FromDateString = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:dd-MMM-yyyy}", From);
+                string ToDateString = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:dd-MMM-yyyy}", To);
 
                 // Overwrites the criteria dates, so later leave queries run against the pay period
                 // window.
-                periodfrom = string.Format("{0:dd-MMM-yyyy}", From);
-                periodto = string.Format("{0:dd-MMM-yyyy}", To);
-                allotedtodateto = string.Format("{0:dd-MMM-yyyy}", To);
+                periodfrom = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:dd-MMM-yyyy}", From);
+                periodto = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:dd-MMM-yyyy}", To);
+                allotedtodateto = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:dd-MMM-yyyy}", To);
                 if (leaveavailedperiodfrom == "")
                 {
                     leaveavailedperiodfrom = periodfrom;

@@ -236,7 +236,7 @@ and a.IsAccountPost= (0)
                 // The two false flags are passed as they stand. The session opened here is
                 // finished by the Commit or Rollback below.
                 GenericDAL = new Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate.GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
-                string sDate = string.Format("{0:yyyy/M/d 00:00:00}", PeriodDate);
+                string sDate = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy/M/d 00:00:00}", PeriodDate);
 
                 string tSql = "";
 
@@ -315,12 +315,12 @@ and b.FROMDATE>undopayperiod.todate";
                         {
                             // The criterion value is an epoch number, converted to a date and
                             // rendered in dd-MMM-yyyy for the SQL below.
-                            strPeriodFrom = CommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy");
+                            strPeriodFrom = CommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodto")
                         {
-                            strPeriodTo = CommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy");
+                            strPeriodTo = CommonDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
 
 

@@ -60,11 +60,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                                 // The epoch value is turned into a dd/MMM/yyyy string. It is
                                 // pasted inside quotes into the SQL as ':periodfromdate', so it
                                 // must stay a form SQL Server can read as a date.
-                                From_date = comFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd/MMM/yyyy");
+                                From_date = comFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "periodtodate")
                             {
-                                To_date = comFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd/MMM/yyyy");
+                                To_date = comFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             }
                         }
                     }

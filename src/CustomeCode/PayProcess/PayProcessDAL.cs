@@ -220,11 +220,11 @@ where 1=1
                             {
                                 // Epoch values are converted to dates and formatted as yyyy/MM/dd,
                                 // dropping the time of day.
-                                PeriodFromDate = CmnFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd");
+                                PeriodFromDate = CmnFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "periodtodate")
                             {
-                                PeriodToDate = CmnFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd");
+                                PeriodToDate = CmnFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "ouid")
                             {
@@ -569,7 +569,7 @@ and a.IsAccountPost= (0)
                 // The format has no zero padding on month and day, and the time is fixed at
                 // midnight. The result is substituted into the quoted ':date' literal and compared
                 // as text against B.FROMDATE.
-                string FormatedFromDate = string.Format("{0:yyyy/M/d 00:00:00}", PeriodDate);
+                string FormatedFromDate = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy/M/d 00:00:00}", PeriodDate);
 
 
                 string sql = "";
@@ -601,7 +601,7 @@ and a.PAYSLIPSTATUS<>0 and a.createdbyid<>-1--not Equal to zero (Prepared)
                 // A fresh lazy-loading DAL is opened because the previous one was committed after
                 // the first check.
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
-                FormatedFromDate = string.Format("{0:yyyy/M/d 00:00:00}", PeriodDate);
+                FormatedFromDate = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy/M/d 00:00:00}", PeriodDate);
                 sql = "";
                 // This second check counts rows of regular periods (PERIODTYPE 0) that start after
                 // the undone period's ToDate, for the employees listed in the dump table suffixed

@@ -183,7 +183,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                                 = @"UPDATE PayRevision payrevision SET payrevision.EffectiveTo=':todate',payrevision.Status=:status where payrevision.Id=:revisionid 
 ";
                         string date = "";
-                        date = string.Format("{0:yyyy/M/d HH:mm:ss}", Fromday);
+                        date = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy/M/d HH:mm:ss}", Fromday);
                         string[] paramName = { "todate", "revisionid", "status" };
                         object[] paramValue = { date, result[result.Count - 1].Id, 4 };
                         HqlUpdateToday = comFun.ChangedByNamedParam(HqlUpdateToday, paramName, paramValue);
@@ -302,7 +302,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                 if (Type == 0)
                 {
                     string[] param = { "replacefield", "effectivefrom" };
-                    object[] Value = { temp, PayRevisionDTO.PayRevisionEffectiveFrom.ToString("dd-MMM-yyyy") };
+                    object[] Value = { temp, PayRevisionDTO.PayRevisionEffectiveFrom.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) };
                     HqlPayRevisionForAllEmployee = comFun.ChangedByNamedParam(HqlPayRevisionForAllEmployee, param, Value);
                 }
                 else
@@ -323,7 +323,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                     #endregion
 
                     string[] param = { "replacefield", "effectivefrom" };
-                    object[] Value = { temp, resultPayRevisionTable[0].PayRevisionEffectiveFrom.ToString("dd-MMM-yyyy") };
+                    object[] Value = { temp, resultPayRevisionTable[0].PayRevisionEffectiveFrom.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) };
                     HqlPayRevisionForAllEmployee = comFun.ChangedByNamedParam(HqlPayRevisionForAllEmployee, param, Value);
                 }
 
@@ -346,7 +346,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                             string HqlUpdateToday= @"UPDATE PayRevision payrevision SET payrevision.EffectiveTo=':todate',payrevision.Status=:status,MODIFIEDON=getdate() where payrevision.Id=:revisionid 
 ";
                             string date = "";
-                            date = string.Format("{0:yyyy/M/d HH:mm:ss}", Fromday);
+                            date = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy/M/d HH:mm:ss}", Fromday);
                             string[] paramName = { "todate", "revisionid", "status" };
                             object[] paramValue = { date, result[j].Id, 4 };
                             HqlUpdateToday = comFun.ChangedByNamedParam(HqlUpdateToday, paramName, paramValue);

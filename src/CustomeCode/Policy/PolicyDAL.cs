@@ -247,7 +247,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Policy
                 // any value. SalaryGradeId is passed in, but the batch then takes the grade from
                 // memployee.
                 string SalaryGradeId = "-1";
-                string AsOnDate = DateTime.Now.ToString("dd-MMM-yyyy");
+                string AsOnDate = DateTime.Now.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture);
                 string ModeId = "-1";
                 string VehicleTypeId = "-1";
                 #endregion
@@ -457,7 +457,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Policy
                 string CityId = "-1";
                 string EmployeeId = "-1";
                 string SalaryGradeId = "-1";
-                string AsOnDate = DateTime.Now.ToString("dd-MMM-yyyy");
+                string AsOnDate = DateTime.Now.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture);
                 string Name = "";
                 int FilterModeId = -1;
                 #endregion

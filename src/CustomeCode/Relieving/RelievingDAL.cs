@@ -36,7 +36,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
             try
             {
                 string DateForReliving = "";
-                DateForReliving = string.Format("{0:yyyy/M/d HH:mm:ss}", DateforReliving);
+                DateForReliving = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy/M/d HH:mm:ss}", DateforReliving);
                 string HqlEmployee = "UPDATE Employee employee SET \r\n             employee.ESIStatus=2,\r\n             employee.ESIEndDate=':dateforreliving',\r\n             employee.PFStatus=2,\r\n             employee.PFEndDate=':dateforreliving',\r\n             employee.DateOfResignation=':dateforreliving'\r\n            where employee.Id=:employeeid \r\n";
 
                 string[] paramNames = new string[] { "employeeid", "dateforreliving" };
@@ -387,11 +387,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldName.ToLower() == ("PeriodToDate").ToLower())
                         {
-                            PeriodToDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue)).ToString("yyyy/MM/dd");
+                            PeriodToDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldName.ToLower() == ("PeriodFromDate").ToLower())
                         {
-                            PeriodFromDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue)).ToString("yyyy/MM/dd");
+                            PeriodFromDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }

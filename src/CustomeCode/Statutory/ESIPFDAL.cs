@@ -735,13 +735,13 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
                             // into a date and formatted as dd/MMM/yyyy for the report's
                             // PeriodFromDate column. The field name is compared in lower case with
                             // no ToLower on the literal, so the literal must stay in lower case.
-                            explodevalue = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy");
+                            explodevalue = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodtodate")
                         {
                             // Same conversion for the end of the period. The value appears as the
                             // PeriodToDate column.
-                            explodevalue1 = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy");
+                            explodevalue1 = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }

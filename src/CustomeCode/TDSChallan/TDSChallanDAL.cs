@@ -154,12 +154,12 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 
                             // Incoming dates are epoch numbers converted to "dd/MMM/yyyy" text,
                             // which is spliced into the SQL as a quoted literal further down.
-                            FromDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy");
+                            FromDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodtodate")
                         {
-                            ToDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy");
+                            ToDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "tan".ToLower())
                         {
@@ -859,10 +859,10 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 
                             // The TDSRETURNID written here is the same value as tdsid, so child
                             // rows that carry tdsid point at this return.
-                            INSERTSQL += " values(" + (AutoNumberDTO.StartNumber + i).ToString() + ",'" + SqlText(TDSReturnList[i].FileType) + "','" + TDSReturnList[i].FileDate.ToString("dd-MMM-yyyy") + "',";
+                            INSERTSQL += " values(" + (AutoNumberDTO.StartNumber + i).ToString() + ",'" + SqlText(TDSReturnList[i].FileType) + "','" + TDSReturnList[i].FileDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "',";
                             INSERTSQL += TDSReturnList[i].FileSequence.ToString() + "," + TDSReturnList[i].TotalBatches.ToString() + ",'" + SqlText(TDSReturnList[i].TAN) + "','" + SqlText(TDSReturnList[i].PAN) + "',";
                             INSERTSQL += TDSReturnList[i].OUId.ToString() + "," + TDSReturnList[i].PeriodId.ToString() + "," + TDSReturnList[i].Version.ToString() + "," + TDSReturnList[i].Status.ToString() + ",";
-                            INSERTSQL += TDSReturnList[i].CreatedById.ToString() + ",'" + TDSReturnList[i].CreatedOn.ToString("dd-MMM-yyyy") + "'," + TDSReturnList[i].ModifiedById.ToString() + ",'" + TDSReturnList[i].ModifiedOn.ToString("dd-MMM-yyyy") + "')";
+                            INSERTSQL += TDSReturnList[i].CreatedById.ToString() + ",'" + TDSReturnList[i].CreatedOn.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'," + TDSReturnList[i].ModifiedById.ToString() + ",'" + TDSReturnList[i].ModifiedOn.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "')";
                             GenericDAO.ExceuteQuery(INSERTSQL, LoginDTO);
 
 
@@ -1291,9 +1291,9 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                                             INSERTSQL4 += SqlText(TDSSalaryDetailDetailsList[b].EPanRefNumber) + "','" 
                                                                 + SqlText(TDSSalaryDetailDetailsList[b].EName) + "','"
                                                                 + SqlText(TDSSalaryDetailDetailsList[b].ECategory) + "','" 
-                                                                + TDSSalaryDetailDetailsList[b].EmploymentFrom.ToString("dd-MMM-yyyy") 
+                                                                + TDSSalaryDetailDetailsList[b].EmploymentFrom.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) 
                                                                 + "','" 
-                                                                + TDSSalaryDetailDetailsList[b].EmploymentTo.ToString("dd-MMM-yyyy") 
+                                                                + TDSSalaryDetailDetailsList[b].EmploymentTo.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) 
                                                                 + "',";
                                                             INSERTSQL4 +=TDSSalaryDetailDetailsList[b].TotalSalary.ToString() + "," 
                                                                 +TDSSalaryDetailDetailsList[b].CountOfSalaryDetail.ToString()+ "," 
@@ -1340,8 +1340,8 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                                                 +SqlText(TDSSalaryDetailDetailsList[b].Lender4Name)+ "'," 
                                                                 +TDSSalaryDetailDetailsList[b].IsSuperAnnuationByTrustees.ToString()+ ",'" 
                                                                 +SqlText(TDSSalaryDetailDetailsList[b].FundName)+ "','";
-                                                            INSERTSQL4 += TDSSalaryDetailDetailsList[b].ContributionFromDate.ToString("dd-MMM-yyyy") + "','" 
-                                                                +TDSSalaryDetailDetailsList[b].ContributionToDate.ToString("dd-MMM-yyyy")+ "'," 
+                                                            INSERTSQL4 += TDSSalaryDetailDetailsList[b].ContributionFromDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "','" 
+                                                                +TDSSalaryDetailDetailsList[b].ContributionToDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture)+ "'," 
                                                                 +TDSSalaryDetailDetailsList[b].ContributionAmountRepaid.ToString()+ "," 
                                                                 +TDSSalaryDetailDetailsList[b].AvgRateOfTaxDeduction.ToString()+ "," 
                                                                 +TDSSalaryDetailDetailsList[b].SuperAnnuationTDS.ToString()+ "," 
