@@ -349,8 +349,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => DailyAttendanceDAL.GETEmployeePendingTimeSheet(1, -1, -1, Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1))), Caller.Login(60001)));
         }
 
-        [Fact]
-        public void GetDailyAttendanceReportListsTheLateDaysWithTheirTimesAndCountsThem()
+        private static void ReportEmployees()
         {
             Db.Exec(@"delete from MVILLAGE where VILLAGEID = 60001;
                 delete from MCOSTCENTER where COSTCENTERID = 60001;
@@ -363,15 +362,20 @@ namespace Evrenia.PayrollDAL.Tests
                 update MEMPLOYEE set VILLAGEID = 60001, COSTCENTERID = 60001, REPORTINGTOEMPLOYEEID = 60001, SALARYGRADEID = 60013, STAFFTYPEID = 60013, PUNCHTYPE = 1
                     where EMPLOYEEID between 60000 and 61999;
                 update MDEPARTMENT set DEPARTMENTHEADID = 60001 where DEPARTMENTID = 60001;
-                update TDAILYATTENDANCE set WORKTYPEID = 60012, PREVIOUSSHIFTID = 60001, MMDETAILID = 60001, INTIME = 560 where DAILYATTENDANCEID between 60000 and 61999;");
+                update TDAILYATTENDANCE set WORKTYPEID = 60012, PREVIOUSSHIFTID = 60001, MMDETAILID = 60001 where DAILYATTENDANCEID between 60000 and 61999;");
+        }
+
+        [Fact]
+        public void GetDailyAttendanceReportListsTheLateDaysWithTheirTimesAndCountsThem()
+        {
+            ReportEmployees();
+            Db.Exec("update TDAILYATTENDANCE set INTIME = 560 where DAILYATTENDANCEID between 60000 and 61999");
             var MayOfUnit = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"), ("Type", "1"));
             var Rows = DailyAttendanceDAL.GetDailyAttendanceReport(-1, -1, MayOfUnit, Caller.Login(60001));
             Assert.Equal(new[] { (60001, "F", "09:20", 2, 40), (60002, "L", "09:20", 2, 40), (60003, "HW-HA", "09:20", 1, 20) },
                 Rows.OrderBy(Row => Row.DailyAttendanceId).Select(Row => (Row.DailyAttendanceId, Row.DayType, Row.DailyAttendanceCalInTime, Row.NoofTimes, Row.TotalMinutes)));
             Assert.Equal(3, DailyAttendanceDAL.GetDailyAttendanceReport(-1, -1, MayOfUnit, Caller.Login(60001), true).Single().NumberOfRecords);
         }
-
-        // issue 14, helper 2
 
         [Fact]
         public void LoadDailyAttendanceFromPunchCountsTheDaysOfEveryUnitForTheAllUnitsLogin()
@@ -425,16 +429,8 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void GetDailyAttendanceReportShowsHoursAndMinutesAndTheSalaryGrade()
         {
-            Db.Exec(@"delete from MVILLAGE where VILLAGEID = 60001; delete from MCOSTCENTER where COSTCENTERID = 60001;
-                delete from TMMDETAIL where DOCUMENTDETAILID = 60001; delete from TMMHEAD where DOCUMENTID = 60001;
-                insert into MVILLAGE (VILLAGEID, VILLAGECODE, VILLAGENAME) values (60001, 'V1', 'Village');
-                insert into MCOSTCENTER (COSTCENTERID, COSTCENTERCODE, COSTCENTERNAME) values (60001, 'CC1', 'Plant cost');
-                insert into TMMHEAD (DOCUMENTID, DOCUMENTNUMBER) values (60001, 'MM-1');
-                insert into TMMDETAIL (DOCUMENTDETAILID, DOCUMENTID) values (60001, 60001);
-                update MEMPLOYEE set VILLAGEID = 60001, COSTCENTERID = 60001, REPORTINGTOEMPLOYEEID = 60001, SALARYGRADEID = 60013, STAFFTYPEID = 60013, PUNCHTYPE = 1
-                    where EMPLOYEEID between 60000 and 61999;
-                update MDEPARTMENT set DEPARTMENTHEADID = 60001 where DEPARTMENTID = 60001;
-                update TDAILYATTENDANCE set WORKTYPEID = 60012, PREVIOUSSHIFTID = 60001, MMDETAILID = 60001, WORKEDHOURS = 485 where DAILYATTENDANCEID between 60000 and 61999;");
+            ReportEmployees();
+            Db.Exec("update TDAILYATTENDANCE set WORKEDHOURS = 485 where DAILYATTENDANCEID between 60000 and 61999");
             var Criteria = Caller.Criteria(("PeriodFrom", Epoch(2026, 5, 4)), ("PeriodTo", Epoch(2026, 5, 4)), ("OUId", "60001"), ("HoursType", "4"));
             var Asha = DailyAttendanceDAL.GetDailyAttendanceReport(-1, -1, Criteria, Caller.Login(60001)).Single(Row => Row.DailyAttendanceId == 60001);
             Assert.Equal((8.05m, "08:05", "PERM"), (Asha.Time, Asha.CallTime, Asha.SalaryGradeCode));

@@ -347,8 +347,6 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal((new DateTime(2026, 5, 18), "Welding", "Pipe line"), ((DateTime)Day["AttendanceDate"], (string)Day["WorkSubTypeName"], (string)Day["Remarks"]));
         }
 
-        // issue 14, helper 2
-
         [Fact]
         public void GetSingleAttendancePunchDashboardListsShiftChangesOfTheUnit()
         {

@@ -427,8 +427,7 @@ namespace Evrenia.PayrollDAL.Tests
         }
     
 
-        [Fact]
-        public void CurrentAndPreviousPayReportComparesDetailsAndPayFieldsOfThePeriods()
+        private static void PayReportLines(string ApplicablePayConfigIds)
         {
             Db.Exec(@"delete from TPAYPROCESSADDON where PAYPROCESSADDONID between 58000 and 59999;
                 delete from MADDITIONDEDUCTION where FIELDID between 58000 and 59999;
@@ -437,10 +436,17 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MBANKBRANCH (BANKBRANCHID, BANKID, BANKBRANCHNAME, IFSC) values (58001, 58002, 'EC Branch', 'ECB0001');
                 insert into MCOSTCENTER (COSTCENTERID, COSTCENTERCODE, COSTCENTERNAME) values (58001, 'CC1', 'EC Cost');
                 update MORGANIZATIONUNIT set BRANCHID = 58002;
-                update MPAYPERIOD set PERIODTYPE = 1, APPLICABLEPAYCONFIGIDS = '-1' where PAYPERIODID between 58000 and 59999;
+                update MPAYPERIOD set PERIODTYPE = 1, APPLICABLEPAYCONFIGIDS = @ids where PAYPERIODID between 58000 and 59999;
                 update MEMPLOYEE set SALARYGRADEID = 58001, PAYGROUPID = 58002, EMPLOYEEBANKBRANCHID = 58001, COSTCENTERID = 58001 where EMPLOYEEID = 58001;
                 insert into MADDITIONDEDUCTION (FIELDID, FIELDCODE, DISPLAYNAME, APPLICABLETYPE, NATURE, SORTORDER) values (58001, 'L_LOP', 'LOP', 5, 0, 1);
-                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, L_LOP) values (58001, 58001, 2), (58002, 58005, 1);");
+                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, L_LOP) values (58001, 58001, 2), (58002, 58005, 1);",
+                ("ids", ApplicablePayConfigIds));
+        }
+
+        [Fact]
+        public void CurrentAndPreviousPayReportComparesDetailsAndPayFieldsOfThePeriods()
+        {
+            PayReportLines("-1");
             var ReportCriteria = Caller.Criteria(("PayPeriodId", 58001), ("PayConfigId", 58001), ("OUId", 58001), ("EmployeeId", 58001));
             var Rows = Newtonsoft.Json.Linq.JArray.Parse(EmployeeDAL.GetCurrentandPreviousPayProcessReport(-1, -1, ReportCriteria, Caller.Login()));
             Assert.Equal(25, Rows.Count);
@@ -453,20 +459,9 @@ namespace Evrenia.PayrollDAL.Tests
         [Fact]
         public void CurrentAndPreviousPayReportTakesSeveralUnitsAndThePreviousPeriodOfItsOwnConfiguration()
         {
-            Db.Exec(@"delete from TPAYPROCESSADDON where PAYPROCESSADDONID between 58000 and 59999;
-                delete from MADDITIONDEDUCTION where FIELDID between 58000 and 59999;
-                delete from MBANKBRANCH where BANKBRANCHID between 58000 and 59999;
-                delete from MCOSTCENTER where COSTCENTERID between 58000 and 59999;
-                insert into MBANKBRANCH (BANKBRANCHID, BANKID, BANKBRANCHNAME, IFSC) values (58001, 58002, 'EC Branch', 'ECB0001');
-                insert into MCOSTCENTER (COSTCENTERID, COSTCENTERCODE, COSTCENTERNAME) values (58001, 'CC1', 'EC Cost');
-                update MORGANIZATIONUNIT set BRANCHID = 58002;
-                update MPAYPERIOD set PERIODTYPE = 1, APPLICABLEPAYCONFIGIDS = '58001' where PAYPERIODID between 58000 and 59999;
-                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE, PERIODTYPE, APPLICABLEPAYCONFIGIDS) values
-                    (58003, 'ECOTH', 'EC other pay', @month - interval '10 days', @month - interval '1 day', 1, '580012');
-                update MEMPLOYEE set SALARYGRADEID = 58001, PAYGROUPID = 58002, EMPLOYEEBANKBRANCHID = 58001, COSTCENTERID = 58001 where EMPLOYEEID = 58001;
-                insert into MADDITIONDEDUCTION (FIELDID, FIELDCODE, DISPLAYNAME, APPLICABLETYPE, NATURE, SORTORDER) values (58001, 'L_LOP', 'LOP', 5, 0, 1);
-                insert into TPAYPROCESSADDON (PAYPROCESSADDONID, PAYPROCESSID, L_LOP) values (58001, 58001, 2), (58002, 58005, 1);",
-                ("month", new DateTime(Year, Today.Month, 1)));
+            PayReportLines("58001");
+            Db.Exec(@"insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE, PERIODTYPE, APPLICABLEPAYCONFIGIDS) values
+                (58003, 'ECOTH', 'EC other pay', @month - interval '10 days', @month - interval '1 day', 1, '580012')", ("month", new DateTime(Year, Today.Month, 1)));
             var Rows = Newtonsoft.Json.Linq.JArray.Parse(EmployeeDAL.GetCurrentandPreviousPayProcessReport(-1, -1,
                 Caller.Criteria(("PayPeriodId", 58001), ("PayConfigId", 58001), ("OUId", "58001,58002"), ("EmployeeId", 58001)), Caller.Login()));
             Assert.Equal("LOP 2 1", Rows.Where(Row => (int)Row["SlNo"] == 101).Select(Row => $"{Row["Particulars"]} {Row["Details"]} {Row["PreviousDetails"]}").Single());
