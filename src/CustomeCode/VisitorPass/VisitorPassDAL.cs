@@ -419,11 +419,11 @@ and visitorpass.visitortypeid=vt.gcmid
 
                     for (int i = 0; i < VisitorPassReportDTOList.Count; i++)
                     {
-                        // Every row gets a folder named from the current time. The photo file is
-                        // always named headerimage1.png inside it, and that folder is the one
-                        // uploaded below.
+                        // Every row gets a folder named from the current time and a new unique id.
+                        // The photo file is always named headerimage1.png inside it, and that
+                        // folder is the one uploaded below.
                         string strPath = CommonFunctionFrameDAL.ReadValueFromCommonConfig("LogPath") + "/VisiorpassImageDuringDocPrint/";
-                        String pathString = strPath + "\\" + (System.DateTime.Now.ToString("dd-MMM-yyyyHHmmssss"))+ "\\";
+                        String pathString = strPath + "\\" + (System.DateTime.Now.ToString("dd-MMM-yyyyHHmmssss")) + System.Guid.NewGuid().ToString("N") + "\\";
                         bool isExists = System.IO.Directory.Exists(pathString);
                       
                         if (!isExists)
@@ -481,10 +481,17 @@ and visitorpass.visitortypeid=vt.gcmid
 
                           VisitorPassReportDTOList[i].VisitorPassImageViewUrl = AlfrescoFileUpload.
                            GetAlfrescoViewUrl(VisitorPassReportDTOList[i].VisitorPassDefaultCmsId, 0, AlfrescoToken);
-                        // Duration is out minus in, in minutes. Example: in 540 and out 615 gives
-                        // 75 minutes, shown as "01:15".
-                        TimeSpan duration = TimeSpan.FromMinutes(VisitorPassReportDTOList[i].VisitorPunchPunchOutTime- VisitorPassReportDTOList[i].VisitorPunchPunchInTime);
-                        string result = duration.ToString("hh\\:mm");
+                        // Duration is out minus in, counted from the punch dates and minutes, so a
+                        // visit ending on a later day stays positive. Example: in 540 and out 615 on
+                        // the same day gives 75 minutes, shown as "01:15". A visitor still inside
+                        // (out time 0) gets no duration.
+                        string result = "";
+                        if (VisitorPassReportDTOList[i].VisitorPunchPunchOutTime != 0)
+                        {
+                            TimeSpan duration = Convert.ToDateTime(VisitorPassReportDTOList[i].VisitorPunchPunchOutDate).Date.AddMinutes(Convert.ToDouble(VisitorPassReportDTOList[i].VisitorPunchPunchOutTime))
+                                - Convert.ToDateTime(VisitorPassReportDTOList[i].VisitorPunchPunchInDate).Date.AddMinutes(Convert.ToDouble(VisitorPassReportDTOList[i].VisitorPunchPunchInTime));
+                            result = duration.ToString("hh\\:mm");
+                        }
 
                             VisitorPassReportDTOList[i].VisitorPassCalDuration =Convert.ToString(result);
                     }
@@ -1005,7 +1012,9 @@ from
                 string AlfrescoToken = AlfrescoFileUpload.GetAlfrescoToken(false);
 
                 string strQuery = "";
-                string OUId = "";
+                // "-1" is the default and means no OU filter on the employee tiles; see the
+                // '-1'=':ouid' test in their queries.
+                string OUId = "-1";
                 string PeriodFromDate = "";
                 string PeriodToDate = "";
                 int SubType = 0;
@@ -1260,11 +1269,11 @@ TPUNCH A
   and c.DESIGNATIONID=d.GCMID
   and c.DEPARTMENTID=e.DEPARTMENTID
   and c.EMPLOYEETYPEID=f.GCMID
-  --and c.WORKOUID  in (-1500000000)
+  and (c.WORKOUID  in (:ouid) or '-1'=':ouid')
   --AND CONVERT(DATE, a.ATTENDANCEDATE) >=  ':periodfromdate'
   --AND CONVERT(DATE, a.ATTENDANCEDATE) <=  ':periodtodate'";
                     strQuery = strQuery.Replace(":periodtodate", PeriodToDate ?? "");
-                    strQuery = strQuery.Replace(":ouid", OUId.ToLower() ?? "");
+                    strQuery = strQuery.Replace(":ouid", SanitizeIdList(OUId) ?? "");
                     strQuery += @"
  and case  when a.punchstatus in (0) and c.EMPLOYEETYPEID NOT IN (1100000220,1100000219,1100000218,1100000221) then 1 else 0 end=1";
                 }
@@ -1300,11 +1309,11 @@ TPUNCH A
   and c.DESIGNATIONID=d.GCMID
   and c.DEPARTMENTID=e.DEPARTMENTID
   and c.EMPLOYEETYPEID=f.GCMID
-  --and c.WORKOUID  in (-1500000000)
+  and (c.WORKOUID  in (:ouid) or '-1'=':ouid')
   --AND CONVERT(DATE, a.ATTENDANCEDATE) >=  ':periodfromdate'
   --AND CONVERT(DATE, a.ATTENDANCEDATE) <=  ':periodtodate'";
                     strQuery = strQuery.Replace(":periodtodate", PeriodToDate ?? "");
-                    strQuery = strQuery.Replace(":ouid", OUId.ToLower() ?? "");
+                    strQuery = strQuery.Replace(":ouid", SanitizeIdList(OUId) ?? "");
 
                     strQuery += @"
  and case  when a.punchstatus in (0) and c.EMPLOYEETYPEID IN (1100000218) then 1 else 0 end=1";
@@ -1341,11 +1350,11 @@ TPUNCH A
   and c.DESIGNATIONID=d.GCMID
   and c.DEPARTMENTID=e.DEPARTMENTID
   and c.EMPLOYEETYPEID=f.GCMID
-  --and c.WORKOUID  in (-1500000000)
+  and (c.WORKOUID  in (:ouid) or '-1'=':ouid')
   --AND CONVERT(DATE, a.ATTENDANCEDATE) >=  ':periodfromdate'
   --AND CONVERT(DATE, a.ATTENDANCEDATE) <=  ':periodtodate'";
                     strQuery = strQuery.Replace(":periodtodate", PeriodToDate ?? "");
-                    strQuery = strQuery.Replace(":ouid", OUId.ToLower() ?? "");
+                    strQuery = strQuery.Replace(":ouid", SanitizeIdList(OUId) ?? "");
 
                     strQuery += @"
  and case  when a.punchstatus in (0) and c.EMPLOYEETYPEID IN (1100000219) then 1 else 0 end=1";
@@ -1382,11 +1391,11 @@ TPUNCH A
   and c.DESIGNATIONID=d.GCMID
   and c.DEPARTMENTID=e.DEPARTMENTID
   and c.EMPLOYEETYPEID=f.GCMID
-  --and c.WORKOUID  in (-1500000000)
+  and (c.WORKOUID  in (:ouid) or '-1'=':ouid')
   --AND CONVERT(DATE, a.ATTENDANCEDATE) >=  ':periodfromdate'
   --AND CONVERT(DATE, a.ATTENDANCEDATE) <=  ':periodtodate'";
                     strQuery = strQuery.Replace(":periodtodate", PeriodToDate ?? "");
-                    strQuery = strQuery.Replace(":ouid", OUId.ToLower() ?? "");
+                    strQuery = strQuery.Replace(":ouid", SanitizeIdList(OUId) ?? "");
 
                     strQuery += @"
  and case  when a.punchstatus in (0) and c.EMPLOYEETYPEID IN (1100000220) then 1 else 0 end=1";
@@ -1423,11 +1432,11 @@ TPUNCH A
   and c.DESIGNATIONID=d.GCMID
   and c.DEPARTMENTID=e.DEPARTMENTID
   and c.EMPLOYEETYPEID=f.GCMID
-  --and c.WORKOUID  in (-1500000000)
+  and (c.WORKOUID  in (:ouid) or '-1'=':ouid')
   --AND CONVERT(DATE, a.ATTENDANCEDATE) >=  ':periodfromdate'
   --AND CONVERT(DATE, a.ATTENDANCEDATE) <=  ':periodtodate'";
                     strQuery = strQuery.Replace(":periodtodate", PeriodToDate ?? "");
-                    strQuery = strQuery.Replace(":ouid", OUId.ToLower() ?? "");
+                    strQuery = strQuery.Replace(":ouid", SanitizeIdList(OUId) ?? "");
 
                     strQuery += @"
  and case  when a.punchstatus in (0) and c.EMPLOYEETYPEID IN (1100000221) then 1 else 0 end=1";
@@ -1464,11 +1473,11 @@ TPUNCH A
   and c.DESIGNATIONID=d.GCMID
   and c.DEPARTMENTID=e.DEPARTMENTID
   and c.EMPLOYEETYPEID=f.GCMID
-  --and c.WORKOUID  in (-1500000000)
+  and (c.WORKOUID  in (:ouid) or '-1'=':ouid')
   --AND CONVERT(DATE, a.ATTENDANCEDATE) >=  ':periodfromdate'
   --AND CONVERT(DATE, a.ATTENDANCEDATE) <=  ':periodtodate'";
                     strQuery = strQuery.Replace(":periodtodate", PeriodToDate ?? "");
-                    strQuery = strQuery.Replace(":ouid", OUId.ToLower() ?? "");
+                    strQuery = strQuery.Replace(":ouid", SanitizeIdList(OUId) ?? "");
 
                     // SubType 11 lists every employee whose latest punch has status 0, whatever
                     // the employee type.
@@ -1516,8 +1525,8 @@ TPUNCH A
 
         /// <summary>
         /// Column map for summary dashboard criteria, using the pass block's aliases (a pass, c
-        /// employee, e contact, lap and cam detail rows). PartyId matches the contact's company
-        /// text. Laptop and Camera evaluate to 0 when the pass has such a detail row and to 1 when
+        /// employee, e contact, lap and cam detail rows). PartyId matches the pass's party id
+        /// column. Laptop and Camera evaluate to 0 when the pass has such a detail row and to 1 when
         /// it has none.
         /// </summary>
         public string ApplyVisitorPassSummaryDashboardReport(string Sql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
@@ -1539,7 +1548,7 @@ TPUNCH A
                     {"DesignationId","c.DesignationId"},
                     {"VisitorPurposeId","a.VisitorPurposeId"},
                     {"VisitorTypeId","a.VisitorTypeId"},
-                    {"PartyId","e.company"},
+                    {"PartyId","a.partyid"},
                     {"Laptop","ISNULL(case when lap.VISITORPASSID<>-1 then 0 end ,1) "},
                     {"Camera","ISNULL(case when cam.VISITORPASSID<>-1 then 0 end,1) "}
                     };
@@ -1560,7 +1569,7 @@ TPUNCH A
         }
 
         /// <summary>
-        /// Same map as the summary, except PartyId matches the pass's party id column.
+        /// Same map as the summary.
         /// </summary>
         public string ApplyVisitorPassDetailDashboardReport(string Sql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
