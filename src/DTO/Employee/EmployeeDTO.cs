@@ -3168,24 +3168,24 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         /// "not set" unless it is assigned. Code that tests for an open end must compare with this
         /// value, not with DateTime.MinValue.
         /// </summary>
-        DateTime employeedateofresignation = System.Convert.ToDateTime("9999-dec-31");
+        DateTime employeedateofresignation = new DateTime(9999, 12, 31);
         /// <summary>
         /// Same end-of-year-9999 default as the resignation date, so the calculated retirement date
         /// is open until set.
         /// </summary>
-        DateTime employeecalculateddateofretirment = System.Convert.ToDateTime("9999-dec-31");
+        DateTime employeecalculateddateofretirment = new DateTime(9999, 12, 31);
         string employeebloodgroup = "";
         string employeepfnumber = "";
         string employeefamilypensionnumber = "";
         /// <summary>
         /// The PF end date is open-ended by default, using the same end-of-year-9999 value.
         /// </summary>
-        DateTime employeepfenddate = System.Convert.ToDateTime("9999-dec-31");
+        DateTime employeepfenddate = new DateTime(9999, 12, 31);
         string employeeesinumber = "";
         /// <summary>
         /// The ESI end date is open-ended by default, using the same end-of-year-9999 value.
         /// </summary>
-        DateTime employeeesienddate = System.Convert.ToDateTime("9999-dec-31");
+        DateTime employeeesienddate = new DateTime(9999, 12, 31);
         string employeeesidispensary = "";
         /// <summary>
         /// Defaults to 1, like the other byte flags in this block.
