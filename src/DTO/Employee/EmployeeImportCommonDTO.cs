@@ -141,12 +141,10 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         private string temporarycardnumber = "";
         private string employeestatusstring = "";
         /// <summary>
-        /// Open-ended dates are parsed from text when the object is built. Convert.ToDateTime reads
-        /// "9999-dec-31" with the current thread culture, so the month name "dec" must be readable
-        /// in that culture. When it is, the result is 31 December 9999, which stands for "no
-        /// resignation yet".
+        /// Open-ended dates are set when the object is built. The value is 31 December 9999, which
+        /// stands for "no resignation yet", whatever the current thread culture.
         /// </summary>
-        private DateTime dateofresignation = Convert.ToDateTime("9999-dec-31");
+        private DateTime dateofresignation = new DateTime(9999, 12, 31);
         /// <summary>
         /// These two applicability strings, lastname and employeephysicalcondition have no
         /// initializer. They start as null, not "", so callers must handle null before calling
@@ -164,10 +162,9 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         private double employeetrainingperiod = 12;
         private string employeefirstname = "";
         /// <summary>
-        /// Here the same far-future date uses the form "31-Dec-9999". It parses to the same 31
-        /// December 9999 as "9999-dec-31" in the fields around it, again with the current culture.
+        /// Here the same far-future date, 31 December 9999, is used as in the fields around it.
         /// </summary>
-        private DateTime dateofintimation = Convert.ToDateTime("31-Dec-9999");
+        private DateTime dateofintimation = new DateTime(9999, 12, 31);
         private string reasonforleaving = "";
         /// <summary>
         /// The add-on list starts as null, not as an empty list. Callers must check for null before
@@ -192,8 +189,8 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         /// Calculated and actual retirement dates start at 31 December 9999. Later date logic sees
         /// a far-future date, not MinValue, when no retirement is known.
         /// </summary>
-        private DateTime employeecalculateddateofretirment = Convert.ToDateTime("9999-dec-31");
-        private DateTime employeeactualdateofretirment = Convert.ToDateTime("9999-dec-31");
+        private DateTime employeecalculateddateofretirment = new DateTime(9999, 12, 31);
+        private DateTime employeeactualdateofretirment = new DateTime(9999, 12, 31);
         private byte employeeisfamilypension = 1;
         private string employeefamilypensionnumber = "";
         /// <summary>
@@ -204,8 +201,8 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         /// PF and ESI end dates start far in the future, so membership stays open until a real end
         /// date is set.
         /// </summary>
-        private DateTime employeepfenddate = Convert.ToDateTime("9999-dec-31");
-        private DateTime employeeesienddate = Convert.ToDateTime("9999-dec-31");
+        private DateTime employeepfenddate = new DateTime(9999, 12, 31);
+        private DateTime employeeesienddate = new DateTime(9999, 12, 31);
         /// <summary>
         /// These two bytes have no initializer and start at 0, while the flags just after them
         /// start at 1.
@@ -256,7 +253,7 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         /// <summary>
         /// The rejoin date starts at 31 December 9999, meaning "not rejoined".
         /// </summary>
-        private DateTime employeedateofrejoin = Convert.ToDateTime("9999-dec-31");
+        private DateTime employeedateofrejoin = new DateTime(9999, 12, 31);
         private string employeelegacyemployeecode = "";
         private int presentcityid = -1;
         private string presentmobilenumber = "";
