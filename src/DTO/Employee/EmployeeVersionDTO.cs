@@ -604,10 +604,9 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         }
 		/// <summary>
 		/// The resignation date starts at 31 Dec 9999 and serves as an open end date. A date
-		/// comparison then treats an employee without a resignation as still in service. The text
-		/// is parsed with the current culture's month names when the object is constructed.
+		/// comparison then treats an employee without a resignation as still in service.
 		/// </summary>
-		private DateTime employeedateofresignation = System.Convert.ToDateTime("9999-dec-31");
+		private DateTime employeedateofresignation = new System.DateTime(9999, 12, 31);
         [DataMember]
         public DateTime EmployeeDateOfResignation
         {
@@ -618,7 +617,7 @@ namespace Evrenia.PayrollDAL.DTO.Employee
 		/// The calculated retirement date uses the same 9999-12-31 open end as resignation.
 		/// EmployeeActualDateOfRetirment has no initializer and starts at DateTime.MinValue.
 		/// </summary>
-		private DateTime employeecalculateddateofretirment = System.Convert.ToDateTime("9999-dec-31");
+		private DateTime employeecalculateddateofretirment = new System.DateTime(9999, 12, 31);
         [DataMember]
         public DateTime EmployeeCalculatedDateOfRetirment
         {
@@ -746,7 +745,7 @@ namespace Evrenia.PayrollDAL.DTO.Employee
 		/// The PF end date starts open-ended at 9999-12-31, while EmployeePFJoinDate has no
 		/// initializer and starts at DateTime.MinValue.
 		/// </summary>
-		private DateTime employeepfenddate = System.Convert.ToDateTime("9999-dec-31");
+		private DateTime employeepfenddate = new System.DateTime(9999, 12, 31);
         [DataMember]
         public DateTime EmployeePFEndDate
         {
@@ -785,7 +784,7 @@ namespace Evrenia.PayrollDAL.DTO.Employee
 		/// The ESI end date starts open-ended at 9999-12-31, matching the PF end date. The join
 		/// date starts at DateTime.MinValue.
 		/// </summary>
-		private DateTime employeeesienddate = System.Convert.ToDateTime("9999-dec-31");
+		private DateTime employeeesienddate = new System.DateTime(9999, 12, 31);
         [DataMember]
         public DateTime EmployeeESIEndDate
         {
