@@ -131,15 +131,15 @@ namespace Evrenia.PayrollDAL.DTO.PayPeriod
 
         /// <summary>
         /// Defaults to 1 Jan 1899 rather than DateTime.MinValue, so an unset arrear range starts at
-        /// that date instead of year 1; parsing this string also relies on the current culture.
+        /// that date instead of year 1.
         /// </summary>
-        private DateTime payperiodarrearperiodfrom = Convert.ToDateTime("01-Jan-1899");
+        private DateTime payperiodarrearperiodfrom = new DateTime(1899, 1, 1);
 
         /// <summary>
         /// Defaults to 31 Dec 9999, the last day DateTime can hold, so an unset arrear range stays
         /// open at the far end.
         /// </summary>
-        private DateTime payperiodarrearperiodto = Convert.ToDateTime("31-Dec-9999");
+        private DateTime payperiodarrearperiodto = new DateTime(9999, 12, 31);
 
         /// <summary>
         /// Defaults to 1, unlike the other status bytes, which start at 0.
