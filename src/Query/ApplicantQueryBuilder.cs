@@ -536,7 +536,7 @@ namespace Evrenia.PayrollDAL.Query
         /// execution. The value 5 is the code that GET_APPLICANT_REPORT shows as 'Joined'.
         /// </summary>
         public const string UPDATE_APPLICANT =
-            @"UPDATE TAPPLICANT set _APPLICANTSTATUST = 5
+            @"UPDATE TAPPLICANT set APPLICANTSTATUS = 5
              where 
              APPLICANTID =:applicantid
 ";
@@ -636,7 +636,7 @@ Select
                 j.PLACEOFWORK as PlaceOfWork,
                 j.EMPLOYMENTTYPE as EmploymentType,
                 j.EXPERIENCE as Experience,
-                j.EDUCATIONLEVEL as DesignationLevel,
+                j.DESIGNATIONLEVEL as DesignationLevel,
                 j.JOBFUNCTION AS JobFunction,
                 j.EDUCATIONLEVEL as EducationLevel,              
                 j.REPORTINGTODESIGNATIONID as ReportingToDesignationId,
