@@ -256,7 +256,7 @@ namespace Evrenia.PayrollDAL.Query
         /// <summary>
         /// Averages each employee's weighted score per measure across every appraisal plan in
         /// #temp: the sum of that employee's weighted scores for the measure divided by the number
-        /// of distinct plans. Example: weighted scores of 6.00 and 8.00 for one measure in two
+        /// of those scores. Example: weighted scores of 6.00 and 8.00 for one measure in two
         /// plans give an average of 14.00 / 2 = 7.00, shown beside each row's ActualScore. The
         /// divisor is never zero, because cross apply only runs for an existing row of #temp, which
         /// itself matches on employee and measure. Must run on the same connection, after
@@ -284,7 +284,7 @@ namespace Evrenia.PayrollDAL.Query
                bb.TAppraisalDetailWeightedScore as Average 
                from
                #temp a 
-               cross  apply(select SUM(BB.TAppraisalDetailWeightedScore)/ COUNT(distinct bb.APPRAISALPLANID) TAppraisalDetailWeightedScore from #temp bb  where a.employeeid=bb.employeeid AND A.MEASUREID=BB.MEASUREID) bb 
+               cross  apply(select SUM(BB.TAppraisalDetailWeightedScore)/ COUNT(*) TAppraisalDetailWeightedScore from #temp bb  where a.employeeid=bb.employeeid AND A.MEASUREID=BB.MEASUREID) bb 
 ";
     }
 }
