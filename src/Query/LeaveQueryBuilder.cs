@@ -290,7 +290,7 @@ namespace Evrenia.PayrollDAL.Query
 ";
 
         public const string TLEAVE_INERTQUERY_SQL = @"select
-           :autoid as LeaveId
+           :autoid as LeaveId,
            :ouid as OUId,
            :periodid as PeriodId,
            :biztransactiontypeid as BIZTransactionTypeId,
@@ -309,7 +309,7 @@ namespace Evrenia.PayrollDAL.Query
             from
             Mbiztransactiontype a 
             where a.ouid=:ouid
-            and a.perioid=:periodid
+            and a.periodid=:periodid
             and a.BIZTRANSACTIONCLASSID=-1399999898
 ";
 
