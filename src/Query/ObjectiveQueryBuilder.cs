@@ -510,7 +510,7 @@ WHERE  1 = 1
 
         /// <summary>
         /// Interleaves objective rows (type 1) with their goal rows (type 2), ordered so each
-        /// objective precedes its goals. The goal branch is not limited to the objectives in
+        /// objective precedes its goals. The goal branch is limited to the objectives in
         /// #tempOKR.
         /// </summary>
         public const string GET_OKR_DETAIL_TEMP = @"select * from
@@ -546,6 +546,7 @@ WHERE  1 = 1
             join mgoal g on (o.OBJECTIVEID = g.OBJECTIVEID)
             where
              1 = 1
+             and o.OBJECTIVEID in (select ObjectiveId from #tempOKR)
              --filter
             -- and o.OWNERID = -1
             -- and o.forperiodtype =
@@ -558,8 +559,8 @@ WHERE  1 = 1
 
         /// <summary>
         /// Grades the objective percentage against the first type 4 rating and its matching slab.
-        /// The inner joins require a mission, task, parent objective and an employee for
-        /// FOROBJECTID, so only rows meeting all of them appear.
+        /// The inner joins require a mission, task, parent objective and an owner employee, so
+        /// only rows meeting all of them appear.
         /// </summary>
         public const string GET_OBJECTIVE_LIST_REPORT = @"
 select
@@ -654,7 +655,7 @@ and a.MISSIONID =b.MISSIONID
 and a.PERSPECTIVEID =p.GCMID 
 and a.DOMAINID =d.GCMID 
 and a.SECTIONID =s.GCMID 
-and a.FOROBJECTID =e.EMPLOYEEID 
+and a.OWNERID =e.EMPLOYEEID 
 and a.FORPERIODID =gb.GBPERIODDETAILID 
 and a.OWNERID =o.EMPLOYEEID 
 and a.PARENTOBJECTIVEID  =pp.OBJECTIVEID 
@@ -696,7 +697,7 @@ and a.MISSIONID =b.MISSIONID
 and a.PERSPECTIVEID =p.GCMID 
 and a.DOMAINID =d.GCMID 
 and a.SECTIONID =s.GCMID 
-and a.FOROBJECTID =e.EMPLOYEEID 
+and a.OWNERID =e.EMPLOYEEID 
 and a.FORPERIODID =gb.GBPERIODDETAILID 
 and a.OWNERID =o.EMPLOYEEID 
 and a.PARENTOBJECTIVEID  =pp.OBJECTIVEID 
