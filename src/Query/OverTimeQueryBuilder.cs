@@ -56,7 +56,7 @@ namespace Evrenia.PayrollDAL.Query
           employee.Designation.Id as DesignationId, 
           gcm.Name as DesignationName, 
           employee.WorkType.Id as WorkTypeId, 
-          gcm.Name as WorkTypeName, 
+          gcmworktype.Name as WorkTypeName, 
           SUM(overtimedetail.Duration) as OverTimeTotalDuration, 
           SUM(overtimedetail.FactorHrs) as OverTimeTotalFactorHrs, 
           SUM(overtimedetail.ActualHours) as OverTimeTotalActualOTHours
@@ -466,7 +466,7 @@ namespace Evrenia.PayrollDAL.Query
             A.OTHOURS                                          AS OTHours,
             CASE WHEN A.OUTTIME-A.INTIME >=0 THEN    A.OUTTIME-A.INTIME  ELSE A.OUTTIME-A.INTIME +1440 END    AS TotalDuration,
             Cast(A.OTFACTORHOURS / A.OTHOURS AS NUMERIC(5, 2)) AS FactorPercent,           
-            A.OTHOURS                                          AS FactorHours,
+            A.OTFACTORHOURS                                    AS FactorHours,
             C.SHIFTID                                          AS ShiftId,
             C.SHIFTCODE                                        AS ShiftCode,
             C.SHIFTDESCRIPTION                                 AS ShiftDescription,
