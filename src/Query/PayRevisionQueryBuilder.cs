@@ -79,7 +79,7 @@ namespace Evrenia.PayrollDAL.Query
            from 
            TPAYREVISIONADDON 
            where  PAYREVISIONID in( 
-            @Select PAYREVISIONID 
+            Select PAYREVISIONID 
             from 
             TPAYREVISION a ,MEMPLOYEE b 
             where 1=1  
@@ -681,10 +681,9 @@ WHERE  1 = 1
             TPAYREVISIONADDON c
             WHERE  a.EMPLOYEEID = b.EMPLOYEEID
                 AND b.PAYREVISIONID = c.PAYREVISIONID
-                AND a.EMPLOYEEID = c.EMPLOYEEID
-                AND c.APPLICABLE = 5
-                AND c.NATURE = 0
-                AND c.EFFECTIVEFROM = ':periodfromdate'
+                AND b.APPLICABLE = 5
+                AND b.NATURE = 0
+                AND b.EFFECTIVEFROM = ':periodfromdate'
 ";
 
         public const string GET_PAY_COMPONENT_PAYREVISION_ADDON_FIELDS_REPORT_SIMPLE = @"select c.PAYREVISIONID as PayRevisionId,
@@ -694,10 +693,9 @@ WHERE  1 = 1
              TPAYREVISIONADDON c
              WHERE  a.EMPLOYEEID = b.EMPLOYEEID
                 AND b.PAYREVISIONID = c.PAYREVISIONID
-                AND a.EMPLOYEEID = c.EMPLOYEEID
-                AND c.APPLICABLE = 5
-                AND c.NATURE = 0
-                AND c.EFFECTIVEFROM = ':periodfromdate' 
+                AND b.APPLICABLE = 5
+                AND b.NATURE = 0
+                AND b.EFFECTIVEFROM = ':periodfromdate' 
 ";
 
         public const string GET_PAY_COMPONENT_WAGERULE_REPORT_SIMPLE = @"select 
