@@ -136,10 +136,10 @@ namespace Evrenia.PayrollDAL.Query
 
 
         /// <summary>
-        /// This supplies three values while the temp table has four columns, with the id first. The
-        /// column list and values must line up before this insert is used.
+        /// The values are inserted by position into the four temp table columns, in the order id,
+        /// slno, value, remarks.
         /// </summary>
-        public const string INSERT_PAYTAXEMPLOYEEPERIODIC = @"insert into #temppaytaxempperiodicdetail values (:slno,:values,:remarks)";
+        public const string INSERT_PAYTAXEMPLOYEEPERIODIC = @"insert into #temppaytaxempperiodicdetail values (:paytaxemployeeperiodicdetailid,:slno,:values,:remarks)";
         /// <summary>
         /// Joins on PAYTAXEMPLOYEEPERIODICDETAILID and updates only SLNO, so the rows in the temp
         /// table must carry that id.
