@@ -214,6 +214,7 @@ SELECT  0                                                                 AS PER
 FROM   DUMPPERIODICLMW:newid A, 
        MPAYPERIOD B 
 WHERE  A.PAYPERIODID = B.PAYPERIODID  
+       AND A.EMPLOYEEID IS NOT NULL 
 ";
 
         /// <summary>
