@@ -231,8 +231,8 @@ namespace Evrenia.PayrollDAL.Query
                and a.SHIFTID=c.SHIFTID
                and e.DepartmentId=b.DepartmentId   
                and a.ModifiedById=g.userid
-               and d.INTIME<>a.INTIME
-               and  d.OUTTIME<>a.OUTTIME
+               and (d.INTIME<>a.INTIME
+               or  d.OUTTIME<>a.OUTTIME)
 ";
         public const string GET_ADJUSTMENT_REPORT_COUNT = @"Select 
                     COUNT(*)    
@@ -251,8 +251,8 @@ namespace Evrenia.PayrollDAL.Query
                        and a.SHIFTID=c.SHIFTID
                        and e.DepartmentId=b.DepartmentId
                        and a.ModifiedById=g.userid
-                       and d.INTIME<>a.INTIME
-                       and  d.OUTTIME<>a.OUTTIME
+                       and (d.INTIME<>a.INTIME
+                       or  d.OUTTIME<>a.OUTTIME)
 ";
 
         public const string GET_ERROR_REPORT = @"Select 
@@ -535,7 +535,7 @@ where
             FROM   TPUNCH a            
             Outer apply(Select top(1) b.GEOCODE,b.SITETYPE,b.SITEID from TPUNCH b where a.EMPLOYEEID=b.EMPLOYEEID
             and a.ATTENDANCEDATE= b.ATTENDANCEDATE and a.PUNCHTYPE= b.PUNCHTYPE  order by b.PUNCHDATE, b.PUNCHTIME asc)b
-            Outer apply(Select top(1) c.GEOCODE,b.SITETYPE,c.SITEID from TPUNCH c where a.EMPLOYEEID=c.EMPLOYEEID
+            Outer apply(Select top(1) c.GEOCODE,c.SITETYPE,c.SITEID from TPUNCH c where a.EMPLOYEEID=c.EMPLOYEEID
             and a.ATTENDANCEDATE= c.ATTENDANCEDATE and a.PUNCHTYPE= c.PUNCHTYPE  and c.SITEID<>-1 ) c
             WHERE  1 = 1
             AND a.PUNCHTYPE = 0--Punch Based
@@ -604,7 +604,7 @@ where
       OUTER APPLY(SELECT TOP(1) * 
       FROM MSHIFT SHIFT
           WHERE  SHIFT.SHIFTID<> -1
-                 AND ABS((Datediff(minute, Cast(vv.INTIME AS DATE), vv.INTIME) - SHIFT.STARTTIME )) > 0
+                 AND ABS((Datediff(minute, Cast(vv.INTIME AS DATE), vv.INTIME) - SHIFT.STARTTIME )) >= 0
          ORDER BY  ABS((Datediff(minute, Cast(vv.INTIME AS DATE), vv.INTIME) - SHIFT.STARTTIME ))  asc 
           )shift
 
