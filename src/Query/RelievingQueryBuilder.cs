@@ -212,7 +212,7 @@ namespace Evrenia.PayrollDAL.Query
                 " and c.DESIGNATIONID =g.GCMid" +
                 " and a.RELIEVINGID <>-1" +
                 " and a.PAYPERIODID =p.PAYPERIODID " +
-                " and c.EMPLOYEETYPEID   =w.GCMID " +
+                " and c.WORKTYPEID   =w.GCMID " +
                  " and c.DEPARTMENTID=d.DEPARTMENTID " +
                   " and c.employeeBANKBRANCHID =mb.BANKBRANCHID" +
                   " and C.SALARYGRADEID = salgrad.GCMID"+
