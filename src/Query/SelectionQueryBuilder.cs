@@ -20,7 +20,7 @@ namespace Evrenia.PayrollDAL.Query
                c.stageid as StageId,
                stage.gcmcode as StageCode,
                stage.gcmname as StageName,
-               (ROW_NUMBER() OVER ( partition by c.stageid order  by c.stageid ))  as StepSlNo,
+               (ROW_NUMBER() OVER ( partition by c.stageid order  by c.SLNO, c.WORKTYPEDETAILID ))  as StepSlNo,
                c.stepid as StepId,
                step.gcmcode as StepCode,
                step.gcmname as StepName,         
