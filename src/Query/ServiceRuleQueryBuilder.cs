@@ -538,8 +538,8 @@ namespace Evrenia.PayrollDAL.Query
         c.ReferenceNumber as SONumber,
         P.PARTYCODE as PartyCode ,
         P.PARTYNAME as PartyName,
-        PB.PARTYBRANCHNAME as PartyBranchCode ,
-        PB.PARTYBRANCHCODE as PartyBranchName,
+        PB.PARTYBRANCHCODE as PartyBranchCode ,
+        PB.PARTYBRANCHNAME as PartyBranchName,
         I.ITEMCODE as RoleCode,
         I.ITEMNAME as RoleName,
         Case when isnull(wr.wageruleid,-1) = -1 then 'Wage Rule Not set' else 'Wage Rule set' end as  WRstatus,
@@ -1161,8 +1161,8 @@ mmhead.documentnumber  as DocumentNumber
 , sum(cast(case when ReconSubType.GCMCODE ='YARD' then pr.PRESENTDAYS else 0.0 end  as numeric(18,2) ) ) as Yarddays
 , sum((cast( VReconServiceRuleCost.YARDRATE as numeric(18,2) ))) as YardRate
 , sum(pr.PRESENTDAYS) as TotalDays
-, sum(cast(case when ReconSubType.GCMCODE ='SITE' then pr.PRESENTDAYS else 0.0 end  as numeric(18,2)) ) * sum((cast(VReconServiceRuleCost.SITERATE   as numeric(18,2) ))) as SiteBillValue
-, sum(cast(case when ReconSubType.GCMCODE ='YARD' then pr.PRESENTDAYS else 0.0 end  as numeric(18,2)) ) * sum((cast(VReconServiceRuleCost.YardRate   as numeric(18,2) ))) as YardBillValue
+, sum(cast(case when ReconSubType.GCMCODE ='SITE' then pr.PRESENTDAYS else 0.0 end  as numeric(18,2)) * cast(VReconServiceRuleCost.SITERATE   as numeric(18,2) )) as SiteBillValue
+, sum(cast(case when ReconSubType.GCMCODE ='YARD' then pr.PRESENTDAYS else 0.0 end  as numeric(18,2)) * cast(VReconServiceRuleCost.YardRate   as numeric(18,2) )) as YardBillValue
 , sum((cast (case when srvb.RATEUOM not in (0,1) then 
 (
 (VReconServiceRuleCost.SITERATE )/
@@ -1268,6 +1268,7 @@ and mmhead.documentid in (:documentid)
                from  
                MSERVICERULE a , MSERVICERULEVERSION b,MOULEVELSETTING c
                where 1=1
+               and a.SERVICERULEID=b.SERVICERULEID
                and (a.workTypeid=:worktypeid or -1=:worktypeid)
                and c.OUID=:ouid and b.WORKSUBTYPEID= C.WORKSUBTYPEID
 ";
