@@ -469,6 +469,7 @@ namespace Evrenia.PayrollDAL.Query
                 0 AS PassesPresent
 from 
  mEMPLOYEE 
+ where WORKOUID in (:ouid)
 
 
  
@@ -666,12 +667,11 @@ TPUNCH A
 
         /// <summary>
         /// Selects passes whose validtodate falls on today and whose VALIDFROMTIME sits exactly
-        /// 0.10 above the current time. Both sides are written as hour.minute numbers.
-        /// VALIDFROMTIME is in minutes: 570 gives (570 - 30) / 60 + 30 / 100 = 9.30. At 09:20 the
-        /// right side is CAST('9.20' AS NUMERIC(4,2)) = 9.20, and 9.30 - 9.20 = 0.10, so the row
-        /// matches. The minute is concatenated without padding, so 09:05 becomes '9.5', which is
-        /// 9.50. The test is an exact equality, so a row matches only in the minute that produces
-        /// exactly this difference. c.PRIMARYMOBILE is returned under the alias
+        /// 10 minutes after the current time. Both sides are written as minutes since midnight.
+        /// VALIDFROMTIME is in minutes: 570 is 09:30. At 09:20 the right side is 9 * 60 + 20 = 560,
+        /// and 570 - 560 = 10, so the row matches. The test is an exact equality, so a row matches
+        /// only in the minute that produces exactly this difference. c.PRIMARYMOBILE is returned
+        /// under the alias
         /// EmployeePrimaryEmailId, so callers read the mobile column through that name.
         /// </summary>
         public const string GET_VISTORPASS_TIME_COMPLETION_REMAINDER =
@@ -715,7 +715,7 @@ TPUNCH A
 "                LEFT OUTER JOIN MEMPLOYEE c1 ON (a.APPROVEDBYID = c1.EMPLOYEEID)\r\n" +
 "            WHERE  1=1 \r\n" +
 "                AND CAST( a.validtodate AS Date )  = CAST( GETDATE() AS Date ) \r\n" +
-"                and((a.VALIDFROMTIME -  a.VALIDFROMTIME %60.0 ) /60 + ((a.VALIDFROMTIME %60.0 )/100 )) - CAST(CAST(datepart(hour, getdate()) as NVARCHAR) + '.' + CAST(datepart(Minute, getdate()) as NVARCHAR) as NUMERIC(4,2))  = 0.10 \r\n" +
+"                and a.VALIDFROMTIME - (datepart(hour, getdate()) * 60 + datepart(Minute, getdate())) = 10 \r\n" +
 "";
         /// <summary>
         /// Returns only detail rows with DETAILTYPE 1, one row per detail, so a pass repeats once
