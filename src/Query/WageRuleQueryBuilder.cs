@@ -272,17 +272,18 @@ namespace Evrenia.PayrollDAL.Query
 ";
 
         /// <summary>
-        /// For each version number, finds the highest WAGERULEVERSIONID among versions of the same
-        /// rule that start later. OUTER APPLY keeps the current row when no later version exists,
+        /// For each version number, finds the WAGERULEVERSIONID of the earliest-starting version of
+        /// the same rule among those that start later. OUTER APPLY keeps the current row when no later version exists,
         /// and ISNULL then yields -1.
         /// </summary>
         public const string GET_WAGE_RULE_VERSION_NEXT_WAGERULEVERSION_ID = @"SELECT a.WAGERULEVERSIONID             AS CurrentWageRuleVersionId,
             Max(Isnull(b.WAGERULEVERSIONID, -1)) AS NextWageRuleVersionId
             FROM   MWAGERULEVERSION a
-               OUTER apply (SELECT *
+               OUTER apply (SELECT TOP 1 *
                            FROM   MWAGERULEVERSION b
                           WHERE  a.WAGERULEID = b.WAGERULEID
-                                AND b.EFFECTIVEFROM > a.EFFECTIVEFROM)b 
+                                AND b.EFFECTIVEFROM > a.EFFECTIVEFROM
+                          ORDER BY b.EFFECTIVEFROM, b.WAGERULEVERSIONID)b 
             WHERE  a.WageRuleId = :wageruleid
               AND a.WAGERULEVERSION = :version
               group by  a.WAGERULEVERSIONID
