@@ -951,6 +951,7 @@ and a.employeeid= c.employeeid
                 0 AS PassesPresent
 from 
  mEMPLOYEE 
+ where WORKOUID in (:ouid)
 
 
 
