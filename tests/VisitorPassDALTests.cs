@@ -126,6 +126,34 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void EmployeeTileAndActiveCountsOfAUnitLeaveOutOtherUnits()
+        {
+            Db.Exec(@"insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, DEPARTMENTID, DESIGNATIONID, EMPLOYEETYPEID, WORKOUID, STATUS, EMPLOYEESTATUS) values
+                    (40603, 'VP03', 'Ravi Das', 40601, 40601, 40605, 40602, 1, 0);
+                update MEMPLOYEE set STATUS = 1, EMPLOYEESTATUS = 0 where EMPLOYEEID = 40601;
+                insert into TPUNCH (PUNCHID, EMPLOYEEID, ATTENDANCEDATE, PUNCHDATE, PUNCHTIME, PUNCHSTATUS) values (40604, 40603, '2026-06-01', '2026-06-01', 520, 0);");
+            var Present = VisitorPassDAL.GetVisitorPassDetailDashboardReport(-1, -1, Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("SubType", 6)), Caller.Login(40601));
+            Assert.Equal(new[] { "VP01" }, Present.Select(Employee => Employee.EmployeeCode));
+            var Summary = VisitorPassDAL.GetVisitorPassSummaryDashboardReport(-1, -1, Caller.Criteria(("OUId", "40601"), ("PeriodFromDate", June1), ("PeriodToDate", June1)), Caller.Login(40601)).Single();
+            Assert.Equal((1, 1), (Summary.ActiveEmployee, Summary.ActiveEmployeeTotal));
+        }
+
+        [Fact]
+        public void VisitorPassReportGivesNoDurationWhileTheVisitorIsInside()
+        {
+            var Inside = Caller.Criteria(("PeriodFromDate", Caller.Epoch(2026, 5, 30)), ("PeriodToDate", June1), ("VisitorStatus", "2"));
+            var Row = VisitorPassDAL.GetVisitorPassReportDetails(-1, -1, Inside, Caller.Login(40601)).Single();
+            Assert.Equal(("VP-40603", ""), (Row.VisitorPassPassNumber, Row.VisitorPassCalDuration));
+        }
+
+        [Fact]
+        public void SummaryDashboardFiltersThePassesOfAParty()
+        {
+            var OfParty = Caller.Criteria(("OUId", "40601"), ("PeriodFromDate", June1), ("PeriodToDate", June1), ("PartyId", 40601));
+            Assert.Equal(3, VisitorPassDAL.GetVisitorPassSummaryDashboardReport(-1, -1, OfParty, Caller.Login(40601)).Single().NoOfPasses);
+        }
+
+        [Fact]
         public void RefreshmentReportListsFoodOrderedForPassesOfThePeriod()
         {
             var June = Caller.Criteria(("OUId", 40601), ("PeriodFromDate", June1), ("PeriodToDate", June1));
