@@ -447,10 +447,8 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
         }
         /// <summary>
         /// Defaults to 1 Jan 1899 rather than DateTime.MinValue, to mark "no punch".
-        /// Convert.ToDateTime parses this string with the current culture when the object is
-        /// created, so a culture that cannot read "Jan" will throw from the constructor.
         /// </summary>
-        private DateTime adjustmentdetailpunchindate = Convert.ToDateTime("01-Jan-1899");
+        private DateTime adjustmentdetailpunchindate = new DateTime(1899, 1, 1);
         public DateTime AdjustmentDetailPunchInDate
         {
             get
@@ -464,9 +462,9 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
             }
         }
         /// <summary>
-        /// Same 1 Jan 1899 "no punch" default and culture-dependent parse as the punch-in date.
+        /// Same 1 Jan 1899 "no punch" default as the punch-in date.
         /// </summary>
-        private DateTime adjustmentdetailpunchoutdate = Convert.ToDateTime("01-Jan-1899");
+        private DateTime adjustmentdetailpunchoutdate = new DateTime(1899, 1, 1);
         public DateTime AdjustmentDetailPunchOutDate
         {
             get

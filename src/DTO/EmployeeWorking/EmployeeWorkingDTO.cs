@@ -77,10 +77,9 @@ namespace Evrenia.PayrollDAL.DTO.EmployeeWorking
         /// </summary>
         private DateTime employeeworkingdateofjoining = Convert.ToDateTime(DateTime.Now.ToString("dd-MMM-yyyy"));
         /// <summary>
-        /// Far-future date marking a row with no resignation; the parse uses the current culture,
-        /// so it relies on that culture reading the month name.
+        /// Far-future date marking a row with no resignation.
         /// </summary>
-        private DateTime employeeworkingdateofresignation = Convert.ToDateTime("31-Dec-9999");
+        private DateTime employeeworkingdateofresignation = new DateTime(9999, 12, 31);
         private DateTime probationstartdate;
         /// <summary>
         /// No minus one initialiser here, so an unset resource type reads as zero.

@@ -39,12 +39,10 @@ namespace Evrenia.PayrollDAL.DTO.VisitorPass
         private string visitorpunchpunchcalouttime;
         private string visitorpunchremarks;
         /// <summary>
-        /// Start and end stamps default to 1 Jan 1899, so an unset value is recognisable. The parse
-        /// uses the current culture, because Convert.ToDateTime with a month-name string relies on
-        /// culture-specific month names.
+        /// Start and end stamps default to 1 Jan 1899, so an unset value is recognisable.
         /// </summary>
-        private DateTime visitorpunchstarton = System.Convert.ToDateTime("01-Jan-1899");
-        private DateTime visitorpunchendon = System.Convert.ToDateTime("01-Jan-1899");
+        private DateTime visitorpunchstarton = new DateTime(1899, 1, 1);
+        private DateTime visitorpunchendon = new DateTime(1899, 1, 1);
         /// <summary>
         /// -1 marks that no user is recorded for the start or end. 0 is not used for this.
         /// </summary>
