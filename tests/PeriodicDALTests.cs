@@ -144,5 +144,20 @@ namespace Evrenia.PayrollDAL.Tests
             var Unit = PeriodicDAL.GetWorkOUEmployee(42030, Caller.Login(42001)).Single();
             Assert.Equal((42001, "JRU", "JR unit"), (Unit.WorkOUId, Unit.WorkOUCode, Unit.WorkOUName));
         }
+
+        [Fact]
+        public void GetWorkOUEmployeeRunsUnderASaudiArabianCulture()
+        {
+            var Culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("ar-SA");
+            try
+            {
+                Assert.Equal(42001, PeriodicDAL.GetWorkOUEmployee(42030, Caller.Login(42001)).Single().WorkOUId);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = Culture;
+            }
+        }
     }
 }
