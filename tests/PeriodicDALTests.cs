@@ -146,13 +146,16 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
-        public void GetWorkOUEmployeeRunsUnderASaudiArabianCulture()
+        public void GetWorkOUEmployeeRunsUnderASaudiArabianOrJapaneseCulture()
         {
             var Culture = System.Globalization.CultureInfo.CurrentCulture;
-            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("ar-SA");
             try
             {
-                Assert.Equal(42001, PeriodicDAL.GetWorkOUEmployee(42030, Caller.Login(42001)).Single().WorkOUId);
+                foreach (var Name in new[] { "ar-SA", "ja-JP" })
+                {
+                    System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo(Name);
+                    Assert.Equal(42001, PeriodicDAL.GetWorkOUEmployee(42030, Caller.Login(42001)).Single().WorkOUId);
+                }
             }
             finally
             {

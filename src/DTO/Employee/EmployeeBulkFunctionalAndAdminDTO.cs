@@ -8,12 +8,10 @@ namespace Evrenia.PayrollDAL.DTO.Employee
     public class EmployeeBulkFunctionalAndAdminDTO
     {
         /// <summary>
-        /// Convert.ToDateTime of the "dd-MMM-yyyy" text removes the time of day; for example 14:30
-        /// on a given day becomes midnight of that day. Parsing uses the current culture, so that
-        /// culture must read the month abbreviation it wrote. The value is set when each instance
-        /// is created.
+        /// Today's date with the time of day removed; for example 14:30 on a given day becomes
+        /// midnight of that day. The value is set when each instance is created.
         /// </summary>
-        private DateTime versionfrom = Convert.ToDateTime(DateTime.Now.ToString("dd-MMM-yyyy"));
+        private DateTime versionfrom = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Unspecified);
         /// <summary>
         /// Slno is a long, unlike the int Ids.
         /// </summary>

@@ -3275,12 +3275,10 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         /// </summary>
         int employeebankbranchid = -1;
         /// <summary>
-        /// Today's local date at midnight: the time is dropped by formatting to "dd-MMM-yyyy" and
-        /// parsing back. Both steps use the current thread culture, so the month abbreviation must
-        /// read back under that culture. This differs from the UtcNow defaults below, which keep
-        /// the time and use UTC.
+        /// Today's local date at midnight, with the time dropped. This differs from the UtcNow
+        /// defaults below, which keep the time and use UTC.
         /// </summary>
-        DateTime employeetrainingendingdate = System.Convert.ToDateTime(System.DateTime.Now.ToString("dd-MMM-yyyy"));
+        DateTime employeetrainingendingdate = System.DateTime.SpecifyKind(System.DateTime.Today, System.DateTimeKind.Unspecified);
         byte employeeistimesheetrequired = 1;
         byte employeeispostingrequired = 1;
         int payconfigurationid = -1;

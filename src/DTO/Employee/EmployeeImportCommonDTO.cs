@@ -235,12 +235,10 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         private string middlename = "";
         private string lastname;
         /// <summary>
-        /// Formatting Now as "dd-MMM-yyyy" and parsing it back drops the time of day. Example:
-        /// built at 14:35 on 5 Mar 2024, the stored value is 5 Mar 2024 00:00. The round trip uses
-        /// the current culture both ways, so both the format and the parse use that culture's month
-        /// names.
+        /// Today's date with the time of day dropped. Example: built at 14:35 on 5 Mar 2024, the
+        /// stored value is 5 Mar 2024 00:00.
         /// </summary>
-        private DateTime employeetrainingendingdate = Convert.ToDateTime(DateTime.Now.ToString("dd-MMM-yyyy"));
+        private DateTime employeetrainingendingdate = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Unspecified);
         private byte employeeistimesheetrequired = 1;
         private byte employeeispostingrequired = 1;
         private string employeeplaceofbirth = "";
@@ -263,7 +261,7 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         /// Version-from is today at midnight, fixed when the object is created. Rows built just
         /// before and just after midnight get different dates.
         /// </summary>
-        private DateTime employeeversionfrom = Convert.ToDateTime(DateTime.Now.ToString("dd-MMM-yyyy"));
+        private DateTime employeeversionfrom = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Unspecified);
         #endregion
 
         #region "Properties"

@@ -1997,11 +1997,10 @@ namespace Evrenia.PayrollDAL.DTO.Employee
         }
 
 		/// <summary>
-		/// Formatting the local time as "dd-MMM-yyyy" and parsing it back drops the time of day. A
-		/// build at 14:30 gives today's date at 00:00 local. The month name is written and read
-		/// with the current culture.
+		/// Today's local date with the time of day dropped. A build at 14:30 gives today's date at
+		/// 00:00 local.
 		/// </summary>
-		private DateTime employeetrainingendingdate = System.Convert.ToDateTime(System.DateTime.Now.ToString("dd-MMM-yyyy"));
+		private DateTime employeetrainingendingdate = System.DateTime.SpecifyKind(System.DateTime.Today, System.DateTimeKind.Unspecified);
         [DataMember]
         public DateTime EmployeeTrainingendingDate
         {

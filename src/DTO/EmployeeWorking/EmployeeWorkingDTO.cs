@@ -71,11 +71,10 @@ namespace Evrenia.PayrollDAL.DTO.EmployeeWorking
         /// </summary>
         private Byte employeeworkingispostingrequired = 1;
         /// <summary>
-        /// Formatting today as day, month name and year and parsing it back drops the time, giving
-        /// midnight of the current day. The round trip depends on the current culture reading that
-        /// format, and the date is taken when the object is created, not when it is saved.
+        /// Midnight of the current day, with the time dropped. The date is taken when the object is
+        /// created, not when it is saved.
         /// </summary>
-        private DateTime employeeworkingdateofjoining = Convert.ToDateTime(DateTime.Now.ToString("dd-MMM-yyyy"));
+        private DateTime employeeworkingdateofjoining = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Unspecified);
         /// <summary>
         /// Far-future date marking a row with no resignation.
         /// </summary>

@@ -123,11 +123,9 @@ namespace Evrenia.PayrollDAL.DTO.PayPeriod
         private byte payperiodiswithoutattendance = (byte)0;
 
         /// <summary>
-        /// Built by formatting the current local time as "dd-MMM-yyyy" and parsing it back, so the
-        /// default lock date is today at midnight; the round trip depends on the current culture
-        /// parsing that month abbreviation, and throws a FormatException where it cannot.
+        /// The default lock date is today at midnight, local time.
         /// </summary>
-        private DateTime payperiodlockdate = Convert.ToDateTime(DateTime.Now.ToString("dd-MMM-yyyy"));
+        private DateTime payperiodlockdate = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Unspecified);
 
         /// <summary>
         /// Defaults to 1 Jan 1899 rather than DateTime.MinValue, so an unset arrear range starts at
