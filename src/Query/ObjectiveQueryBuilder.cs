@@ -980,6 +980,7 @@ and a.TASKID =t.TASKID
             join MORGANIZATIONUNIT ou on (b.WORKOUID = ou.ouid)
             where
              1 = 1
+             and o.OBJECTIVEID in (select ObjectiveId from #tempOKR)
             :replacegoalid 
             :replacekraid
             :replaceforperiodid

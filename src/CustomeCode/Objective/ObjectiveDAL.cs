@@ -752,8 +752,8 @@ and a.TASKID =t.TASKID
 ");
 
                     // These filters are appended to the SELECT INTO, so they limit which
-                    // objectives reach #tempOKR. The goal half of the union is filtered only by
-                    // the goal, KRA and period ids that follow.
+                    // objectives reach #tempOKR. The goal half of the union is limited to those
+                    // objectives and further filtered by the goal, KRA and period ids that follow.
                     Sb = ApplyOKRDetailReport(Sb, CriteriaDTO, LoginDTO);
                     Sb = ApplyOKRDetailReport(Sb, LoginDTO.UserCriteriaDTO, LoginDTO);
 
@@ -836,6 +836,7 @@ and a.TASKID =t.TASKID
             join MORGANIZATIONUNIT ou on (b.WORKOUID = ou.ouid)
             where
              1 = 1
+             and o.OBJECTIVEID in (select ObjectiveId from #tempOKR)
             :replacegoalid 
             :replacekraid
             :replaceforperiodid
