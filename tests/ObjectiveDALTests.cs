@@ -71,6 +71,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void ObjectiveListReportListsADepartmentsObjective()
+        {
+            Db.Exec("update MOBJECTIVE set FORLEVEL = 2, FOROBJECTID = 38001 where OBJECTIVEID = 38901");
+            Assert.Equal(("SAL", "Sales"), ObjectiveDAL.GetObjectiveListReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901)), Caller.Login()).Select(Row => (Row.Code, Row.Name)).Single());
+            Assert.Equal(1, ObjectiveDAL.GetObjectiveListReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901)), Caller.Login(), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
         public void ObjectiveGoalListReportRatesObjectiveAndGoal()
         {
             var Row = ObjectiveDAL.GetObjectiveGoalListReport(-1, -1, Caller.Criteria(("GoalId", 38951)), Caller.Login()).Single();
@@ -82,6 +90,12 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var Rows = ObjectiveDAL.GetOKRDetailReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901), ("GoalId", 38951)), Caller.Login());
             Assert.Equal(new[] { ("Close ten deals", 40m), ("Grow sales", 30m) }, Rows.Select(Row => (Row.ObjectiveName, Row.Score)).OrderBy(Row => Row.ObjectiveName));
+        }
+
+        [Fact]
+        public void OKRDetailReportOfAnObjectiveLeavesOutOtherObjectivesGoals()
+        {
+            Assert.Equal(new[] { "Company growth" }, ObjectiveDAL.GetOKRDetailReport(-1, -1, Caller.Criteria(("ObjectiveId", 38900)), Caller.Login()).Select(Row => Row.ObjectiveName));
         }
 
         [Fact]
