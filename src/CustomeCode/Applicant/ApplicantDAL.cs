@@ -980,7 +980,7 @@ Select
                 j.PLACEOFWORK as PlaceOfWork,
                 j.EMPLOYMENTTYPE as EmploymentType,
                 j.EXPERIENCE as Experience,
-                j.EDUCATIONLEVEL as DesignationLevel,
+                j.DESIGNATIONLEVEL as DesignationLevel,
                 j.JOBFUNCTION AS JobFunction,
                 j.EDUCATIONLEVEL as EducationLevel,              
                 j.REPORTINGTODESIGNATIONID as ReportingToDesignationId,
