@@ -923,9 +923,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
                 GenericLazyLoadingFrameDAL.ExceuteQuery(Sql, LoginDTO);
 
                 // Average is the sum of the weighted scores for the same employee and measure,
-                // divided by the number of distinct plans among those rows. For example, 12 in one
-                // plan and 8 in another gives (12+8)/2 = 10. Rows from several evaluators in one
-                // plan all add to the sum, while the divisor still counts plans.
+                // divided by the number of those scores. For example, 12 in one plan and 8 in
+                // another gives (12+8)/2 = 10, and so do 12 and 8 from two evaluators in one plan.
                 Sql = @"select
               a.Employeeid as EmployeeId,
               a.EMPLOYEECODE as EmployeeCode,
@@ -948,7 +947,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
                bb.TAppraisalDetailWeightedScore as Average 
                from
                #temp a 
-               cross  apply(select SUM(BB.TAppraisalDetailWeightedScore)/ COUNT(distinct bb.APPRAISALPLANID) TAppraisalDetailWeightedScore from #temp bb  where a.employeeid=bb.employeeid AND A.MEASUREID=BB.MEASUREID) bb 
+               cross  apply(select SUM(BB.TAppraisalDetailWeightedScore)/ COUNT(*) TAppraisalDetailWeightedScore from #temp bb  where a.employeeid=bb.employeeid AND A.MEASUREID=BB.MEASUREID) bb 
 ";
 
                 // The select is executed here once and then again in the next call, which returns
