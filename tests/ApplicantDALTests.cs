@@ -115,6 +115,12 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GetJobVsApplicantSelectionStatusReportGivesTheJobsDesignationLevel()
+        {
+            Assert.Equal((30006, 30008), ApplicantDAL.GetJobVsApplicantSelectionStatusReport(-1, -1, Caller.Criteria(("JOBId", 30001)), Caller.Login()).Select(Row => (Row.DesignationLevel, Row.EducationLevel)).Single());
+        }
+
+        [Fact]
         public void GetJOBVsApplicantCountsEachSelectionOnceWhateverTheEmployeesAddresses()
         {
             Db.Exec("insert into MADDRESS (ADDRESSID, OBJECTID, ADDRESSLINE1) values (30002, 30002, 'Home'), (30003, 30002, 'Office')");

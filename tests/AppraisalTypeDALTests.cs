@@ -98,5 +98,15 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { 24m, 60m }, Rows.Select(Row => Row.Average));
             Assert.All(Rows, Row => Assert.Equal(("E38101", "Asha Rao"), (Row.EvaluatorCode, Row.EvalutorName)));
         }
+
+        [Fact]
+        public void ConsolidatedReportAveragesTheScoresOfTwoEvaluators()
+        {
+            Db.Exec(@"insert into TAPPRAISALEVAL (APPRAISALEVALID, APPRAISALID, SLNO, EVALUATORID, EVALSTATUS, MEASUREWEIGHTEDSCORE, GOALWEIGHTEDSCORE, VERSION) values (38712, 38701, 2, 38103, 2, 0, 0, 1);
+                insert into TAPPRAISALEVALKRA (APPRAISALEVALKRAID, APPRAISALEVALID, SLNO, KRAID, KRAMEASUREWEIGHTEDSCORE, KRAGOALWEIGHTEDSCORE) values (38722, 38712, 1, 38301, 0, 0);
+                insert into TAPPRAISALDETAIL (APPRAISALDETAILID, APPRAISALEVALKRAID, SLNO, MEASUREID, LOVID, SCORE) values (38733, 38722, 1, 38402, 38212, 3);");
+            var Rows = AppraisalTypeDAL.GetAppraisalConsolidatedReport(-1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login());
+            Assert.Equal(new[] { 48m, 48m }, Rows.Where(Row => Row.MeasureId == 38402).Select(Row => Row.Average));
+        }
     }
 }
