@@ -1343,7 +1343,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
             A.OTHOURS                                          AS OTHours,
             CASE WHEN A.OUTTIME-A.INTIME >=0 THEN    A.OUTTIME-A.INTIME  ELSE A.OUTTIME-A.INTIME +1440 END    AS TotalDuration,
             Cast(A.OTFACTORHOURS / A.OTHOURS AS NUMERIC(5, 2)) AS FactorPercent,           
-            A.OTHOURS                                          AS FactorHours,
+            A.OTFACTORHOURS                                    AS FactorHours,
             C.SHIFTID                                          AS ShiftId,
             C.SHIFTCODE                                        AS ShiftCode,
             C.SHIFTDESCRIPTION                                 AS ShiftDescription,
