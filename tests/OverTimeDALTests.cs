@@ -138,5 +138,12 @@ namespace Evrenia.PayrollDAL.Tests
             var TwoDays = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 3)), ("PeriodToDate", Epoch(2026, 5, 4)));
             Assert.Throws<MethodNotAllowedException>(() => OverTimeDAL.LoadDailyAttendanceDataToOverTime(-1, -1, TwoDays, Caller.Login(40001)));
         }
+
+        [Fact]
+        public void LoadDailyAttendanceDataToOverTimeGivesTheAttendancesFactorHours()
+        {
+            var Day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 3)), ("PeriodToDate", Epoch(2026, 5, 3)));
+            Assert.Equal(600, OverTimeDAL.LoadDailyAttendanceDataToOverTime(-1, -1, Day, Caller.Login(40001)).Single().FactorHours);
+        }
     }
 }

@@ -124,5 +124,13 @@ namespace Evrenia.PayrollDAL.Tests
             var Salary = Report["RelievingPrintingSalaryArray"].Single();
             Assert.Equal(("Basic", 12000m), ((string)Salary["FieldName"], (decimal)Salary["FieldValue"]));
         }
+
+        [Fact]
+        public void RelievingPrintingReportNamesTheEmployeesWorkType()
+        {
+            var Document = Caller.Criteria(("FromDocumentId", 36001), ("ToDocumentId", 36001));
+            var Report = (JObject)JArray.Parse(RelievingDAL.GetRelievingPrintingReport(-1, -1, Document, Caller.Login())).Single();
+            Assert.Equal("Office", (string)Report["WorkTypeName"]);
+        }
     }
 }
