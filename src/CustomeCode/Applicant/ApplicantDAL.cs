@@ -1082,7 +1082,7 @@ Select
                 c.SLNO as SlNo,
                 c.DESCRIPTION as WorkTypeDescription,
                 c.stageid as StageId,
-                (ROW_NUMBER() OVER ( partition by c.stageid order  by c.stageid ))  as StepSlNo,
+                (ROW_NUMBER() OVER ( partition by c.stageid order  by c.SLNO, c.WORKTYPEDETAILID ))  as StepSlNo,
                 case when ISNULL(t.TASKNAME ,'') ='' then
                 case when ISNULL( cast(act.REMARKS AS NVARCHAR), '')='' then ISNULL(mact.ACTIVITYID,-1) else   ISNULL(act.ACTIONID,-1)   end
                 else ISNULL(t.taskid,-1) end as TaskId,

@@ -90,9 +90,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Selection
                       // FromTaskName records which one was used: 2 for task, 1 for action, 0 for
                       // activity. The employee falls back from the task assignee to the action
                       // person, then the step employee, then the selection employee. PlannedHours
-                      // and Duration are divided by 60.0, so 90 becomes 1.5. StepSlNo is ordered
-                      // only by stageid within its own partition, so the numbering of steps inside
-                      // a stage is not fixed.
+                      // and Duration are divided by 60.0, so 90 becomes 1.5. StepSlNo numbers the
+                      // steps inside a stage by their SLNO.
                       strQuery += @"Select
                a.jobid as JobId,
                a.JOBNUMBER as JobNumber,
@@ -105,7 +104,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Selection
                c.stageid as StageId,
                stage.gcmcode as StageCode,
                stage.gcmname as StageName,
-               (ROW_NUMBER() OVER ( partition by c.stageid order  by c.stageid ))  as StepSlNo,
+               (ROW_NUMBER() OVER ( partition by c.stageid order  by c.SLNO, c.WORKTYPEDETAILID ))  as StepSlNo,
                c.stepid as StepId,
                step.gcmcode as StepCode,
                step.gcmname as StepName,         
