@@ -1475,8 +1475,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                ", sum(cast(case when ReconSubType.GCMCODE ='YARD' then pr.PRESENTDAYS else 0.0 end  as numeric(18,2) ) ) as Yarddays\r\n" +
                ", sum((cast( VReconServiceRuleCost.YARDRATE as numeric(18,2) ))) as YardRate\r\n" +
                ", sum(pr.PRESENTDAYS) as TotalDays\r\n" +
-               ", sum(cast(case when ReconSubType.GCMCODE ='SITE' then pr.PRESENTDAYS else 0.0 end  as numeric(18,2)) ) * sum((cast(VReconServiceRuleCost.SITERATE   as numeric(18,2) ))) as SiteBillValue\r\n" +
-               ", sum(cast(case when ReconSubType.GCMCODE ='YARD' then pr.PRESENTDAYS else 0.0 end  as numeric(18,2)) ) * sum((cast(VReconServiceRuleCost.YardRate   as numeric(18,2) ))) as YardBillValue\r\n" +
+               ", sum(cast(case when ReconSubType.GCMCODE ='SITE' then pr.PRESENTDAYS else 0.0 end  as numeric(18,2)) * cast(VReconServiceRuleCost.SITERATE   as numeric(18,2) )) as SiteBillValue\r\n" +
+               ", sum(cast(case when ReconSubType.GCMCODE ='YARD' then pr.PRESENTDAYS else 0.0 end  as numeric(18,2)) * cast(VReconServiceRuleCost.YardRate   as numeric(18,2) )) as YardBillValue\r\n" +
 
 
                ", sum((cast (case when srvb.RATEUOM not in (0,1) then \r\n" +
