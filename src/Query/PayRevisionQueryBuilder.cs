@@ -565,6 +565,7 @@ SELECT 1                                                                 AS PERI
        Getdate()                                                         MODIFIEDON,-1 as PAYPROCESSID,a.SL_NO
 FROM   DUMPPAYREVISION:newid A 
 WHERE   1=1
+       AND A.EMPLOYEEID IS NOT NULL 
 ";
 
         public const string UPDATE_ISPARTIALALLOWED_RECORD_INSERTED_IN_TADDITIONDEDUCTIONDETAIL = @"UPDATE TADDITIONDEDUCTIONDETAIL
