@@ -956,41 +956,41 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     // only NumberOfRecords.
                     if (!Count)
                     {
-                        List<DailyAttendanceReportDTO> NetSalaryListDTO = new List<DailyAttendanceReportDTO>();
-                        NetSalaryListDTO = (List<DailyAttendanceReportDTO>)GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
+                        List<DailyAttendanceReportDTO> DailyAttendanceReportDTOList = new List<DailyAttendanceReportDTO>();
+                        DailyAttendanceReportDTOList = (List<DailyAttendanceReportDTO>)GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
 
                        
                         /// Time format
-                        for (int j = 0; j < NetSalaryListDTO.Count; j++)
+                        for (int j = 0; j < DailyAttendanceReportDTOList.Count; j++)
                         {
                             
                             // Turns the minute-based columns into clock-time text for display. The
                             // raw minute values stay on the DTO.
-                            NetSalaryListDTO[j].DailyAttendanceCalInTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceInTime));
-                            NetSalaryListDTO[j].DailyAttendanceCalOutTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceOutTime));
-                            NetSalaryListDTO[j].DailyAttendanceCalEarlyIn = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceEarlyIn));
-                            NetSalaryListDTO[j].DailyAttendanceCalEarlyOut = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceEarlyOut));
-                            NetSalaryListDTO[j].DailyAttendanceCalOtHours = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceOtHours));
-                            NetSalaryListDTO[j].DailyAttendanceCalExtraHours = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceExtraHours));
-                            NetSalaryListDTO[j].DailyAttendanceCalLateIn = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceLateIn));
-                            NetSalaryListDTO[j].DailyAttendanceCalLateOut = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceLateOut));
-                            NetSalaryListDTO[j].DailyAttendanceCalBusHours = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceBusHours));
-                            NetSalaryListDTO[j].DailyAttendanceCalPerHours = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendancePerHours));
-                            NetSalaryListDTO[j].DailyAttendanceCalLateOut = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceLateOut));
-                            NetSalaryListDTO[j].ShiftCalEndTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].ShiftEndTime));
-                            NetSalaryListDTO[j].ShiftCalStartTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].ShiftStartTime));
-                            NetSalaryListDTO[j].DailyAttendanceCalWorkedHours = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceWorkedHours));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalInTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceInTime));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalOutTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceOutTime));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalEarlyIn = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceEarlyIn));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalEarlyOut = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceEarlyOut));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalOtHours = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceOtHours));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalExtraHours = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceExtraHours));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalLateIn = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceLateIn));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalLateOut = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceLateOut));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalBusHours = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceBusHours));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalPerHours = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendancePerHours));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalLateOut = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceLateOut));
+                            DailyAttendanceReportDTOList[j].ShiftCalEndTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].ShiftEndTime));
+                            DailyAttendanceReportDTOList[j].ShiftCalStartTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].ShiftStartTime));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalWorkedHours = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceWorkedHours));
                             // The duration text comes from WorkedHours, so it always matches
                             // DailyAttendanceCalWorkedHours.
-                            NetSalaryListDTO[j].DailyAttendanceCallDuration = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].DailyAttendanceWorkedHours));
-                            NetSalaryListDTO[j].DailyAttendanceCalTotalWorkedHrs = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(NetSalaryListDTO[j].TotalWorkedHrs));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCallDuration = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].DailyAttendanceWorkedHours));
+                            DailyAttendanceReportDTOList[j].DailyAttendanceCalTotalWorkedHrs = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(DailyAttendanceReportDTOList[j].TotalWorkedHrs));
 
-                            decimal TimeValue = Convert.ToDecimal(NetSalaryListDTO[j].Time);
-                            NetSalaryListDTO[j].CallTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(Math.Truncate(TimeValue) * 60 + Math.Round((TimeValue - Math.Truncate(TimeValue)) * 100)));
+                            decimal TimeValue = Convert.ToDecimal(DailyAttendanceReportDTOList[j].Time);
+                            DailyAttendanceReportDTOList[j].CallTime = CommonFunctionDAL.MinutesIntoTime(Convert.ToInt32(Math.Truncate(TimeValue) * 60 + Math.Round((TimeValue - Math.Truncate(TimeValue)) * 100)));
 
                         }
 
-                        return NetSalaryListDTO;
+                        return DailyAttendanceReportDTOList;
                     }
                     else
                     {
@@ -1096,16 +1096,16 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         }
 
 
-                        List<DailyAttendanceReportDTO> NetSalaryListDTO = new List<DailyAttendanceReportDTO>();
+                        List<DailyAttendanceReportDTO> DailyAttendanceReportDTOList = new List<DailyAttendanceReportDTO>();
                         // The count is returned in a single placeholder DTO, so callers read
                         // NumberOfRecords from element 0.
                         Int32 NoOfRecords = GenericNhibernateLazyLoadingFrameDAL.TotalCountSql(Sql, LoginDTO, true);
 
-                        DailyAttendanceReportDTO ObjectType = new DailyAttendanceReportDTO();
-                        ObjectType.NumberOfRecords = NoOfRecords;
-                        NetSalaryListDTO.Add(ObjectType);
+                        DailyAttendanceReportDTO CountDTO = new DailyAttendanceReportDTO();
+                        CountDTO.NumberOfRecords = NoOfRecords;
+                        DailyAttendanceReportDTOList.Add(CountDTO);
 
-                        return NetSalaryListDTO;
+                        return DailyAttendanceReportDTOList;
                     }
                 }
             }

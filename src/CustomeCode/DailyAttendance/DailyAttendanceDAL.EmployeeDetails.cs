@@ -107,7 +107,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 
 
                 IGenLazyDAL.Commit();
-                string JosnString = ICFunDAL.SerializeJosn(EmployeeAllDetailDTO);
+                string JsonString = ICFunDAL.SerializeJosn(EmployeeAllDetailDTO);
                 return EmployeeAllDetailDTO;
             }
             catch (Exception Ex)

@@ -149,7 +149,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
    Select @sql as Query
 ";
                  
-                var lstMPayTaxTypeDTO = new string[] {  "periodfromdate"
+                var lstNameParam = new string[] {  "periodfromdate"
                                                           , "periodtodate"
                                                           , "ouid"
                                                           , "periodid"
@@ -163,19 +163,19 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                                                     , strPayPeriodId
                                                     , strEmpCond
             };
-                strQuery = objCommonDAL.ChangedByNamedParam(strQuery, lstMPayTaxTypeDTO, lstValueParam);
+                strQuery = objCommonDAL.ChangedByNamedParam(strQuery, lstNameParam, lstValueParam);
 
 
 
-                IList<EmployeeTDSDetailReportDTO> objMPayTaxTypeDetailDTOList = objSession.ExceuteSelectQuerySameSession<EmployeeTDSDetailReportDTO>(strQuery, LoginDTO, -1, -1);
-                if (objMPayTaxTypeDetailDTOList.Count == 0)
+                IList<EmployeeTDSDetailReportDTO> objEmployeeTDSDetailReportDTOList = objSession.ExceuteSelectQuerySameSession<EmployeeTDSDetailReportDTO>(strQuery, LoginDTO, -1, -1);
+                if (objEmployeeTDSDetailReportDTOList.Count == 0)
                 {
                     throw new NotFoundException("There is no data found..");
                 }
-                if(objMPayTaxTypeDetailDTOList.Count>0)
+                if(objEmployeeTDSDetailReportDTOList.Count>0)
                 {
-                     IList<EmployeeTDSDetailFinalReportDTO> objMPayTaxTypeDetailDTOList2 = objSession.ExceuteSelectQuerySameSession<EmployeeTDSDetailFinalReportDTO>(objMPayTaxTypeDetailDTOList[0].Query, LoginDTO, -1, -1);
-                 resultJSon = objCommonDAL.SerializeJosn(objMPayTaxTypeDetailDTOList2);
+                     IList<EmployeeTDSDetailFinalReportDTO> objEmployeeTDSDetailFinalReportDTOList = objSession.ExceuteSelectQuerySameSession<EmployeeTDSDetailFinalReportDTO>(objEmployeeTDSDetailReportDTOList[0].Query, LoginDTO, -1, -1);
+                 resultJSon = objCommonDAL.SerializeJosn(objEmployeeTDSDetailFinalReportDTOList);
                }
 
                 objSession.Commit();
@@ -210,7 +210,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
             string strQuery = "";
             string strSectionCondition = "";
-            string strEmpCond = "";
+            string strSetStatements = "";
             string strOUId = "-1";
             string strEmpId = "";
             string strPeriodId = "";
@@ -257,7 +257,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "payperiodid".ToLower())
                     {
                         strPayPeriodId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
-                        strEmpCond = strEmpCond + "set @PayPeriodId = (" + SanitizeIdList(strPayPeriodId) + ")\r\n";
+                        strSetStatements = strSetStatements + "set @PayPeriodId = (" + SanitizeIdList(strPayPeriodId) + ")\r\n";
 
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "section".ToLower())
@@ -268,7 +268,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "paytaxtypedetailid".ToLower())
                     {
                         strPayTaxTypeDetailId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
-                        strEmpCond = strEmpCond + "set @PayTaxTypeDetailId =(' " + EscapeSqlText(strPayTaxTypeDetailId) + "')\r\n";
+                        strSetStatements = strSetStatements + "set @PayTaxTypeDetailId =(' " + EscapeSqlText(strPayTaxTypeDetailId) + "')\r\n";
                     }
               }
 
@@ -301,7 +301,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 :sectionreplace
 ";
 
-                var lstMPayTaxTypeDTO = new string[] {  "periodfromdate"
+                var lstNameParam = new string[] {  "periodfromdate"
                                                           , "periodtodate"
                                                           , "ouid"
                                                           , "periodid"
@@ -314,10 +314,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                                                     , strOUId
                                                     , strPeriodId
                                                     , strPayTaxTypeId
-                                                    , strEmpCond
+                                                    , strSetStatements
                                                     , strSectionCondition
             };
-                strQuery = objCommonDAL.ChangedByNamedParam(strQuery, lstMPayTaxTypeDTO, lstValueParam);
+                strQuery = objCommonDAL.ChangedByNamedParam(strQuery, lstNameParam, lstValueParam);
 
                 IList<EmployeeTDSDetailService2ReportDTO> dbstrColumn = objSession.ExceuteSelectQuerySameSession<EmployeeTDSDetailService2ReportDTO>(strQuery, LoginDTO, -1, -1);
                 strQuery = @"Declare @paytaxtypeid  int
@@ -414,7 +414,7 @@ from
  --filter 
 --and (a.EMPLOYEEID = @employeeid or @employeeid=-1)
 ";
-                var lstMPayTaxTypeDTO2 = new string[] {  "periodfromdate"
+                var lstNameParam2 = new string[] {  "periodfromdate"
                                                           , "periodtodate"
                                                           , "ouid"
                                                           , "periodid"
@@ -427,33 +427,33 @@ from
                                                     , strOUId
                                                     , strPeriodId
                                                     , strPayTaxTypeId
-                                                    , strEmpCond
+                                                    , strSetStatements
                                                     , strSectionCondition
             };
-                strQuery = objCommonDAL.ChangedByNamedParam(strQuery, lstMPayTaxTypeDTO2, lstValueParam2);
+                strQuery = objCommonDAL.ChangedByNamedParam(strQuery, lstNameParam2, lstValueParam2);
                 if (strEmpId != "")
                 {
                     strQuery = strQuery + " and a.employeeid in (" + SanitizeIdList(strEmpId) + ")";
                 }
 
-                IList<EmployeeTDSDetailReportDTO> objMPayTaxTypeDetailDTOList = objSession.ExceuteSelectQuerySameSession<EmployeeTDSDetailReportDTO>(strQuery, LoginDTO, -1, -1);
+                IList<EmployeeTDSDetailReportDTO> objEmployeeTDSDetailReportDTOList = objSession.ExceuteSelectQuerySameSession<EmployeeTDSDetailReportDTO>(strQuery, LoginDTO, -1, -1);
 
 
-                if (objMPayTaxTypeDetailDTOList.Count > 0)
+                if (objEmployeeTDSDetailReportDTOList.Count > 0)
                 {
                     string[] insertcolum = null;
 
-                    IList totalemployeelistdata = objSession.ExceuteSelectQuerySameSession(objMPayTaxTypeDetailDTOList[0].Query, LoginDTO, FirstNumber, MaxResult);
+                    IList totalemployeelistdata = objSession.ExceuteSelectQuerySameSession(objEmployeeTDSDetailReportDTOList[0].Query, LoginDTO, FirstNumber, MaxResult);
 
                     List<Dictionary<string, object>> DynamicColumnList = new List<Dictionary<string, object>>();
                     for (int employesize = 0; employesize < totalemployeelistdata.Count; employesize++)
                     {
                         Dictionary<string, object> dynamicField = new Dictionary<string, object>();
                         var dbrecord = totalemployeelistdata[employesize];
-                        string tmp2 = objCommonDAL.SerializeJson(dbrecord);
-                        tmp2 = tmp2.Replace("[", "");
-                        tmp2 = tmp2.Replace("]", "");
-                        insertcolum = SplitJsonValues(tmp2);
+                        string recordJson = objCommonDAL.SerializeJson(dbrecord);
+                        recordJson = recordJson.Replace("[", "");
+                        recordJson = recordJson.Replace("]", "");
+                        insertcolum = SplitJsonValues(recordJson);
                         if (insertcolum.Length != (dbstrColumn.Count + 5)) /// insertcolum length is the depening on  query select field number.
                                                                     /// here 5 HardCode fields are there in query, named {EMPLOYEECODE,EMPLOYEENAME,MonthYear=TAXPERIOD,FromDate,PeriodType}
                         {
@@ -462,35 +462,35 @@ from
 
                         for (int j = 0; j < insertcolum.Length; j++)
                         {
-                            var tmp = insertcolum[j];
-                            tmp = tmp.ToString().Replace("\"", "");
+                            var fieldValue = insertcolum[j];
+                            fieldValue = fieldValue.ToString().Replace("\"", "");
                             if (j <= 4)
                             {
                                 /// {EMPLOYEECODE,EMPLOYEENAME,MonthYear=TAXPERIOD,FromDate, PeriodType}
                                 if (j == 0)
                                 {
-                                    dynamicField.Add("EMPLOYEECODE", tmp);
+                                    dynamicField.Add("EMPLOYEECODE", fieldValue);
                                 }
                                 else if (j == 1)
                                 {
-                                    dynamicField.Add("EMPLOYEENAME", tmp);
+                                    dynamicField.Add("EMPLOYEENAME", fieldValue);
                                 }
                                 else if (j == 2)
                                 {
-                                    dynamicField.Add("MonthYear ", tmp);
+                                    dynamicField.Add("MonthYear ", fieldValue);
                                 }
                                 else if (j == 3)
                                 {
-                                    dynamicField.Add("FromDate", tmp);
+                                    dynamicField.Add("FromDate", fieldValue);
                                 }
                                 else if (j == 4)
                                 {
-                                    dynamicField.Add("PeriodType", tmp);
+                                    dynamicField.Add("PeriodType", fieldValue);
                                 }
                             }
                             else
                             {
-                                dynamicField.Add(dbstrColumn[j-5].FieldName, tmp);
+                                dynamicField.Add(dbstrColumn[j-5].FieldName, fieldValue);
                             }
 
                         }

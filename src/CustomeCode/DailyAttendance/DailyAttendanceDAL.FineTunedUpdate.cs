@@ -29,7 +29,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 				string SQLExpressionCriteria = "", innerReplace = "";
 
                 string FromAttendanceDate = "", ToAttendanceDate = "";
-				int OTExpressiongLevel = 0, MaxAllowedOTinaMonthMins = 0; 
+				int OTEligibleMinutes = 0, MaxAllowedOTinaMonthMins = 0; 
                 int MaxAllowedOTForMale = 0, MaxAllowedOTForFemale = 0;
                 int MaleOTHoursInEvenDays = 0, FemaleOTHoursInEvenDays = 0;
                 int MaleOTHoursInOddDays = 0, FemaleOTHoursInOddDays = 0;
@@ -41,7 +41,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     throw new MethodNotAllowedException("There is no oulevelsetting created for login ou..");
                 // These values are passed to BATCHOTANDPI further down. That call is made only
                 // when OTExpressionFormulaId is -1.
-                OTExpressiongLevel = OULevelSettingDTOList[0].OULevelSettingOTEligableMinutes;
+                OTEligibleMinutes = OULevelSettingDTOList[0].OULevelSettingOTEligableMinutes;
                 MaxAllowedOTinaMonthMins = OULevelSettingDTOList[0].OULevelSettingMaximumOTInMonth;
                 MaxAllowedOTForMale=OULevelSettingDTOList[0].OULevelSettingMaxAllowedOTForMale;
                 MaxAllowedOTForFemale=OULevelSettingDTOList[0].OULevelSettingMaxAllowedOTForFemale;
@@ -1753,7 +1753,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         // The replacefields value is carried along but does not appear in the exec
                         // template. The date strings fill quoted placeholders, and the numbers
                         // fill unquoted ones.
-                        object[] objValues8 = { LoginDTO.WorkOUId, SQLExpressionCriteria, FromDate.AddDays(j).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), _startDateOfMonth.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), _endDateOfMonth.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), OTExpressiongLevel, MaxAllowedOTForMale, MaxAllowedOTForFemale, MaxAllowedOTinaMonthMins, FemaleOTHoursInEvenDays, FemaleOTHoursInOddDays, MaleOTHoursInEvenDays, MaleOTHoursInOddDays };
+                        object[] objValues8 = { LoginDTO.WorkOUId, SQLExpressionCriteria, FromDate.AddDays(j).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), _startDateOfMonth.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), _endDateOfMonth.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture), OTEligibleMinutes, MaxAllowedOTForMale, MaxAllowedOTForFemale, MaxAllowedOTinaMonthMins, FemaleOTHoursInEvenDays, FemaleOTHoursInOddDays, MaleOTHoursInEvenDays, MaleOTHoursInOddDays };
 
                         SqlCmd = CommonFunctionFrameDAL.ChangedByNamedParam(SqlCmd, strFields8, objValues8);
                         SqlCmd = CommonFunctionFrameDAL.ChangedByNamedParam(SqlCmd, strFields8, objValues8);

@@ -671,12 +671,12 @@ and b.employeestatus=0
                 else
                 {
                     List<DailyVSMonthlyComparisonDTO> pListResult = new List<DailyVSMonthlyComparisonDTO>();
-                    DailyVSMonthlyComparisonDTO PayHeadDTO = new DailyVSMonthlyComparisonDTO();
+                    DailyVSMonthlyComparisonDTO CountDTO = new DailyVSMonthlyComparisonDTO();
                     // The count runs through the separate generic DAL rather than the lazy-loading
                     // one.
                     int countdata = genericFrameDAL.TotalCountSql(sSQLReportValidation, LoginDTO, false);
-                    PayHeadDTO.NumberOfRecords = countdata;
-                    pListResult.Add(PayHeadDTO);
+                    CountDTO.NumberOfRecords = countdata;
+                    pListResult.Add(CountDTO);
                     return pListResult;
                 }
             }

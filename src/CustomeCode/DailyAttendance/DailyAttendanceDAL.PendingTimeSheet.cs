@@ -38,7 +38,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
             {
              
                 string strQuery = "";
-                string strAssetFilter = "";
+                string strSetStatements = "";
                 string strEmployeeIdFilter = "";
                 string strOUIdFilter = "";
                 string strPayPeriodIdFilter = "";
@@ -70,7 +70,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         // the id list fit for both the quoted SET and the inline ":ouid" token;
                         // for example "12,a13" becomes "12,13".
                         strOUIdFilter = Regex.Replace(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue), @"[^0-9,\-\s]", "");
-                        strAssetFilter = strAssetFilter + "set @OUId = ('" + strOUIdFilter + "')\r\n";
+                        strSetStatements = strSetStatements + "set @OUId = ('" + strOUIdFilter + "')\r\n";
                     }
                
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "employeeid".ToLower())
@@ -79,7 +79,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         // The SET value begins with a space inside the quotes, so LEN(@employeeid)
                         // counts it; a single-digit id such as "5" gives length 2 and turns the
                         // employee filter off in Type 1.
-                        strAssetFilter = strAssetFilter + "set @employeeid =(' " + strEmployeeIdFilter+"')\r\n";
+                        strSetStatements = strSetStatements + "set @employeeid =(' " + strEmployeeIdFilter+"')\r\n";
 
 
 
@@ -89,7 +89,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         strPartyIdFilter = Regex.Replace(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue), @"[^0-9,\-\s]", "");
                         // Same leading space as the employee SET: a one-digit party id gives LEN 2
                         // and disables the party filter in Type 1.
-                        strAssetFilter = strAssetFilter + "set @PartyId =(' " + strPartyIdFilter + "')\r\n";
+                        strSetStatements = strSetStatements + "set @PartyId =(' " + strPartyIdFilter + "')\r\n";
 
 
 
@@ -101,7 +101,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         // Left unquoted because @PayPeriodId is declared INT; the regex keeps only
                         // digits, commas, minus signs and whitespace, so a comma list here would
                         // not parse as one value.
-                        strAssetFilter = strAssetFilter + "set @PayPeriodId = (" + strPayPeriodIdFilter + ")\r\n";
+                        strSetStatements = strSetStatements + "set @PayPeriodId = (" + strPayPeriodIdFilter + ")\r\n";
 
 
 
@@ -778,7 +778,7 @@ and ib.ouid in (:ouid)
                 }
 
                 String[] strparmname = { "periodtodate", "periodfromdate", "replacefilter","periodid" };
-                object[] objparmvalue = { strtodate, strfromdate, strAssetFilter,LoginDTO.WorkPeriodId };
+                object[] objparmvalue = { strtodate, strfromdate, strSetStatements,LoginDTO.WorkPeriodId };
                 // Remaining named tokens are filled here: the criteria dates, the accumulated SET
                 // statements for Type 1's ":replacefilter", and the login work period id for the
                 // Type 0 pay period lookup. In Type 0 the date tokens are already gone, so only
@@ -861,10 +861,10 @@ and ib.ouid in (:ouid)
                                         // user codes.
                                         string strCode = CrewTimesheetActivitiHistoryDTO[0].ASSIGNEE.ToUpper().Replace(LoginDTO.DatabaseName.ToUpper() + "..", "");
 
-                                        IList<Evrenia.FrameworkDAL.Poco.User.User> IGSTPoco1 = iGenericLazyLoadingFrameDAL.GetCondition<Evrenia.FrameworkDAL.Poco.User.User>("Code", strCode, OperationType.Equal, LoginDTO, 0, 0);
-                                        if (IGSTPoco1.Count > 0)
+                                        IList<Evrenia.FrameworkDAL.Poco.User.User> MatchedUsers = iGenericLazyLoadingFrameDAL.GetCondition<Evrenia.FrameworkDAL.Poco.User.User>("Code", strCode, OperationType.Equal, LoginDTO, 0, 0);
+                                        if (MatchedUsers.Count > 0)
                                         {
-                                            EmployeePendingTimeSheetDTOs[i].UpdatedBy = IGSTPoco1[0].Name;
+                                            EmployeePendingTimeSheetDTOs[i].UpdatedBy = MatchedUsers[0].Name;
                                         }
                                         else
                                         {

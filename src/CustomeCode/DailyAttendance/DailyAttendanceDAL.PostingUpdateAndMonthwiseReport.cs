@@ -172,12 +172,12 @@ WHERE  1 = 1
                 // The count covers every #TEMP1 row, including postings that already have a row.
                 // So the block of ids reserved below is never smaller than the number of rows
                 // inserted.
-                int CountArrow = GenericLazyLoadingFrameDAL.TotalCountSqlSameSession(QryInsert, LoginDTO, true);
+                int RowCount = GenericLazyLoadingFrameDAL.TotalCountSqlSameSession(QryInsert, LoginDTO, true);
                 GenericLazyLoadingFrameDAL.ExceuteUpdateQuery(QryInsert, LoginDTO);
 
-                // Reserves CountArrow numbers from the DAILYATTENDANCE sequence for the ids of the
+                // Reserves RowCount numbers from the DAILYATTENDANCE sequence for the ids of the
                 // insert below.
-                AutoNumberDTO = GenericLazyLoadingFrameDAL.GetNumber(CountArrow, "DAILYATTENDANCE", LoginDTO);
+                AutoNumberDTO = GenericLazyLoadingFrameDAL.GetNumber(RowCount, "DAILYATTENDANCE", LoginDTO);
 
 
                 // Adds an attendance row for each posting that has no row yet for that employee,
@@ -359,8 +359,8 @@ WHERE  1 = 1
             {
 
                 string Query = "";
-                String FromEffectiveDate = "";
-                String ToEffectiveDate = "";
+                String PeriodToDate = "";
+                String PeriodFromDate = "";
 
 
 
@@ -369,16 +369,15 @@ WHERE  1 = 1
                 if (CriteriaDTO == null) throw new NotFoundException("Criteria Must be supplied");
 
 
-                // "periodfromdate" fills ToEffectiveDate and "periodtodate" fills
-                // FromEffectiveDate. The swapped names are undone at the replacements below, so
-                // the range is still start to end.
+                // "periodfromdate" fills PeriodFromDate and "periodtodate" fills
+                // PeriodToDate, so the range runs from start to end.
                 for (int i = 0; i < CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList.Count; i++)
                 {
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfromdate")
                     {
                         // Epoch values are formatted as yyyy/MM/dd, the same form as the fallback
                         // dates, before being spliced into quoted literals.
-                        ToEffectiveDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                        PeriodFromDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 
                     }
 
@@ -386,7 +385,7 @@ WHERE  1 = 1
 
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodtodate")
                     {
-                        FromEffectiveDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                        PeriodToDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 
                    
                     }
@@ -395,13 +394,13 @@ WHERE  1 = 1
 
                 // A missing bound leaves the range open on that side, from 1899/01/01 to
                 // 9999/12/31.
-                if(ToEffectiveDate=="")
+                if(PeriodFromDate=="")
                 {
-                    ToEffectiveDate = "1899/01/01";
+                    PeriodFromDate = "1899/01/01";
                 }
-                if (FromEffectiveDate == "")
+                if (PeriodToDate == "")
                 {
-                    FromEffectiveDate = "9999/12/31";
+                    PeriodToDate = "9999/12/31";
                 }
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
 
@@ -484,8 +483,8 @@ WHERE  1 = 1
 
                 // The period start goes to ":periodfromdate" and the period end to
                 // ":periodtodate".
-                Query = Query.Replace(":periodfromdate", ToEffectiveDate);
-                Query = Query.Replace(":periodtodate", FromEffectiveDate);
+                Query = Query.Replace(":periodfromdate", PeriodFromDate);
+                Query = Query.Replace(":periodtodate", PeriodToDate);
                 GenericLazyLoadingFrameDAL.ExceuteUpdateQuery(Query, LoginDTO);
 
 
@@ -535,20 +534,20 @@ WHERE  1 = 1
 
 
 
-                List<EmployeeAttendanceMonthwiseReportDTO> EmployeeLeavebalanceList = new List<EmployeeAttendanceMonthwiseReportDTO>();
+                List<EmployeeAttendanceMonthwiseReportDTO> EmployeeAttendanceMonthwiseList = new List<EmployeeAttendanceMonthwiseReportDTO>();
 
                 // FirstNumber and MaxResult page the rows. The count below runs on the full,
                 // unpaged query.
-                EmployeeLeavebalanceList = (List<EmployeeAttendanceMonthwiseReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeAttendanceMonthwiseReportDTO>(Query, LoginDTO, FirstNumber, MaxResult);
+                EmployeeAttendanceMonthwiseList = (List<EmployeeAttendanceMonthwiseReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeAttendanceMonthwiseReportDTO>(Query, LoginDTO, FirstNumber, MaxResult);
 
                
                     int count1 = GenericLazyLoadingFrameDAL.TotalCountSqlSameSession(Query, LoginDTO, true);
-                    EmployeeAttendanceMonthwiseReportDTO EmployeeLeavebalanceDTO1 = new EmployeeAttendanceMonthwiseReportDTO();
-                    EmployeeLeavebalanceDTO1.NumberOfRecords = count1;
-                    EmployeeLeavebalanceList.Add(EmployeeLeavebalanceDTO1);
+                    EmployeeAttendanceMonthwiseReportDTO CountDTO = new EmployeeAttendanceMonthwiseReportDTO();
+                    CountDTO.NumberOfRecords = count1;
+                    EmployeeAttendanceMonthwiseList.Add(CountDTO);
              
 
-                return EmployeeLeavebalanceList;
+                return EmployeeAttendanceMonthwiseList;
             }
             catch (Exception exc)
             {

@@ -45,7 +45,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
                 if (CriteriaDTO == null) throw new NotFoundException("Criteria Must be supplied");
 
-                string sWhere = "";
+                string OUIdList = "";
 
                 for (int i = 0; i < CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList.Count; i++)
                 {
@@ -70,7 +70,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "ouid".ToLower())
                     {
-                        sWhere = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
+                        OUIdList = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "absentonly".ToLower())
                     {
@@ -208,8 +208,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                        ) select * into #temp from cte  OPTION(MAXRECURSION 0)
 ";
                             string[] replacefields2 = new string[] {  "periodtodate", "periodfromdate", "absentdays", "fields", "ouid", "type","reporttype" };
-                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields2, new object[] { ToDate, FromDate, AbsentDays, Fields, sWhere, Type,ReportType });
-                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields2, new object[] { ToDate, FromDate, AbsentDays, Fields, sWhere, Type, ReportType });
+                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields2, new object[] { ToDate, FromDate, AbsentDays, Fields, OUIdList, Type,ReportType });
+                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields2, new object[] { ToDate, FromDate, AbsentDays, Fields, OUIdList, Type, ReportType });
                             GenericNhibernateLazyLoadingFrameDAL.ExceuteQuery(SQLQuery, LoginDTO);
 
                             SQLQuery = @"select a.*
@@ -273,8 +273,8 @@ and a.employeeid=b.employeeid
 
 
                             string[] replacefields1 = new string[] {  "periodtodate", "periodfromdate", "absentdays", "fields", "ouid", "type" ,"reporttype", "partyid", "partybranchid" };
-                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields1, new object[] { ToDate, FromDate, AbsentDays, Fields, sWhere, Type, ReportType, PartyId, PartyBranchId });
-                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields1, new object[] { ToDate, FromDate, AbsentDays, Fields, sWhere, Type,ReportType, PartyId, PartyBranchId });
+                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields1, new object[] { ToDate, FromDate, AbsentDays, Fields, OUIdList, Type, ReportType, PartyId, PartyBranchId });
+                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields1, new object[] { ToDate, FromDate, AbsentDays, Fields, OUIdList, Type,ReportType, PartyId, PartyBranchId });
                             GenericNhibernateLazyLoadingFrameDAL.ExceuteQuery(SQLQuery, LoginDTO);
 
                         }
@@ -322,8 +322,8 @@ and a.employeeid=b.employeeid
 ";
 
                             string[] replacefields1 = new string[] { "periodtodate", "periodfromdate", "absentdays", "fields", "ouid", "type","reporttype", "partyid", "partybranchid" };
-                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields1, new object[] { ToDate, FromDate, AbsentDays, Fields, sWhere, Type,ReportType, PartyId, PartyBranchId });
-                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields1, new object[] { ToDate, FromDate, AbsentDays, Fields, sWhere, Type,ReportType, PartyId, PartyBranchId });
+                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields1, new object[] { ToDate, FromDate, AbsentDays, Fields, OUIdList, Type,ReportType, PartyId, PartyBranchId });
+                            SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields1, new object[] { ToDate, FromDate, AbsentDays, Fields, OUIdList, Type,ReportType, PartyId, PartyBranchId });
                         }
 
 
@@ -335,11 +335,11 @@ and a.employeeid=b.employeeid
                 {
                     SQLQuery = "select\r\ncount(a.DepartmentId) as DepartmentId \r\nfrom\r\n(select\r\n:fields\r\ndatt.DEPARTMENTID      AS DepartmentId,\r\ndept.DEPARTMENTCODE    AS DepartmentCode,\r\ndept.DEPARTMENTNAME    AS DepartmentName\r\nfrom   TDAILYATTENDANCE datt,\r\nMEMPLOYEE emp,\r\nMGCM wktype,\r\nMDEPARTMENT dept\r\nwhere  1 = 1\r\n  AND 1 = 1\r\n  AND datt.EMPLOYEEID = emp.EMPLOYEEID\r\n  AND datt.WORKTYPEID = wktype.GCMID\r\n  and emp.status=1\r\n  and emp.isdailyreport=0  \r\n  AND datt.DEPARTMENTID = dept.DEPARTMENTID\r\n";
                 }
-                if (sWhere == "") { }
+                if (OUIdList == "") { }
                 else
                 {
                     long OuIdValue;
-                    SQLQuery = SQLQuery + "and datt.OUId IN(" + string.Join(",", sWhere.Split(',').Select(s => s.Trim()).Where(s => long.TryParse(s, out OuIdValue))) + ")";
+                    SQLQuery = SQLQuery + "and datt.OUId IN(" + string.Join(",", OUIdList.Split(',').Select(s => s.Trim()).Where(s => long.TryParse(s, out OuIdValue))) + ")";
                 }
                 if (!Count)
                 {
@@ -466,7 +466,7 @@ and a.employeeid=b.employeeid
                     }
                 }
                 string[] replacefields = new string[] {  "periodtodate", "periodfromdate", "absentdays", "fields", "ouid", "type", "replacefields","reporttype" };
-                object[] obj1s = {  ToDate, FromDate, AbsentDays, Fields, sWhere, Type, wherevalue,ReportType };
+                object[] obj1s = {  ToDate, FromDate, AbsentDays, Fields, OUIdList, Type, wherevalue,ReportType };
                 SQLQuery = CommonFunctionFrameDAL.ChangedByNamedParam(SQLQuery, replacefields, obj1s);
                 
 

@@ -56,7 +56,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
             {
                 string Hql = "";
                 string replaceTextFilter = "";
-                string BIZTransactionTypeId = "-1";
+                string OUId = "-1";
                 string FromDate = "";
                 string ToDate = "";
                 string EmployeeId = "";
@@ -84,7 +84,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldName.ToLower() == "ouid".ToLower())
                     {
                         long OUIdValue;
-                        BIZTransactionTypeId = long.TryParse(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldValue), out OUIdValue) ? OUIdValue.ToString() : "-1";
+                        OUId = long.TryParse(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldValue), out OUIdValue) ? OUIdValue.ToString() : "-1";
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[vCount].FieldName.ToLower() == "employeeid".ToLower())
                     {
@@ -182,7 +182,7 @@ and td.EMPLOYEEID =a.EMPLOYEEID
  and td.ATTENDANCEDATE =':periodfromdate'
 ";
                     string[] Names = { "periodfromdate", "periodtodate", "ouid", "employeeid", "postingpositionid" };
-                    object[] Objects = { FromDate, ToDate, BIZTransactionTypeId, EmployeeId, PostingPositionId };
+                    object[] Objects = { FromDate, ToDate, OUId, EmployeeId, PostingPositionId };
                     Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, Names, Objects);
                     Hql = ApplyEmployeeDailyReport(Hql, CriteriaDTO, LoginDTO);
                     Hql = ApplyEmployeeDailyReport(Hql, LoginDTO.UserCriteriaDTO, LoginDTO);
