@@ -34,7 +34,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
             int OTExpressionFormulaId,
             LoginDTO LoginDTO)
 		{
-            IGenericLazyLoadingFrameDAL genericNHinrbernateLazyLoadingFrameDAL = null;
+            IGenericLazyLoadingFrameDAL genericNhibernateLazyLoadingFrameDAL = null;
             string strSQL = "";
             string strReplacePart = "";
             ICommonFunctionFrameDAL commonFunctionFrameDAL = new CommonFunctionFrameDAL();
@@ -54,8 +54,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 }
                 else
                 {
-                    genericNHinrbernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
-                    Evrenia.FrameworkDAL.Poco.Formula.Formula formula= genericNHinrbernateLazyLoadingFrameDAL.Get<Evrenia.FrameworkDAL.Poco.Formula.Formula>(OTExpressionFormulaId, LoginDTO);
+                    genericNhibernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
+                    Evrenia.FrameworkDAL.Poco.Formula.Formula formula= genericNhibernateLazyLoadingFrameDAL.Get<Evrenia.FrameworkDAL.Poco.Formula.Formula>(OTExpressionFormulaId, LoginDTO);
                     // FormulaType 0 is a stored expression whose braces become parentheses so it
                     // can run as SQL. Type 1 calls a named SQL function, with an empty-string
                     // default for text results (DataType 1) and zero otherwise. Any other type
@@ -120,14 +120,14 @@ and  TDAILYATTENDANCE.EMPLOYEEID=MEMPLOYEE.EMPLOYEEID
                 string[] str1 = new string[] { "replacefields", "expression" };
                 object[] objobj = new object[] { strReplacePart, sqlFunction };
                 strSQL = commonFunctionFrameDAL.ChangedByNamedParam(strSQL, str1, objobj);
-                genericNHinrbernateLazyLoadingFrameDAL.ExceuteQuery(strSQL, LoginDTO);
-                genericNHinrbernateLazyLoadingFrameDAL.Commit();
+                genericNhibernateLazyLoadingFrameDAL.ExceuteQuery(strSQL, LoginDTO);
+                genericNhibernateLazyLoadingFrameDAL.Commit();
             }
             catch (Exception ex)
             {
-                if (genericNHinrbernateLazyLoadingFrameDAL != null)
+                if (genericNhibernateLazyLoadingFrameDAL != null)
                 {
-                    genericNHinrbernateLazyLoadingFrameDAL.Rollback();
+                    genericNhibernateLazyLoadingFrameDAL.Rollback();
                 }
                 throw ex;
             }
@@ -143,7 +143,7 @@ and  TDAILYATTENDANCE.EMPLOYEEID=MEMPLOYEE.EMPLOYEEID
             int BreakTimeExpressionFormulaId,
             LoginDTO LoginDTO)
         {
-            IGenericLazyLoadingFrameDAL genericNHinrbernateLazyLoadingFrameDAL = null;
+            IGenericLazyLoadingFrameDAL genericNhibernateLazyLoadingFrameDAL = null;
             string strSQL = "";
             
             ICommonFunctionFrameDAL commonFunctionFrameDAL = new CommonFunctionFrameDAL();
@@ -180,7 +180,7 @@ and  TDAILYATTENDANCE.EMPLOYEEID=MEMPLOYEE.EMPLOYEEID
                 {
                     strReplacePart = strReplacePart + " and   b.DepartMentId=" + DailyAttendanceFilterDTO.DepartmentId.ToString() + Environment.NewLine;
                 }
-                genericNHinrbernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
+                genericNhibernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
                 strSQL = "";
                 // Pairs punches per employee and day: the CTE numbers punches in time order, and
                 // each odd-numbered punch is joined to the next one, so punches 1-2, 3-4 and so on
@@ -221,7 +221,7 @@ GROUP  BY a.EMPLOYEEID,
                 strSQL = commonFunctionFrameDAL.ChangedByNamedParam(strSQL, str1, objobj);
                 // Fills the #Temp table that the next statement reads, so both statements must run
                 // on the same DAL instance and connection, in this order.
-                genericNHinrbernateLazyLoadingFrameDAL.ExceuteQuery(strSQL, LoginDTO);
+                genericNhibernateLazyLoadingFrameDAL.ExceuteQuery(strSQL, LoginDTO);
 
                 // BreakTime is the span from first to last punch minus the summed paired minutes,
                 // plus any time-slip duration for that day, and never below zero. Example: first
@@ -272,14 +272,14 @@ and TDAILYATTENDANCE.EMPLOYEEID=vv.EMPLOYEEID
 and TDAILYATTENDANCE.ATTENDANCEDATE=vv.ATTENDANCEDATE
 ";
 
-                genericNHinrbernateLazyLoadingFrameDAL.ExceuteQuery(strSQL, LoginDTO);
-                genericNHinrbernateLazyLoadingFrameDAL.Commit();
+                genericNhibernateLazyLoadingFrameDAL.ExceuteQuery(strSQL, LoginDTO);
+                genericNhibernateLazyLoadingFrameDAL.Commit();
             }
             catch (Exception ex)
             {
-                if (genericNHinrbernateLazyLoadingFrameDAL != null)
+                if (genericNhibernateLazyLoadingFrameDAL != null)
                 {
-                    genericNHinrbernateLazyLoadingFrameDAL.Rollback();
+                    genericNhibernateLazyLoadingFrameDAL.Rollback();
                 }
                 throw ex;
             }
@@ -294,7 +294,7 @@ and TDAILYATTENDANCE.ATTENDANCEDATE=vv.ATTENDANCEDATE
             int BreakTimeExpressionFormulaId,
             LoginDTO LoginDTO)
         {
-            IGenericLazyLoadingFrameDAL genericNHinrbernateLazyLoadingFrameDAL = null;
+            IGenericLazyLoadingFrameDAL genericNhibernateLazyLoadingFrameDAL = null;
             string strSQL = "";
             string strReplacePart = "";
             ICommonFunctionFrameDAL commonFunctionFrameDAL = new CommonFunctionFrameDAL();
@@ -310,8 +310,8 @@ and TDAILYATTENDANCE.ATTENDANCEDATE=vv.ATTENDANCEDATE
                     return;
                 }
 
-                genericNHinrbernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
-                Evrenia.FrameworkDAL.Poco.Formula.Formula formula = genericNHinrbernateLazyLoadingFrameDAL.Get<Evrenia.FrameworkDAL.Poco.Formula.Formula>(BreakTimeExpressionFormulaId, LoginDTO);
+                genericNhibernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
+                Evrenia.FrameworkDAL.Poco.Formula.Formula formula = genericNhibernateLazyLoadingFrameDAL.Get<Evrenia.FrameworkDAL.Poco.Formula.Formula>(BreakTimeExpressionFormulaId, LoginDTO);
                 if (formula.FormulaType == 0)//Expression
                 {
                     strExpressionFormula = formula.Expression;
@@ -374,14 +374,14 @@ and  TDAILYATTENDANCE.EMPLOYEEID=MEMPLOYEE.EMPLOYEEID
                 string[] str1 = new string[] { "replacefields", "expression" };
                 object[] objobj = new object[] { strReplacePart, sqlFunction };
                 strSQL = commonFunctionFrameDAL.ChangedByNamedParam(strSQL, str1, objobj);
-                genericNHinrbernateLazyLoadingFrameDAL.ExceuteQuery(strSQL, LoginDTO);
-                genericNHinrbernateLazyLoadingFrameDAL.Commit();
+                genericNhibernateLazyLoadingFrameDAL.ExceuteQuery(strSQL, LoginDTO);
+                genericNhibernateLazyLoadingFrameDAL.Commit();
             }
             catch (Exception ex)
             {
-                if (genericNHinrbernateLazyLoadingFrameDAL != null)
+                if (genericNhibernateLazyLoadingFrameDAL != null)
                 {
-                    genericNHinrbernateLazyLoadingFrameDAL.Rollback();
+                    genericNhibernateLazyLoadingFrameDAL.Rollback();
                 }
                 throw ex;
             }
@@ -395,7 +395,7 @@ and  TDAILYATTENDANCE.EMPLOYEEID=MEMPLOYEE.EMPLOYEEID
         public List<DailyVSMonthlyComparisonDTO> GetDailyVsMonthlyComparisonReport(int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, Boolean Count = false)
         {
             ICommonFunctionFrameDAL commonFunctionFrameDAL = new CommonFunctionFrameDAL();
-            IGenericLazyLoadingFrameDAL genericNHinrbernateLazyLoadingFrameDAL = null;
+            IGenericLazyLoadingFrameDAL genericNhibernateLazyLoadingFrameDAL = null;
             IGenericFrameDAL genericFrameDAL = new GenericNhibernateFrameDAL();
             try
             {
@@ -462,7 +462,7 @@ and  TDAILYATTENDANCE.EMPLOYEEID=MEMPLOYEE.EMPLOYEEID
                     throw new NotFoundException(ExceptionMessages.UNID0154);
                 }
 
-                genericNHinrbernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
+                genericNhibernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
 
                 if (Count == false)
                 {
@@ -630,7 +630,7 @@ and b.employeestatus=0
                 if (!Count)
                 {
                     List<DailyVSMonthlyComparisonDTO> pListResult = null;
-                    pListResult = (List<DailyVSMonthlyComparisonDTO>)genericNHinrbernateLazyLoadingFrameDAL.ExceuteSelectQuery<DailyVSMonthlyComparisonDTO>(sSQLReportValidation, LoginDTO, FirstNumber, MaxResult);
+                    pListResult = (List<DailyVSMonthlyComparisonDTO>)genericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuery<DailyVSMonthlyComparisonDTO>(sSQLReportValidation, LoginDTO, FirstNumber, MaxResult);
                     // Each numeric column is shown as minutes turned into a time, after it is
                     // converted to Int32. Day counts with a half day lose the fraction in that
                     // conversion, for example 2.5 becomes 2.
@@ -664,7 +664,7 @@ and b.employeestatus=0
                     }
                     // The read runs on the lazy-loading DAL's transaction, which is committed
                     // before the list is returned.
-                    genericNHinrbernateLazyLoadingFrameDAL.Commit();
+                    genericNhibernateLazyLoadingFrameDAL.Commit();
                     return pListResult;
 
                 }
@@ -682,16 +682,16 @@ and b.employeestatus=0
             }
             catch (Exception ex)
             {
-                if (genericNHinrbernateLazyLoadingFrameDAL != null)
+                if (genericNhibernateLazyLoadingFrameDAL != null)
                 {
-                    genericNHinrbernateLazyLoadingFrameDAL.Rollback();
+                    genericNhibernateLazyLoadingFrameDAL.Rollback();
                 }
                 throw ex;
             }
             finally
             {
                 commonFunctionFrameDAL = null;
-                genericNHinrbernateLazyLoadingFrameDAL = null;
+                genericNhibernateLazyLoadingFrameDAL = null;
                 genericFrameDAL = null;
             }
         }
