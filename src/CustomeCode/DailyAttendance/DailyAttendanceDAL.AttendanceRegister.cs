@@ -313,7 +313,7 @@ and datetally.D<=Da.ATTENDANCEDATE
 
                 if (!Count)
                 {
-                    var Ret = (List<AttendanceRegisterDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<AttendanceRegisterDTO>(SQL, LoginDTO, FirstNumber, MaxResult);
+                    var Ret = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<AttendanceRegisterDTO>(SQL, LoginDTO, FirstNumber, MaxResult);
                     GenericLazyLoadingFrameDAL.Commit();
                     return Ret;
                 }

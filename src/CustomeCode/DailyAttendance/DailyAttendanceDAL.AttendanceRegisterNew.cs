@@ -960,7 +960,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 // The temp table is built in both modes, because the count query also reads it.
                 if (!Count)
                 {
-                    List<AttendanceRegisterReportNewDTO> attendanceRegisterReportNewDTOList = (List<AttendanceRegisterReportNewDTO>)genericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<AttendanceRegisterReportNewDTO>(sqlCmd, LoginDTO, FirstNumber, MaxResult);
+                    List<AttendanceRegisterReportNewDTO> attendanceRegisterReportNewDTOList = genericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<AttendanceRegisterReportNewDTO>(sqlCmd, LoginDTO, FirstNumber, MaxResult);
                     genericLazyLoadingFrameDAL.Commit();
                     return attendanceRegisterReportNewDTOList;
                 }

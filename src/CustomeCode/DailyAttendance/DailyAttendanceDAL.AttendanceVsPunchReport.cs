@@ -202,7 +202,7 @@ and a.EMPLOYEEID<>-1
                 Hql = CommFun.ChangedByNamedParam(Hql, NamedParam, NamedParamValue);
                 if (!Count)
                 {
-                    var AttendanceList = (List<AttendanceVsPunchDTO>)GenericLazyLoadingDAL.ExceuteSelectQuery<AttendanceVsPunchDTO>(Hql, LoginDTO, FirstNumber, MaxResult, null);
+                    var AttendanceList = GenericLazyLoadingDAL.ExceuteSelectQuery<AttendanceVsPunchDTO>(Hql, LoginDTO, FirstNumber, MaxResult, null);
                     for (int i = 0; i < AttendanceList.Count; i++)
                     {
                         // Punch and attendance times are stored as minutes. A zero from Isnull

@@ -957,7 +957,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     if (!Count)
                     {
                         List<DailyAttendanceReportDTO> DailyAttendanceReportDTOList = new List<DailyAttendanceReportDTO>();
-                        DailyAttendanceReportDTOList = (List<DailyAttendanceReportDTO>)GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
+                        DailyAttendanceReportDTOList = GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
 
                        
                         /// Time format

@@ -463,7 +463,7 @@ from
                         for (int j = 0; j < insertcolum.Length; j++)
                         {
                             var fieldValue = insertcolum[j];
-                            fieldValue = fieldValue.ToString().Replace("\"", "");
+                            fieldValue = fieldValue.Replace("\"", "");
                             if (j <= 4)
                             {
                                 /// {EMPLOYEECODE,EMPLOYEENAME,MonthYear=TAXPERIOD,FromDate, PeriodType}

@@ -630,7 +630,7 @@ and b.employeestatus=0
                 if (!Count)
                 {
                     List<DailyVSMonthlyComparisonDTO> pListResult = null;
-                    pListResult = (List<DailyVSMonthlyComparisonDTO>)genericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuery<DailyVSMonthlyComparisonDTO>(sSQLReportValidation, LoginDTO, FirstNumber, MaxResult);
+                    pListResult = genericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuery<DailyVSMonthlyComparisonDTO>(sSQLReportValidation, LoginDTO, FirstNumber, MaxResult);
                     // Each numeric column is shown as minutes turned into a time, after it is
                     // converted to Int32. Day counts with a half day lose the fraction in that
                     // conversion, for example 2.5 becomes 2.

@@ -799,10 +799,10 @@ and ib.ouid in (:ouid)
                     {
                         // Only Type 0 is paged by FirstNumber and MaxResult; Type 1 always returns
                         // the full summary.
-                        EmployeePendingTimeSheetDTOs = (List<EmployeePendingTimeSheetDTO>)iGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeePendingTimeSheetDTO>(strQuery, LoginDTO, FirstNumber, MaxResult);
+                        EmployeePendingTimeSheetDTOs = iGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeePendingTimeSheetDTO>(strQuery, LoginDTO, FirstNumber, MaxResult);
                      }
                     else {
-                        EmployeePendingTimeSheetDTOs = (List<EmployeePendingTimeSheetDTO>)iGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeePendingTimeSheetDTO>(strQuery, LoginDTO, -1, -1);
+                        EmployeePendingTimeSheetDTOs = iGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeePendingTimeSheetDTO>(strQuery, LoginDTO, -1, -1);
                      }
                     
                     
@@ -846,7 +846,7 @@ and ib.ouid in (:ouid)
                                     strQuery = strQuery.Replace(":objectid", EmployeePendingTimeSheetDTOs[i].TimeSheetId.ToString());
 
 
-                                    CrewTimesheetActivitiHistoryDTO = (List<CrewTimesheetActivitiHistoryDTO>)iGenericLazyLoadingFrameDAL.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiHistoryDTO>(strQuery, LoginDTO, -1, -1);
+                                    CrewTimesheetActivitiHistoryDTO = iGenericLazyLoadingFrameDAL.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiHistoryDTO>(strQuery, LoginDTO, -1, -1);
 
                                 if (CrewTimesheetActivitiHistoryDTO.Count > 0)
                                 {

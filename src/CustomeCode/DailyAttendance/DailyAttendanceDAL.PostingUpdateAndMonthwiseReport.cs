@@ -538,7 +538,7 @@ WHERE  1 = 1
 
                 // FirstNumber and MaxResult page the rows. The count below runs on the full,
                 // unpaged query.
-                EmployeeAttendanceMonthwiseList = (List<EmployeeAttendanceMonthwiseReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeAttendanceMonthwiseReportDTO>(Query, LoginDTO, FirstNumber, MaxResult);
+                EmployeeAttendanceMonthwiseList = GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeAttendanceMonthwiseReportDTO>(Query, LoginDTO, FirstNumber, MaxResult);
 
                
                     int count1 = GenericLazyLoadingFrameDAL.TotalCountSqlSameSession(Query, LoginDTO, true);

@@ -52,7 +52,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 // Active units only (STATUS=1), ordered by OUID. Unit -1 is left out.
                 strquery = "select OUID as OrganizationUnitId,ORGANIZATIONUNITCODE as OrganizationUnitCode, ORGANIZATIONUNITNAME as OrganizationUnitName from MORGANIZATIONUNIT where OUID<>-1 and STATUS=1 order by OUID";
-                OrganizationUnitDTOs = (List<Evrenia.AdminDAL.DTO.OrganizationUnit.OrganizationUnitDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<Evrenia.AdminDAL.DTO.OrganizationUnit.OrganizationUnitDTO>(strquery, LoginDTO);
+                OrganizationUnitDTOs = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<Evrenia.AdminDAL.DTO.OrganizationUnit.OrganizationUnitDTO>(strquery, LoginDTO);
                 GenericLazyLoadingFrameDAL.Commit();
 
                 #endregion

@@ -473,7 +473,7 @@ and a.employeeid=b.employeeid
 
                     if (!Count)
                     {
-                      var result = (List<DailyAttendanceSummaryDTO>)GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceSummaryDTO>(SQLQuery, LoginDTO, FirstNumber, MaxResult);
+                      var result = GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceSummaryDTO>(SQLQuery, LoginDTO, FirstNumber, MaxResult);
                     int u = 0;
                     for (u=0;u < result.Count;u++)
                     {

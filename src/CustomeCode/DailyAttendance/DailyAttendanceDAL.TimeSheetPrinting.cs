@@ -248,7 +248,7 @@ where  a.biztransactiontypeid <> -1
                 }
 
                 List<TimeSheetPrintingReportDTO> TimeSheetPrintingReportDTOs =
-                    (List<TimeSheetPrintingReportDTO>)GenericLazyLoadingFrameDAL
+                    GenericLazyLoadingFrameDAL
                         .ExceuteSelectQuery<TimeSheetPrintingReportDTO>(Hql, LoginDTO);
 
 
@@ -353,7 +353,7 @@ and isnull(a.WORKTYPEID ,-1) <>-1
                         Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, Names1, Objects2);
                     }
                     TimeSheetDetailPrintingReportDTOs =
-                        (List<TimeSheetDetailPrintingReportDTO>)GenericLazyLoadingFrameDAL
+                        GenericLazyLoadingFrameDAL
                         .ExceuteSelectQuery<TimeSheetDetailPrintingReportDTO>(Hql, LoginDTO);
 
                     if (Type == "1")

@@ -264,7 +264,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 {
                     // Paging uses FirstNumber and MaxResult on the ordered rows, which are leave
                     // rows and not employees.
-                    List<DailyAttendanceWithLeaveSummaryDTO> DailyAttendanceWithLeaveSummaryReportList = (List<DailyAttendanceWithLeaveSummaryDTO>)GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceWithLeaveSummaryDTO>(Hql, LoginDTO, FirstNumber, MaxResult, null);
+                    List<DailyAttendanceWithLeaveSummaryDTO> DailyAttendanceWithLeaveSummaryReportList = GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceWithLeaveSummaryDTO>(Hql, LoginDTO, FirstNumber, MaxResult, null);
                     // The DATEn and Total minutes are converted into time text for display.
                     // Convert.ToInt32 turns a null day into 0.
                     for (int DateNo = 0; DateNo < DailyAttendanceWithLeaveSummaryReportList.Count; DateNo++)

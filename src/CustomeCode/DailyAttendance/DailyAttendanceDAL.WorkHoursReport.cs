@@ -1393,7 +1393,7 @@ strQuery = strQuery + ",[dbo].MINUTESTODURATION(OutTime) CallOutTime" + System.E
                     // FirstNumber and MaxResult page the rows read from #TempWork. This must use
                     // the same-session variant on the same DAL object that ran line 1063. A fresh
                     // session would not see the temp table and the statement would fail.
-                    List<DailyAttendanceWorkedHoursReportDTO> DailyAttendanceWorkedHoursReportDTOList = (List<DailyAttendanceWorkedHoursReportDTO>)qIGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceWorkedHoursReportDTO>(strQuery, LoginDTO, FirstNumber, MaxResult, null); ;
+                    List<DailyAttendanceWorkedHoursReportDTO> DailyAttendanceWorkedHoursReportDTOList = qIGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceWorkedHoursReportDTO>(strQuery, LoginDTO, FirstNumber, MaxResult, null); ;
                     // Serializes the page of DTOs with SerializeJosn. An empty page still produces
                     // a serialized empty list rather than null.
                     strReturn = qICommonFunctionFrameDAL.SerializeJosn(DailyAttendanceWorkedHoursReportDTOList);

@@ -69,7 +69,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 // The named parameters are resolved from the two arrays by position, so the names
                 // and values must stay in the same order and have the same length.
                 Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, paramNameArray, objParamValueArray);
-                List<DailyAttendanceDTO> DailyAttendanceDTOs = (List<DailyAttendanceDTO>)GenericNhibernateFrameDAL.GetDistinctFieldsFromEachTableQuery<DailyAttendanceDTO>(Hql, LoginDTO, -1, -1, null);
+                List<DailyAttendanceDTO> DailyAttendanceDTOs = GenericNhibernateFrameDAL.GetDistinctFieldsFromEachTableQuery<DailyAttendanceDTO>(Hql, LoginDTO, -1, -1, null);
                 // Employees of the shift with no attendance row in that shift on any date. The
                 // subquery has no date filter, so an employee with attendance in the shift on some
                 // other date is not added, even when nothing falls in the requested period. Rows
@@ -79,7 +79,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 // The same arrays are reused here. Both :shiftid occurrences in this query take
                 // the same ShiftId.
                 Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, paramNameArray, objParamValueArray);
-                List<DailyAttendanceDTO> DailyAttendanceDTOsNA = (List<DailyAttendanceDTO>)GenericNhibernateFrameDAL.GetDistinctFieldsFromEachTableQuery<DailyAttendanceDTO>(Hql, LoginDTO, -1, -1, null);
+                List<DailyAttendanceDTO> DailyAttendanceDTOsNA = GenericNhibernateFrameDAL.GetDistinctFieldsFromEachTableQuery<DailyAttendanceDTO>(Hql, LoginDTO, -1, -1, null);
 
                 // Employees without attendance are appended after the attendance rows, so they
                 // always come last in the result.
@@ -381,7 +381,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 Hql += "  dailyatten0_.attendancedate  \r\n";
 
 
-                List<DailyAttendanceDTO> DailyAttendanceDTOs = (List<DailyAttendanceDTO>)GenericNhibernateFrameDAL.ExceuteSelectQuery<DailyAttendanceDTO>(Hql, LoginDTO, -1, -1, null);
+                List<DailyAttendanceDTO> DailyAttendanceDTOs = GenericNhibernateFrameDAL.ExceuteSelectQuery<DailyAttendanceDTO>(Hql, LoginDTO, -1, -1, null);
 
                 if (WithErrorLog == 0)
                 {
@@ -423,7 +423,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
                 Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, paramNameArray, objParamValueArray);
 
-                List<DailyAttendanceDTO> DailyAttendanceDTOsMain = (List<DailyAttendanceDTO>)GenericNhibernateFrameDAL.GetDistinctFieldsFromEachTableQuery<DailyAttendanceDTO>(Hql, LoginDTO, -1, -1, null);
+                List<DailyAttendanceDTO> DailyAttendanceDTOsMain = GenericNhibernateFrameDAL.GetDistinctFieldsFromEachTableQuery<DailyAttendanceDTO>(Hql, LoginDTO, -1, -1, null);
 
                 DateTime StartDt = DateTime.Now;
                 DateTime EndDt = DateTime.Now;
