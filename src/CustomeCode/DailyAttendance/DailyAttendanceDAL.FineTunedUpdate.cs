@@ -1448,7 +1448,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 			#endregion
 				
-			#region EARLY ,IN LATE OUT
+			#region LATE IN, EARLY OUT
 
 				SQLExpressionCriteria = "";
 				innerReplace = "";

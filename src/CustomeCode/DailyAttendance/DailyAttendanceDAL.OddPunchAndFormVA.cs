@@ -337,7 +337,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
         }
         #endregion
 
-        #region AttednaceVsPunch report
+        #region AttendanceVsPunch report
         public string GetApplyAttendanceVsPunchReport(string Hql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
             ICommonFunctionFrameDAL CommonFunctionFrameDAL = new CommonFunctionFrameDAL();
@@ -377,7 +377,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
         }
         #endregion
 
-        #region Forme VA and VI
+        #region Form VA and VI
         public List<FORMVADTO> GetFORMVAReport(int Type,int FirstNumber,
               int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
         {

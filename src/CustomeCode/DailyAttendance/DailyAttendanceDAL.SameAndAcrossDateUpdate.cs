@@ -22,7 +22,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
     {
 
 
-        #region "Update Daily Attendance for Same and accross day shift"
+        #region "Update Daily Attendance for Same and across day shift"
         /// <summary>
 
         /// UpdateDailyattendanceforSameAndAcrossDate
@@ -146,7 +146,7 @@ and emp.PUNCHTYPE  in (1)
 
                 GenericLazyLoadingFrameDAL.Commit();
                 #endregion
-                #region "Same date atendance With punch"
+                #region "Same date attendance With punch"
 
                 strWhere = "";
                 strIWhere = "";
@@ -263,7 +263,7 @@ and sub.employeeid=emp.employeeid
 
 
                 #endregion
-                #region "Same atendance with punch"
+                #region "Same attendance with punch"
 
                 strWhere = "";
                 strIWhere = "";
