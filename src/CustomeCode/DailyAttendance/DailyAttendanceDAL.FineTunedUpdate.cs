@@ -1722,8 +1722,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                 // The month bounds come from FromDate's month and are used for every day in the
                 // loop, even when ToDate falls in a later month. AddMonths(0) leaves the month
                 // unchanged.
-                DateTime _attandanceDate = new DateTime(FromDate.Year, FromDate.Month, 1);
-                DateTime _firstDayInMonth = _attandanceDate.AddMonths(0);
+                DateTime _attendanceMonthStart = new DateTime(FromDate.Year, FromDate.Month, 1);
+                DateTime _firstDayInMonth = _attendanceMonthStart.AddMonths(0);
                 DateTime _startDateOfMonth = new DateTime(_firstDayInMonth.Year, _firstDayInMonth.Month, 1);
                 int _lastDateofthemonth = DateTime.DaysInMonth(_firstDayInMonth.Year, _firstDayInMonth.Month);
                 DateTime _endDateOfMonth = new DateTime(_firstDayInMonth.Year, _firstDayInMonth.Month, _lastDateofthemonth);

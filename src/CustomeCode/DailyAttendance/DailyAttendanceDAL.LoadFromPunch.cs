@@ -1153,9 +1153,9 @@ and   emp.LocationId =location.LOCATIONID
                     // Fills the named placeholders in the main query: the filter fragments, the
                     // date and the work OU. Fragments are inserted as text, so each must begin
                     // with " and" to join the existing WHERE clauses.
-                    string[] Parammeters = { "replacefields", "innerreplacefields", "attendancedate", "ouid", "periodid" };
+                    string[] Parameters = { "replacefields", "innerreplacefields", "attendancedate", "ouid", "periodid" };
                     object[] CriteriaValues = { replacefields, innerreplacefields, attenddate,  LoginDTO.WorkOUId, LoginDTO.WorkPeriodId };
-                    Querystr = CommonFunctionFrameDAL.ChangedByNamedParam(Querystr, Parammeters, CriteriaValues);
+                    Querystr = CommonFunctionFrameDAL.ChangedByNamedParam(Querystr, Parameters, CriteriaValues);
                     // :replacetemptable sits just before FROM, so this makes the main select write
                     // into #tempdaily instead of returning rows. The overlay select below reads
                     // from that table.
@@ -1257,9 +1257,9 @@ left outer join  MEMPLOYEE emp on(a.EmployeeId=emp.EMPLOYEEID)
                     // Counts saved attendance rows only, joined to employees to limit them to the
                     // login's work OU.
                     Querystr = "select COUNT(*) from  TDAILYATTENDANCE a,MEMPLOYEE b where ATTENDANCEDATE=':attendancedate' and a.EMPLOYEEID=b.EMPLOYEEID and b.WORKOUID=case when :ouid=-2100000000 then b.WORKOUID else :ouid end";
-                    string[] Parammeters = { "attendancedate", "ouid" };
+                    string[] Parameters = { "attendancedate", "ouid" };
                     object[] CriteriaValues = { attenddate, LoginDTO.WorkOUId };
-                    Querystr = CommonFunctionFrameDAL.ChangedByNamedParam(Querystr, Parammeters, CriteriaValues);
+                    Querystr = CommonFunctionFrameDAL.ChangedByNamedParam(Querystr, Parameters, CriteriaValues);
 
                     // The count comes back as a single number that is wrapped in a DTO below.
                     int TotalRecords = GenericLazyLoadingFrameDAL.TotalCountSql(Querystr, LoginDTO, true);

@@ -298,9 +298,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                     Hql += "order by a.ATTENDANCEDATE,d.DEPARTMENTCODE,e.EMPLOYEECODE\r\n";
                 }
 
-                string[] WhareSqlParameterName = new string[] { "periodtodate", "periodfromdate" };
-                object[] WhareSqlParameterValue = new object[] { ToDate, FromDate };
-                Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, WhareSqlParameterName, WhareSqlParameterValue);
+                string[] WhereSqlParameterName = new string[] { "periodtodate", "periodfromdate" };
+                object[] WhereSqlParameterValue = new object[] { ToDate, FromDate };
+                Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, WhereSqlParameterName, WhereSqlParameterValue);
                 if (!Count)
                 {
                     List<ODDPunchReportDTO> ODDPunchReportDTOList =
@@ -536,9 +536,9 @@ where 1=1
                         Hql = ApplyFORMVI(Hql, LoginDTO.UserCriteriaDTO, LoginDTO);
                     }
                 }
-                string[] WhareSqlParameterName = new string[] { "periodtodate", "periodfromdate", "daytype" };
-                object[] WhareSqlParameterValue = new object[] { ToDate, FromDate, DayType };
-                Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, WhareSqlParameterName, WhareSqlParameterValue);
+                string[] WhereSqlParameterName = new string[] { "periodtodate", "periodfromdate", "daytype" };
+                object[] WhereSqlParameterValue = new object[] { ToDate, FromDate, DayType };
+                Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, WhereSqlParameterName, WhereSqlParameterValue);
                 if (!Count)
                 {
                     List<FORMVADTO> FORMVADTOList =

@@ -913,11 +913,11 @@ and ib.ouid in (:ouid)
                             List<AlfrescoAttachmentDTO> AlfrescoAttachmentDTOListinDB = iAlfrescodbDAL.AttachmentInDB(-1, -1397776239, LoginDTO.ClientId, LoginDTO);
                             for (int i = 0; i < EmployeePendingTimeSheetDTOs.Count; i++)
                             {
-                                List<AlfrescoAttachmentDTO> AlfrescoAttachmentDTOListExcisting = AlfrescoAttachmentDTOListinDB.FindAll(delegate (AlfrescoAttachmentDTO DTO)
+                                List<AlfrescoAttachmentDTO> AlfrescoAttachmentDTOListExisting = AlfrescoAttachmentDTOListinDB.FindAll(delegate (AlfrescoAttachmentDTO DTO)
                                 {
                                     return DTO.ObjectId == (EmployeePendingTimeSheetDTOs[i].TimeSheetId).ToString();
                                 });
-                                if (AlfrescoAttachmentDTOListExcisting.Count > 0)
+                                if (AlfrescoAttachmentDTOListExisting.Count > 0)
                                 {
                                     EmployeePendingTimeSheetDTOs[i].IsAttachmentFound = 0;
                                 }

@@ -2188,11 +2188,11 @@ WHERE  1 = 1
                         strWhere = "";
                         // strAttendanceDate keeps the last value set above when AttendanceDate is
                         // 0, because this block only sets it for a non-zero date.
-                        DateTime dttAttendaceDate = DateTime.Now;
+                        DateTime dttAttendanceDate = DateTime.Now;
                         if (DailyAttendanceFilterDTO.AttendanceDate != 0)
                         {
-                            dttAttendaceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate);
-                            strAttendanceDate = dttAttendaceDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                            dttAttendanceDate = CommonFunctionFrameDAL.FromEpoch(DailyAttendanceFilterDTO.AttendanceDate);
+                            strAttendanceDate = dttAttendanceDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                             strWhere += " and   Tdailyattendance.ATTENDANCEDATE='" + strAttendanceDate + "'\r\n";
 
                         }
@@ -2223,7 +2223,7 @@ WHERE  1 = 1
                         {
                             strWhere += " and   emp.PAYCONFIGURATIONID=" + DailyAttendanceFilterDTO.PayConfigurationId + "\r\n";
                         }
-                        DateTime DtfromAttDate = new DateTime(dttAttendaceDate.Year, dttAttendaceDate.Month, 1);
+                        DateTime DtfromAttDate = new DateTime(dttAttendanceDate.Year, dttAttendanceDate.Month, 1);
                         DateTime dtmonthchecking = DtfromAttDate.AddMonths((0));
                         DateTime DtfromAttDateNew = new DateTime(dtmonthchecking.Year, dtmonthchecking.Month, 1);
                         int daysInMonth = DateTime.DaysInMonth(dtmonthchecking.Year, dtmonthchecking.Month);
@@ -2447,7 +2447,7 @@ and emp.PUNCHTYPE  in (1)
                     // OuId and WorkOUId are switched to each unit in turn, so the OT and
                     // break-time calls run for that unit alone. Both are set back at the end of
                     // each pass.
-                    int OrginalOU = LoginDTO.WorkOUId;
+                    int OriginalOU = LoginDTO.WorkOUId;
                     List<Evrenia.PayrollDAL.DTO.OULevelSetting.OULevelSettingDTO> OULevelSettingDTO = OULevelSettingDTOs.FindAll((Evrenia.PayrollDAL.DTO.OULevelSetting.OULevelSettingDTO DTO) => DTO.Id == OrganizationUnitDTOs[intCount].OrganizationUnitId);
                     if (OULevelSettingDTO.Count == 0)
                     {
@@ -2465,8 +2465,8 @@ and emp.PUNCHTYPE  in (1)
                     UpdateBreakTimeHoursExpressionBased(epochDate, epochDate, DailyAttendanceFilterDTO, breakTime_ExpressionFormulaId, LoginDTO);
                     #endregion
 
-                    DailyAttendanceFilterDTO.OuId = OrginalOU;
-                    LoginDTO.WorkOUId = OrginalOU;
+                    DailyAttendanceFilterDTO.OuId = OriginalOU;
+                    LoginDTO.WorkOUId = OriginalOU;
                 }
 
                 #endregion

@@ -1094,13 +1094,13 @@ and  employee.Status=1
                 // Names and values are paired by index, so the two arrays must stay the same
                 // length and in the same order. Names are given without the leading colon used in
                 // the query text.
-                string[] strvaraibleName = new string[] { "hourreplace"
+                string[] strVariableName = new string[] { "hourreplace"
                                        ,"hourtype"
                                        ,"totalreplace"
                                        ,"pihourreplace","ouid"};
                 // Values in the same order as the names above: HourReplace pairs with
                 // "hourreplace", and so on down both arrays.
-                object[] strvaraibleValue = new object[] { HourReplace
+                object[] strVariableValue = new object[] { HourReplace
                                         ,strHourType
                                         ,TotalReplace
                                         ,PiHourReplace,
@@ -1114,7 +1114,7 @@ and  employee.Status=1
                 // that anything they add is also processed. It must come before GROUP BY and ORDER
                 // BY are appended, since those contain no tokens. Replacing "hourreplace" must not
                 // disturb "pihourreplace", which contains it as a suffix.
-                strQuery = qICommonFunctionFrameDAL.ChangedByNamedParam(strQuery, strvaraibleName, strvaraibleValue);
+                strQuery = qICommonFunctionFrameDAL.ChangedByNamedParam(strQuery, strVariableName, strVariableValue);
                 // One output row per employee. Every non-aggregated select column must appear in
                 // this list, and SORTORDER is grouped on although it is not selected. The leading
                 // space keeps "group by" apart from whatever the criteria passes and the OU filter
