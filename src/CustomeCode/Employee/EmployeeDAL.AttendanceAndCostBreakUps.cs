@@ -13,7 +13,7 @@ using Evrenia.PayrollDAL.DTO.Employee;
 
 namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {
-	#region Public class EmployeeDALl
+	#region Public class EmployeeDAL
 	/// <summary>
 	/// This is a Custom Service Class which implements Payroll.IEmployeeDAL
 	/// </summary>

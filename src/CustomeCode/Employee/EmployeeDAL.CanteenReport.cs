@@ -15,7 +15,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 {
     public partial class EmployeeDAL : IEmployeeDAL
     {
-        #region Unique One
+        #region Canteen Report
         public List<CanteenReportDTO> GETCanteenDetailReport(int Type, int FirstNumber, int MaxResult
         , CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
         {
