@@ -178,14 +178,14 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             try
             {
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
-                string Hql = "";
+                string PatternDate = "";
                 // The pattern date is turned into dd-MMM-yyyy text because it is substituted
                 // inside the quoted ':patterndate' literal.
-                Hql = EmployeeShiftPatternDTO.EmployeePatternDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                PatternDate = EmployeeShiftPatternDTO.EmployeePatternDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 // Param and Values pair up by index, so any added or reordered name must be
                 // matched in Values at the same position.
                 string[] Param = { "shiftid", "shiftpatterndetailid", "patterndate", "employeeid", "numberofdays" };
-                object[] Values = { EmployeeShiftPatternDTO.ShiftId, EmployeeShiftPatternDTO.ShiftPatternDetailId, Hql, EmployeeShiftPatternDTO.EmployeeId, EmployeeShiftPatternDTO.NumberofDays };
+                object[] Values = { EmployeeShiftPatternDTO.ShiftId, EmployeeShiftPatternDTO.ShiftPatternDetailId, PatternDate, EmployeeShiftPatternDTO.EmployeeId, EmployeeShiftPatternDTO.NumberofDays };
 
                 // Only pattern type 3 takes the given shift id; every other type keeps the
                 // employee's current SHIFTID. The update joins through the pattern tables, so no
@@ -236,7 +236,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             IGenericLazyLoadingFrameDAL GenericLazyLoadingFrameDAL = null;
             try
             {
-                string SearchGBPERIODName = "";
+                string SearchGBPERIODId = "";
                 string SearchGBPERIODDETAIL = "";
                 // A null criteria object is rejected, so this report always runs from supplied
                 // criteria.
@@ -250,7 +250,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                             // than once, the last value wins.
                             if (CriteriaDTO.SectionCriteriaList[SectionIndex].AttributesCriteriaList[AttributesIndex].FieldName.ToLower() == "gbperiodid")
                             {
-                                SearchGBPERIODName = Convert.ToString(CriteriaDTO.SectionCriteriaList[SectionIndex].AttributesCriteriaList[AttributesIndex].FieldValue);
+                                SearchGBPERIODId = Convert.ToString(CriteriaDTO.SectionCriteriaList[SectionIndex].AttributesCriteriaList[AttributesIndex].FieldValue);
                             }
                             else if (CriteriaDTO.SectionCriteriaList[SectionIndex].AttributesCriteriaList[AttributesIndex].FieldName.ToLower() == "gbperioddetailid")
                             {
@@ -267,7 +267,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 
                 // Criterion values are reduced to numeric ids before they are concatenated into
                 // the query text.
-                SearchGBPERIODName = ToNumericIdList(SearchGBPERIODName);
+                SearchGBPERIODId = ToNumericIdList(SearchGBPERIODId);
                 SearchGBPERIODDETAIL = ToNumericIdList(SearchGBPERIODDETAIL);
 
                 string Hql = "";
@@ -294,9 +294,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 ";
                 // Each filter is added only when the matching criterion supplied at least one
                 // numeric id; otherwise every period or sub-period is reported.
-                if (SearchGBPERIODName != "")
+                if (SearchGBPERIODId != "")
                 {
-                    Hql = Hql + "and mgperiod.GBPERIODID in (" + SearchGBPERIODName + " )\r\n";
+                    Hql = Hql + "and mgperiod.GBPERIODID in (" + SearchGBPERIODId + " )\r\n";
                 }
                 if (SearchGBPERIODDETAIL != "")
                 {
