@@ -38,7 +38,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                            // qualification, reference) default to 1, and the remaining sections
                            // default to -1. Both mean "off", because every section below is
                            // switched on only by the value 0.
-                           string EmployeeName= "";
+                           string EmployeeIds= "";
                            int SalReportType =1;
                            int SkillReportType =1;
                            int WorReportType =1;
@@ -70,7 +70,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                               {
                               // Employee ids go through ToNumericList because the result is
                               // concatenated straight into the query text of every section below.
-                              EmployeeName=ToNumericList(System.Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue ));
+                              EmployeeIds=ToNumericList(System.Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue ));
                               }
                               if( CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower()== "salreporttype")
                               {
@@ -362,10 +362,10 @@ and emp.EmployeeBankBranchId=bankbranch.Id
             // The "and" prefix relies on the query already ending in "WHERE 1=1". When neither the
             // id filter nor the status filter is set, empcon stays empty and every employee with a
             // bank branch is selected.
-            if(EmployeeName !="")
+            if(EmployeeIds !="")
             {
 
-              empcon=empcon + "and  emp.Id in ("+EmployeeName+")";
+              empcon=empcon + "and  emp.Id in ("+EmployeeIds+")";
 
             }
 if(EmployeeStatus !="")
@@ -418,10 +418,10 @@ WHERE 1=1
 :SalReportReplacement";
 
 
-            if(EmployeeName !="")
+            if(EmployeeIds !="")
             {
 
-              salcon=salcon + "and empsal.Employee.Id in ("+EmployeeName+")";
+              salcon=salcon + "and empsal.Employee.Id in ("+EmployeeIds+")";
 
             }
                 
@@ -487,10 +487,10 @@ WHERE 1=1
 :WorReportReplacement";
         
 
-            if(EmployeeName !="")
+            if(EmployeeIds !="")
             {
 
-              worcon=worcon + "and empwor.Employee.Id in ("+EmployeeName+")";
+              worcon=worcon + "and empwor.Employee.Id in ("+EmployeeIds+")";
 
             }             
                      // The working-history condition uses the same sanitised id text as the
@@ -527,10 +527,10 @@ EmployeeExperience empexp
 WHERE 1=1
 :ExpReportReplacement";
 
-            if(EmployeeName !="")
+            if(EmployeeIds !="")
             {
 
-              expcon=expcon + "AND empexp.Employee.Id in ("+EmployeeName+")";
+              expcon=expcon + "AND empexp.Employee.Id in ("+EmployeeIds+")";
 
             }
            
@@ -562,10 +562,10 @@ EmployeeQualification empquali
 WHERE 1=1
 :QuaReportReplacement";
 
-            if(EmployeeName !="")
+            if(EmployeeIds !="")
             {
 
-              quacon=quacon + "AND empquali.Employee.Id in ("+EmployeeName+")";
+              quacon=quacon + "AND empquali.Employee.Id in ("+EmployeeIds+")";
 
             }
                 
@@ -603,10 +603,10 @@ EmployeeReference empref
 WHERE 1=1
 :RefReportReplacement";
 
-            if(EmployeeName !="")
+            if(EmployeeIds !="")
             {
 
-              refcon=refcon + "AND empref.Employee.Id in ("+EmployeeName+")";
+              refcon=refcon + "AND empref.Employee.Id in ("+EmployeeIds+")";
 
             }
                  
@@ -642,10 +642,10 @@ EmployeeSkill empskill
 WHERE 1=1
 :SkillReportReplacement";
 
-            if(EmployeeName !="")
+            if(EmployeeIds !="")
             {
 
-              skillcon=skillcon + "AND empskill.Employee.Id in ("+EmployeeName+")";
+              skillcon=skillcon + "AND empskill.Employee.Id in ("+EmployeeIds+")";
 
             }
 
