@@ -648,12 +648,12 @@ and c.periodid=:periodid
                 }
                 else
                 {
-                    List<EmployeeTDSCalculationReportDTO> OrganisationCountList = new List<EmployeeTDSCalculationReportDTO>();
-                    EmployeeTDSCalculationReportDTO OrganisationCountDTO = new EmployeeTDSCalculationReportDTO();
+                    List<EmployeeTDSCalculationReportDTO> TDSCountList = new List<EmployeeTDSCalculationReportDTO>();
+                    EmployeeTDSCalculationReportDTO TDSCountDTO = new EmployeeTDSCalculationReportDTO();
                     int TotalCount = GenericFrameDAL.TotalCountSql(SQLQuery, LoginDTO, true);
-                    OrganisationCountDTO.NumberOfRecords = TotalCount;
-                    OrganisationCountList.Add(OrganisationCountDTO);
-                    return OrganisationCountList;
+                    TDSCountDTO.NumberOfRecords = TotalCount;
+                    TDSCountList.Add(TDSCountDTO);
+                    return TDSCountList;
                 }
 
 
