@@ -2127,13 +2127,13 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                         json1 = json1.Replace("[", "");
                         json1 = json1.Replace("]", "");
                         string[] json11 = SplitJsonValues(json1);
-                        string payrevid = json11[0].ToString();
-                        if (Convert.ToInt32(payrevid) != EmployeesDetailFormReport[i].EmployeeId)
+                        string addonEmployeeId = json11[0].ToString();
+                        if (Convert.ToInt32(addonEmployeeId) != EmployeesDetailFormReport[i].EmployeeId)
                         {
-                            throw new MissingMethodException("Pl check Header and Addon(Employee) Seems order is wrong>>" + i + " " + EmployeesDetailFormReport[i].EmployeeId + " " + Convert.ToInt32(payrevid));
+                            throw new MissingMethodException("Pl check Header and Addon(Employee) Seems order is wrong>>" + i + " " + EmployeesDetailFormReport[i].EmployeeId + " " + Convert.ToInt32(addonEmployeeId));
                         }
 
-                        if (Convert.ToInt32(payrevid) == EmployeesDetailFormReport[i].EmployeeId)
+                        if (Convert.ToInt32(addonEmployeeId) == EmployeesDetailFormReport[i].EmployeeId)
                         {
                             List<EmployeeSalaryAddonDTO> EmployeeSalaryaddonDTOs = new List<EmployeeSalaryAddonDTO>();
                             for (int j = 0; j < Emplist.Count; j++)
@@ -2209,7 +2209,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                                 string ouid = json11[0].ToString();
                                 if (Convert.ToInt32(ouid) == EmployeesDetailFormReport[i].WorkOuId)
                                 {
-                                    List<OuAddonDetailsDTO> officereportAddonDTOs = new List<OuAddonDetailsDTO>();
+                                    List<OuAddonDetailsDTO> OuAddonDetailsDTOs = new List<OuAddonDetailsDTO>();
                                     for (int j1 = 0; j1 < Oulist.Count; j1++)
                                     {
 
@@ -2220,9 +2220,9 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                                         _OuAddonDetailsDTO.FieldName = Convert.ToString(Oulist[j1]);
                                         _OuAddonDetailsDTO.FieldValue = Convert.ToString(addditionaladdon11);
                                         _OuAddonDetailsDTO.OUId = EmployeesDetailFormReport[i].WorkOuId;
-                                        officereportAddonDTOs.Add(_OuAddonDetailsDTO);
+                                        OuAddonDetailsDTOs.Add(_OuAddonDetailsDTO);
                                     }
-                                    EmployeesDetailFormReport[i].OuAddonDetailsDTO = officereportAddonDTOs;
+                                    EmployeesDetailFormReport[i].OuAddonDetailsDTO = OuAddonDetailsDTOs;
                                     break;
                                 }
                             }
@@ -2399,7 +2399,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                     }
                     else if (Type == 5)
                     {
-                        List<EmployeeAppointmentWorkDetailsDTO> EmployeeAppointmentStaffDetailsDTOs = new List<EmployeeAppointmentWorkDetailsDTO>();
+                        List<EmployeeAppointmentWorkDetailsDTO> EmployeeAppointmentWorkDetailsDTOs = new List<EmployeeAppointmentWorkDetailsDTO>();
                         for (int i = 0; i < EmployeesDetailFormReport.Count; i++)
                         {
                             EmployeeAppointmentWorkDetailsDTO _EmployeeAppointmentWorkDetailsDTO = new EmployeeAppointmentWorkDetailsDTO();
@@ -2413,9 +2413,9 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                             _EmployeeAppointmentWorkDetailsDTO.EmpAddressLine2 = EmployeesDetailFormReport[i].EmpAddressLine2;
                             _EmployeeAppointmentWorkDetailsDTO.EmpAddressLine3 = EmployeesDetailFormReport[i].EmpAddressLine3;
                             _EmployeeAppointmentWorkDetailsDTO.EmpAddressLine4 = EmployeesDetailFormReport[i].EmpAddressLine4;
-                            EmployeeAppointmentStaffDetailsDTOs.Add(_EmployeeAppointmentWorkDetailsDTO);
+                            EmployeeAppointmentWorkDetailsDTOs.Add(_EmployeeAppointmentWorkDetailsDTO);
                         }
-                        Str = objCommonNew.SerializeJosn(EmployeeAppointmentStaffDetailsDTOs);
+                        Str = objCommonNew.SerializeJosn(EmployeeAppointmentWorkDetailsDTOs);
                     }
                     else if (Type == 6)
                     {
@@ -2558,12 +2558,12 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                         EmployeesDetailFormReport[i].UserDefaultImageViewUrl = objAlfrescoFileUploadHelper.GetAlfrescoViewUrl(EmployeesDetailFormReport[i].UserDefaultImageId, 0, Alfresco_Token);
                         EmployeesDetailFormReport[i].UserESignatureViewUrl = objAlfrescoFileUploadHelper.GetAlfrescoViewUrl(EmployeesDetailFormReport[i].UserESignatureId, 0, Alfresco_Token);
 
-                        Dictionary<string, object> csds = new Dictionary<string, object>();
+                        Dictionary<string, object> addonValues = new Dictionary<string, object>();
                         if (EmployeesDetailFormReport[i].SalaryAddon != null)
                         {
                             for (int j = 0; j < EmployeesDetailFormReport[i].SalaryAddon.Count; j++)
                             {
-                                csds.Add("Sal_" + EmployeesDetailFormReport[i].SalaryAddon[j].FieldName, objCommonNew.FromEpochToDateTime(EmployeesDetailFormReport[i].SalaryAddon[j].FieldValue, LoginDTO));
+                                addonValues.Add("Sal_" + EmployeesDetailFormReport[i].SalaryAddon[j].FieldName, objCommonNew.FromEpochToDateTime(EmployeesDetailFormReport[i].SalaryAddon[j].FieldValue, LoginDTO));
                                 addoncount = addoncount + 1;
                             }
                         }
@@ -2572,7 +2572,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                         {
                             for (int j = 0; j < EmployeesDetailFormReport[i].EmployeeSalaryEmployeeAddonDTOs.Count; j++)
                             {
-                                csds.Add("Emp_" + EmployeesDetailFormReport[i].EmployeeSalaryEmployeeAddonDTOs[j].FieldName, objCommonNew.FromEpochToDateTime(EmployeesDetailFormReport[i].EmployeeSalaryEmployeeAddonDTOs[j].FieldValue, LoginDTO));
+                                addonValues.Add("Emp_" + EmployeesDetailFormReport[i].EmployeeSalaryEmployeeAddonDTOs[j].FieldName, objCommonNew.FromEpochToDateTime(EmployeesDetailFormReport[i].EmployeeSalaryEmployeeAddonDTOs[j].FieldValue, LoginDTO));
                                 addoncount = addoncount + 1;
                             }
                         }
@@ -2581,22 +2581,22 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                         {
                             for (int j = 0; j < EmployeesDetailFormReport[i].OuAddonDetailsDTO.Count; j++)
                             {
-                                csds.Add("Ou_" + EmployeesDetailFormReport[i].OuAddonDetailsDTO[j].FieldName, objCommonNew.FromEpochToDateTime(EmployeesDetailFormReport[i].OuAddonDetailsDTO[j].FieldValue, LoginDTO));
+                                addonValues.Add("Ou_" + EmployeesDetailFormReport[i].OuAddonDetailsDTO[j].FieldName, objCommonNew.FromEpochToDateTime(EmployeesDetailFormReport[i].OuAddonDetailsDTO[j].FieldValue, LoginDTO));
                                 addoncount = addoncount + 1;
                             }
                         }
-                        if (csds.Count > 0)
+                        if (addonValues.Count > 0)
                         {
                             string outjson = objCommonNew.SerializeJosn(EmployeesDetailFormReport[i]);
                             outjson = outjson.Remove(outjson.Length - 1, 1);
 
-                            string adonjson = objCommonNew.SerializeJosn(csds);
+                            string adonjson = objCommonNew.SerializeJosn(addonValues);
                             adonjson = adonjson.Replace("{", "");
                             adonjson = adonjson.Replace("}", "");
 
                             string data = outjson + "," + adonjson + "}";
-                            object deserializedPerson = objCommonNew.JsonDeserializerString(data, typeof(object));
-                            objectlist.Add(deserializedPerson);
+                            object rowWithAddons = objCommonNew.JsonDeserializerString(data, typeof(object));
+                            objectlist.Add(rowWithAddons);
                         }
                         else
                         {
