@@ -250,7 +250,7 @@ and datt.PREVIOUSSHIFTID<>-1
         {
             IGenericFrameDAL genericDAL = new GenericNhibernateFrameDAL();
             ICommonFunctionFrameDAL CommonFunction = new CommonFunctionFrameDAL();
-            IGenericLazyLoadingFrameDAL cenericSessionDAL = null;
+            IGenericLazyLoadingFrameDAL genericSessionDAL = null;
 
             string strsql = "";
             try
@@ -352,7 +352,7 @@ and datt.PREVIOUSSHIFTID<>-1
                 {
                     EmployeesDashboardDTO.DailyAttedanceShiftChangedEmployeeDetailDTOs = DailyAttedanceShiftChangedEmployeeDetailDTO;
                 }
-                cenericSessionDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false,false);
+                genericSessionDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false,false);
 
                 strsql = @" select 
 sum(case when LEVELWISESTATUS='Approved' then 1 else 0 end) as ApprovedCount,
@@ -361,12 +361,12 @@ sum (case when LEVELWISESTATUS='PENDING' then 1 else 0 end) as PendingCount
 FROM FNPENDINGAPPROVAL(':userocde', ':databasename','NONE',-1) 
 ";
                 Evrenia.FrameworkDAL.Poco.User.User ObjUser = default(Evrenia.FrameworkDAL.Poco.User.User);
-                ObjUser = cenericSessionDAL.Get<Evrenia.FrameworkDAL.Poco.User.User>(LoginDTO.UserId, LoginDTO);
+                ObjUser = genericSessionDAL.Get<Evrenia.FrameworkDAL.Poco.User.User>(LoginDTO.UserId, LoginDTO);
                 strsql = strsql.Replace(":userocde", (ObjUser.Code ?? "").Replace("'", "''"));
                
                 strsql = strsql.Replace(":databasename", (LoginDTO.DatabaseName ?? "").Replace("'", "''"));
-                EmployeesDashboardDTO.WorkflowCountDTOs = cenericSessionDAL.ExceuteSelectQueryForActiviti<Evrenia.FrameworkDAL.DTO.Workflow.WorkflowCountDTO>(strsql, LoginDTO);
-                cenericSessionDAL.Commit();
+                EmployeesDashboardDTO.WorkflowCountDTOs = genericSessionDAL.ExceuteSelectQueryForActiviti<Evrenia.FrameworkDAL.DTO.Workflow.WorkflowCountDTO>(strsql, LoginDTO);
+                genericSessionDAL.Commit();
                 return EmployeesDashboardDTO;
             }
             catch (Exception ee)
@@ -377,20 +377,20 @@ FROM FNPENDINGAPPROVAL(':userocde', ':databasename','NONE',-1)
             {
                 genericDAL = null;
                 CommonFunction = null;
-                cenericSessionDAL = null;
+                genericSessionDAL = null;
                 strsql = null;
             }
         }
         public List<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO> GetWorkflowPendingAndEntityDetails(CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
-            IGenericLazyLoadingFrameDAL cenericSessionDAL = null;
+            IGenericLazyLoadingFrameDAL genericSessionDAL = null;
             ICommonFunctionFrameDAL CommonFunction = new CommonFunctionFrameDAL();
             try
             {
 
 
                 string strsql = "";
-                string strOUId = "";
+                string strDatabaseName = "";
                 string periodfromdate = "";
                 string periodtodate = "";
                 if (CriteriaDTO != default(CriteriaDTO))
@@ -399,7 +399,7 @@ FROM FNPENDINGAPPROVAL(':userocde', ':databasename','NONE',-1)
                     {
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "databasename".ToLower())
                         {
-                            strOUId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
+                            strDatabaseName = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfromdate")
                         {
@@ -413,7 +413,7 @@ FROM FNPENDINGAPPROVAL(':userocde', ':databasename','NONE',-1)
                     }
                 }
 
-                cenericSessionDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
+                genericSessionDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                        
                 strsql = @"select * into #tt from ACTIVITI..FNPENDINGAPPROVAL('NONE', ':databasename','NONE',-1) A
 ";
@@ -425,7 +425,7 @@ FROM FNPENDINGAPPROVAL(':userocde', ':databasename','NONE',-1)
 ";
                 strsql = CommonFunction.ChangedByNamedParam(strsql, array, array1); 
                
-                cenericSessionDAL.ExceuteQuery(strsql, LoginDTO);
+                genericSessionDAL.ExceuteQuery(strsql, LoginDTO);
 
                 strsql = @"select A.PROC_INST_ID_,A.OBJECTID,A.DOCUMENTNUMBER,A.STATUS,A.LEVELWISESTATUS,A.ASSIGNEE,CASE WHEN YEAR(A.ACTIONDATEANDTIME)=1899 then '' else  Replace(CONVERT (VARCHAR(20), A.ACTIONDATEANDTIME, 6), ' ', '-') + ' ' + CONVERT(VARCHAR(5),A.ACTIONDATEANDTIME, 108)  end as ACTIONDATEANDTIME,b.DISPLAYVALUE as DisplayValue
 ,CASE WHEN YEAR(A.ACTIONDATEANDTIME)=1899 then '01-Jan-1899' else  A.ACTIONDATEANDTIME  end as APPROVEDREJECTDATETIME
@@ -451,7 +451,7 @@ and a.proc_INST_ID_=b.PROC_INST_ID_
 ";
                 strsql = CommonFunction.ChangedByNamedParam(strsql, array, array1); 
                
-                cenericSessionDAL.ExceuteQuery(strsql, LoginDTO);
+                genericSessionDAL.ExceuteQuery(strsql, LoginDTO);
               
                 strsql = @"select 
 sum(case when a.LEVELWISESTATUS ='APPROVED'then 1 else 0 end) as Approved, 
@@ -468,9 +468,9 @@ where 1=1
 ";
 
 
-                List<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO> WorkflowPendingAndEntityDetailDTO = ((List<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO>)cenericSessionDAL.ExceuteSelectQuerySameSession<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO>(strsql, LoginDTO));
+                List<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO> WorkflowPendingAndEntityDetailDTO = ((List<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO>)genericSessionDAL.ExceuteSelectQuerySameSession<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO>(strsql, LoginDTO));
 
-                cenericSessionDAL.Commit();
+                genericSessionDAL.Commit();
                 return WorkflowPendingAndEntityDetailDTO;
             }
             catch (Exception ee)
@@ -480,7 +480,7 @@ where 1=1
             finally
             {
 
-                cenericSessionDAL = null;
+                genericSessionDAL = null;
                 CommonFunction=null;
             }
         }
