@@ -92,9 +92,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     _SqlText = "select EmployeeId as EmployeeId,MMdetailid as MMDetailId from TPOSTINGPOSITION where postingpositionid=:postingpositionid\r\n";
                     _SqlText = _SqlText.Replace(":postingpositionid",postingpositionid.ToString());
 
-                    var ss = _GenericDAL.ExceuteSelectQuery<EmployeePostingSelectListDTO>(_SqlText,LoginDTO,-1,-1,null);
+                    var postings = _GenericDAL.ExceuteSelectQuery<EmployeePostingSelectListDTO>(_SqlText,LoginDTO,-1,-1,null);
 
-                    if(ss.Count==0)
+                    if(postings.Count==0)
                     {
                         throw new MethodNotAllowedException("There is no record found for given positing postion..");
                     }
@@ -102,11 +102,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     if(mmdetailid==-1)
                     {
                         // If several rows come back, the first one is used.
-                        mmdetailid = ss[0].MMDetailId;
+                        mmdetailid = postings[0].MMDetailId;
                     }
                     if(employeeId == -1)
                     {
-                        employeeId = ss[0].EmployeeId;
+                        employeeId = postings[0].EmployeeId;
                     }
 
                 }
@@ -130,9 +130,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 
                 // Placeholder names must match the :name tokens in the SQL text. The dates are
                 // already wrapped in quotes there, so only the dd-MMM-yyyy text is inserted.
-                String[] namedParam_FirstName = { "periodfromdate", "periodtodate", "mmdetailid", "employeeid" };
-                Object[] valueArray_FirstName = { fromdate, todate , mmdetailid, employeeId};
-                _SqlText = _ICommonFunctionFrameDAL.ChangedByNamedParam(_SqlText, namedParam_FirstName, valueArray_FirstName);
+                String[] namedParams = { "periodfromdate", "periodtodate", "mmdetailid", "employeeid" };
+                Object[] paramValues = { fromdate, todate , mmdetailid, employeeId};
+                _SqlText = _ICommonFunctionFrameDAL.ChangedByNamedParam(_SqlText, namedParams, paramValues);
 
 
                 // This is added after parameter substitution. It restricts the rows to the one
@@ -249,9 +249,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // Substitution happens after the clauses are appended, so placeholders added by
                 // criteria are filled as well. When minutes is not given it stays 0, and only a
                 // verification with the same punch time counts as success.
-                String[] namedParam_FirstName = {"minutes","periodfromdate","periodtodate"};
-                Object[] valueArray_FirstName = {minutes,fromDate,toDate};
-                _SqlText = _ICommonFunctionFrameDAL.ChangedByNamedParam(_SqlText, namedParam_FirstName, valueArray_FirstName);
+                String[] namedParams = {"minutes","periodfromdate","periodtodate"};
+                Object[] paramValues = {minutes,fromDate,toDate};
+                _SqlText = _ICommonFunctionFrameDAL.ChangedByNamedParam(_SqlText, namedParams, paramValues);
 
 
                 if(!Count)
@@ -381,9 +381,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     _SqlText = ApplyJOBDetailReport(_SqlText, CriteriaDTO, LoginDTO);
                     _SqlText = ApplyJOBDetailReport(_SqlText, LoginDTO.UserCriteriaDTO, LoginDTO);
                     
-                    String[] namedParam_FirstName = {"minutes","periodfromdate","periodtodate","jobstatus"};
-                Object[] valueArray_FirstName = {minutes,fromDate,toDate,jobstatus};
-                    _SqlText = _ICommonFunctionFrameDAL.ChangedByNamedParam(_SqlText, namedParam_FirstName, valueArray_FirstName);
+                    String[] namedParams = {"minutes","periodfromdate","periodtodate","jobstatus"};
+                Object[] paramValues = {minutes,fromDate,toDate,jobstatus};
+                    _SqlText = _ICommonFunctionFrameDAL.ChangedByNamedParam(_SqlText, namedParams, paramValues);
                     if(!Count)
                     {
                         List<JOBDetailReportDTO> _JOBDetailReportDTOList = (List<JOBDetailReportDTO>)_IGenericFrameDAL.ExceuteSelectQuery<JOBDetailReportDTO>(_SqlText, LoginDTO, FirstNumber, MaxResult);
