@@ -140,9 +140,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     SQLSTR = SQLSTR + "group by p.EMPLOYEEID,e.EMPLOYEECODE ,e.EMPLOYEENAME,i.ITEMCODE ,p.additionalinformation,i.ITEMNAME\r\n";
                     SQLSTR = SQLSTR + "order by e.EMPLOYEECODE\r\n";
                 }
-                string[] paramNames1 = { "minutes", "periodfromdate", "periodtodate" };
-                object[] ParamVlaues = { MINUTES, FROMDATE, TODATE };
-                SQLSTR = CommonFunctionFrameDAL.ChangedByNamedParam(SQLSTR, paramNames1, ParamVlaues);
+                string[] paramNames = { "minutes", "periodfromdate", "periodtodate" };
+                object[] ParamValues = { MINUTES, FROMDATE, TODATE };
+                SQLSTR = CommonFunctionFrameDAL.ChangedByNamedParam(SQLSTR, paramNames, ParamValues);
                 if (Count == false)
                 {
                     List<CanteenReportDTO> CanteenReportList = (List<CanteenReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<CanteenReportDTO>(SQLSTR, LoginDTO, FirstNumber, MaxResult, (EventLogDTO)null);
