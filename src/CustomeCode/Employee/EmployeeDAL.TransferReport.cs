@@ -678,23 +678,23 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                                 for (int obj = 0; obj < ilOUAddonFieldValueList.Count; obj++)
                                 {
                                     object objfromList = ilOUAddonFieldValueList[obj];
-                                    string ipempObjectDetailData = CommonFunctionFrameDAL.SerializeJson(objfromList);
-                                    ipempObjectDetailData = ipempObjectDetailData.Replace("[", "");
-                                    ipempObjectDetailData = ipempObjectDetailData.Replace("]", "");
-                                    string[] empAddonSplitedFieldValues = ipempObjectDetailData.Split(',');
-                                    string OuId = empAddonSplitedFieldValues[0].ToString();
+                                    string ouObjectDetailData = CommonFunctionFrameDAL.SerializeJson(objfromList);
+                                    ouObjectDetailData = ouObjectDetailData.Replace("[", "");
+                                    ouObjectDetailData = ouObjectDetailData.Replace("]", "");
+                                    string[] ouAddonSplitedFieldValues = ouObjectDetailData.Split(',');
+                                    string OuId = ouAddonSplitedFieldValues[0].ToString();
                                     if (Convert.ToInt32(OuId) == employeetransferreportList[em].OUId)
                                     {
                                         List<OuAddonDetailsDTO> OuaddonDetailList = new List<OuAddonDetailsDTO>();
                                         for (int f = 0; f < OuAddonFieldDetailList.Count; f++)
                                         {
-                                            object fieldvalue = empAddonSplitedFieldValues[f + 1];
+                                            object fieldvalue = ouAddonSplitedFieldValues[f + 1];
                                             fieldvalue = fieldvalue.ToString().Replace("\"", "");
-                                            OuAddonDetailsDTO empAddonDetailsDTO = new OuAddonDetailsDTO();
-                                            empAddonDetailsDTO.FieldName = Convert.ToString(OuAddonFieldDetailList[f].FieldName);
-                                            empAddonDetailsDTO.FieldValue = Convert.ToString(fieldvalue);
-                                            empAddonDetailsDTO.OUId = employeetransferreportList[em].OUId;
-                                            OuaddonDetailList.Add(empAddonDetailsDTO);
+                                            OuAddonDetailsDTO ouAddonDetailsDTO = new OuAddonDetailsDTO();
+                                            ouAddonDetailsDTO.FieldName = Convert.ToString(OuAddonFieldDetailList[f].FieldName);
+                                            ouAddonDetailsDTO.FieldValue = Convert.ToString(fieldvalue);
+                                            ouAddonDetailsDTO.OUId = employeetransferreportList[em].OUId;
+                                            OuaddonDetailList.Add(ouAddonDetailsDTO);
                                         }
                                         employeetransferreportList[em].OuAddonFields = OuAddonFieldDetailList;
                                         employeetransferreportList[em].OuAddonDetailsDTO = OuaddonDetailList;
