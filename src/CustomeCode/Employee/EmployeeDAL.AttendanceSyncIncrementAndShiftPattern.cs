@@ -22,7 +22,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
         /// </summary>
         public string ApplyEmployeeTransferReport(string Sql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
-            ICommonFunctionFrameDAL ObjCommondaldatarefdal = new CommonFunctionFrameDAL();
+            ICommonFunctionFrameDAL ObjCommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
             {
                 if (CriteriaDTO != null)
@@ -60,7 +60,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 { "PeriodToDate","a.transferdate"},
              };
 
-                    Sql = ObjCommondaldatarefdal.ApplyCriteria(Sql, ComparingHqlFields, CriteriaDTO, LoginDTO);
+                    Sql = ObjCommonFunctionFrameDAL.ApplyCriteria(Sql, ComparingHqlFields, CriteriaDTO, LoginDTO);
                   
                 }
                 return Sql;
@@ -71,7 +71,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             }
             finally
             {
-                ObjCommondaldatarefdal = null;
+                ObjCommonFunctionFrameDAL = null;
             }
         }
 
@@ -80,7 +80,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
         /// </summary>
         public string ApplyJOBDetailReport(string Sql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
-            ICommonFunctionFrameDAL ObjCommondaldatarefdal = new CommonFunctionFrameDAL();
+            ICommonFunctionFrameDAL ObjCommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
             {
                 if (CriteriaDTO != null)
@@ -117,7 +117,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 { "PeriodToDate","a.jobdate"},
              };
 
-                    Sql = ObjCommondaldatarefdal.ApplyCriteria(Sql, ComparingHqlFields, CriteriaDTO, LoginDTO);
+                    Sql = ObjCommonFunctionFrameDAL.ApplyCriteria(Sql, ComparingHqlFields, CriteriaDTO, LoginDTO);
                    
                 }
                 return Sql;
@@ -128,7 +128,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             }
             finally
             {
-                ObjCommondaldatarefdal = null;
+                ObjCommonFunctionFrameDAL = null;
             }
         }
 
@@ -138,7 +138,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
         /// </summary>
         public string ApplyCanteenReport(string Sql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
-            ICommonFunctionFrameDAL ObjCommondaldatarefdal = new CommonFunctionFrameDAL();
+            ICommonFunctionFrameDAL ObjCommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
             {
                 if (CriteriaDTO != null)
@@ -154,7 +154,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     { "Time","p.punchtime"},
                     { "CurrentOUId","e.CurrentOUId"},
                  };
-                    Sql = ObjCommondaldatarefdal.ApplyCriteria(Sql, ComparingHqlFields, CriteriaDTO, LoginDTO);
+                    Sql = ObjCommonFunctionFrameDAL.ApplyCriteria(Sql, ComparingHqlFields, CriteriaDTO, LoginDTO);
                 }
                 return Sql;
             }
@@ -164,7 +164,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             }
             finally
             {
-                ObjCommondaldatarefdal = null;
+                ObjCommonFunctionFrameDAL = null;
             }
         }
 
@@ -176,7 +176,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
         public List<DailyAttendanceSynchReturnSimpleDTO> GetDailyAttendanceAfterSaveForSync(int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
             IGenericLazyLoadingFrameDAL ObjGenericDal = null;
-            ICommonFunctionFrameDAL _CommonFunctionFrameDALDAL = new CommonFunctionFrameDAL();
+            ICommonFunctionFrameDAL _CommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             string HQL = "";
             List<DailyAttendanceSynchReturnSimpleDTO> DailyAttendanceSynchReturnSimpleDTOList = null;
             try
@@ -210,11 +210,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                                 // Epoch values become dd-MMM-yyyy text because they are
                                 // substituted into the SQL as quoted literals. An empty string
                                 // means the date was not supplied.
-                                FromDate = _CommonFunctionFrameDALDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                                FromDate = _CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             }
                             if (CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldName.ToLower() == "todate")
                             {
-                                ToDate = _CommonFunctionFrameDALDAL.FromEpoch( Convert.ToInt64(CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                                ToDate = _CommonFunctionFrameDAL.FromEpoch( Convert.ToInt64(CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             }
 
                             if (CriteriaDTO.SectionCriteriaList[counter1].AttributesCriteriaList[counter2].FieldName.ToLower() == "postingpositionid")
@@ -249,20 +249,20 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     HQL = @"select EmployeeId as EmployeeId,MMdetailid as MMDetailId from TPOSTINGPOSITION where postingpositionid=:postingpositionid
 ";
                     HQL = HQL.Replace(":postingpositionid", PostingPositionId.ToString());
-                    IList<EmployeePostingSelectListDTO> ObjPnew =(IList<EmployeePostingSelectListDTO>)ObjGenericDal.ExceuteSelectQuery<EmployeePostingSelectListDTO>(HQL, LoginDTO);
+                    IList<EmployeePostingSelectListDTO> PostingRows =(IList<EmployeePostingSelectListDTO>)ObjGenericDal.ExceuteSelectQuery<EmployeePostingSelectListDTO>(HQL, LoginDTO);
                     // An unknown posting position id stops the call here, so the main query never
                     // runs with -1 ids.
-                    if (ObjPnew.Count == 0)
+                    if (PostingRows.Count == 0)
                     {
                         throw new MethodNotAllowedException("There is no record found for given positing postion..");
                     }
                     if (MMDetailId == -1)
                     {
-                        MMDetailId = ObjPnew[0].MMDetailId;
+                        MMDetailId = PostingRows[0].MMDetailId;
                     }
                     if (EmployeeId == -1)
                     {
-                        EmployeeId = ObjPnew[0].EmployeeId;
+                        EmployeeId = PostingRows[0].EmployeeId;
                     }
                 }
                 // The lookup session is committed, and a fresh session is opened for the main
@@ -335,7 +335,7 @@ and mmhead.partybranchid=partybranch.partybranchid
                 ,EmployeeId
                  };
 
-                HQL = _CommonFunctionFrameDALDAL.ChangedByNamedParam(HQL, ReplaceString1, ReplaceString2);
+                HQL = _CommonFunctionFrameDAL.ChangedByNamedParam(HQL, ReplaceString1, ReplaceString2);
                 // Employee plus MMDetailId can match more than one posting position. This added
                 // condition keeps the result to the requested position when an id was given.
                 if (PostingPositionId != -1)
@@ -369,7 +369,7 @@ and mmhead.partybranchid=partybranch.partybranchid
             finally
             {
                 ObjGenericDal = null;
-				_CommonFunctionFrameDALDAL = null;
+				_CommonFunctionFrameDAL = null;
 				DailyAttendanceSynchReturnSimpleDTOList = null;
             }
         }
@@ -465,22 +465,22 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
                 HQL = CommonDAL.ChangedByNamedParam(HQL, ReplaceColumn1, ReplaceColumn2);
                 HQL = CommonDAL.ChangedByNamedParam(HQL, ReplaceColumn1, ReplaceColumn2);
               
-                List<IncrementListDTO> ObjTempLeaveObjectiveList;
+                List<IncrementListDTO> IncrementList;
                 if (!Count)
                 {
-                    ObjTempLeaveObjectiveList = (List<IncrementListDTO>)generic.ExceuteSelectQuery<IncrementListDTO>(HQL, LoginDTO, -1, -1);
+                    IncrementList = (List<IncrementListDTO>)generic.ExceuteSelectQuery<IncrementListDTO>(HQL, LoginDTO, -1, -1);
                     generic.Commit();
-                    return (List<IncrementListDTO>)ObjTempLeaveObjectiveList;
+                    return (List<IncrementListDTO>)IncrementList;
                 }
                 else
                 {
-                    List<IncrementListDTO> ObjTempLeaveObjectiveList1 = new List<IncrementListDTO>();
+                    List<IncrementListDTO> IncrementCountList = new List<IncrementListDTO>();
                     IncrementListDTO IncrementListDTO = new IncrementListDTO();
                     int Count1 = generic.TotalCountSql(HQL, LoginDTO);
                     IncrementListDTO.NumberOfRecords = Count1;
-                    ObjTempLeaveObjectiveList1.Add(IncrementListDTO);
+                    IncrementCountList.Add(IncrementListDTO);
 
-                    return (List<IncrementListDTO>)ObjTempLeaveObjectiveList1;
+                    return (List<IncrementListDTO>)IncrementCountList;
                 }
 
             }
@@ -521,7 +521,7 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
         /// </summary>
         public string ApplyIncrementList(string Sql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
-            ICommonFunctionFrameDAL ObjCommondaldatarefdal = new CommonFunctionFrameDAL();
+            ICommonFunctionFrameDAL ObjCommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
             {
                 if (CriteriaDTO != null)
@@ -536,7 +536,7 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
                     {"OUId","b.workouid" }
           };
 
-                    Sql = ObjCommondaldatarefdal.ApplyCriteria(Sql, ComparingHqlFields, CriteriaDTO, LoginDTO);
+                    Sql = ObjCommonFunctionFrameDAL.ApplyCriteria(Sql, ComparingHqlFields, CriteriaDTO, LoginDTO);
                    
                 }
                 return Sql;
@@ -547,7 +547,7 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
             }
             finally
             {
-                ObjCommondaldatarefdal = null;
+                ObjCommonFunctionFrameDAL = null;
             }
         }
 
@@ -557,7 +557,7 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
         /// </summary>
         public List<EmployeeVsShiftPatternDTO> GetEmployeeVsShiftPattern(int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
         {
-            ICommonFunctionFrameDAL _CommonFunctionFrameDALDAL = new CommonFunctionFrameDAL();
+            ICommonFunctionFrameDAL _CommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             IGenericLazyLoadingFrameDAL ObjGenericDAL = null;
             try
             {
@@ -648,7 +648,7 @@ INNER JOIN MDEPARTMENT DEPT ON A.DEPARTMENTID = DEPT.DEPARTMENTID
             finally
             {
                 ObjGenericDAL = null;
-				_CommonFunctionFrameDALDAL = null;
+				_CommonFunctionFrameDAL = null;
             }
         }
 
@@ -658,7 +658,7 @@ INNER JOIN MDEPARTMENT DEPT ON A.DEPARTMENTID = DEPT.DEPARTMENTID
         /// </summary>
         public string ApplyEmployeeVsShiftPattern(string Sql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
-            ICommonFunctionFrameDAL ObjCommondaldatarefdal = new CommonFunctionFrameDAL();
+            ICommonFunctionFrameDAL ObjCommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
             {
                 if (CriteriaDTO != null)
@@ -678,7 +678,7 @@ INNER JOIN MDEPARTMENT DEPT ON A.DEPARTMENTID = DEPT.DEPARTMENTID
                 { "CurrentOUId","a.CurrentOUId"},
                  { "PunchType","A.PunchType"},
           };
-                    Sql = ObjCommondaldatarefdal.ApplyCriteria(Sql, ComparingHqlFields, CriteriaDTO, LoginDTO);                   
+                    Sql = ObjCommonFunctionFrameDAL.ApplyCriteria(Sql, ComparingHqlFields, CriteriaDTO, LoginDTO);                   
                 }
                 return Sql;
             }
@@ -688,7 +688,7 @@ INNER JOIN MDEPARTMENT DEPT ON A.DEPARTMENTID = DEPT.DEPARTMENTID
             }
             finally
             {
-                ObjCommondaldatarefdal = null;
+                ObjCommonFunctionFrameDAL = null;
             }
         }
     }
