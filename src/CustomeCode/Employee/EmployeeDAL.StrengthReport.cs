@@ -28,7 +28,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             {
                 string query = string.Empty; string query1 = string.Empty; string fromdate = string.Empty; string todate = string.Empty;
                 string OUId = string.Empty; string fields = string.Empty;
-                string PayPeriodId = string.Empty; string PayConfigId = string.Empty; string WorkOUId = string.Empty;string payconfigreplace= string.Empty; string ouundreplace = string.Empty; string ouundreplace1 = string.Empty; string employeebankbranchid= string.Empty;decimal bankscharges = 0;
+                string PayPeriodId = string.Empty; string PayConfigId = string.Empty; string WorkOUId = string.Empty;string payconfigreplace= string.Empty; string unitreplace = string.Empty; string oureplace = string.Empty; string employeebankbranchid= string.Empty;decimal bankscharges = 0;
                 if (CriteriaDTO == null)
                 {
                     throw new NotFoundException("Criteria Must be supplied");
@@ -65,13 +65,13 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "ouid".ToLower())
                     {
                         OUId = KeepIdListCharacters(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
-                        ouundreplace = ouundreplace + " and gcmid = cast( " + OUId + " as Varchar(200)) ";
-                        ouundreplace1 = ouundreplace1 + " and  p.ouid in(" + OUId + ")";
+                        unitreplace = unitreplace + " and gcmid = cast( " + OUId + " as Varchar(200)) ";
+                        oureplace = oureplace + " and  p.ouid in(" + OUId + ")";
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "WorkOUId".ToLower())
                     {
                         WorkOUId = KeepIdListCharacters(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
-                        ouundreplace1 = ouundreplace1 + " and  p.ouid in(" + WorkOUId + ")";
+                        oureplace = oureplace + " and  p.ouid in(" + WorkOUId + ")";
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "employeebankbranchid")
                     {
@@ -2775,7 +2775,7 @@ and p.payperiodid=pay.payperiodid
 
                 query = query.Replace(":payconfigid", PayConfigId);
                 string[] strings = { "periodfromdate", "periodtodate", "ouid", "fields", "payperiodid", "payconfigid", "unitreplace", "payconfigreplace", "oureplace", "workouid", "employeebankbranchid", "bankcharges", "userid" };
-                object[] obj = { fromdate, todate, OUId, fields, PayPeriodId, PayConfigId, ouundreplace, payconfigreplace, ouundreplace1, WorkOUId, employeebankbranchid, bankscharges, LoginDTO.UserId };
+                object[] obj = { fromdate, todate, OUId, fields, PayPeriodId, PayConfigId, unitreplace, payconfigreplace, oureplace, WorkOUId, employeebankbranchid, bankscharges, LoginDTO.UserId };
                 query = CommonFunction.ChangedByNamedParam(query, strings, obj);
 
                 query = CommonFunction.ChangedByNamedParam(query, strings, obj);
@@ -2866,8 +2866,8 @@ and p.payperiodid=pay.payperiodid
                 else
                 {
 
-                    Int64 x = LazyDAO.TotalCountSql(query, LoginDTO);
-                    output = Convert.ToString(x);
+                    Int64 RowCount = LazyDAO.TotalCountSql(query, LoginDTO);
+                    output = Convert.ToString(RowCount);
                     return output;
                 }
             }
