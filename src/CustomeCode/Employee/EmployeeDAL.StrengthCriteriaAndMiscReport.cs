@@ -201,7 +201,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 int OnlyLOP = 1;
                 int OnlyFuelAmount = 1;
                 int Type = 0;
-                int LoponLy = 0;
+                int LopOnly = 0;
                 string PayConfigpivot = "";
                 // A null criteria object is rejected before any parsing happens, which also
                 // protects the SectionCriteriaList[0] access below.
@@ -257,7 +257,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "loponly".ToLower())
                         {
-                            LoponLy = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
+                            LopOnly = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
                         }
                     }
                 }
@@ -273,11 +273,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // rollback.
                 GenericNhibernateLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
 
-                string[] propNameJson = { "payperiodid", "payconfigid", "ouid", "EmployeeId", "replacefilter", "oureplace","onlylop", "onlyfuelamount", "type","payconfigreplace" };
-                object[] propValueJson = { PayPeriodId, PayConfigId, OUId, EmployeeId, Employeepivotexception, OUpivotexception, OnlyLOP, OnlyFuelAmount, Type, PayConfigpivot };
+                string[] propNames = { "payperiodid", "payconfigid", "ouid", "EmployeeId", "replacefilter", "oureplace","onlylop", "onlyfuelamount", "type","payconfigreplace" };
+                object[] propValues = { PayPeriodId, PayConfigId, OUId, EmployeeId, Employeepivotexception, OUpivotexception, OnlyLOP, OnlyFuelAmount, Type, PayConfigpivot };
                 // Hql is still empty here, so this substitution has nothing to replace; the same
                 // names are substituted again after the query text is built.
-                Hql = CommonFunction.ChangedByNamedParam(Hql, propNameJson, propValueJson);
+                Hql = CommonFunction.ChangedByNamedParam(Hql, propNames, propValues);
                 // This client id selects the variant that takes LOP days from
                 // TPAYPROCESSADDON.L_LOP through a left join; every other client gets LOP days as
                 // PRESENTDAYS minus WORKEDDAYS. The filter added under Type 0 must reference the
@@ -431,16 +431,16 @@ FROM   tpayprocess a
                     // must stay in step with the query choice above.
                     if (LoginDTO.ClientId == -1399999814)
                 {
-                    if (LoponLy == 0)
+                    if (LopOnly == 0)
                     {
-                        // With LoponLy at 0, only rows with joining-date LOP or a nonzero add-on
-                        // LOP are kept; any other LoponLy value leaves all rows in.
+                        // With LopOnly at 0, only rows with joining-date LOP or a nonzero add-on
+                        // LOP are kept; any other LopOnly value leaves all rows in.
                         Hql = Hql + "and (cc.LOPDAYS <>0 or (tp.L_LOP) <>0) \r\n";
                     }
                 }
                 else
                 {
-                    if (LoponLy == 0)
+                    if (LopOnly == 0)
                     {
                         // Rows pass when the joining-date gap is nonzero or worked and present
                         // days differ. The sign is the reverse of the LOPDays column, but since it
@@ -481,7 +481,7 @@ FROM   tpayprocess a
                 Hql = ApplyEmployeeSalaryMISCReport(Hql, CriteriaDTO, LoginDTO);
                 Hql = ApplyEmployeeSalaryMISCReport(Hql, LoginDTO.UserCriteriaDTO, LoginDTO);
                 string[] propNames2 = { "payperiodid", "payconfigid", "ouid","loponly" };
-                object[] propValues2 = { PayPeriodId, PayConfigId, OUId,LoponLy };
+                object[] propValues2 = { PayPeriodId, PayConfigId, OUId,LopOnly };
                 Hql = CommonFunction.ChangedByNamedParam(Hql, propNames2, propValues2);
                 // ORDER BY is appended only after all the WHERE fragments, because a condition
                 // added after it would produce invalid SQL. Ordering by OU code and then employee
@@ -490,7 +490,7 @@ FROM   tpayprocess a
                 // This final pass fills the pivot fragments (replacefilter, oureplace,
                 // payconfigreplace) and the flag values into any placeholders that the criteria
                 // text introduced.
-                Hql = CommonFunction.ChangedByNamedParam(Hql, propNameJson, propValueJson);
+                Hql = CommonFunction.ChangedByNamedParam(Hql, propNames, propValues);
 
                 string json = "";
                 if (!Count)
@@ -499,8 +499,8 @@ FROM   tpayprocess a
                     // Paging is applied by the lazy-loading DAL using FirstNumber and MaxResult.
                     // The commit follows serialisation, so the read happens inside the open
                     // session.
-                    List<GetEmployeeMISCReportDTO> EmployeeLetterList = (List<GetEmployeeMISCReportDTO>)(object)GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<GetEmployeeMISCReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
-                    json = CommonFunction.SerializeJosn(EmployeeLetterList);
+                    List<GetEmployeeMISCReportDTO> EmployeeMISCReportList = (List<GetEmployeeMISCReportDTO>)(object)GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<GetEmployeeMISCReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    json = CommonFunction.SerializeJosn(EmployeeMISCReportList);
                     GenericNhibernateLazyLoadingFrameDAL.Commit();
                     return json;
                 }
