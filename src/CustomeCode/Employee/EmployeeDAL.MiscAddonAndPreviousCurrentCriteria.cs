@@ -192,22 +192,22 @@ order by FIELDCODE
                  string[] sqlFields = { "payperiodid", "payconfigid", "ouid", "oureplace", "payconfigreplace" };
                  object[] sqlFieldValues = { PayPeriodId, PayConfigId, OUId, inquery1, inquery2 };
                 hqls = CommonFunctionFrameDAL.ChangedByNamedParam(hqls, sqlFields, sqlFieldValues);
-                var hql2 = Generic.ExceuteSelectQuerySameSession<PayConfigDetailDTO>(hqls, LoginDTO, -1, -1,null);
+                var payConfigDetails = Generic.ExceuteSelectQuerySameSession<PayConfigDetailDTO>(hqls, LoginDTO, -1, -1,null);
                 string fields = "";
                 string inquery4 = "";
-                for (int row = 0; row < hql2.Count; row++)
+                for (int row = 0; row < payConfigDetails.Count; row++)
                 {
-                    if (row == hql2.Count - 1)
+                    if (row == payConfigDetails.Count - 1)
                     {
-                        fields = fields + "a." + hql2[row].FieldCode + "," + hql2[row].FieldCode + "OLd";
-                        ColoumnName.Add(hql2[row].FieldCode);
-                        ColoumnName.Add(hql2[row].FieldCode + "OLD");
+                        fields = fields + "a." + payConfigDetails[row].FieldCode + "," + payConfigDetails[row].FieldCode + "OLd";
+                        ColoumnName.Add(payConfigDetails[row].FieldCode);
+                        ColoumnName.Add(payConfigDetails[row].FieldCode + "OLD");
                     }
                     else
                     {
-                        fields = fields + "a." + hql2[row].FieldCode + "," + hql2[row].FieldCode + "OLd,";
-                        ColoumnName.Add(hql2[row].FieldCode);
-                        ColoumnName.Add(hql2[row].FieldCode + "OLD");
+                        fields = fields + "a." + payConfigDetails[row].FieldCode + "," + payConfigDetails[row].FieldCode + "OLd,";
+                        ColoumnName.Add(payConfigDetails[row].FieldCode);
+                        ColoumnName.Add(payConfigDetails[row].FieldCode + "OLD");
                     }
                 }
                 // The leading comma is there because these columns follow EmployeeId in the select
@@ -261,19 +261,19 @@ where a.employeeid=b.employeeId
                                 eachvalue = eachvalue.ToString().Replace("\"", "");
                                 dictionary.Add(ColoumnName[k].ToString(), eachvalue);
                             }
-                            string sd = CommonFunctionFrameDAL.SerializeJosn(GetEmployeeMISCReportDTOs[i]);
+                            string dtoJson = CommonFunctionFrameDAL.SerializeJosn(GetEmployeeMISCReportDTOs[i]);
                             
                             // Drop the DTO's closing brace, append the dictionary's members
                             // without their braces, then close again to get one merged object. For
                             // example, {"EmployeeId":5} plus "BASIC":"100","BASICOLD":"90" gives
                             // {"EmployeeId":5,"BASIC":"100","BASICOLD":"90"}.
-                            sd = sd.Remove(sd.Length - 1, 1);
+                            dtoJson = dtoJson.Remove(dtoJson.Length - 1, 1);
                             var PayProcessAddonCalculation = CommonFunctionFrameDAL.SerializeJosn(dictionary);
                             PayProcessAddonCalculation = PayProcessAddonCalculation.Replace("{", "");
                             PayProcessAddonCalculation = PayProcessAddonCalculation.Replace("}", "");
-                            string sddd = sd + "," + PayProcessAddonCalculation + "}";
-                            var deserializedChecklistTemplate = CommonFunctionFrameDAL.JsonDeserializerString(sddd, typeof(object));
-                            listvalues.Add(deserializedChecklistTemplate);
+                            string mergedJson = dtoJson + "," + PayProcessAddonCalculation + "}";
+                            var rowWithAddons = CommonFunctionFrameDAL.JsonDeserializerString(mergedJson, typeof(object));
+                            listvalues.Add(rowWithAddons);
                             // Only the first matching row is used for each DTO. DTOs whose
                             // employee has no row in the result are left out of the output
                             // entirely.
@@ -281,8 +281,8 @@ where a.employeeid=b.employeeId
                         }
                     }
                 }
-               var selectedMemberValuess = CommonFunctionFrameDAL.SerializeJosn(listvalues);
-                return selectedMemberValuess;
+               var reportJson = CommonFunctionFrameDAL.SerializeJosn(listvalues);
+                return reportJson;
             }
             catch (Exception ex)
             {
