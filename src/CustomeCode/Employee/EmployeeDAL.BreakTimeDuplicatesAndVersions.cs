@@ -32,8 +32,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 string Sql = "";
                 string strPeriodFrom = "";
                 string strPeriodTo = "";
-                string strMultiPicklist = Convert.ToString(LoginDTO.WorkOUId);
-                string StrOu = "";
+                string strOUIds = Convert.ToString(LoginDTO.WorkOUId);
+                string StrReplaceFilter = "";
                 string TempStrEmployeeId = "";
                 string StrShift = "";
                 string StrEmployeeType = "";
@@ -66,46 +66,46 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                             // ToIdList parses every item as a number, so a non-numeric or empty
                             // item throws before any SQL runs. That is what keeps the raw IN lists
                             // limited to digits and commas.
-                            strMultiPicklist = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
+                            strOUIds = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
                             // Each fragment starts with "and" and no leading space. It relies on
                             // the newline before the placeholder or on the closing ")" of the
                             // previous fragment to separate tokens. Fragments appear in criteria
                             // order, and a repeated field adds a second IN condition.
-                            StrOu = StrOu + "and a.workouid in(" + strMultiPicklist + ")";
+                            StrReplaceFilter = StrReplaceFilter + "and a.workouid in(" + strOUIds + ")";
                         }
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "EmployeeId".ToLower())
                         {
                             TempStrEmployeeId = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
-                            StrOu = StrOu + "and a.employeeid in(" + TempStrEmployeeId + ")";
+                            StrReplaceFilter = StrReplaceFilter + "and a.employeeid in(" + TempStrEmployeeId + ")";
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "ShiftId".ToLower())
                         {
                             StrShift = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
-                            StrOu = StrOu + "and a.shiftid in(" + StrShift + ")";
+                            StrReplaceFilter = StrReplaceFilter + "and a.shiftid in(" + StrShift + ")";
                         }
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "EmployeeTypeId".ToLower())
                         {
                             StrEmployeeType = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
-                            StrOu = StrOu + "and a.employeetypeid in(" + StrEmployeeType + ")";
+                            StrReplaceFilter = StrReplaceFilter + "and a.employeetypeid in(" + StrEmployeeType + ")";
                         }
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "StaffTypeId".ToLower())
                         {
                             StrStaffType = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
-                            StrOu = StrOu + "and a.stafftypeid in(" + StrStaffType + ")";
+                            StrReplaceFilter = StrReplaceFilter + "and a.stafftypeid in(" + StrStaffType + ")";
                         }
 
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "PayGroupId".ToLower())
                         {
                             StrPayGroup = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
-                            StrOu = StrOu + "and a.paygroupid in(" + StrPayGroup + ")";
+                            StrReplaceFilter = StrReplaceFilter + "and a.paygroupid in(" + StrPayGroup + ")";
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "currentouid".ToLower())
                         {
                             StrCurrentOU = ToIdList(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
-                            StrOu = StrOu + "and a.CurrentOUId in(" + StrCurrentOU + ")";
+                            StrReplaceFilter = StrReplaceFilter + "and a.CurrentOUId in(" + StrCurrentOU + ")";
                         }
 
                     }
@@ -172,10 +172,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 
                 // Positions match the placeholders in Sql. The dates are substituted inside the
                 // quotes already in the SQL text, and replacefilter is spliced in as raw SQL, so
-                // StrOu must hold only digits, commas and fixed column text.
+                // StrReplaceFilter must hold only digits, commas and fixed column text.
                 string[] ParameterNames_arr = new string[] { "periodfromdate", "periodtodate", "replacefilter" };
 
-                object[] ParameterValues_arr = new object[] { strPeriodFrom, strPeriodTo, StrOu };
+                object[] ParameterValues_arr = new object[] { strPeriodFrom, strPeriodTo, StrReplaceFilter };
                 Sql = CommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterNames_arr, ParameterValues_arr);
                 if (!Count)
                 {
