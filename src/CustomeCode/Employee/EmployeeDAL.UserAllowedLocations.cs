@@ -165,7 +165,7 @@ where
                     
                     // These pairs map criteria field names to qualified SQL columns. LocationId
                     // maps to the joined c alias, so any query passed in must define both a and c.
-                    String[,] aa = {
+                    String[,] CriteriaMap = {
                             {"EmployeeId","a.EmployeeId"}
                             ,{"DesignationId","a.DesignationId"}
                             ,{"DepartmentId","a.DepartmentId"}
@@ -175,7 +175,7 @@ where
                             ,{"WorkOUId","a.WorkOUId"}
                         };
 
-                    Sql = _ICommonFunctionFrameDAL.ApplyCriteria(Sql, aa, CriteriaDTO, LoginDTO);
+                    Sql = _ICommonFunctionFrameDAL.ApplyCriteria(Sql, CriteriaMap, CriteriaDTO, LoginDTO);
                 }
                 return Sql;
             }
