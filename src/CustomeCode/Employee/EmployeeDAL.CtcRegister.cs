@@ -4709,15 +4709,15 @@ or(a.DATEOFRESIGNATION >=@fromdate
 
                     }
                 }
-                string currency;
+                string currencySql;
                 // -1 is the default when no reportcurrencyid is given. In that case no lookup runs
                 // and the CurrencyCode column becomes an empty quoted literal.
                 if (reportCurrencyID != -1)
                 {
                     // reportCurrencyID is an int, so only digits are spliced into this lookup.
-                    currency = "select c.currencycode as CurrencyCode from mcurrency c where 1=1 and c.currencyid = " + reportCurrencyID + "";
+                    currencySql = "select c.currencycode as CurrencyCode from mcurrency c where 1=1 and c.currencyid = " + reportCurrencyID + "";
 
-                    IList FieldValue = genericFunc.ExceuteSelectQuery(currency, LoginDTO, -1, -1);
+                    IList FieldValue = genericFunc.ExceuteSelectQuery(currencySql, LoginDTO, -1, -1);
                     // If no currency row exists for the id, currencycode stays empty.
                     if (FieldValue.Count > 0)
                     {
