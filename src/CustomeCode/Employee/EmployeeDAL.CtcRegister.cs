@@ -39,7 +39,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // This builder is borrowed from the object pool and is handed back on both normal
                 // exits.
                 StringBuilder sbQuery = StringPool.Pool.Get();
-                Object timezone;
                 string fromDate = "";
                 string toDate = "";
                 string ouid = "";
@@ -92,15 +91,13 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                         // The date is formatted as dd/MMM/yyyy and pasted inside quotes into SET
                         // @fromdate, so SQL Server has to be able to parse that text as a DATE.
                         // MMM takes the month abbreviation from the invariant culture.
-                        timezone = commonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
-                        fromDate = (string)timezone;
+                        fromDate = commonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodtodate")
                     {
                         // The upper bound goes through the same dd/MMM/yyyy text format as the
                         // lower bound.
-                        timezone = commonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
-                        toDate = (string)timezone;
+                        toDate = commonFunc.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "fields".ToLower())
                     {
@@ -4722,8 +4719,7 @@ or(a.DATEOFRESIGNATION >=@fromdate
                     if (FieldValue.Count > 0)
                     {
                         // Takes the first column of the first returned row.
-                        timezone = Convert.ToString(FieldValue[0]);
-                        currencycode = (string)timezone;
+                        currencycode = Convert.ToString(FieldValue[0]);
                     }
                     // :currencycode is replaced here, before the named-parameter pass, so it is
                     // already a quoted literal by then. StringBuilder.Replace changes every
