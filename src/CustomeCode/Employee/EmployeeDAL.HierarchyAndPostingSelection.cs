@@ -20,8 +20,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
       CriteriaDTO CriteriaDTO,
       LoginDTO LoginDTO)
     {
-      IGenericFrameDAL genericFrameDal = (IGenericFrameDAL) new GenericNhibernateFrameDAL();
-      ICommonFunctionFrameDAL commonFunctionFrameDal = (ICommonFunctionFrameDAL) new CommonFunctionFrameDAL();
+      IGenericFrameDAL genericFrameDal = new GenericNhibernateFrameDAL();
+      ICommonFunctionFrameDAL commonFunctionFrameDal = new CommonFunctionFrameDAL();
       try
       {
         string Sql = "";
@@ -83,8 +83,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
       }
       finally
       {
-        genericFrameDal = (IGenericFrameDAL) null;
-        commonFunctionFrameDal = (ICommonFunctionFrameDAL) null;
+        genericFrameDal = null;
+        commonFunctionFrameDal = null;
       }
     }
 
@@ -106,7 +106,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
       CriteriaDTO CriteriaDTO,
       LoginDTO LoginDTO)
     {
-      ICommonFunctionFrameDAL functionFrameDal = (ICommonFunctionFrameDAL) new CommonFunctionFrameDAL();
+      ICommonFunctionFrameDAL functionFrameDal = new CommonFunctionFrameDAL();
       try
       {
         if (CriteriaDTO != null)
@@ -125,7 +125,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
       }
       finally
       {
-        functionFrameDal = (ICommonFunctionFrameDAL) null;
+        functionFrameDal = null;
       }
     }
 
@@ -135,9 +135,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
       CriteriaDTO CriteriaDTO,
       LoginDTO LoginDTO)
     {
-      IGenericLazyLoadingFrameDAL lazyLoadingFrameDal = (IGenericLazyLoadingFrameDAL) null;
-      ICommonFunctionFrameDAL functionFrameDal = (ICommonFunctionFrameDAL) new CommonFunctionFrameDAL();
-      List<CrewTimesheetActivitiHistoryDTO> activitiHistoryDtoList = (List<CrewTimesheetActivitiHistoryDTO>) null;
+      IGenericLazyLoadingFrameDAL lazyLoadingFrameDal = null;
+      ICommonFunctionFrameDAL functionFrameDal = new CommonFunctionFrameDAL();
+      List<CrewTimesheetActivitiHistoryDTO> activitiHistoryDtoList = null;
       try
       {
         string Periodfromdate = "01-Jan-1899";
@@ -176,7 +176,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
         }
         if (Employeeid == -1)
           throw new MethodNotAllowedException("Employee must be selected..");
-        lazyLoadingFrameDal = (IGenericLazyLoadingFrameDAL) new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
+        lazyLoadingFrameDal = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
         if (Payperiodid != -1)
         {
           PayPeriod payPeriod = lazyLoadingFrameDal.Get<PayPeriod>(Payperiodid, LoginDTO, (EventLogDTO) null);
@@ -201,11 +201,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
           }, 
           new object[5]
           {
-            (object) Periodfromdate,
-            (object) Periodtodate,
-            (object) Ouid,
-            (object) Employeeid,
-            (object) Searchquery
+            Periodfromdate,
+            Periodtodate,
+            Ouid,
+            Employeeid,
+            Searchquery
           });
           Sql = Isdrilldown != 1 ? 
           Sql.Replace(":hitchstatus", "")
@@ -226,11 +226,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
               "searchquery"
             }, new object[5]
             {
-              (object) Periodfromdate,
-              (object) Periodtodate,
-              (object) Ouid,
-              (object) Employeeid,
-              (object) Searchquery
+              Periodfromdate,
+              Periodtodate,
+              Ouid,
+              Employeeid,
+              Searchquery
             });
           }
           Sql += "\r\n  ORDER by  a.FROMDATE desc";
@@ -249,9 +249,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
           }, 
           new object[3]
           {
-            (object) Ouid,
-            (object) Employeeid,
-            (object) Searchquery
+            Ouid,
+            Employeeid,
+            Searchquery
           });
 
           Sql = this.ApplyEmployeePostingSelectionList(Sql, CriteriaDTO, LoginDTO);
@@ -268,11 +268,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
               "searchquery"
             }, new object[5]
             {
-              (object) Periodfromdate,
-              (object) Periodtodate,
-              (object) Ouid,
-              (object) Employeeid,
-              (object) Searchquery
+              Periodfromdate,
+              Periodtodate,
+              Ouid,
+              Employeeid,
+              Searchquery
             });
           }
         }
@@ -280,7 +280,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
         if (Isdrilldown == 0)
         {
           string TimeSheetIds = "";
-          List<EmployeePostingSelectListDTO> all = EmployeePostingSelectListDTOs.FindAll((Predicate<EmployeePostingSelectListDTO>) (DTO => DTO.PostingPositionId != -1));
+          List<EmployeePostingSelectListDTO> all = EmployeePostingSelectListDTOs.FindAll(DTO => DTO.PostingPositionId != -1);
           for (int index = 0; index < all.Count; ++index)
           {
             if (index == all.Count - 1)
@@ -297,7 +297,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             activitiHistoryDtoList = (List<CrewTimesheetActivitiHistoryDTO>) lazyLoadingFrameDal.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiHistoryDTO>(Sql, LoginDTO, -1, -1, (EventLogDTO) null);
             for (int i = 0; i < EmployeePostingSelectListDTOs.Count; ++i)
             {
-              List<CrewTimesheetActivitiHistoryDTO> allocationHistoryDtoList = activitiHistoryDtoList.FindAll((Predicate<CrewTimesheetActivitiHistoryDTO>) (DTO => DTO.OBJECTID == EmployeePostingSelectListDTOs[i].TimeSheetId.ToString()));
+              List<CrewTimesheetActivitiHistoryDTO> allocationHistoryDtoList = activitiHistoryDtoList.FindAll(DTO => DTO.OBJECTID == EmployeePostingSelectListDTOs[i].TimeSheetId.ToString());
               EmployeePostingSelectListDTOs[i].CrewTimesheetActivitiHistoryDTOs = allocationHistoryDtoList;
             }
           }
@@ -314,8 +314,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
       }
       finally
       {
-        lazyLoadingFrameDal = (IGenericLazyLoadingFrameDAL) null;
-        functionFrameDal = (ICommonFunctionFrameDAL) null;
+        lazyLoadingFrameDal = null;
+        functionFrameDal = null;
       }
     }
 
@@ -324,7 +324,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
       CriteriaDTO CriteriaDTO,
       LoginDTO LoginDTO)
     {
-      ICommonFunctionFrameDAL functionFrameDal = (ICommonFunctionFrameDAL) new CommonFunctionFrameDAL();
+      ICommonFunctionFrameDAL functionFrameDal = new CommonFunctionFrameDAL();
       try
       {
         if (CriteriaDTO != null)
@@ -362,7 +362,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
       }
       finally
       {
-        functionFrameDal = (ICommonFunctionFrameDAL) null;
+        functionFrameDal = null;
       }
     }
   }
