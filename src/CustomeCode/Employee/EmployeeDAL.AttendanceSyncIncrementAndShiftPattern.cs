@@ -249,7 +249,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     HQL = @"select EmployeeId as EmployeeId,MMdetailid as MMDetailId from TPOSTINGPOSITION where postingpositionid=:postingpositionid
 ";
                     HQL = HQL.Replace(":postingpositionid", PostingPositionId.ToString());
-                    IList<EmployeePostingSelectListDTO> PostingRows =(IList<EmployeePostingSelectListDTO>)ObjGenericDal.ExceuteSelectQuery<EmployeePostingSelectListDTO>(HQL, LoginDTO);
+                    IList<EmployeePostingSelectListDTO> PostingRows =ObjGenericDal.ExceuteSelectQuery<EmployeePostingSelectListDTO>(HQL, LoginDTO);
                     // An unknown posting position id stops the call here, so the main query never
                     // runs with -1 ids.
                     if (PostingRows.Count == 0)
@@ -470,7 +470,7 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
                 {
                     IncrementList = (List<IncrementListDTO>)generic.ExceuteSelectQuery<IncrementListDTO>(HQL, LoginDTO, -1, -1);
                     generic.Commit();
-                    return (List<IncrementListDTO>)IncrementList;
+                    return IncrementList;
                 }
                 else
                 {
@@ -480,7 +480,7 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
                     IncrementListDTO.NumberOfRecords = Count1;
                     IncrementCountList.Add(IncrementListDTO);
 
-                    return (List<IncrementListDTO>)IncrementCountList;
+                    return IncrementCountList;
                 }
 
             }
@@ -622,7 +622,7 @@ INNER JOIN MDEPARTMENT DEPT ON A.DEPARTMENTID = DEPT.DEPARTMENTID
                 {
                     List<EmployeeVsShiftPatternDTO> EmployeeVsShiftPatternDTOList = (List<EmployeeVsShiftPatternDTO>)ObjGenericDAL.ExceuteSelectQuery<EmployeeVsShiftPatternDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
                     ObjGenericDAL.Commit();
-                    return (List<EmployeeVsShiftPatternDTO>)EmployeeVsShiftPatternDTOList;
+                    return EmployeeVsShiftPatternDTOList;
                 }
                 else
                 {
