@@ -2048,7 +2048,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                             json1 = json1.Replace("[", "");
                             json1 = json1.Replace("]", "");
                             string[] json11 = SplitJsonValues(json1);
-                            string payrevid = json11[0].ToString();
+                            string payrevid = json11[0];
                             if (Convert.ToInt32(payrevid) != EmployeesDetailFormReport[i].LatestPayRevisionId)
                             {
                                 throw new MissingMethodException("Pl check Header and Addon(Revision) Seems order is wrong>>" + i + " " + EmployeesDetailFormReport[i].EmployeeId + " " + Convert.ToInt32(payrevid));
@@ -2127,7 +2127,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                         json1 = json1.Replace("[", "");
                         json1 = json1.Replace("]", "");
                         string[] json11 = SplitJsonValues(json1);
-                        string addonEmployeeId = json11[0].ToString();
+                        string addonEmployeeId = json11[0];
                         if (Convert.ToInt32(addonEmployeeId) != EmployeesDetailFormReport[i].EmployeeId)
                         {
                             throw new MissingMethodException("Pl check Header and Addon(Employee) Seems order is wrong>>" + i + " " + EmployeesDetailFormReport[i].EmployeeId + " " + Convert.ToInt32(addonEmployeeId));
@@ -2206,7 +2206,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                                 json1 = json1.Replace("[", "");
                                 json1 = json1.Replace("]", "");
                                 string[] json11 = SplitJsonValues(json1);
-                                string ouid = json11[0].ToString();
+                                string ouid = json11[0];
                                 if (Convert.ToInt32(ouid) == EmployeesDetailFormReport[i].WorkOuId)
                                 {
                                     List<OuAddonDetailsDTO> OuAddonDetailsDTOs = new List<OuAddonDetailsDTO>();

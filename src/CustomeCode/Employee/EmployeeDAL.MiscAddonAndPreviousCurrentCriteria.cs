@@ -249,7 +249,7 @@ where a.employeeid=b.employeeId
                         listValue = listValue.Replace("[", "");
                         listValue = listValue.Replace("]", "");
                         string[] eachCulomnValue = listValue.Split(',');
-                        string employeeid = eachCulomnValue[0].ToString();
+                        string employeeid = eachCulomnValue[0];
                         if (Convert.ToInt32(employeeid) == GetEmployeeMISCReportDTOs[i].EmployeeId)
                         {
                             

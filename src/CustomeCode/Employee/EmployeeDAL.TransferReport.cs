@@ -606,7 +606,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                                     ipempObjectDetailData = ipempObjectDetailData.Replace("[", "");
                                     ipempObjectDetailData = ipempObjectDetailData.Replace("]", "");
                                     string[] empAddonSplitedFieldValues = ipempObjectDetailData.Split(',');
-                                    string empId = empAddonSplitedFieldValues[0].ToString();
+                                    string empId = empAddonSplitedFieldValues[0];
                                     if (Convert.ToInt32(empId) == employeetransferreportList[em].EmployeeId)
                                     {
                                         List<EmployeeAddonDetailsDTO> employeeaddonDetailList = new List<EmployeeAddonDetailsDTO>();
@@ -682,7 +682,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                                     ouObjectDetailData = ouObjectDetailData.Replace("[", "");
                                     ouObjectDetailData = ouObjectDetailData.Replace("]", "");
                                     string[] ouAddonSplitedFieldValues = ouObjectDetailData.Split(',');
-                                    string OuId = ouAddonSplitedFieldValues[0].ToString();
+                                    string OuId = ouAddonSplitedFieldValues[0];
                                     if (Convert.ToInt32(OuId) == employeetransferreportList[em].OUId)
                                     {
                                         List<OuAddonDetailsDTO> OuaddonDetailList = new List<OuAddonDetailsDTO>();
