@@ -2043,8 +2043,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                             {
                                 throw new MissingMethodException("Pl check Header and Addon(Revision) Seems Wrong Count");
                             }
-                            object addditionaladdon1 = addditionaladdon[i];
-                            string json1 = objCommonNew.SerializeJson(addditionaladdon1);
+                            string json1 = objCommonNew.SerializeJson(addditionaladdon[i]);
                             json1 = json1.Replace("[", "");
                             json1 = json1.Replace("]", "");
                             string[] json11 = SplitJsonValues(json1);
@@ -2122,8 +2121,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                         {
                             throw new MissingMethodException("Pl check Header and Addon(Employee) Seems Wrong Count");
                         }
-                        object addditionaladdon1 = addditionaladdon[i];
-                        string json1 = objCommonNew.SerializeJson(addditionaladdon1);
+                        string json1 = objCommonNew.SerializeJson(addditionaladdon[i]);
                         json1 = json1.Replace("[", "");
                         json1 = json1.Replace("]", "");
                         string[] json11 = SplitJsonValues(json1);
@@ -2201,8 +2199,7 @@ where cc.LATESTPAYREVISIONID = addon.PAYREVISIONID
                         {
                             for (int j = 0; j < ouaddondetails.Count; j++)
                             {
-                                object ouaddondetails1 = ouaddondetails[j];
-                                string json1 = objCommonNew.SerializeJson(ouaddondetails1);
+                                string json1 = objCommonNew.SerializeJson(ouaddondetails[j]);
                                 json1 = json1.Replace("[", "");
                                 json1 = json1.Replace("]", "");
                                 string[] json11 = SplitJsonValues(json1);

@@ -241,8 +241,7 @@ where a.employeeid=b.employeeId
                 {
                     for (int j = 0; j < selectedMemberValues.Count; j++)
                     {
-                        object EachDataRowValue = selectedMemberValues[j];
-                        string listValue = CommonFunctionFrameDAL.SerializeJson(EachDataRowValue);
+                        string listValue = CommonFunctionFrameDAL.SerializeJson(selectedMemberValues[j]);
                         // The row is serialised as a JSON array, stripped of brackets and split on
                         // commas, so element 0 is the employee id. For example, [5,"100.0","90.0"]
                         // becomes 5, "100.0" and "90.0", and the quotes are removed further down.

@@ -601,8 +601,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                             {
                                 for (int obj = 0; obj < ilempAddonFieldValueList.Count; obj++)
                                 {
-                                    object objfromList = ilempAddonFieldValueList[obj];
-                                    string ipempObjectDetailData = CommonFunctionFrameDAL.SerializeJson(objfromList);
+                                    string ipempObjectDetailData = CommonFunctionFrameDAL.SerializeJson(ilempAddonFieldValueList[obj]);
                                     ipempObjectDetailData = ipempObjectDetailData.Replace("[", "");
                                     ipempObjectDetailData = ipempObjectDetailData.Replace("]", "");
                                     string[] empAddonSplitedFieldValues = ipempObjectDetailData.Split(',');
@@ -677,8 +676,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                             {
                                 for (int obj = 0; obj < ilOUAddonFieldValueList.Count; obj++)
                                 {
-                                    object objfromList = ilOUAddonFieldValueList[obj];
-                                    string ouObjectDetailData = CommonFunctionFrameDAL.SerializeJson(objfromList);
+                                    string ouObjectDetailData = CommonFunctionFrameDAL.SerializeJson(ilOUAddonFieldValueList[obj]);
                                     ouObjectDetailData = ouObjectDetailData.Replace("[", "");
                                     ouObjectDetailData = ouObjectDetailData.Replace("]", "");
                                     string[] ouAddonSplitedFieldValues = ouObjectDetailData.Split(',');
