@@ -172,7 +172,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
         public List<RandomAlertReportDTO> GetRandomAlertReport(int Type, int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
         {
             ICommonFunctionFrameDAL _ICommonFunctionFrameDAL = new CommonFunctionFrameDAL();
-            IGenericLazyLoadingFrameDAL _IGenericFrameDAL = null; 
+            IGenericLazyLoadingFrameDAL _IGenericLazyLoadingFrameDAL = null; 
             IGenericFrameDAL _GenericDAL = new GenericNhibernateFrameDAL();
             
             try
@@ -205,7 +205,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     }
                 }
 
-                _IGenericFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO,false,false);
+                _IGenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO,false,false);
 
                 if(Type ==1)
                 {
@@ -257,21 +257,21 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 if(!Count)
                 {
                     // The whole report is returned without paging, since -1 and -1 are passed.
-                    List<RandomAlertReportDTO> _RandomAlertReportDTOList = (List<RandomAlertReportDTO>)_IGenericFrameDAL.ExceuteSelectQuery<RandomAlertReportDTO>(_SqlText, LoginDTO, -1, -1);
+                    List<RandomAlertReportDTO> _RandomAlertReportDTOList = (List<RandomAlertReportDTO>)_IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<RandomAlertReportDTO>(_SqlText, LoginDTO, -1, -1);
                     foreach(var _RandomAlertReportDTO in _RandomAlertReportDTOList)
                     {
                         // VerifiedTime holds minutes and is converted here into a display time.
                         // Failed rows carry 0.
                         _RandomAlertReportDTO.CallVerifiedTime = _ICommonFunctionFrameDAL.MinutesIntoTime(Convert.ToInt32(_RandomAlertReportDTO.VerifiedTime));
                     }
-                    _IGenericFrameDAL.Commit();
+                    _IGenericLazyLoadingFrameDAL.Commit();
                     return _RandomAlertReportDTOList;
                 }
                 else
                 {
                     List<RandomAlertReportDTO> _RandomAlertReportDTOList= new List<RandomAlertReportDTO>();
                     RandomAlertReportDTO _RandomAlertReportDTO = new RandomAlertReportDTO();
-                    int s = _IGenericFrameDAL.TotalCountSql(_SqlText, LoginDTO);
+                    int s = _IGenericLazyLoadingFrameDAL.TotalCountSql(_SqlText, LoginDTO);
                     _RandomAlertReportDTO.NumberOfRecords = s;
                     _RandomAlertReportDTOList.Add(_RandomAlertReportDTO);
                     return _RandomAlertReportDTOList;
@@ -279,15 +279,15 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             }
             catch (Exception _Exception)
             {
-                if (_IGenericFrameDAL != null)
+                if (_IGenericLazyLoadingFrameDAL != null)
                 {
-                    _IGenericFrameDAL.Rollback();
+                    _IGenericLazyLoadingFrameDAL.Rollback();
                 }
                 throw _Exception;
             }
             finally
             {
-                _IGenericFrameDAL = null;
+                _IGenericLazyLoadingFrameDAL = null;
                 _ICommonFunctionFrameDAL = null;
                 _GenericDAL = null;
             } 
@@ -333,7 +333,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             public List<JOBDetailReportDTO> GetJOBDetailReport(int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
             {
                 ICommonFunctionFrameDAL _ICommonFunctionFrameDAL = new CommonFunctionFrameDAL();
-                IGenericLazyLoadingFrameDAL _IGenericFrameDAL = null; 
+                IGenericLazyLoadingFrameDAL _IGenericLazyLoadingFrameDAL = null; 
                 IGenericFrameDAL _GenericDAL = new GenericNhibernateFrameDAL();
                 
                 try
@@ -369,7 +369,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                         }
                     }
 
-                    _IGenericFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO,false,false);
+                    _IGenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO,false,false);
 
                     // All lookups are inner joins, so a job is listed only when every referenced
                     // master row exists. Status values not listed in the CASE fall into Closed or
@@ -386,8 +386,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     _SqlText = _ICommonFunctionFrameDAL.ChangedByNamedParam(_SqlText, namedParams, paramValues);
                     if(!Count)
                     {
-                        List<JOBDetailReportDTO> _JOBDetailReportDTOList = (List<JOBDetailReportDTO>)_IGenericFrameDAL.ExceuteSelectQuery<JOBDetailReportDTO>(_SqlText, LoginDTO, FirstNumber, MaxResult);
-                        _IGenericFrameDAL.Commit();
+                        List<JOBDetailReportDTO> _JOBDetailReportDTOList = (List<JOBDetailReportDTO>)_IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<JOBDetailReportDTO>(_SqlText, LoginDTO, FirstNumber, MaxResult);
+                        _IGenericLazyLoadingFrameDAL.Commit();
                         return _JOBDetailReportDTOList;
                     }
                     else
@@ -404,15 +404,15 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 }
                 catch (Exception _Exception)
                 {
-                    if (_IGenericFrameDAL != null)
+                    if (_IGenericLazyLoadingFrameDAL != null)
                     {
-                        _IGenericFrameDAL.Rollback();
+                        _IGenericLazyLoadingFrameDAL.Rollback();
                     }
                     throw _Exception;
                 }
                 finally
                 {
-                    _IGenericFrameDAL = null;
+                    _IGenericLazyLoadingFrameDAL = null;
                     _ICommonFunctionFrameDAL = null;
                     _GenericDAL = null;
                 }
