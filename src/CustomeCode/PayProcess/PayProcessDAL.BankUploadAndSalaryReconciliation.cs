@@ -31,7 +31,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
 
 			try
 			{
-				string ConvertedFrom = "";
+				string Sql = "";
 				string ConvertedFromDate = "";
 				string ConvertedToDate = "";
                 // Default used when the criteria carry no paytype entry.
@@ -73,7 +73,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
     		    // SlNo is built as account short name + today's date in style 105 with the dashes
     		    // removed + the row number, left-padded to three digits. For example, row 7 gives
     		    // "007".
-    		    ConvertedFrom = @" select
+    		    Sql = @" select
     					b.PAYPERIODCODE as PayPeriodCode,
     					b.PAYPERIODNAME as PayPeriodName,
     					a.paymentnumber as PaymentNumber,
@@ -160,28 +160,28 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
 
     		    // Request criteria are applied first and the logged-in user's criteria second.
     		    // Both narrow the same query.
-    		    ConvertedFrom = ApplyEmployeeBankUploadReport(ConvertedFrom, CriteriaDTO, LoginDTO);
-    		    ConvertedFrom = ApplyEmployeeBankUploadReport(ConvertedFrom, LoginDTO.UserCriteriaDTO, LoginDTO);
+    		    Sql = ApplyEmployeeBankUploadReport(Sql, CriteriaDTO, LoginDTO);
+    		    Sql = ApplyEmployeeBankUploadReport(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
 
     		    string[] paramnames = {"paytype"};
     		    object[] val = {PayType};
 
     		    // Named parameters are replaced after the criteria have been appended, so
     		    // placeholders in either part get substituted.
-    		    ConvertedFrom = Fn.ChangedByNamedParam(ConvertedFrom, paramnames, val);
-                ConvertedFrom = Fn.ChangedByNamedParam(ConvertedFrom, paramnames, val);
+    		    Sql = Fn.ChangedByNamedParam(Sql, paramnames, val);
+                Sql = Fn.ChangedByNamedParam(Sql, paramnames, val);
 
 			    // In count mode the same SQL is wrapped into a total count. The single returned
 			    // DTO carries only NumberOfRecords.
 			    if (!Count)
 			    {
-			        var pyr = (List<EmployeeBankUploadingReportDTO>)CGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeBankUploadingReportDTO>(ConvertedFrom, LoginDTO, FirstNumber, MaxResult);
+			        var ReportRows = (List<EmployeeBankUploadingReportDTO>)CGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeBankUploadingReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
 			        CGenericLazyLoadingFrameDAL.Commit();
-				    return pyr;
+				    return ReportRows;
 			    }
 			    var dtoList = new List<EmployeeBankUploadingReportDTO>();
 			    var dto = new EmployeeBankUploadingReportDTO();
-			    int TotalRecordsCount = CGenericFrameDAL.TotalCountSql(ConvertedFrom, LoginDTO);
+			    int TotalRecordsCount = CGenericFrameDAL.TotalCountSql(Sql, LoginDTO);
 			    dto.NumberOfRecords = TotalRecordsCount;
 			    dtoList.Add(dto);
 			    return dtoList;
@@ -261,7 +261,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
             
             try
             {
-                string ConvertedFrom = "";
+                string Sql = "";
                 string ConvertedFromDate = "";
                 string ConvertedToDate = "";
                 string ReportID = "0";
@@ -313,7 +313,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
 
                 if (ReportID == "2")
                 {
-                    ConvertedFrom = @" select
+                    Sql = @" select
        a.PAYPERIODCODE as PayPeriodCode,
 c.employeeid as EmployeeId,
       c.EMPLOYEECODE as EmployeeCode,
@@ -338,14 +338,14 @@ case when  (c.DATEOFJOINING > a.todate ) then 'Paid Before DOJ' else '' end Befo
    )
 ";
 
-                    ConvertedFrom = ApplySalaryReconsillationReport(ConvertedFrom, CriteriaDTO, LoginDTO);
-                    ConvertedFrom = ApplySalaryReconsillationReport(ConvertedFrom, LoginDTO.UserCriteriaDTO, LoginDTO);
+                    Sql = ApplySalaryReconsillationReport(Sql, CriteriaDTO, LoginDTO);
+                    Sql = ApplySalaryReconsillationReport(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
                 }
 
 
                 if (ReportID == "1")
                 {
-                    ConvertedFrom = @"select
+                    Sql = @"select
     P.payperiodcode,
     p.PayPeriodid,
     pp.ouid,
@@ -368,14 +368,14 @@ case when  (c.DATEOFJOINING > a.todate ) then 'Paid Before DOJ' else '' end Befo
                     // the select uses ExceuteSelectQuerySameSession.
                     string[] paramnames = { "periodtodate", "ouid", "payperiodid" };
                     object[] val = { ConvertedToDate, OUID, PayPeriodId };
-                    ConvertedFrom = CommonFunction.ChangedByNamedParam(ConvertedFrom, paramnames, val);
+                    Sql = CommonFunction.ChangedByNamedParam(Sql, paramnames, val);
                     // Creates #temppay. This must run before the select that reads it.
-                    CGenericLazyLoadingFrameDAL.ExceuteQuery(ConvertedFrom, LoginDTO);
+                    CGenericLazyLoadingFrameDAL.ExceuteQuery(Sql, LoginDTO);
 
                     // Per-employee reconciliation: CalculatedEarnings = previous + joiner earnings
                     // - leaver earnings + (previous leave loss - current leave loss) + increment
                     // difference. DiffEarnings is the unexplained rest.
-                    ConvertedFrom = @"select
+                    Sql = @"select
      ia.employeeid as EmployeeId ,
      ia.employeecode as EmployeeCode,
      ia.employeename as EmployeeName,
@@ -445,10 +445,10 @@ where 1=1
 ";
                     // Criteria are appended after "where 1=1", so every added condition can start
                     // with "and".
-                    ConvertedFrom = ApplySalaryReconsillationDetailReport(ConvertedFrom, CriteriaDTO, LoginDTO);
-                    ConvertedFrom = ApplySalaryReconsillationDetailReport(ConvertedFrom, LoginDTO.UserCriteriaDTO, LoginDTO);
+                    Sql = ApplySalaryReconsillationDetailReport(Sql, CriteriaDTO, LoginDTO);
+                    Sql = ApplySalaryReconsillationDetailReport(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
 
-                    ConvertedFrom = CommonFunction.ChangedByNamedParam(ConvertedFrom, paramnames, val);
+                    Sql = CommonFunction.ChangedByNamedParam(Sql, paramnames, val);
                 }
 
 
@@ -458,7 +458,7 @@ where 1=1
                     // previous period is the row with slno-1 in the same OU. With Jan, Feb, Mar
                     // ranked 1, 2, 3, Mar is compared with Feb, and Jan has no predecessor, so its
                     // "pre" columns fall back to 0 through isnull.
-                    ConvertedFrom = @"select
+                    Sql = @"select
   P.payperiodcode,
   p.PayPeriodid,
   pp.ouid,
@@ -486,18 +486,18 @@ group by
 ";
                     
                     if (OUID == "")
-                        ConvertedFrom = ConvertedFrom.Replace("and pp.ouid   in(:ouid)", "");
+                        Sql = Sql.Replace("and pp.ouid   in(:ouid)", "");
                     string []paramnames = { "periodtodate", "ouid", "payperiodid" };
                     object[] val = { ConvertedToDate, OUID, PayPeriodId };
                     // Only :ouid is present in this text. The other names are substituted in the
                     // second query.
-                    ConvertedFrom = CommonFunction.ChangedByNamedParam(ConvertedFrom, paramnames, val);
+                    Sql = CommonFunction.ChangedByNamedParam(Sql, paramnames, val);
                     // Creates the summary #temppay. It must run before the summary select below.
-                    CGenericLazyLoadingFrameDAL.ExceuteQuery(ConvertedFrom, LoginDTO);
+                    CGenericLazyLoadingFrameDAL.ExceuteQuery(Sql, LoginDTO);
 
                     // Headcount check: Calculated = previous count + joiners - previous period's
                     // leavers. For example, 100 + 5 - 3 = 102. If 104 were paid, Difference is 2.
-                    ConvertedFrom = @"select 
+                    Sql = @"select 
      --a.PAYPERIODID , isnull(pre.payperiodid,-1) prepayperiodid,
      a.OUid as OUId, o.ORGANIZATIONUNITCODE OUCode,
      a.slno as SlNo, a.payperiodcode as PayPeriodCode,
@@ -574,28 +574,28 @@ and a.OUID			= o.ouid
 and a.payperiodid	=  leaveinc.payperiodid
 ";
                     // Criteria go before the ORDER BY that is appended last.
-                    ConvertedFrom = ApplySalaryReconsillationSummaryReport(ConvertedFrom, CriteriaDTO, LoginDTO);
-                    ConvertedFrom = ApplySalaryReconsillationSummaryReport(ConvertedFrom, LoginDTO.UserCriteriaDTO, LoginDTO);
-                    ConvertedFrom = CommonFunction.ChangedByNamedParam(ConvertedFrom, paramnames, val);
+                    Sql = ApplySalaryReconsillationSummaryReport(Sql, CriteriaDTO, LoginDTO);
+                    Sql = ApplySalaryReconsillationSummaryReport(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
+                    Sql = CommonFunction.ChangedByNamedParam(Sql, paramnames, val);
 
                     // Appended after all filters, so the SQL stays valid when conditions are
                     // added.
-                    ConvertedFrom +=
+                    Sql +=
 @"order by a.slno
 ";
                 }
 
                 if (!Count)
                 {
-                    var pyr = (List<SalaryReconcillationReportDTO>)CGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<SalaryReconcillationReportDTO>(ConvertedFrom, LoginDTO, FirstNumber, MaxResult);
+                    var ReportRows = (List<SalaryReconcillationReportDTO>)CGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<SalaryReconcillationReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
                     CGenericLazyLoadingFrameDAL.Commit();
-                    return pyr;
+                    return ReportRows;
                 }
 
                 List<SalaryReconcillationReportDTO> dtoList = new List<SalaryReconcillationReportDTO>();
                 SalaryReconcillationReportDTO dto = new SalaryReconcillationReportDTO();
                 // Count mode reports the number of rows of the same query.
-                int TotalRecordsCount = CGenericLazyLoadingFrameDAL.TotalCountSqlSameSession(ConvertedFrom, LoginDTO, false);
+                int TotalRecordsCount = CGenericLazyLoadingFrameDAL.TotalCountSqlSameSession(Sql, LoginDTO, false);
                 dto.NumberOfRecords = TotalRecordsCount;
                 dtoList.Add(dto);
                 CGenericLazyLoadingFrameDAL.Commit();

@@ -116,7 +116,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                 #region DECLARE_VARIABLE
 
                 String Hql = "";
-                string month = "";
+                string ToDate = "";
                 string FromDate = "";
                 string Code = "0";
 
@@ -137,7 +137,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                     {
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[m].FieldName.ToLower() == "periodtodate")
                         {
-                            month = ObjCommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[m].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                            ToDate = ObjCommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[m].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[m].FieldName.ToLower() == "periodfromdate")
                         {
@@ -195,18 +195,18 @@ group by
   p.payperiodid,pp.ouid, p.PeriodId,p.FROMDATE,p.TODATE,p.PAYPERIODCODE,p.FROMDATE ,m.PARTYBRANCHID,e.PAYGROUPID 
 ";
 
-                string[] StrPaameter = {
+                string[] StrParameter = {
                         "periodtodate", "ouid","payperiodid"
 
                     };
 
-                object[] StrParamaterValue =
+                object[] StrParameterValue =
 
                     {
-                        month, Ouid,PayPeriodID
+                        ToDate, Ouid,PayPeriodID
                     };
 
-                Hql = ObjCommonFunction.ChangedByNamedParam(Hql, StrPaameter, StrParamaterValue);
+                Hql = ObjCommonFunction.ChangedByNamedParam(Hql, StrParameter, StrParameterValue);
                 GenericObjILazyNHibernateFrameDAL.ExceuteQuery(Hql, LoginDTO);
                 #endregion temppay
 
@@ -275,7 +275,7 @@ and mc.countryid=pa.countryid
 
 
 
-                Hql = ObjCommonFunction.ChangedByNamedParam(Hql, StrPaameter, StrParamaterValue);
+                Hql = ObjCommonFunction.ChangedByNamedParam(Hql, StrParameter, StrParameterValue);
 
                 List<CrewSalaryReconcillationReportDTO> ReturnListDTO = new List<CrewSalaryReconcillationReportDTO>();
 
@@ -539,11 +539,11 @@ and a.FIELDCODE <>'NONE'
                     throw new Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException("Please Select PayPeriod from filter");
                 }
                 #region SQL_QUERY
-                string[] StrPaameter = {
+                string[] StrParameter = {
                     "payconfigurationid","payperiodid","fieldcode"
 
                 };
-                object[] StrParamaterValue ={
+                object[] StrParameterValue ={
                     PayConfigurationId,PayPeriodId,FieldCode
                 };
                 List<TAdditionDeductionDetailReportDTO> ReturnListDTO = new List<TAdditionDeductionDetailReportDTO>();
@@ -638,10 +638,10 @@ and e.PAYCONFIGURATIONID=mp.PAYCONFIGURATIONID
 
 
                 }
-                Hql = ObjCommonFunction.ChangedByNamedParam(Hql, StrPaameter, StrParamaterValue);
+                Hql = ObjCommonFunction.ChangedByNamedParam(Hql, StrParameter, StrParameterValue);
 
 
-                Hql = ObjCommonFunction.ChangedByNamedParam(Hql, StrPaameter, StrParamaterValue);
+                Hql = ObjCommonFunction.ChangedByNamedParam(Hql, StrParameter, StrParameterValue);
 
                 if (!Count)
                 {

@@ -19,15 +19,15 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
 
         public IList<FullAndFinalRegisterDTO> GetFullAndFinalRegister(int FromNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool IsCount = false)
         {
-            IList<FullAndFinalRegisterDTO> EmployeeLateRegisterDTOList = null;
+            IList<FullAndFinalRegisterDTO> FullAndFinalRegisterDTOList = null;
             IGenericLazyLoadingFrameDAL GenericDAO = null;
             ICommonFunctionFrameDAL ComFun = new CommonFunctionFrameDAL();
             try
             {
                 #region Period
 
-                string FodmN = "";
-                string TodmN = "";
+                string PeriodFromDate = "";
+                string PeriodToDate = "";
                 if (CriteriaDTO != null)
                 {
                     if (CriteriaDTO.SectionCriteriaList.Count == 0)
@@ -38,16 +38,16 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                     {
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfrom")
                         {
-                            FodmN = ComFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                            PeriodFromDate = ComFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodto")
                         {
-                            TodmN = ComFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                            PeriodToDate = ComFun.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
 
                 }
-                if (FodmN == "" || TodmN == "")
+                if (PeriodFromDate == "" || PeriodToDate == "")
                 {
                     throw new NotFoundException("Please select date of resignation from and to..");
                 }
@@ -80,8 +80,8 @@ WHERE  a.PAYCONFIGURATIONID = b.PAYCONFIGURATIONID
        and a.PAYCONFIGURATIONID<>-1
 ";
                 IList<EmployeeGratuityDTO> SalaryGrossdtlList = GenericDAO.ExceuteSelectQuery<EmployeeGratuityDTO>(SQL1, LoginDTO, -1, -1);
-                string d = "";
-                string s2 = "";
+                string SalaryGrossFormula = "";
+                string OneDayFormula = "";
                 if (GratuityGroupdtlList.Count == 0)
                 {
                     throw new MethodNotAllowedException("Gratuity formula not set in Gratuity Group..");
@@ -94,8 +94,8 @@ WHERE  a.PAYCONFIGURATIONID = b.PAYCONFIGURATIONID
                 {
                     throw new MethodNotAllowedException("Gratuity group formula is set wrongly..");
                 }
-                d = SalaryGrossdtlList[0].FormulaCode;
-                s2 = SalaryGrossdtlList[0].OneDayFormulaCode;
+                SalaryGrossFormula = SalaryGrossdtlList[0].FormulaCode;
+                OneDayFormula = SalaryGrossdtlList[0].OneDayFormulaCode;
                 if (GratuityGroupdtlList.Count == 0)
                 {
                     throw new MethodNotAllowedException("Gratuity formula not set in Gratuity Group..");
@@ -107,8 +107,8 @@ WHERE  a.PAYCONFIGURATIONID = b.PAYCONFIGURATIONID
                 SQL1 = @"select EmployeeId,STATUTORYPFPERCENTAGE as FinalGratuityYears into #EmpGratuityYears from MEMPLOYEE where 1<>1";
                 GenericDAO.ExceuteQuery(SQL1, LoginDTO);
                 SQL1 = @"INSERT INTO #EmpGratuityYears(EmployeeId,FinalGratuityYears) exec [dbo].PROCELIGIBLEGRATUITY ':fromdate',':todate'";
-                SQL1 = SQL1.Replace(":fromdate", FodmN);
-                SQL1 = SQL1.Replace(":todate", TodmN);
+                SQL1 = SQL1.Replace(":fromdate", PeriodFromDate);
+                SQL1 = SQL1.Replace(":todate", PeriodToDate);
                 GenericDAO.ExceuteQuery(SQL1, LoginDTO);
                 #endregion
                 #region Gratuity
@@ -210,7 +210,7 @@ WHERE  1=1
        AND rel.EMPLOYEEID=a.employeeId and rel.SETTLEMENTTYPE in (1,2)
 ";
                 string[] gSQLFieldList = { "ouid", "gratuityformula", "salarygrossformulacode", "tablename" };
-                object[] gSQLValueList = { LoginDTO.WorkOUId, GratuityGroupdtlList[0].FormulaCode, d, " into #Gratuity" };
+                object[] gSQLValueList = { LoginDTO.WorkOUId, GratuityGroupdtlList[0].FormulaCode, SalaryGrossFormula, " into #Gratuity" };
 
                 SQL1 = ComFun.ChangedByNamedParam(SQL1, gSQLFieldList, gSQLValueList);
                 SQL1 = ApplyEmployeeGratuitySqlCriteria(SQL1, CriteriaDTO, LoginDTO);
@@ -260,7 +260,7 @@ WHERE  A.payperiodid = b.payperiodid
        AND a.PAYPROCESSID = addon.PAYPROCESSID 
 ";
                 string[] oSQLFieldList = { "onedaysalaryformula", "basicpay" };
-                object[] oSQLValueList = { s2, BasicPay };
+                object[] oSQLValueList = { OneDayFormula, BasicPay };
 
                 SQL1 = ComFun.ChangedByNamedParam(SQL1, oSQLFieldList, oSQLValueList);
                 if (BasicPay == "NONE")
@@ -519,13 +519,13 @@ WHERE  1 = 1
                     SQL1 = ApplyFullAndFinalRegisterSqlCriteria(SQL1, CriteriaDTO, LoginDTO);
                     SQL1 = ApplyFullAndFinalRegisterSqlCriteria(SQL1, LoginDTO.UserCriteriaDTO, LoginDTO);
 
-                    EmployeeLateRegisterDTOList = GenericDAO.ExceuteSelectQuerySameSession<FullAndFinalRegisterDTO>(SQL1, LoginDTO, FromNumber, MaxResult);
+                    FullAndFinalRegisterDTOList = GenericDAO.ExceuteSelectQuerySameSession<FullAndFinalRegisterDTO>(SQL1, LoginDTO, FromNumber, MaxResult);
                     GenericDAO.Commit();
                     #endregion
                 }
                 else
                 {
-                    string GFinalFieldList = @" SELECT COUNT(a.EmployeeId)
+                    string CountSql = @" SELECT COUNT(a.EmployeeId)
 FROM   MEMPLOYEE a
        LEFT OUTER JOIN #Gratuity b
          ON ( a.EMPLOYEEID = b.EMPLOYEEID )
@@ -548,22 +548,22 @@ WHERE  1 = 1
                     string[] GSQLFieldList = { "ouid" };
                     object[] GSQLValueList = { LoginDTO.WorkOUId };
 
-                    GFinalFieldList = ComFun.ChangedByNamedParam(GFinalFieldList, GSQLFieldList, GSQLValueList);
+                    CountSql = ComFun.ChangedByNamedParam(CountSql, GSQLFieldList, GSQLValueList);
                     #region FILTER Criteria
 
-                    GFinalFieldList = ApplyFullAndFinalRegisterSqlCriteria(GFinalFieldList, CriteriaDTO, LoginDTO);
-                    GFinalFieldList = ApplyFullAndFinalRegisterSqlCriteria(GFinalFieldList, LoginDTO.UserCriteriaDTO, LoginDTO);
+                    CountSql = ApplyFullAndFinalRegisterSqlCriteria(CountSql, CriteriaDTO, LoginDTO);
+                    CountSql = ApplyFullAndFinalRegisterSqlCriteria(CountSql, LoginDTO.UserCriteriaDTO, LoginDTO);
 
                     #endregion
-                    int TotalRecalculate = GenericDAO.TotalCountSqlSameSession(GFinalFieldList, LoginDTO, true);
-                    EmployeeLateRegisterDTOList = new List<FullAndFinalRegisterDTO>();
-                    FullAndFinalRegisterDTO LFinalDTO = new FullAndFinalRegisterDTO();
-                    LFinalDTO.TotalCount = TotalRecalculate;
-                    EmployeeLateRegisterDTOList.Add(LFinalDTO);
+                    int TotalCount = GenericDAO.TotalCountSqlSameSession(CountSql, LoginDTO, true);
+                    FullAndFinalRegisterDTOList = new List<FullAndFinalRegisterDTO>();
+                    FullAndFinalRegisterDTO CountDTO = new FullAndFinalRegisterDTO();
+                    CountDTO.TotalCount = TotalCount;
+                    FullAndFinalRegisterDTOList.Add(CountDTO);
                 }
                 GenericDAO.Commit();
 
-                return EmployeeLateRegisterDTOList;
+                return FullAndFinalRegisterDTOList;
             }
 
             catch (System.Exception Ex)
@@ -578,7 +578,7 @@ WHERE  1 = 1
             finally
             {
                 GenericDAO = null;
-                EmployeeLateRegisterDTOList = null;
+                FullAndFinalRegisterDTOList = null;
                 ComFun = null;
 
             }

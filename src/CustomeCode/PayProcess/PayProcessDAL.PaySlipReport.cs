@@ -292,13 +292,13 @@ and a.userid in (:userid)
                 List<PayProcessReport> PayProcessReports = new List<PayProcessReport>();
 
                 #region Main Query
-                string val = "";
+                string QueryText = "";
                 if (Type == 0)
                 {
 
                     // This is HQL over mapped entities. The later raw queries use table and column
                     // names instead.
-                    val = @"select 
+                    QueryText = @"select 
 payprocessreport
 from 
 PayProcessReport payprocessreport,PayPeriod payperiod
@@ -309,7 +309,7 @@ and payprocessreport.IsInternal=1
                 }
                 else if (Type == 1)
                 {
-                    val = @"select 
+                    QueryText = @"select 
 payprocessreport
 from 
 PayProcessReport payprocessreport,PayPeriod payperiod,Relieving relieving
@@ -320,55 +320,55 @@ and payprocessreport.IsInternal=1
                 }
                 // Two OU restrictions both apply: the OUs the user has rights to, and either the
                 // chosen ouid list or the login's work OU. A record must pass both.
-                val += "and payprocessreport.OU.Id IN(" + UserAccessRightsOUIds + ")";
+                QueryText += "and payprocessreport.OU.Id IN(" + UserAccessRightsOUIds + ")";
                 if (oufilter == "")
                 {
-                    val += "and payprocessreport.OU.Id IN(" + LoginDTO.WorkOUId + ")";
+                    QueryText += "and payprocessreport.OU.Id IN(" + LoginDTO.WorkOUId + ")";
                 }
                 else
                 {
-                    val += "and payprocessreport.OU.Id IN(" + oufilter + ")";
+                    QueryText += "and payprocessreport.OU.Id IN(" + oufilter + ")";
                 }
 
                 // Criteria are applied twice, first from the request and then from the user's own
                 // stored criteria, so both sets of filters narrow the result.
-                val = ApplyPayProcessCriteria(val, CriteriaDTO, LoginDTO);
-                val = ApplyPayProcessCriteria(val, LoginDTO.UserCriteriaDTO, LoginDTO);
+                QueryText = ApplyPayProcessCriteria(QueryText, CriteriaDTO, LoginDTO);
+                QueryText = ApplyPayProcessCriteria(QueryText, LoginDTO.UserCriteriaDTO, LoginDTO);
 
                 // With orderby 1 the ordering starts with pay period, so one employee's rows stay
                 // together. The other orderings do not promise that.
                 if (orderby == 0)
                 {
-                    val += @"
+                    QueryText += @"
 order by payprocessreport.Employee.Department.Code";
                 }
                 else if (orderby == 1)
                 {
-                    val += @"
+                    QueryText += @"
 order by payprocessreport.PayPeriod.Id,payprocessreport.Employee.Department.Code,payprocessreport.Employee.Code";
                 }
                 else
                 {
-                    val += @"
+                    QueryText += @"
 order by payprocessreport.Employee.SortOrder";
                 }
                 string[] replaceParam = { "ouid", "userouid", "payslipstatus" };
-                object[] replaceName = { oufilter, UserAccessRightsOUIds, payslipstatus };
+                object[] replaceValue = { oufilter, UserAccessRightsOUIds, payslipstatus };
 
                 // Fills any :ouid, :userouid or :payslipstatus tokens that the criteria helpers
                 // may have added.
-                val = CommonFunction.ChangedByNamedParam(val, replaceParam, replaceName);
+                QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceParam, replaceValue);
                 if (!Count)
                 {
                     // FirstNumber and MaxResult page only this main list. All the detail queries
                     // below read the whole period, and their rows are matched per employee later.
-                    PayProcessReports = (List<PayProcessReport>)GenericLazyFrameDAL.GetGenericCriteriaLoadQuery<PayProcessReport>(val, LoginDTO, FirstNumber, MaxResult);
+                    PayProcessReports = (List<PayProcessReport>)GenericLazyFrameDAL.GetGenericCriteriaLoadQuery<PayProcessReport>(QueryText, LoginDTO, FirstNumber, MaxResult);
                 }
                 else
                 {
                     // The count path returns before the session is committed, and no temp tables
                     // have been created at this point.
-                    int Total = GenericLazyFrameDAL.TotalCount(val, LoginDTO);
+                    int Total = GenericLazyFrameDAL.TotalCount(QueryText, LoginDTO);
                     return Total.ToString();
                 }
                 #endregion Main Query
@@ -453,7 +453,7 @@ order by payprocessreport.Employee.SortOrder";
                 // Produces one row per employee and pay setup detail line. The FIELDTYPE CASE
                 // chooses the name from the addition/deduction, formula or advance master table,
                 // and falls back to the field code.
-                val = @"Select 
+                QueryText = @"Select 
  employee.EmployeeId as EmployeeId ,
  employee.EmployeeCode as EmployeeCode, 
  payconfigurationdetail.slno as PayConfigurationDetailSlNo,
@@ -502,27 +502,27 @@ and payprocess.PAYCONFIGID=:payconfigid
                 // Uses the same OU choice as the main query, applied here to the raw table column.
                 if (oufilter == "")
                 {
-                    val += "and payprocess.OUId IN(" + LoginDTO.WorkOUId + ")";
+                    QueryText += "and payprocess.OUId IN(" + LoginDTO.WorkOUId + ")";
                 }
                 else
                 {
-                    val += "and payprocess.OUId IN(" + oufilter + ")";
+                    QueryText += "and payprocess.OUId IN(" + oufilter + ")";
                 }
 
-                val = ApplyPayProcessSqlCriteria(val, CriteriaDTO, LoginDTO);
-                val = ApplyPayProcessSqlCriteria(val, LoginDTO.UserCriteriaDTO, LoginDTO);
+                QueryText = ApplyPayProcessSqlCriteria(QueryText, CriteriaDTO, LoginDTO);
+                QueryText = ApplyPayProcessSqlCriteria(QueryText, LoginDTO.UserCriteriaDTO, LoginDTO);
 
                 // The two column blocks built above are pasted in by name. The "max(cast( " prefix
                 // pairs with the closing text added to actualselectcolumns.
                 string[] replaceString = { "ouid", "payconfigid", "payperiodid", "AddOnValuesReplacePart", "actualreplacement" };
                 object[] replaceWith = { oufilter, payconfigid, payperiodid, selectcolumns, "max(cast( " + actualselectcolumns };
 
-                val = CommonFunction.ChangedByNamedParam(val, replaceString, replaceWith);
+                QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceString, replaceWith);
 
 
                 // The GROUP BY has to repeat the CASE expressions exactly as written in the
                 // SELECT, or SQL Server rejects the non-aggregated columns.
-                val += @"  group by employee.EmployeeId,employee.EmployeeCode,payconfigurationdetail.slno,payconfigurationdetail.FIELDTYPE,payconfigurationdetail.OPERATIONTYPE , 
+                QueryText += @"  group by employee.EmployeeId,employee.EmployeeCode,payconfigurationdetail.slno,payconfigurationdetail.FIELDTYPE,payconfigurationdetail.OPERATIONTYPE , 
 case when payconfigurationdetail.FIELDTYPE=0 then addded.FIELDNAME  
 else  case when payconfigurationdetail.FIELDTYPE=1 then formula.FormulaName 
 else case when payconfigurationdetail.FIELDTYPE=2 then payconfigurationdetail.FIELDCODE 
@@ -534,9 +534,9 @@ else case when payconfigurationdetail.FIELDTYPE=2 then payconfigurationdetail.AC
 else  case when payconfigurationdetail.FIELDTYPE=3 then adv.gcmname
 else payconfigurationdetail.FIELDCODE end  end   end  end,payconfigurationdetail.PrintRequired
 ";
-                val += @"Order by employee.EmployeeCode";
+                QueryText += @"Order by employee.EmployeeCode";
 
-                List<EmployeePayConfigurationDetailReportDTO> EmployeePayConfigurationDetailReportDTO = (List<EmployeePayConfigurationDetailReportDTO>)GenericLazyFrameDAL.ExceuteSelectQuery<EmployeePayConfigurationDetailReportDTO>(val, LoginDTO, -1, -1);
+                List<EmployeePayConfigurationDetailReportDTO> EmployeePayConfigurationDetailReportDTO = (List<EmployeePayConfigurationDetailReportDTO>)GenericLazyFrameDAL.ExceuteSelectQuery<EmployeePayConfigurationDetailReportDTO>(QueryText, LoginDTO, -1, -1);
                 #endregion Payconfigurationdetail
 
                 #region Leave
@@ -647,7 +647,7 @@ else payconfigurationdetail.FIELDCODE end  end   end  end,payconfigurationdetail
                 // Combines monthly attendance with leave masters. Allotted leave is a signed sum
                 // of leave detail rows dated before the period start: class -1399999898 adds, and
                 // the other two listed classes subtract.
-                val = @"select  
+                QueryText = @"select  
             emp.EmployeeId, emp.EmployeeCode,emp.EmployeeName,emp.SortOrder 
            ,leave.LeaveCode,
            :LeaveTakenFields  as TakenLeave,
@@ -690,22 +690,22 @@ order  by
                 // Some names in this list have no token in the query text, so substituting them
                 // has no effect.
                 string[] replaceParam1 = { "LeaveTakenFields", "LeaveOpeningFields", "AllotedLeaveFields", "ouid", "payperiodid", "fromdate", "AddonReplaceMent", "todate", "replaceispaidfield", "oureplace" };
-                object[] replaceName1 = { LeaveTakenFields, LeaveOpeningFields, AllotedLeaveFields1, oufilter, payperiodid, FromDateString, "", ToDateString, replacedailyouousfilter, oureplace };
+                object[] replaceValue1 = { LeaveTakenFields, LeaveOpeningFields, AllotedLeaveFields1, oufilter, payperiodid, FromDateString, "", ToDateString, replacedailyouousfilter, oureplace };
 
                 // The substitution runs twice, because the inserted fragments themselves contain
                 // :fromdate, which only the second pass resolves.
-                val = CommonFunction.ChangedByNamedParam(val, replaceParam1, replaceName1);
+                QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceParam1, replaceValue1);
 
-                val = CommonFunction.ChangedByNamedParam(val, replaceParam1, replaceName1);
+                QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceParam1, replaceValue1);
 
-                List<EmployeeLeaveDetailReportDTO> EmployeeLeaveDetailReport = (List<EmployeeLeaveDetailReportDTO>)GenericLazyFrameDAL.ExceuteSelectQuery<EmployeeLeaveDetailReportDTO>(val, LoginDTO, -1, -1);
+                List<EmployeeLeaveDetailReportDTO> EmployeeLeaveDetailReport = (List<EmployeeLeaveDetailReportDTO>)GenericLazyFrameDAL.ExceuteSelectQuery<EmployeeLeaveDetailReportDTO>(QueryText, LoginDTO, -1, -1);
                 //Leave End here
                 #endregion Leave
 
                 #region Advance
                 //Advances Start
 
-                val = @"Select 
+                QueryText = @"Select 
 employee.EMPLOYEEID as EmployeeId,
 employee.EMPLOYEECODE as EmployeeCode,
  gcm.GCMName as AdvanceName,
@@ -730,23 +730,23 @@ and payprocess.IsInternal =1
 
                 // Unlike the pay setup query, the criteria are applied here before the OU filter
                 // is appended.
-                val = ApplyPayProcessSqlCriteria(val, CriteriaDTO, LoginDTO);
-                val = ApplyPayProcessSqlCriteria(val, LoginDTO.UserCriteriaDTO, LoginDTO);
+                QueryText = ApplyPayProcessSqlCriteria(QueryText, CriteriaDTO, LoginDTO);
+                QueryText = ApplyPayProcessSqlCriteria(QueryText, LoginDTO.UserCriteriaDTO, LoginDTO);
                 if (oufilter == "")
                 {
-                    val += "and payprocess.OUId IN(" + LoginDTO.WorkOUId + ")";
+                    QueryText += "and payprocess.OUId IN(" + LoginDTO.WorkOUId + ")";
                 }
                 else
                 {
-                    val += "and payprocess.OUId IN(" + oufilter + ")";
+                    QueryText += "and payprocess.OUId IN(" + oufilter + ")";
                 }
 
 
                 string[] replaceParam3 = { "ouid", "payconfigid", "payperiodid", };
-                object[] replaceName3 = { oufilter, payconfigid, payperiodid, };
-                val = CommonFunction.ChangedByNamedParam(val, replaceParam3, replaceName3);
-                val += @"Order by employee.EmployeeCode";
-                List<EmployeeAdvanceDetailReportDTO> EmployeeAdvanceDetailReport = (List<EmployeeAdvanceDetailReportDTO>)GenericLazyFrameDAL.ExceuteSelectQuery<EmployeeAdvanceDetailReportDTO>(val, LoginDTO, -1, -1);
+                object[] replaceValue3 = { oufilter, payconfigid, payperiodid, };
+                QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceParam3, replaceValue3);
+                QueryText += @"Order by employee.EmployeeCode";
+                List<EmployeeAdvanceDetailReportDTO> EmployeeAdvanceDetailReport = (List<EmployeeAdvanceDetailReportDTO>)GenericLazyFrameDAL.ExceuteSelectQuery<EmployeeAdvanceDetailReportDTO>(QueryText, LoginDTO, -1, -1);
                 //Advances End
 
                 #endregion Advance
@@ -756,7 +756,7 @@ and payprocess.IsInternal =1
                 List<AddressDTO> AddressDTOs = new List<AddressDTO>();
                 // Loads every address with the object type shown, for all employees. Matching to
                 // an employee is done in memory further down.
-                val = @"Select  
+                QueryText = @"Select  
          address.Id as AddressId, 
          address.ObjectTypeId as AddressObjectTypeId, 
          address.ObjectId as AddressObjectId, 
@@ -787,7 +787,7 @@ and payprocess.IsInternal =1
          and address.City.Id = city.Id  
          and address.Country.Id = country.Id
 ";
-                AddressDTOs = (List<AddressDTO>)GenericLazyFrameDAL.GetDistinctFieldsFromEachTableQuery<AddressDTO>(val, LoginDTO, -1, -1);
+                AddressDTOs = (List<AddressDTO>)GenericLazyFrameDAL.GetDistinctFieldsFromEachTableQuery<AddressDTO>(QueryText, LoginDTO, -1, -1);
                 //Employee Address End here
 
                 #endregion Employee Address
@@ -806,11 +806,11 @@ and payprocess.IsInternal =1
                     replacefilter1 += "\r\nand a.ouid  IN(" + oufilter + ")";
                 }
                 string[] replaceParam4 = { "periodfrom", "periodto", "ouid", "expiredperiodto", "replacefilter", "innerreplace", "leavereplace", "allotedtodateto", "oufilterreplace" };
-                object[] replaceName4 = { periodfrom, periodto, oufilter, expiredperiodto, replacefilter, innerreplace, leaveinsidereplace, allotedtodateto, replacefilter1 };
+                object[] replaceValue4 = { periodfrom, periodto, oufilter, expiredperiodto, replacefilter, innerreplace, leaveinsidereplace, allotedtodateto, replacefilter1 };
 
                 // Creates #tempValidTillLeave in the session, holding credits since the year start
                 // of periodfrom, grouped by valid-till date.
-                val = @"SELECT                     ROW_NUMBER() over( partition by b.employeeid,b.LEAVETYPEID order by b.VALIDTILL,b.employeeid,b.LEAVETYPEID ) as Slno,
+                QueryText = @"SELECT                     ROW_NUMBER() over( partition by b.employeeid,b.LEAVETYPEID order by b.VALIDTILL,b.employeeid,b.LEAVETYPEID ) as Slno,
                           b.VALIDTILL,
                           b.EMPLOYEEID,
                           b.LEAVETYPEID,
@@ -832,15 +832,15 @@ and payprocess.IsInternal =1
                              b.EMPLOYEEID,
                              b.LEAVETYPEID
 ";
-                val = CommonFunction.ChangedByNamedParam(val, replaceParam4, replaceName4);
+                QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceParam4, replaceValue4);
                 // Must run on the same session as the later select so the temp table is still
                 // visible.
-                GenericLazyFrameDAL.ExceuteQuery(val, LoginDTO);
+                GenericLazyFrameDAL.ExceuteQuery(QueryText, LoginDTO);
                 // Leave status per employee and leave type. The opening balance is the net of
                 // credits minus debits and applications dated before the window. The expired
                 // columns come from the #openingexpired1 and #withindateexpired1 tables, which
                 // must exist before this runs.
-                val = @"SELECT 
+                QueryText = @"SELECT 
 emp.EMPLOYEEID                                          AS EmployeeId,
 emp.EMPLOYEECODE                                        AS EmployeeCode,
 emp.EMPLOYEENAME                                        AS EmployeeName,
@@ -1067,28 +1067,28 @@ order by A.EMPLOYEEID, A.LEAVETYPEID, A.FROMDATE
                 string[] replaceParam5 = { "periodfrom", "periodto", "ouid", "expiredperiodto", "replacefilter", "innerreplace", "leavereplace", "dailyououterreplace", "allotedtodateto", "leaveexpiredperiodfrom", "leaveexpiredperiodto", "cutoffdate", "oufilterreplace" };
                 // The cutoff date 31-Dec-9999 leaves the upper bound on leave detail dates
                 // effectively open.
-                object[] replaceName5 = { periodfrom, periodto, oufilter, expiredperiodto, replacefilter, innerreplace, leaveinsidereplace, dailyouinsidereplace, allotedtodateto, leaveavailedperiodfrom, leaveavailedperiodto, "31-Dec-9999", replacefilter1 };
+                object[] replaceValue5 = { periodfrom, periodto, oufilter, expiredperiodto, replacefilter, innerreplace, leaveinsidereplace, dailyouinsidereplace, allotedtodateto, leaveavailedperiodfrom, leaveavailedperiodto, "31-Dec-9999", replacefilter1 };
                 // The leave criteria go in before substitution, so any tokens they contain are
                 // resolved by the same pass.
-                val = ApplyLeaveStatusNewReportCriteria(val, CriteriaDTO, LoginDTO);
-                val = ApplyLeaveStatusNewReportCriteria(val, LoginDTO.UserCriteriaDTO, LoginDTO);
-                val = CommonFunction.ChangedByNamedParam(val, replaceParam5, replaceName5);
-                QueryDelete = CommonFunction.ChangedByNamedParam(QueryDelete, replaceParam5, replaceName5);
-                QueryDelete1 = CommonFunction.ChangedByNamedParam(QueryDelete1, replaceParam5, replaceName5);
+                QueryText = ApplyLeaveStatusNewReportCriteria(QueryText, CriteriaDTO, LoginDTO);
+                QueryText = ApplyLeaveStatusNewReportCriteria(QueryText, LoginDTO.UserCriteriaDTO, LoginDTO);
+                QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceParam5, replaceValue5);
+                QueryDelete = CommonFunction.ChangedByNamedParam(QueryDelete, replaceParam5, replaceValue5);
+                QueryDelete1 = CommonFunction.ChangedByNamedParam(QueryDelete1, replaceParam5, replaceValue5);
                 // This is fixed at 0, so the join that includes debit classes is the one always
                 // used.
                 int WithOrWithoutDebitClass = 0;
                 if (WithOrWithoutDebitClass == 0)
                 {
                     string WithDebitQuery = @"Left outer join  MBIZTRANSACTIONTYPE C on (  A.BIZTRANSACTIONTYPEID = C.BIZTRANSACTIONTYPEID   AND C.BIZTRANSACTIONCLASSID IN( -1399999898, -1399999816, -1399999955 ))";
-                    val = val.Replace(":withorwithoutdebitclassfilter", WithDebitQuery);
+                    QueryText = QueryText.Replace(":withorwithoutdebitclassfilter", WithDebitQuery);
                 }
                 else
                 {
                     string WithOutDebitQuery = @"Left outer join  MBIZTRANSACTIONTYPE C on (  A.BIZTRANSACTIONTYPEID = C.BIZTRANSACTIONTYPEID   AND C.BIZTRANSACTIONCLASSID IN( -1399999898, -1399999955 ))";
-                    val = val.Replace(":withorwithoutdebitclassfilter", WithOutDebitQuery);
+                    QueryText = QueryText.Replace(":withorwithoutdebitclassfilter", WithOutDebitQuery);
                 }
-                val += @"
+                QueryText += @"
 GROUP  BY emp.EMPLOYEEID,
 emp.EMPLOYEECODE,
 emp.EMPLOYEENAME,
@@ -1107,7 +1107,7 @@ d.DEPARTMENTNAME
                 GenericLazyFrameDAL.ExceuteQuery(QueryDelete, LoginDTO);
 
                 GenericLazyFrameDAL.ExceuteQuery(QueryDelete1, LoginDTO);
-                List<LeaveStatusDTO> LeaveStatusDTO = (List<LeaveStatusDTO>)GenericLazyFrameDAL.ExceuteSelectQuerySameSession<LeaveStatusDTO>(val, LoginDTO, -1, -1);
+                List<LeaveStatusDTO> LeaveStatusDTO = (List<LeaveStatusDTO>)GenericLazyFrameDAL.ExceuteSelectQuerySameSession<LeaveStatusDTO>(QueryText, LoginDTO, -1, -1);
                 //Business Rule add End here
                 #endregion Bussiness Logic Section: LEAVE ENDS HERE
 
@@ -1120,15 +1120,15 @@ d.DEPARTMENTNAME
                     // Totals are summed across every loaded record of the same employee. An
                     // employee with several records in the page shows the combined totals on each
                     // of them.
-                    var PayProcessReports1 = PayProcessReports.FindAll(payprocesspoco => payprocesspoco.Employee.Id == PayProcessReports[i].Employee.Id);
+                    var EmployeePayProcessReports = PayProcessReports.FindAll(payprocesspoco => payprocesspoco.Employee.Id == PayProcessReports[i].Employee.Id);
                     decimal TotalEarnings = 0;
                     decimal TotalDeductions = 0;
                     decimal TotalNetSalary = 0;
-                    for (int j = 0; j < PayProcessReports1.Count; j++)
+                    for (int j = 0; j < EmployeePayProcessReports.Count; j++)
                     {
-                        TotalEarnings = TotalEarnings + Convert.ToDecimal(PayProcessReports1[j].TotalEarnings);
-                        TotalDeductions = TotalDeductions + Convert.ToDecimal(PayProcessReports1[j].TotalDeductions);
-                        TotalNetSalary = TotalNetSalary + Convert.ToDecimal(PayProcessReports1[j].NetSalary);
+                        TotalEarnings = TotalEarnings + Convert.ToDecimal(EmployeePayProcessReports[j].TotalEarnings);
+                        TotalDeductions = TotalDeductions + Convert.ToDecimal(EmployeePayProcessReports[j].TotalDeductions);
+                        TotalNetSalary = TotalNetSalary + Convert.ToDecimal(EmployeePayProcessReports[j].NetSalary);
                     }
                     PaySlipReportDTO.TotalEarnings = TotalEarnings;
                     PaySlipReportDTO.TotalDeductions = TotalDeductions;
@@ -1211,7 +1211,7 @@ d.DEPARTMENTNAME
                 #region Effective Date from pay revision
                 // Finds revisions of nature 0 that cover the whole pay period. Newest first, so
                 // the first match per employee is the latest start date.
-                val = @"select 
+                QueryText = @"select 
 payrevision.Employee.Id as EmployeeId,payrevision.EffectiveFrom as PayRevisionEffectiveFrom,payrevision.EffectiveTo as PayRevisionEffectiveTo
 from 
 PayRevision payrevision
@@ -1226,16 +1226,16 @@ order by   payrevision.EffectiveFrom desc";
                 string[] replaceParam6 = { "ouid", "payconfigid", "fromdate", "todate" };
                 // ouid is fixed at -1, so the OU condition is always true and revisions from every
                 // OU are considered.
-                object[] replaceName6 = { -1, payconfigid, FromDateString, ToDateString };
-                val = CommonFunction.ChangedByNamedParam(val, replaceParam6, replaceName6);
-                List<PayRevisionDTO> EmployeePayRevision = (List<PayRevisionDTO>)GenericLazyFrameDAL.GetDistinctFieldsFromEachTableQuery<PayRevisionDTO>(val, LoginDTO, -1, -1);
+                object[] replaceValue6 = { -1, payconfigid, FromDateString, ToDateString };
+                QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceParam6, replaceValue6);
+                List<PayRevisionDTO> EmployeePayRevision = (List<PayRevisionDTO>)GenericLazyFrameDAL.GetDistinctFieldsFromEachTableQuery<PayRevisionDTO>(QueryText, LoginDTO, -1, -1);
                 for (int i = 0; i < PaySlipReportDTOs.Count; i++)
                 {
-                    List<PayRevisionDTO> EmployeePayConfigurationDetailReportDTO1 = EmployeePayRevision.FindAll(DTO => DTO.EmployeeId == PaySlipReportDTOs[i].PayprocessReport.Employee.Id);
-                    if (EmployeePayConfigurationDetailReportDTO1.Count > 0)
+                    List<PayRevisionDTO> EmployeePayRevisions = EmployeePayRevision.FindAll(DTO => DTO.EmployeeId == PaySlipReportDTOs[i].PayprocessReport.Employee.Id);
+                    if (EmployeePayRevisions.Count > 0)
                     {
-                        PaySlipReportDTOs[i].PayprocessReport.EffectiveFrom = EmployeePayConfigurationDetailReportDTO1[0].PayRevisionEffectiveFrom;
-                        PaySlipReportDTOs[i].PayprocessReport.EffectiveTo = EmployeePayConfigurationDetailReportDTO1[0].PayRevisionEffectiveTo;
+                        PaySlipReportDTOs[i].PayprocessReport.EffectiveFrom = EmployeePayRevisions[0].PayRevisionEffectiveFrom;
+                        PaySlipReportDTOs[i].PayprocessReport.EffectiveTo = EmployeePayRevisions[0].PayRevisionEffectiveTo;
                     }
                     else
                     {
@@ -1279,37 +1279,37 @@ WHERE  a.object_id = b.object_id
                             addonnames += Addonnames[i].DBObjectFieldsName + ",";
                         }
                     }
-                    val = "";
+                    QueryText = "";
                     // "1<>1" creates an empty #TPAYPROCESSADDON with the right column types. It
                     // then holds one row per payslip, and slno records that payslip's list
                     // position.
-                    val = "SELECT a.PAYPROCESSID,a.PAYPROCESSID as SLNO,b.PaySlipStatus as PaySlipStatus into #TPAYPROCESSADDON  from TPAYPROCESSADDON a, tpayprocess b WHERE 1<>1 and a.payprocessid=b.payprocessid";
-                    GenericLazyFrameDAL.ExceuteQuery(val, LoginDTO, null);
+                    QueryText = "SELECT a.PAYPROCESSID,a.PAYPROCESSID as SLNO,b.PaySlipStatus as PaySlipStatus into #TPAYPROCESSADDON  from TPAYPROCESSADDON a, tpayprocess b WHERE 1<>1 and a.payprocessid=b.payprocessid";
+                    GenericLazyFrameDAL.ExceuteQuery(QueryText, LoginDTO, null);
                     for (int i = 0; i < PaySlipReportDTOs.Count; i++)
                     {
-                        val = "INSERT INTO #TPAYPROCESSADDON values(:payprocessId,:slno,:payslipstatus)";
-                        val = val.Replace(":payprocessId", PaySlipReportDTOs[i].PayprocessReport.PayProcessId.ToString());
-                        val = val.Replace(":slno", i.ToString());
-                        val = val.Replace(":payslipstatus", PaySlipReportDTOs[i].PayprocessReport.PaySlipStatus.ToString());
-                        GenericLazyFrameDAL.ExceuteQuery(val, LoginDTO, null);
+                        QueryText = "INSERT INTO #TPAYPROCESSADDON values(:payprocessId,:slno,:payslipstatus)";
+                        QueryText = QueryText.Replace(":payprocessId", PaySlipReportDTOs[i].PayprocessReport.PayProcessId.ToString());
+                        QueryText = QueryText.Replace(":slno", i.ToString());
+                        QueryText = QueryText.Replace(":payslipstatus", PaySlipReportDTOs[i].PayprocessReport.PaySlipStatus.ToString());
+                        GenericLazyFrameDAL.ExceuteQuery(QueryText, LoginDTO, null);
                     }
-                     val = "SELECT a.PayProcessId :fields from TpayprocessAddon a,#TpayprocessAddon b  where a.PayProcessId=b.PayProcessId ";
-                    val = ApplyPayProcessAddonSqlCriteria(val, CriteriaDTO, LoginDTO);
-                    val = ApplyPayProcessAddonSqlCriteria(val, LoginDTO.UserCriteriaDTO, LoginDTO);
+                     QueryText = "SELECT a.PayProcessId :fields from TpayprocessAddon a,#TpayprocessAddon b  where a.PayProcessId=b.PayProcessId ";
+                    QueryText = ApplyPayProcessAddonSqlCriteria(QueryText, CriteriaDTO, LoginDTO);
+                    QueryText = ApplyPayProcessAddonSqlCriteria(QueryText, LoginDTO.UserCriteriaDTO, LoginDTO);
                     // Ordering by slno lines the add-on rows up with PaySlipReportDTOs by index.
                     // The merge loop relies on exactly one row per payslip, in that order.
-                    val = val + "order by b.slno\r\n";
+                    QueryText = QueryText + "order by b.slno\r\n";
 
                     if (addonnames == "")
                     {
-                        val = val.Replace(":fields", addonnames);
+                        QueryText = QueryText.Replace(":fields", addonnames);
                     }
                     else
                     {
-                        val = val.Replace(":fields", "," + addonnames);
+                        QueryText = QueryText.Replace(":fields", "," + addonnames);
                     }
 
-                    IList ReportParameterValues1 = GenericLazyFrameDAL.ExceuteSelectQuerySameSession(val, LoginDTO, -1, -1, null);
+                    IList ReportParameterValues1 = GenericLazyFrameDAL.ExceuteSelectQuerySameSession(QueryText, LoginDTO, -1, -1, null);
 
                     List<object> addondtoobj = new List<object>();
                     for (int i = 0; i < PaySlipReportDTOs.Count; i++)
@@ -1335,16 +1335,16 @@ WHERE  a.object_id = b.object_id
                                 s = s.ToString().Replace("\"", "");
                                 dictionary.Add(Addon[j].ToString(), s);
                             }
-                            String addond = CommonFunction.SerializeJosn(PaySlipReportDTOs[i]);
+                            String PaySlipJson = CommonFunction.SerializeJosn(PaySlipReportDTOs[i]);
                             // Removes the closing brace of the payslip JSON, so the add-on
                             // key/value pairs can be appended into the same object.
-                            addond = addond.Remove(addond.Length - 1, 1);
-                            String obja = CommonFunction.SerializeJosn(dictionary);
-                            obja = obja.Replace("{", "");
-                            obja = obja.Replace("}", "");
-                            String obj = addond + "," + obja + "}";
-                            Object obj1 = CommonFunction.JsonDeserializerString(obj, typeof(Object));
-                            addondtoobj.Add(obj1);
+                            PaySlipJson = PaySlipJson.Remove(PaySlipJson.Length - 1, 1);
+                            String AddonJson = CommonFunction.SerializeJosn(dictionary);
+                            AddonJson = AddonJson.Replace("{", "");
+                            AddonJson = AddonJson.Replace("}", "");
+                            String CombinedJson = PaySlipJson + "," + AddonJson + "}";
+                            Object CombinedObject = CommonFunction.JsonDeserializerString(CombinedJson, typeof(Object));
+                            addondtoobj.Add(CombinedObject);
                         }
                     }
                     ReturnString = CommonFunction.SerializeJosn(addondtoobj);

@@ -23,7 +23,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                     // Left column is the filter name from CriteriaDTO, right column is the query
                     // column it is matched to. UnitId and WorkingUnitId both map to
                     // employee.UNITID, so either filter constrains the same column.
-                    string[,] structFiedlMap = new string[,]{
+                    string[,] structFieldMap = new string[,]{
                     {"PayPeriodId","payperiod.PayPeriodId"},
                     {"EmployeeId","employee.EmployeeId"},
                     {"PeriodFromDate","payperiod.FromDate"},
@@ -45,7 +45,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                     {"WokingDivisionId","orgunit.DIVISIONID"},
                     {"BranchId","orgunit.BRANCHID"},
                     };
-                    Hql = commFrameDAL.ApplyCriteria(Hql, structFiedlMap, CriteriaDTO, LoginDTO);
+                    Hql = commFrameDAL.ApplyCriteria(Hql, structFieldMap, CriteriaDTO, LoginDTO);
                 }
                 return Hql;
             }

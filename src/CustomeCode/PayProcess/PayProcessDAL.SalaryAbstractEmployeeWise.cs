@@ -42,7 +42,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                 string BonusPercent = "";
                 string OuId = "";
                 // -1 marks that no isactive criterion was given.
-                int valy = -1;
+                int EmployeeStatus = -1;
                 string daddonfieldtype = "";
                 string ptaddonfieldtype = "";
                 // Field names match case-insensitively. If a name repeats, the last value wins. A
@@ -177,7 +177,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "isactive")
                             {
-                                valy = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
+                                EmployeeStatus = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
 
                             }
                         }
@@ -529,9 +529,9 @@ mgcm desg,
                     }
                     // -1 is the default and means no status filter; any other value restricts
                     // employee status.
-                    if (valy != -1)
+                    if (EmployeeStatus != -1)
                     {
-                        replacefields = replacefields + "and employee.employeestatus in (" + valy.ToString() + ")\r\n";
+                        replacefields = replacefields + "and employee.employeestatus in (" + EmployeeStatus.ToString() + ")\r\n";
                     }
 
                     // This overwrites whatever daddonreplace and ptaddonreplace supplied. Type "1"

@@ -121,10 +121,10 @@ where 1=1
                     else
                     {
                         var TResult = new List<CostCenterwiseNetSalaryDTO>();
-                        var NullDTo = new CostCenterwiseNetSalaryDTO();
+                        var CountDTO = new CostCenterwiseNetSalaryDTO();
                         var TotalValue = GenericLazyLoadingFrameDAL.TotalCountSql(Hql, LoginDTO);
-                        NullDTo.NumberOfRecords = TotalValue;
-                        TResult.Add(NullDTo);
+                        CountDTO.NumberOfRecords = TotalValue;
+                        TResult.Add(CountDTO);
                         GenericLazyLoadingFrameDAL.Commit();
                         return TResult;
                     
@@ -199,7 +199,7 @@ where 1=1
                 string PeriodToDate = "";
                 string Ouid = "";
                 var StaffType = 0;
-                var Period = "0";
+                var PeriodType = "0";
                 if (CriteriaDTO != null)
                 {
                     // All sections are scanned. When a field name repeats, the later value
@@ -236,7 +236,7 @@ where 1=1
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "periodtype")
                             {
-                                Period = Convert.ToString(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
+                                PeriodType = Convert.ToString(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
                             }
 
                         }
@@ -398,16 +398,16 @@ where 1=1
                 // "0", "1" and "2" select that period type. Any other value, such as "3" or an
                 // unexpected string, selects type 3. The default "0" applies when no periodtype
                 // criterion is sent.
-                if (Period == "0")
+                if (PeriodType == "0")
                 {
                     Hql += "AND payperiod.PeriodType=0  \r\n";
 
                 }
-                else if (Period == "1")
+                else if (PeriodType == "1")
                 {
                     Hql += "AND payperiod.PeriodType=1  \r\n";
                 }
-                else if(Period == "2")
+                else if(PeriodType == "2")
                 {
                     Hql += "AND payperiod.PeriodType=2  \r\n";
                 }
@@ -416,7 +416,7 @@ where 1=1
                     Hql += "AND payperiod.PeriodType=3  \r\n";
                 }
                 var Names = new string[] { "periodfromdate", "periodtodate", "ouid", "periodtype" };
-                var Values = new object[] { PeriodFromDate, PeriodToDate, Ouid, Period };
+                var Values = new object[] { PeriodFromDate, PeriodToDate, Ouid, PeriodType };
 
                 // GROUP BY is added only for the summing query. The staff type 0 query has no
                 // aggregate, so grouping it would fail. This list must match the non-aggregated
@@ -451,9 +451,9 @@ where 1=1
                   }
                 else
                 {
-                    var TResult = new List<PayoutDTO>(); var NullDTo = new PayoutDTO(); var TotalValue = GenericLazyLoadingFrameDAL.TotalCountSql(Hql, LoginDTO);
-                    NullDTo.NumberOfRecords = TotalValue;
-                    TResult.Add(NullDTo);
+                    var TResult = new List<PayoutDTO>(); var CountDTO = new PayoutDTO(); var TotalValue = GenericLazyLoadingFrameDAL.TotalCountSql(Hql, LoginDTO);
+                    CountDTO.NumberOfRecords = TotalValue;
+                    TResult.Add(CountDTO);
                     return TResult;
                 }
             }
