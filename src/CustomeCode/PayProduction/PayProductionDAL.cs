@@ -24,7 +24,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProduction
         /// </summary>
         public List<PayProductionPicklistDTO> GetSelectListPayProduction(int FirstNumber,int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
-                ICommonFunctionFrameDAL commonFuctionDAL = new CommonFunctionFrameDAL();
+                ICommonFunctionFrameDAL commonFunctionDAL = new CommonFunctionFrameDAL();
                 IGenericLazyLoadingFrameDAL LazyDAL=null;
                 try
                 {
@@ -106,7 +106,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProduction
                     object[] ValueToBeChanged = { BizTransactionTypeId };
                     // The placeholder is replaced by the criterion value here. With no transaction
                     // type given, this stays 0 and only type-0 entries are selected.
-                    SQLString = commonFuctionDAL.ChangedByNamedParam(SQLString, ParameterDeclarationName, ValueToBeChanged);
+                    SQLString = commonFunctionDAL.ChangedByNamedParam(SQLString, ParameterDeclarationName, ValueToBeChanged);
                         
                    
                     // An empty criterion becomes '%%', which matches every non-null value. A blank

@@ -63,18 +63,18 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                 object[] paramValue = { FieldName, FieldId, Nature, temp, LoginDTO.WorkOUId };
                 Hql = comFun.ChangedByNamedParam(Hql, paramName, paramValue);
 
-                IList<Evrenia.PayrollDAL.Poco.PayRevision> GetPayrevisionPoco = GenricLazyDal.GetGenericCriteriaLoadQuery<Evrenia.PayrollDAL.Poco.PayRevision>(Hql, LoginDTO);
+                IList<Evrenia.PayrollDAL.Poco.PayRevision> PayRevisionPocos = GenricLazyDal.GetGenericCriteriaLoadQuery<Evrenia.PayrollDAL.Poco.PayRevision>(Hql, LoginDTO);
 
 
                 List<PayRevisionDTO> result = new List<PayRevisionDTO>();
-                for (int i = 0; i < GetPayrevisionPoco.Count; i++)
+                for (int i = 0; i < PayRevisionPocos.Count; i++)
                 {
                     #region  convert poco to DTO
                     PayRevisionDTO PayRevisionDTO = new PayRevisionDTO();
-                    PayRevisionDTO = comFun.GenericConversionPocoToDTo<PayRevisionDTO>(GetPayrevisionPoco[i]);
+                    PayRevisionDTO = comFun.GenericConversionPocoToDTo<PayRevisionDTO>(PayRevisionPocos[i]);
                     for (int j = 0; j < PayRevisionDTO.PayRevisionAddon.Count; j++)
                     {
-                        PayRevisionDTO.PayRevisionAddon[j].FeAddon = GetPayrevisionPoco[i].PayRevisionAddon[j].GetAddon;
+                        PayRevisionDTO.PayRevisionAddon[j].FeAddon = PayRevisionPocos[i].PayRevisionAddon[j].GetAddon;
                     }
                     result.Add(PayRevisionDTO);
                     #endregion
@@ -522,10 +522,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                 else
                 {
                     IList<Form3ADTO> result1 = new List<Form3ADTO>();
-                    Form3ADTO FormThraeADTO = new Form3ADTO();
+                    Form3ADTO FormThreeADTO = new Form3ADTO();
                     int count = genLazyLoad.TotalCountSql(Sql, LoginDTO);
-                    FormThraeADTO.NumberOfRecords = count;
-                    result1.Add(FormThraeADTO);
+                    FormThreeADTO.NumberOfRecords = count;
+                    result1.Add(FormThreeADTO);
                     genLazyLoad.Commit();
                     return result1;
                 }
@@ -818,7 +818,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
             IGenericLazyLoadingFrameDAL genLazyLoad = null;
             ICommonFunctionFrameDAL comFun = new CommonFunctionFrameDAL();
 
-            string SqlDelete = "";
+            string SqlPayProcessCount = "";
 
             int PayRevisionNature = 0;
 
@@ -834,7 +834,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                 }
 
 
-                SqlDelete = @"select 
+                SqlPayProcessCount = @"select 
                count(a.payprocessid)
               from
               TPAYPROCESS a ,
@@ -849,15 +849,15 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
 ";
                 string[] param = { "payrevisionid", "nature" };
                 object[] value = { PayRevisionId, PayRevisionNature };
-                SqlDelete = comFun.ChangedByNamedParam(SqlDelete, param, value);
-                int count = genLazyLoad.TotalCountSql(SqlDelete, LoginDTO, true);
+                SqlPayProcessCount = comFun.ChangedByNamedParam(SqlPayProcessCount, param, value);
+                int count = genLazyLoad.TotalCountSql(SqlPayProcessCount, LoginDTO, true);
                 if (count == 0)
                 {
 
-                    string[] paramvalues = { "payrevisionid" };
+                    string[] paramnames = { "payrevisionid" };
                     object[] paramvalue = { PayRevisionId };
 
-                    string SqlDelete2 = @"SELECT
+                    string SqlEmployeeRevisions = @"SELECT
                 A.PAYREVISIONID as PayRevisionId,A.PAYREVISIONNUMBER as PayRevisionPayRevisionNumber
                 FROM
                 TPAYREVISION A, (SELECT * FROM TPAYREVISION B WHERE PAYREVISIONID=:payrevisionid)B
@@ -873,9 +873,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                     object[] value2 = { PayRevisionId };
 
 
-                    SqlDelete2 = comFun.ChangedByNamedParam(SqlDelete2, param2, value2);
+                    SqlEmployeeRevisions = comFun.ChangedByNamedParam(SqlEmployeeRevisions, param2, value2);
 
-                    IList<PayRevisionDTO> resultpay = genLazyLoad.ExceuteSelectQuery<PayRevisionDTO>(SqlDelete2, LoginDTO) as IList<PayRevisionDTO>;
+                    IList<PayRevisionDTO> resultpay = genLazyLoad.ExceuteSelectQuery<PayRevisionDTO>(SqlEmployeeRevisions, LoginDTO) as IList<PayRevisionDTO>;
                     if (resultpay.Count == 0)
                     {
                         throw new NotFoundException("Payrevision Number not found");
@@ -887,25 +887,25 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                         {
                             #region delete from processadd
                             string SqlProcessAdd = " DELETE from TPAYPROCESSADDON where PAYPROCESSID in(select PAYPROCESSID from TPAYPROCESS where PAYREVISIONID=:payrevisionid)";
-                            SqlProcessAdd = comFun.ChangedByNamedParam(SqlProcessAdd, paramvalues, paramvalue);
+                            SqlProcessAdd = comFun.ChangedByNamedParam(SqlProcessAdd, paramnames, paramvalue);
                             genLazyLoad.ExceuteQuery(SqlProcessAdd, LoginDTO);
                             #endregion
 
                             #region delete from payprocess
                             string SqlProcess = "DELETE  from TPAYPROCESS where PAYREVISIONID=:payrevisionid";
-                            SqlProcess = comFun.ChangedByNamedParam(SqlProcess, paramvalues, paramvalue);
+                            SqlProcess = comFun.ChangedByNamedParam(SqlProcess, paramnames, paramvalue);
                             genLazyLoad.ExceuteQuery(SqlProcess, LoginDTO);
                             #endregion
 
                             #region delete from payrevisionaddon
                             string SqlAddon = "DELETE from TPAYREVISIONADDON WHERE PAYREVISIONID=:payrevisionid";
-                            SqlAddon = comFun.ChangedByNamedParam(SqlAddon, paramvalues, paramvalue);
+                            SqlAddon = comFun.ChangedByNamedParam(SqlAddon, paramnames, paramvalue);
                             genLazyLoad.ExceuteQuery(SqlAddon, LoginDTO);
                             #endregion
 
                             #region delete from payrevision
                             string SqlPayRevision = "DELETE from TPAYREVISION WHERE PAYREVISIONID=:payrevisionid";
-                            SqlPayRevision = comFun.ChangedByNamedParam(SqlPayRevision, paramvalues, paramvalue);
+                            SqlPayRevision = comFun.ChangedByNamedParam(SqlPayRevision, paramnames, paramvalue);
                             genLazyLoad.ExceuteQuery(SqlPayRevision, LoginDTO);
                             #endregion
                         }
@@ -921,13 +921,13 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                         {
                             #region delete from payrevisionaddon
                             string SqlAddon = "DELETE from TPAYREVISIONADDON WHERE PAYREVISIONID=:payrevisionid";
-                            SqlAddon = comFun.ChangedByNamedParam(SqlAddon, paramvalues, paramvalue);
+                            SqlAddon = comFun.ChangedByNamedParam(SqlAddon, paramnames, paramvalue);
                             genLazyLoad.ExceuteQuery(SqlAddon, LoginDTO);
                             #endregion
 
                             #region delete from payrevision
                             string SqlPayRevision = "DELETE from TPAYREVISION WHERE PAYREVISIONID=:payrevisionid";
-                            SqlPayRevision = comFun.ChangedByNamedParam(SqlPayRevision, paramvalues, paramvalue);
+                            SqlPayRevision = comFun.ChangedByNamedParam(SqlPayRevision, paramnames, paramvalue);
                             genLazyLoad.ExceuteQuery(SqlPayRevision, LoginDTO);
                             #endregion
 
@@ -969,8 +969,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
 
                 string Sql = "";
 
-                string OUCode = "";
-                string PayConfigCode = "";
+                string OUId = "";
+                string PayConfigId = "";
                 string EmployeeCode = "";
                 string EmployeeId = "";
                 string PayPeriodId = "";
@@ -982,11 +982,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                     {
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "ouid".ToLower())
                         {
-                            OUCode = KeepIdCharacters(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
+                            OUId = KeepIdCharacters(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "payconfigurationid".ToLower())
                         {
-                            PayConfigCode = KeepIdCharacters(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
+                            PayConfigId = KeepIdCharacters(Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue));
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "employeeid".ToLower())
                         {
@@ -1029,8 +1029,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                     "payperiodid"                         
                 };
                 object[] paramValue = { 
-                    PayConfigCode, 
-                    OUCode, 
+                    PayConfigId, 
+                    OUId, 
                     EmployeeId, 
                     PayPeriodId , 
                     DiffValue,

@@ -26,7 +26,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
         {
             ICommonFunctionFrameDAL ICommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             ICommonFunctionFrameDAL CommonFunctionFrameDAL = new CommonFunctionFrameDAL();
-            IGenericLazyLoadingFrameDAL GenericNhibernateSPFrameDAL = null;
+            IGenericLazyLoadingFrameDAL GenericLazyLoadingFrameDAL = null;
             try
             {
                 string Sql = "";
@@ -76,14 +76,14 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
                 Sql = ApplyCriteriaForLoadPaySlipIssue(Sql, CriteriaDTO, LoginDTO);
                 Sql = ApplyCriteriaForLoadPaySlipIssue(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
 
-                GenericNhibernateSPFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
+                GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
 
                 if (Count == false)
                 {
                    // The connection is closed only after the page has been read, because the
                    // results are loaded before the method returns.
-                   List<PaySlipIssueDTO> PaySlipIssueDTOList = (List<PaySlipIssueDTO>)GenericNhibernateSPFrameDAL.ExceuteSelectQuery<PaySlipIssueDTO>(Sql, LoginDTO, FromNumber, MaxResult);
-                    GenericNhibernateSPFrameDAL.CloseConnection();
+                   List<PaySlipIssueDTO> PaySlipIssueDTOList = (List<PaySlipIssueDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PaySlipIssueDTO>(Sql, LoginDTO, FromNumber, MaxResult);
+                    GenericLazyLoadingFrameDAL.CloseConnection();
                     return PaySlipIssueDTOList;
                 }
                 else
@@ -113,8 +113,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
                     PaySlipIssueDTO countObj = new PaySlipIssueDTO();
 
                     // The connection is closed after the count, as on the list path.
-                    int count = GenericNhibernateSPFrameDAL.TotalCountSql(SqlCount, LoginDTO, true);
-                    GenericNhibernateSPFrameDAL.CloseConnection();
+                    int count = GenericLazyLoadingFrameDAL.TotalCountSql(SqlCount, LoginDTO, true);
+                    GenericLazyLoadingFrameDAL.CloseConnection();
                     countObj.NumberOfRecords = count;
                     List<PaySlipIssueDTO> PaySlipIssueDTOList = new List<PaySlipIssueDTO>();
                     PaySlipIssueDTOList.Add(countObj);
@@ -125,9 +125,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
             {
                 // The reference is still null if the failure happened while the criteria were
                 // being applied, before the DAL was created.
-                if (GenericNhibernateSPFrameDAL != null)
+                if (GenericLazyLoadingFrameDAL != null)
                 {
-                    GenericNhibernateSPFrameDAL.CloseConnection();
+                    GenericLazyLoadingFrameDAL.CloseConnection();
                 }
                 throw _exc;
             }
@@ -135,7 +135,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
             {
                 ICommonFunctionFrameDAL = null;
                 CommonFunctionFrameDAL = null;
-                GenericNhibernateSPFrameDAL = null;
+                GenericLazyLoadingFrameDAL = null;
             }
         }
         /// <summary>
@@ -191,7 +191,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
         /// </summary>
         public IEnumerable<PaySlipIssueDTO> GetSelectListPaySlipIssuePaymentNumber(Evrenia.FrameworkDAL.DTO.Criteria.CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
-            IGenericLazyLoadingFrameDAL GenericNhibernateSPFrameDAL = null;
+            IGenericLazyLoadingFrameDAL GenericLazyLoadingFrameDAL = null;
             ICommonFunctionFrameDAL ICommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
             {
@@ -215,7 +215,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
                 string Sql = "";
 
                 Sql = "";
-                GenericNhibernateSPFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
+                GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
 
                 // Payment id -1 is left out of the list.
                 Sql = @"select distinct
@@ -234,7 +234,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
                 // literal. An empty filter gives '%%', which matches every non-null number.
                 Sql = Sql + @" and paypro.PAYMENTNUMBER like '%" + (Filter ?? "").Replace("'", "''") + "%' " + " " + "order by paypro.PAYMENTNUMBER";
                 // Returns an enumerable from the enum variant of the select, unpaged (-1, -1).
-                IEnumerable<PaySlipIssueDTO> PaySlipIssueDTOList = GenericNhibernateSPFrameDAL.ExceuteSelectQueryEnum<PaySlipIssueDTO>(Sql, LoginDTO, -1, -1);
+                IEnumerable<PaySlipIssueDTO> PaySlipIssueDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQueryEnum<PaySlipIssueDTO>(Sql, LoginDTO, -1, -1);
                 return PaySlipIssueDTOList;
             }
             catch (Exception _exc)
@@ -243,7 +243,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
             }
             finally
             {
-                GenericNhibernateSPFrameDAL = null;
+                GenericLazyLoadingFrameDAL = null;
                 ICommonFunctionFrameDAL = null;
             }
         }
@@ -282,7 +282,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
         {
             ICommonFunctionFrameDAL ICommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             ICommonFunctionFrameDAL CommonFunctionFrameDAL = new CommonFunctionFrameDAL();
-            IGenericLazyLoadingFrameDAL GenericNhibernateSPFrameDAL = null;
+            IGenericLazyLoadingFrameDAL GenericLazyLoadingFrameDAL = null;
             try
             {
                 string Sql = "";
@@ -344,16 +344,16 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
                 Sql = ApplyCriteriaForGetPaySlipIssue(Sql, CriteriaDTO, LoginDTO);
                 Sql = ApplyCriteriaForGetPaySlipIssue(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
                 // The connection is closed after the rows have been read, and also on failure.
-                GenericNhibernateSPFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
-                List<PaySlipIssueDTO> PaySlipIssueDTOList = (List<PaySlipIssueDTO>)GenericNhibernateSPFrameDAL.ExceuteSelectQuery<PaySlipIssueDTO>(Sql, LoginDTO, -1, -1);
-                GenericNhibernateSPFrameDAL.CloseConnection();
+                GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
+                List<PaySlipIssueDTO> PaySlipIssueDTOList = (List<PaySlipIssueDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PaySlipIssueDTO>(Sql, LoginDTO, -1, -1);
+                GenericLazyLoadingFrameDAL.CloseConnection();
                 return PaySlipIssueDTOList;
             }
             catch (Exception _exc)
             {
-                if (GenericNhibernateSPFrameDAL != null)
+                if (GenericLazyLoadingFrameDAL != null)
                 {
-                    GenericNhibernateSPFrameDAL.CloseConnection();
+                    GenericLazyLoadingFrameDAL.CloseConnection();
                 }
                 throw _exc;
             }
@@ -361,7 +361,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
             {
                 ICommonFunctionFrameDAL = null;
                 CommonFunctionFrameDAL = null;
-                GenericNhibernateSPFrameDAL = null;
+                GenericLazyLoadingFrameDAL = null;
             }
         }
         /// <summary>

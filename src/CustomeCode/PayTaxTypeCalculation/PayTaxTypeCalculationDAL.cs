@@ -21,12 +21,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxTypeCalculation
         /// </summary>
         public List<PayTaxTypeCalculationDTO> GetPayTaxTypeCalculation(int PayTaxTypeId, LoginDTO LoginDTO)
         {
-            IGenericLazyLoadingFrameDAL GenericNhibernateSPFrameDAL = null;
+            IGenericLazyLoadingFrameDAL GenericLazyLoadingFrameDAL = null;
             ICommonFunctionFrameDAL ICommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
             {
                 string Sql = " ";
-                GenericNhibernateSPFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
+                GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
                 // PHASE is read into PayTaxTypeCalculationType, so the DTO property name does not
                 // match the column. The plain join drops calculation rows whose PAYTAXTYPEID has
                 // no MPAYTAXTYPE row.
@@ -61,7 +61,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxTypeCalculation
 
                 Sql = ICommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterName, ObjectValue);
                 // Passing -1 and -1 means no start row and no row limit.
-                List<PayTaxTypeCalculationDTO> PayTaxTypeCalculationDTOList = (List<PayTaxTypeCalculationDTO>)GenericNhibernateSPFrameDAL.ExceuteSelectQuery<PayTaxTypeCalculationDTO>(Sql, LoginDTO, -1, -1);
+                List<PayTaxTypeCalculationDTO> PayTaxTypeCalculationDTOList = (List<PayTaxTypeCalculationDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxTypeCalculationDTO>(Sql, LoginDTO, -1, -1);
                 return PayTaxTypeCalculationDTOList;
             }
             catch (Exception _exc)
@@ -70,7 +70,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxTypeCalculation
             }
             finally
             {
-                GenericNhibernateSPFrameDAL = null;
+                GenericLazyLoadingFrameDAL = null;
                 ICommonFunctionFrameDAL = null;
             }
         }

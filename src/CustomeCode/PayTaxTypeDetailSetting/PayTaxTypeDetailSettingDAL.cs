@@ -21,12 +21,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxTypeDetailSetting
         /// </summary>
         public List<PayTaxTypeDetailSettingDTO> GetPayTaxTypeDetailSetting(int PayTaxTypeDetailId, LoginDTO LoginDTO)
         {
-            IGenericLazyLoadingFrameDAL GenericNhibernateSPFrameDAL = null;
+            IGenericLazyLoadingFrameDAL GenericLazyLoadingFrameDAL = null;
             ICommonFunctionFrameDAL ICommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
             {
                 string Sql = " ";
-                GenericNhibernateSPFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
+                GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
                 // The plain join drops any setting row that has no matching MPAYTAXTYPEDETAIL row.
                 // "1=1" lets further "and" clauses be appended without checking whether a where
                 // clause already exists.
@@ -57,7 +57,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxTypeDetailSetting
                 Sql = ICommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterName, ObjectValue);
                 // Passing -1 for both the start row and the row limit asks for the whole result
                 // set.
-                List<PayTaxTypeDetailSettingDTO> PayTaxTypeDetailSettingDTOList = (List<PayTaxTypeDetailSettingDTO>)GenericNhibernateSPFrameDAL.ExceuteSelectQuery<PayTaxTypeDetailSettingDTO>(Sql, LoginDTO, -1, -1);
+                List<PayTaxTypeDetailSettingDTO> PayTaxTypeDetailSettingDTOList = (List<PayTaxTypeDetailSettingDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxTypeDetailSettingDTO>(Sql, LoginDTO, -1, -1);
                 return PayTaxTypeDetailSettingDTOList;
             }
             catch (Exception _exc)
@@ -68,7 +68,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxTypeDetailSetting
             {
                 // Only the local references are cleared here. No connection is closed in this
                 // method.
-                GenericNhibernateSPFrameDAL = null;
+                GenericLazyLoadingFrameDAL = null;
                 ICommonFunctionFrameDAL = null;
             }
         }

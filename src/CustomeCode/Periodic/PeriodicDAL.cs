@@ -175,12 +175,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                 // The sort flags default to 1, and 1 means "not chosen" for a column. A value of 0
                 // picks that column, and the AscDesc value picks the direction (0 = asc, 1 =
                 // desc). For example, EmployeeCodeSort=0, EmployeeNameSort=1,
-                // EmployeeCodeSortaAscDesc=1 orders by code desc. If both flags are 0, no ORDER BY
+                // EmployeeCodeSortAscDesc=1 orders by code desc. If both flags are 0, no ORDER BY
                 // is added.
                 Int32 EmployeeCodeSort = 1;
                 Int32 EmployeeNameSort = 1;
-                Int32 EmployeeCodeSortaAscDesc = 1;
-                Int32 EmployeeNameSortaAscDesc = 1;
+                Int32 EmployeeCodeSortAscDesc = 1;
+                Int32 EmployeeNameSortAscDesc = 1;
                 int payconfigurationid = -1;
 
                 if (CriteriaDTO != null)
@@ -203,11 +203,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                             }
                             if (CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldName.ToLower() == "employeecodesortascdesc")
                             {
-                                EmployeeCodeSortaAscDesc = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
+                                EmployeeCodeSortAscDesc = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
                             }
                             if (CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldName.ToLower() == "employeenamesortascdesc")
                             {
-                                EmployeeNameSortaAscDesc = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
+                                EmployeeNameSortAscDesc = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
                             }
                             // Both "payconfiguration.id" and "payconfigurationid" set the same
                             // variable. Whichever comes later in the list wins.
@@ -274,19 +274,19 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                 {
                     Hql += " Order By  periodic.Employee.SortingEmployee \r\n";
                 }
-                if ((EmployeeCodeSort == 0) && (EmployeeNameSort == 1) && (EmployeeCodeSortaAscDesc == 0))
+                if ((EmployeeCodeSort == 0) && (EmployeeNameSort == 1) && (EmployeeCodeSortAscDesc == 0))
                 {
                     Hql += " Order By  periodic.Employee.Code asc\r\n";
                 }
-                if ((EmployeeCodeSort == 0) && (EmployeeNameSort == 1) && (EmployeeCodeSortaAscDesc == 1))
+                if ((EmployeeCodeSort == 0) && (EmployeeNameSort == 1) && (EmployeeCodeSortAscDesc == 1))
                 {
                     Hql += " Order By  periodic.Employee.Code desc\r\n";
                 }
-                if ((EmployeeCodeSort == 1) && (EmployeeNameSort == 0) && (EmployeeNameSortaAscDesc == 0))
+                if ((EmployeeCodeSort == 1) && (EmployeeNameSort == 0) && (EmployeeNameSortAscDesc == 0))
                 {
                     Hql += " Order By  periodic.Employee.Name asc\r\n";
                 }
-                if ((EmployeeCodeSort == 1) && (EmployeeNameSort == 0) && (EmployeeNameSortaAscDesc == 1))
+                if ((EmployeeCodeSort == 1) && (EmployeeNameSort == 0) && (EmployeeNameSortAscDesc == 1))
                 {
                     Hql += " Order By  periodic.Employee.Name desc\r\n";
                 }
@@ -305,34 +305,34 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                     // FirstNumber and MaxResult page the result. The same values are passed
                     // straight through to the loader.
                     IList<Evrenia.PayrollDAL.Poco.Periodic> PeriodicPoco = IGenericLazyLoadingFrameDAL.GetGenericCriteriaLoadQuery<Evrenia.PayrollDAL.Poco.Periodic>(Hql, LoginDTO, FirstNumber , MaxResult,null);
-                    List<PeriodicDTO> PeriodicDTO = new List<PeriodicDTO>();
+                    List<PeriodicDTO> PeriodicDTOList = new List<PeriodicDTO>();
 
                     for (Int32 i = 0; i < PeriodicPoco.Count; i++)
                     {
-                        PeriodicDTO PeriodicDTOs = CommonFunctionFrameDAL.GenericConversionPocoToDTo<PeriodicDTO>(PeriodicPoco[i]);
+                        PeriodicDTO ConvertedDTO = CommonFunctionFrameDAL.GenericConversionPocoToDTo<PeriodicDTO>(PeriodicPoco[i]);
                         // When an entry has several add-ons, only the first one (index 0) is kept
                         // in the DTO.
-                        if (PeriodicDTOs.PeriodicAddon.Count > 1)
+                        if (ConvertedDTO.PeriodicAddon.Count > 1)
                         {
-                            IList<PeriodicAddon> PeriodicAddOns = PeriodicDTOs.PeriodicAddon;
+                            IList<PeriodicAddon> PeriodicAddOns = ConvertedDTO.PeriodicAddon;
                             PeriodicAddon PeriodicAddOn = PeriodicAddOns[0];
-                            List<PeriodicAddon> PeriodicAddOnss = new List<PeriodicAddon>();
-                            PeriodicAddOnss.Add(PeriodicAddOn);
-                            PeriodicDTOs.PeriodicAddon = PeriodicAddOnss;
+                            List<PeriodicAddon> KeptPeriodicAddOns = new List<PeriodicAddon>();
+                            KeptPeriodicAddOns.Add(PeriodicAddOn);
+                            ConvertedDTO.PeriodicAddon = KeptPeriodicAddOns;
                         }
                         // Index j is matched to the POCO's add-on list by position. This lines up
                         // because the kept DTO add-on is the POCO's element 0.
-                        for (Int32 j = 0; j < PeriodicDTOs.PeriodicAddon.Count; j++)
+                        for (Int32 j = 0; j < ConvertedDTO.PeriodicAddon.Count; j++)
                         {
                             // FeAddon is filled from the POCO's GetAddon, because the generic
                             // POCO-to-DTO conversion does not set it here.
-                            PeriodicDTOs.PeriodicAddon[j].FeAddon = PeriodicPoco[i].PeriodicAddon[j].GetAddon;
+                            ConvertedDTO.PeriodicAddon[j].FeAddon = PeriodicPoco[i].PeriodicAddon[j].GetAddon;
                         }
                         
-                        PeriodicDTO.Add(PeriodicDTOs);
+                        PeriodicDTOList.Add(ConvertedDTO);
 
                     }
-                    return PeriodicDTO;
+                    return PeriodicDTOList;
 
                 }
                 else
@@ -471,7 +471,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
         private List<PeriodicDTO> GetPeriodicDetailsNew(int PayPeriodId, int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
             IGenericLazyLoadingFrameDAL IGenericLazyLoadingFrameDAL = null;
-            List<PeriodicDTO> commonsqlarr = new List<PeriodicDTO>();
+            List<PeriodicDTO> PeriodicDTOList = new List<PeriodicDTO>();
             String Hql = "";
             ICommonFunctionFrameDAL CommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
@@ -597,24 +597,24 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                 // clause. The OUTER APPLY keeps the first wage rule whose effective range holds
                 // either the period's FROMDATE or TODATE. Rows with no such rule are dropped by
                 // the WAGERULEVERSIONID <> -1 test. Positions with POSTINGSTATUS 3 are left out.
-                commonsqlarr = (List<PeriodicDTO>)IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PeriodicDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
-                for (Int32 i = 0; i < commonsqlarr.Count; i++)
+                PeriodicDTOList = (List<PeriodicDTO>)IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PeriodicDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                for (Int32 i = 0; i < PeriodicDTOList.Count; i++)
                 {
                     
                     // PeriodicId 0 marks a position with no stored entry. Such rows keep no
                     // add-ons. Every stored row costs one Get, so a page of n stored rows runs n
                     // extra loads.
-                    if (commonsqlarr[i].PeriodicId != 0)
+                    if (PeriodicDTOList[i].PeriodicId != 0)
                     {
-                        Evrenia.PayrollDAL.Poco.Periodic Periodic = IGenericLazyLoadingFrameDAL.Get<Evrenia.PayrollDAL.Poco.Periodic>(commonsqlarr[i].PeriodicId, LoginDTO);
-                        PeriodicDTO PeriodicDTOs = CommonFunctionFrameDAL.GenericConversionPocoToDTo<PeriodicDTO>(Periodic);
-                        for (Int32 j = 0; j < PeriodicDTOs.PeriodicAddon.Count; j++)
+                        Evrenia.PayrollDAL.Poco.Periodic Periodic = IGenericLazyLoadingFrameDAL.Get<Evrenia.PayrollDAL.Poco.Periodic>(PeriodicDTOList[i].PeriodicId, LoginDTO);
+                        PeriodicDTO ConvertedDTO = CommonFunctionFrameDAL.GenericConversionPocoToDTo<PeriodicDTO>(Periodic);
+                        for (Int32 j = 0; j < ConvertedDTO.PeriodicAddon.Count; j++)
                         {
                             // Add-ons are matched to the POCO by index, as in GetPeriodicDetails.
                             // Here all add-ons are kept, not just the first.
-                            PeriodicDTOs.PeriodicAddon[j].FeAddon = Periodic.PeriodicAddon[j].GetAddon;
+                            ConvertedDTO.PeriodicAddon[j].FeAddon = Periodic.PeriodicAddon[j].GetAddon;
                         }
-                        commonsqlarr[i].PeriodicAddon = PeriodicDTOs.PeriodicAddon;
+                        PeriodicDTOList[i].PeriodicAddon = ConvertedDTO.PeriodicAddon;
                     }
 
                 }
@@ -622,9 +622,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                 // The commit comes after the lazy add-on loads, which need the session still open.
                 IGenericLazyLoadingFrameDAL.Commit();
 
-                string Serialize = CommonFunctionFrameDAL.SerializeJosn(commonsqlarr);
+                string Serialize = CommonFunctionFrameDAL.SerializeJosn(PeriodicDTOList);
 
-                return commonsqlarr;
+                return PeriodicDTOList;
 
             }
             catch (Exception ex)
@@ -639,7 +639,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
             finally
             {
                 IGenericLazyLoadingFrameDAL = null;
-                commonsqlarr = null;
+                PeriodicDTOList = null;
                 Hql = null;
                 CommonFunctionFrameDAL = null;
             }
@@ -746,7 +746,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
         public List<PeriodicDTO> GetPeriodicDetailsStandard(int PayPeriodId, int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count)
         {
             IGenericLazyLoadingFrameDAL IGenericLazyLoadingFrameDAL = null;
-            List<PeriodicDTO> commonsqlarr = new List<PeriodicDTO>();
+            List<PeriodicDTO> PeriodicDTOList = new List<PeriodicDTO>();
             String Hql = "";
             ICommonFunctionFrameDAL CommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
@@ -837,20 +837,20 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                     Hql = GetPeriodicandaddonCriteriaStandard(Hql, CriteriaDTO, LoginDTO);
                     Hql = Hql.Replace(":payperiodid", PayPeriodId.ToString());
 
-                    commonsqlarr = (List<PeriodicDTO>)IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PeriodicDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
-                    for (Int32 i = 0; i < commonsqlarr.Count; i++)
+                    PeriodicDTOList = (List<PeriodicDTO>)IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PeriodicDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    for (Int32 i = 0; i < PeriodicDTOList.Count; i++)
                     {
 
                         // Add-ons are loaded per stored entry. Rows with PeriodicId 0 keep none.
-                        if (commonsqlarr[i].PeriodicId != 0)
+                        if (PeriodicDTOList[i].PeriodicId != 0)
                         {
-                            Evrenia.PayrollDAL.Poco.Periodic Periodic = IGenericLazyLoadingFrameDAL.Get<Evrenia.PayrollDAL.Poco.Periodic>(commonsqlarr[i].PeriodicId, LoginDTO);
-                            PeriodicDTO PeriodicDTOs = CommonFunctionFrameDAL.GenericConversionPocoToDTo<PeriodicDTO>(Periodic);
-                            for (Int32 j = 0; j < PeriodicDTOs.PeriodicAddon.Count; j++)
+                            Evrenia.PayrollDAL.Poco.Periodic Periodic = IGenericLazyLoadingFrameDAL.Get<Evrenia.PayrollDAL.Poco.Periodic>(PeriodicDTOList[i].PeriodicId, LoginDTO);
+                            PeriodicDTO ConvertedDTO = CommonFunctionFrameDAL.GenericConversionPocoToDTo<PeriodicDTO>(Periodic);
+                            for (Int32 j = 0; j < ConvertedDTO.PeriodicAddon.Count; j++)
                             {
-                                PeriodicDTOs.PeriodicAddon[j].FeAddon = Periodic.PeriodicAddon[j].GetAddon;
+                                ConvertedDTO.PeriodicAddon[j].FeAddon = Periodic.PeriodicAddon[j].GetAddon;
                             }
-                            commonsqlarr[i].PeriodicAddon = PeriodicDTOs.PeriodicAddon;
+                            PeriodicDTOList[i].PeriodicAddon = ConvertedDTO.PeriodicAddon;
                         }
 
                     }
@@ -901,12 +901,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                     int Count1 = IGenericLazyLoadingFrameDAL.TotalCountSqlNew(Hql, LoginDTO, true, false);
                     PeriodicDTO periodicDTO = new PeriodicDTO();
                     periodicDTO.NumberOfRecords = Count1;
-                    commonsqlarr.Add(periodicDTO);
+                    PeriodicDTOList.Add(periodicDTO);
                 }
                 // Both the list path and the count path commit the same session here.
                 IGenericLazyLoadingFrameDAL.Commit();
 
-                return commonsqlarr;
+                return PeriodicDTOList;
 
             }
             catch (Exception ex)
@@ -920,7 +920,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
             finally
             {
                 IGenericLazyLoadingFrameDAL = null;
-                commonsqlarr = null;
+                PeriodicDTOList = null;
                 Hql = null;
                 CommonFunctionFrameDAL = null;
             }
@@ -939,8 +939,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
             ICommonFunctionFrameDAL SecondCommonFunctionFrameDAL = new CommonFunctionFrameDAL();
             try
             {
-                string FirstDate = "";
-                string SecondDate = "";
+                string FromDate = "";
+                string ToDate = "";
                 if (CriteriaDTO != null)
                 {
                     for (Int32 i = 0; i < CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList.Count; i++)
@@ -951,11 +951,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                             // Criterion values are epoch numbers. They are turned into dates
                             // through FromEpoch and written as yyyy/MM/dd for the SQL literal. For
                             // example, a value converting to 5 March 2024 becomes "2024/03/05".
-                            FirstDate = SecondCommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                            FromDate = SecondCommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "todate")
                         {
-                            SecondDate = SecondCommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                            ToDate = SecondCommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -966,7 +966,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                 // become SQL string literals.
                 Hql = "select p.PERIODID as PeriodId,p.FROMDATE as PeriodFromDate,p.TODATE as PeriodToDate,p.PERIODCODE as PeriodCode,p.PERIODNAME as PeriodName from MPERIOD p where 1=1 and p.FROMDATE<=':fromdate' and p.TODATE>=':todate'";
                 String[] ParameterArray = new String[] { "fromdate", "todate" };
-                Object[] ValueArray = new Object[] { FirstDate, SecondDate };
+                Object[] ValueArray = new Object[] { FromDate, ToDate };
                 Hql = SecondCommonFunctionFrameDAL.ChangedByNamedParam(Hql, ParameterArray, ValueArray);
                 // -1, -1 is passed for the first row and row limit, so every matching period is
                 // returned.

@@ -715,8 +715,8 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
             {
                 string Hql = "";
                 string UserWorkOUId = "";
-                string explodevalue = "";
-                string explodevalue1 = "";
+                string PeriodFromDate = "";
+                string PeriodToDate = "";
                 if (CriteriaDTO == null)
                 {
                     throw new NotFoundException(ExceptionMessages.UNID0172);
@@ -735,13 +735,13 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
                             // into a date and formatted as dd/MMM/yyyy for the report's
                             // PeriodFromDate column. The field name is compared in lower case with
                             // no ToLower on the literal, so the literal must stay in lower case.
-                            explodevalue = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                            PeriodFromDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodtodate")
                         {
                             // Same conversion for the end of the period. The value appears as the
                             // PeriodToDate column.
-                            explodevalue1 = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                            PeriodToDate = CommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue)).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -790,7 +790,7 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
                 Hql = ApplyFORMPReport(Hql, CriteriaDTO, LoginDTO);
                 Hql = ApplyFORMPReport(Hql, LoginDTO.UserCriteriaDTO, LoginDTO);
                 string[] arr = new string[] { "ouid", "periodfromdate", "periodtodate" };
-                object[] nhvalues = new object[] { UserWorkOUId, explodevalue, explodevalue1 };
+                object[] nhvalues = new object[] { UserWorkOUId, PeriodFromDate, PeriodToDate };
                 // The period dates are placed inside the quoted CONVERT(datetime,'...') calls as
                 // text in dd/MMM/yyyy form. When a date criterion is missing, its value stays as
                 // an empty string.
