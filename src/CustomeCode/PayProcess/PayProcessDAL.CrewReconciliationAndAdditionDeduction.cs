@@ -17,7 +17,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
 {
     public partial class PayProcessDAL : IPayProcessDAL
     {
-        #region CREW_SALARY_RECONCILLATION_DETAIL
+        #region SALARY_RECONCILLATION_DETAIL
         private string ApplySalaryReconsillationDetailReport(string Hql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
 
@@ -55,11 +55,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
 
 
         }
-        #endregion CREW_SALARY_RECONCILLATION_DETAIL
+        #endregion SALARY_RECONCILLATION_DETAIL
 
 
 
-        #region CREW SALARY RECONSILLIATION SUMMARY REPORT
+        #region SALARY RECONSILLIATION SUMMARY REPORT
         private string ApplySalaryReconsillationSummaryReport(string Hql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
 
@@ -97,12 +97,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
             }
 
         }
-        #endregion CREW SALARY RECONSILLIATION SUMMARY REPORT
+        #endregion SALARY RECONSILLIATION SUMMARY REPORT
 
 
-        #region PickListDAL Methods
+        #region Report Methods
 
-        #region PickListDAL.GetCrewSalaryReconcillationReport
+        #region GETCrewReconcillationReport
 
         public List<CrewSalaryReconcillationReportDTO> GETCrewReconcillationReport(int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
         {
@@ -317,9 +317,9 @@ and mc.countryid=pa.countryid
             }
 
         }
-        #endregion PickListDAL.GetCrewSalaryReconcillationReport
+        #endregion GETCrewReconcillationReport
 
-        #region PickListDAL.GetTAdditionDeductionDetailReport
+        #region CREW SALARY RECONSILLIATION REPORT
 
 
 
@@ -821,7 +821,7 @@ and e.PAYCONFIGURATIONID=mp.PAYCONFIGURATIONID
 
 
 
-        #endregion PickListDAL Methods
+        #endregion Report Methods
 
     }
 }
