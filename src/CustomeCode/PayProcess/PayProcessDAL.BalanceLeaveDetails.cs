@@ -118,7 +118,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                     string[] keys = { "onedaysalaryformula", "replace1", "basicpay" };
                     object[] newvalues = { Formula, replace1, BasicPayList[0].BasicPay };
                     QueryText = comFun.ChangedByNamedParam(QueryText, keys, newvalues);
-                    if (Convert.ToString(BasicPayList[0].BasicPay) == "NONE")
+                    if (BasicPayList[0].BasicPay == "NONE")
                         QueryText = QueryText.Replace("addon.F_NONE", "0");
                     igenericDAL.ExceuteQuery(QueryText, LoginDTO, null);
 

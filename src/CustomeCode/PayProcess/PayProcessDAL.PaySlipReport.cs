@@ -1316,7 +1316,7 @@ WHERE  a.object_id = b.object_id
                     {
                         // Each row is serialised and split on commas. An add-on value that
                         // contains a comma would shift every later column out of place.
-                        object ReportValuesRes1 = (object)ReportParameterValues1[i];
+                        object ReportValuesRes1 = ReportParameterValues1[i];
                         String ReportValues1 = CommonFunction.SerializeJson<object>(ReportValuesRes1);
                         ReportValues1 = ReportValues1.Replace("[", "");
                         ReportValues1 = ReportValues1.Replace("]", "");

@@ -115,7 +115,7 @@ END>=vvv.ELIGIBILITYYEARS
                     sql = this.ApplyEmployeeServiceBreakUpSqlCriteria(sql, CriteriaDTO, LoginDTO);
                     sql = this.ApplyEmployeeServiceBreakUpSqlCriteria(sql, LoginDTO.UserCriteriaDTO, LoginDTO);
                     sql += "\r\norder by A.EMPLOYEECODE,SUBPERIODFROMDATE ";
-                    ServiceBreakUpList = (IList<EmployeeServiceBreakupDetailsDTO>)LazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeServiceBreakupDetailsDTO>(sql, LoginDTO, FromNumber, MaxResult);
+                    ServiceBreakUpList = LazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeServiceBreakupDetailsDTO>(sql, LoginDTO, FromNumber, MaxResult);
                 }
                 else
                 {
@@ -302,7 +302,7 @@ WHERE  A.EMPLOYEEID = C.EMPLOYEEID
 
 
 
-                    EmployeeBonusList = (IList<EmployeeBonusDTO>)LazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeBonusDTO>(sql, LoginDTO, FromNumber, MaxResult);
+                    EmployeeBonusList = LazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeBonusDTO>(sql, LoginDTO, FromNumber, MaxResult);
 
                 }
                 else

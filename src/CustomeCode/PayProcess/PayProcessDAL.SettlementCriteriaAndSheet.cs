@@ -634,23 +634,21 @@ WHERE  1=1
                                 // operation type are skipped and never reach the total.
                                 if (PaySlipReportDTOs[i].EmployeePayconfigurationDetailReportDTOs[j].PayConfigurationDetailOperationType == 0)
                                 {
-                                    // FieldValue is converted with Convert.ToDecimal, so a
-                                    // non-numeric value throws and aborts the whole report.
-                                    PayAdditionVal = PayAdditionVal + Convert.ToDecimal(PaySlipReportDTOs[i].EmployeePayconfigurationDetailReportDTOs[j].FieldValue);
+                                    PayAdditionVal = PayAdditionVal + PaySlipReportDTOs[i].EmployeePayconfigurationDetailReportDTOs[j].FieldValue;
                                 }
                                 else if (PaySlipReportDTOs[i].EmployeePayconfigurationDetailReportDTOs[j].PayConfigurationDetailOperationType == 1)
                                 {
-                                    PayDeductionVal = PayDeductionVal + Convert.ToDecimal(PaySlipReportDTOs[i].EmployeePayconfigurationDetailReportDTOs[j].FieldValue);
+                                    PayDeductionVal = PayDeductionVal + PaySlipReportDTOs[i].EmployeePayconfigurationDetailReportDTOs[j].FieldValue;
                                 }
                             }
                         }
                         for (int j = 0; j < PaySlipReportDTOs[i].AddSettlementDTOs.Count; j++)
                         {
-                            Addition = Addition + Convert.ToDecimal(PaySlipReportDTOs[i].AddSettlementDTOs[j].Amount);
+                            Addition = Addition + PaySlipReportDTOs[i].AddSettlementDTOs[j].Amount;
                         }
                         for (int j = 0; j < PaySlipReportDTOs[i].SubSettlementDTOs.Count; j++)
                         {
-                            Deduction = Deduction + Convert.ToDecimal(PaySlipReportDTOs[i].SubSettlementDTOs[j].Amount);
+                            Deduction = Deduction + PaySlipReportDTOs[i].SubSettlementDTOs[j].Amount;
                         }
                         // Worked example with report type 0: payslip earnings of 50000 minus
                         // deductions of 8000 gives 42000. Settlement additions of 3000 minus

@@ -47,33 +47,33 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProduction
                             {
                                 if (CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldName.ToLower() == "number")
                                 {
-                                    Number = Convert.ToString((object)CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
+                                    Number = Convert.ToString(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
                                 }
                                 else if (CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldName.ToLower() == "employeecode")
                                 {
-                                    EmployeeCode = Convert.ToString((object)CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
+                                    EmployeeCode = Convert.ToString(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
                                 }
                                 else if (CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldName.ToLower() == "employeename")
                                 {
-                                    EmployeeName = Convert.ToString((object)CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
+                                    EmployeeName = Convert.ToString(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
                                 }
                                 else if (CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldName.ToLower() == "id")
                                 {
-                                    Id = Convert.ToInt32((object)CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
+                                    Id = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
                                 }
                                 else if (CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldName.ToLower() == "ouid")
                                 {
-                                    OUId = Convert.ToInt32((object)CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
+                                    OUId = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
                                 }
                                 else if (CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldName.ToLower() == "status")
                                 {
                                     // Convert.ToByte throws for status values above 255 or below
                                     // 0.
-                                    Status = Convert.ToByte((object)CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
+                                    Status = Convert.ToByte(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
                                 }
                                 else if (CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldName.ToLower() == "biztransactiontypeid")
                                 {
-                                    BizTransactionTypeId = Convert.ToInt32((object)CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
+                                    BizTransactionTypeId = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[j].AttributesCriteriaList[i].FieldValue);
                                 }
                             }
                         }

@@ -875,7 +875,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
 
                     SqlEmployeeRevisions = comFun.ChangedByNamedParam(SqlEmployeeRevisions, param2, value2);
 
-                    IList<PayRevisionDTO> resultpay = genLazyLoad.ExceuteSelectQuery<PayRevisionDTO>(SqlEmployeeRevisions, LoginDTO) as IList<PayRevisionDTO>;
+                    IList<PayRevisionDTO> resultpay = genLazyLoad.ExceuteSelectQuery<PayRevisionDTO>(SqlEmployeeRevisions, LoginDTO);
                     if (resultpay.Count == 0)
                     {
                         throw new NotFoundException("Payrevision Number not found");
