@@ -1316,15 +1316,13 @@ WHERE  a.object_id = b.object_id
                     {
                         // Each row is serialised and split on commas. An add-on value that
                         // contains a comma would shift every later column out of place.
-                        object ReportValuesRes1 = ReportParameterValues1[i];
-                        String ReportValues1 = CommonFunction.SerializeJson<object>(ReportValuesRes1);
+                        String ReportValues1 = CommonFunction.SerializeJson<object>(ReportParameterValues1[i]);
                         ReportValues1 = ReportValues1.Replace("[", "");
                         ReportValues1 = ReportValues1.Replace("]", "");
                         string[] ReportValues11 = ReportValues1.Split(',');
-                        string payprocessid = ReportValues11[0].ToString();
                         // A row whose pay process id does not match the payslip at the same index
                         // is dropped from the output and not searched for.
-                        if (Convert.ToInt32(payprocessid) == PaySlipReportDTOs[i].PayprocessReport.PayProcessId)
+                        if (Convert.ToInt32(ReportValues11[0]) == PaySlipReportDTOs[i].PayprocessReport.PayProcessId)
                         {
                             Dictionary<string, Object> dictionary = new Dictionary<string, Object>();
                             for (int j = 0; j < Addon.Count; j++)

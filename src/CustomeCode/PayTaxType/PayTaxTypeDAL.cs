@@ -821,8 +821,7 @@ select @query  as AddOnFieldFieldDescription
 
                         for (int i = 0; i < FinalQueryDataList.Count; i++)
                         {
-                            object obj = FinalQueryDataList[i];
-                            string ConvertedJSON = CommonFunctionFrameDAL.SerializeJson(obj);
+                            string ConvertedJSON = CommonFunctionFrameDAL.SerializeJson(FinalQueryDataList[i]);
 
                             ConvertedJSON = ConvertedJSON.Replace("[", "");
                             ConvertedJSON = ConvertedJSON.Replace("]", "");

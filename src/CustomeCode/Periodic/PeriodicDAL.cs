@@ -314,8 +314,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                         // in the DTO.
                         if (ConvertedDTO.PeriodicAddon.Count > 1)
                         {
-                            IList<PeriodicAddon> PeriodicAddOns = ConvertedDTO.PeriodicAddon;
-                            PeriodicAddon PeriodicAddOn = PeriodicAddOns[0];
+                            PeriodicAddon PeriodicAddOn = ConvertedDTO.PeriodicAddon[0];
                             List<PeriodicAddon> KeptPeriodicAddOns = new List<PeriodicAddon>();
                             KeptPeriodicAddOns.Add(PeriodicAddOn);
                             ConvertedDTO.PeriodicAddon = KeptPeriodicAddOns;
