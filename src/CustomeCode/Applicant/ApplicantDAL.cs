@@ -405,8 +405,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
                 }
 
 
-                List<SelectionDTO> Employees = (List<SelectionDTO>)genericLazyLoadingFrameDAL.ExceuteSelectQuery<SelectionDTO>(Sql, LoginDTO);
-                return Employees;
+                List<SelectionDTO> ApplicantSelections = (List<SelectionDTO>)genericLazyLoadingFrameDAL.ExceuteSelectQuery<SelectionDTO>(Sql, LoginDTO);
+                return ApplicantSelections;
             }
             catch (Exception exception)
             {
@@ -1219,20 +1219,20 @@ else
                     List<ApplicantAddonObjectTypeDTO> ApplicantAddonObjectTypeDTOs = new List<ApplicantAddonObjectTypeDTO>();
 
 
-                    for (int SinglecounDBObjectGroupDTOs = 0; SinglecounDBObjectGroupDTOs < DBObjectFieldsDTOList.Count; SinglecounDBObjectGroupDTOs++)
+                    for (int SingleField = 0; SingleField < DBObjectFieldsDTOList.Count; SingleField++)
                     {
                         // The last field gets no trailing comma. For example, names X and Y build
                         // "a.X,a.Y", and the leading comma is added once below.
-                        if (SinglecounDBObjectGroupDTOs == (DBObjectFieldsDTOList.Count - 1))
+                        if (SingleField == (DBObjectFieldsDTOList.Count - 1))
                         {
-                            fields = fields + "a." + DBObjectFieldsDTOList[SinglecounDBObjectGroupDTOs].DBObjectFieldsName;
+                            fields = fields + "a." + DBObjectFieldsDTOList[SingleField].DBObjectFieldsName;
                         }
                         else
                         {
-                            fields = fields + "a." + DBObjectFieldsDTOList[SinglecounDBObjectGroupDTOs].DBObjectFieldsName + ",";
+                            fields = fields + "a." + DBObjectFieldsDTOList[SingleField].DBObjectFieldsName + ",";
                         }
                         ApplicantAddonObjectTypeDTO ApplicantAddonObjectTypeDTO = new ApplicantAddonObjectTypeDTO();
-                        ApplicantAddonObjectTypeDTO.FieldName = DBObjectFieldsDTOList[SinglecounDBObjectGroupDTOs].DBObjectFieldsName;
+                        ApplicantAddonObjectTypeDTO.FieldName = DBObjectFieldsDTOList[SingleField].DBObjectFieldsName;
                         ApplicantAddonObjectTypeDTOs.Add(ApplicantAddonObjectTypeDTO);
                     }
                     // With no add-on fields configured, the add-on query is skipped and the rows
@@ -1260,7 +1260,7 @@ else
                                                                               int.MaxValue);
                         if (ApplicantAddonObjectTypeDTOs.Count > 0)
                         {
-                            for (int SingleUser = 0; SingleUser < ApplicantList.Count; SingleUser++)
+                            for (int SingleApplicant = 0; SingleApplicant < ApplicantList.Count; SingleApplicant++)
                             {
                                 for (int Singleresult = 0; Singleresult < ListResult.Count; Singleresult++)
                                 {
@@ -1268,32 +1268,32 @@ else
                                     // JSON on its own. Element 0 is
                                     // APPLICANTID, and element i+1 is the i-th add-on field, in
                                     // the order it was added to the list.
-                                    object uuuu = ListResult[Singleresult];
-                                    var test2 = commonFunctionFrameDAL.SerializeJson(uuuu);
-                                    test2 = test2.Replace("[", "");
-                                    test2 = test2.Replace("]", "");
-                                    object[] row = uuuu as object[];
-                                    string[] listResultArray = row != null ? Array.ConvertAll(row, v => commonFunctionFrameDAL.SerializeJson(v)) : test2.Split(',');
+                                    object resultRow = ListResult[Singleresult];
+                                    var rowJson = commonFunctionFrameDAL.SerializeJson(resultRow);
+                                    rowJson = rowJson.Replace("[", "");
+                                    rowJson = rowJson.Replace("]", "");
+                                    object[] row = resultRow as object[];
+                                    string[] listResultArray = row != null ? Array.ConvertAll(row, v => commonFunctionFrameDAL.SerializeJson(v)) : rowJson.Split(',');
                                     string id = listResultArray[0].ToString();
 
                                     // Convert.ToInt32 throws if element 0 does not hold an
                                     // integer, which rolls back the whole report.
-                                    if (Convert.ToInt32(id) == ApplicantList[SingleUser].ApplicantId)
+                                    if (Convert.ToInt32(id) == ApplicantList[SingleApplicant].ApplicantId)
                                     {
                                         List<ApplicantAddonDetailDTO> ApplicantAddonDetailDTOs = new List<ApplicantAddonDetailDTO>();
-                                        for (int SingleDBObjectGroupDTOs = 0; SingleDBObjectGroupDTOs < ApplicantAddonObjectTypeDTOs.Count; SingleDBObjectGroupDTOs++)
+                                        for (int SingleAddonField = 0; SingleAddonField < ApplicantAddonObjectTypeDTOs.Count; SingleAddonField++)
                                         {
-                                            object objresult = listResultArray[SingleDBObjectGroupDTOs + 1];
+                                            object objresult = listResultArray[SingleAddonField + 1];
                                             // Double quotes from the JSON string values are
                                             // removed, so every value is stored as plain text.
                                             objresult = objresult.ToString().Replace("\"", "");
                                             ApplicantAddonDetailDTO ApplicantAddonDetailDTO = new ApplicantAddonDetailDTO();
-                                            ApplicantAddonDetailDTO.FieldName = Convert.ToString(ApplicantAddonObjectTypeDTOs[SingleDBObjectGroupDTOs].FieldName);
+                                            ApplicantAddonDetailDTO.FieldName = Convert.ToString(ApplicantAddonObjectTypeDTOs[SingleAddonField].FieldName);
                                             ApplicantAddonDetailDTO.FieldValue = Convert.ToString(objresult);
-                                            ApplicantAddonDetailDTO.ApplicantId = ApplicantList[SingleUser].ApplicantId;
+                                            ApplicantAddonDetailDTO.ApplicantId = ApplicantList[SingleApplicant].ApplicantId;
                                             ApplicantAddonDetailDTOs.Add(ApplicantAddonDetailDTO);
                                         }
-                                        ApplicantList[SingleUser].ApplicantAddonDetailDTOs = ApplicantAddonDetailDTOs;
+                                        ApplicantList[SingleApplicant].ApplicantAddonDetailDTOs = ApplicantAddonDetailDTOs;
                                         // Only the first add-on row found for an applicant is
                                         // used.
                                         break;
