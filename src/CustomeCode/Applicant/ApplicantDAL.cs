@@ -174,7 +174,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
                     {
                         // In Type 0 mode, -1 is put in front of the cleaned list. So "12,15"
                         // becomes "-1,12,15", and applicants stored with JobId -1 also match.
-                        JobId = "-1," + JobId.ToString();
+                        JobId = "-1," + JobId;
                     }
                     Sql += " and app.JobId in( " + JobId + ")";
                 }
@@ -1274,7 +1274,7 @@ else
                                     rowJson = rowJson.Replace("]", "");
                                     object[] row = resultRow as object[];
                                     string[] listResultArray = row != null ? Array.ConvertAll(row, v => commonFunctionFrameDAL.SerializeJson(v)) : rowJson.Split(',');
-                                    string id = listResultArray[0].ToString();
+                                    string id = listResultArray[0];
 
                                     // Convert.ToInt32 throws if element 0 does not hold an
                                     // integer, which rolls back the whole report.
@@ -1283,13 +1283,13 @@ else
                                         List<ApplicantAddonDetailDTO> ApplicantAddonDetailDTOs = new List<ApplicantAddonDetailDTO>();
                                         for (int SingleAddonField = 0; SingleAddonField < ApplicantAddonObjectTypeDTOs.Count; SingleAddonField++)
                                         {
-                                            object objresult = listResultArray[SingleAddonField + 1];
+                                            string objresult = listResultArray[SingleAddonField + 1];
                                             // Double quotes from the JSON string values are
                                             // removed, so every value is stored as plain text.
-                                            objresult = objresult.ToString().Replace("\"", "");
+                                            objresult = objresult.Replace("\"", "");
                                             ApplicantAddonDetailDTO ApplicantAddonDetailDTO = new ApplicantAddonDetailDTO();
-                                            ApplicantAddonDetailDTO.FieldName = Convert.ToString(ApplicantAddonObjectTypeDTOs[SingleAddonField].FieldName);
-                                            ApplicantAddonDetailDTO.FieldValue = Convert.ToString(objresult);
+                                            ApplicantAddonDetailDTO.FieldName = ApplicantAddonObjectTypeDTOs[SingleAddonField].FieldName;
+                                            ApplicantAddonDetailDTO.FieldValue = objresult;
                                             ApplicantAddonDetailDTO.ApplicantId = ApplicantList[SingleApplicant].ApplicantId;
                                             ApplicantAddonDetailDTOs.Add(ApplicantAddonDetailDTO);
                                         }

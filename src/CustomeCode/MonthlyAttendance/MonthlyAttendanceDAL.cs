@@ -445,41 +445,41 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                 if (sortby != "")
                 {
                     order = " order by ";
-                    if (Convert.ToString(sortby).ToLower() == "crewid")
+                    if (sortby.ToLower() == "crewid")
                     {
                         order += " b.Employeecode";
                     }
-                    if (Convert.ToString(sortby).ToLower() == "crew")
+                    if (sortby.ToLower() == "crew")
                     {
                         order += " b.EmployeeName";
                     }
-                    if (Convert.ToString(sortby).ToLower() == "project")
+                    if (sortby.ToLower() == "project")
                     {
                         order += " e.DESCRIPTION";
                     }
-                    if (Convert.ToString(sortby).ToLower() == "role")
+                    if (sortby.ToLower() == "role")
                     {
                         order += " f.GCMName";
                     }
-                    if (Convert.ToString(sortby).ToLower() == "hitch")
+                    if (sortby.ToLower() == "hitch")
                     {
                         // Style 106 is "dd mon yyyy". Sorting on this string orders the rows by
                         // its text, not by the date.
                         order += " Replace(CONVERT (VARCHAR(20), c.FromDate, 106), ' ', '-') + ' - ' + Replace(CONVERT (VARCHAR(20), c.TODATE, 106), ' ', '-')  ";
                     }
-                    if (Convert.ToString(sortby).ToLower() == "timesheet")
+                    if (sortby.ToLower() == "timesheet")
                     {
                         order += " Replace(CONVERT (VARCHAR(20), Min(A.ATTENDANCEFROMDATE), 106), ' ', '-') + ' - ' + Replace(CONVERT (VARCHAR(20), Max(A.ATTENDANCETODATE), 106), ' ', '-')";
                     }
-                    if (Convert.ToString(sortby).ToLower() == "sitedays")
+                    if (sortby.ToLower() == "sitedays")
                     {
                         order += " Max(sub.SiteDays)";
                     }
-                    if (Convert.ToString(sortby).ToLower() == "yarddays")
+                    if (sortby.ToLower() == "yarddays")
                     {
                         order += " Max(sub.YardDays)";
                     }
-                    if (Convert.ToString(sortby).ToLower() == "totaldays")
+                    if (sortby.ToLower() == "totaldays")
                     {
                         order += " Max(sub.SiteDays + sub.YardDays) ";
                     }
