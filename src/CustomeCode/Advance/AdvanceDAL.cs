@@ -63,12 +63,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.Advance
                 Sql += "   advancereport.AdvanceDate,advancereport.AdvanceNumber\r\n";
 
                 GenericFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
-                List<AdvanceReport> resultTypeDTOs = GenericFrameDAL.GetDistinctFieldsFromEachTableFutureLoadQuery<AdvanceReport>(Sql, LoginDTO, FirstNumber, MaxResult, null);
-                string resultTypeDTOsXml = CommonFunctionsFrameDAL.SerializeJson<List<AdvanceReport>>(resultTypeDTOs);
+                List<AdvanceReport> AdvanceReports = GenericFrameDAL.GetDistinctFieldsFromEachTableFutureLoadQuery<AdvanceReport>(Sql, LoginDTO, FirstNumber, MaxResult, null);
+                string AdvanceReportsJson = CommonFunctionsFrameDAL.SerializeJson<List<AdvanceReport>>(AdvanceReports);
 
                 GenericFrameDAL.Commit();
 
-                return resultTypeDTOsXml;
+                return AdvanceReportsJson;
 
             }
             catch (Exception exception)
@@ -317,8 +317,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Advance
 ";
                 sqlQuery += " and (advance.ADVANCENUMBER like'%" + strAdvanceNumber + "%') order by advance.ADVANCEID ";
 
-                List<AdvanceDTO> TempAdvanceDTOList = (List<AdvanceDTO>)GenericFrameDAL.ExceuteSelectQuery<AdvanceDTO>(sqlQuery, LoginDTO, -1, -1, null);
-                return TempAdvanceDTOList;
+                List<AdvanceDTO> AdvanceDTOList = (List<AdvanceDTO>)GenericFrameDAL.ExceuteSelectQuery<AdvanceDTO>(sqlQuery, LoginDTO, -1, -1, null);
+                return AdvanceDTOList;
             }
             catch (Exception exception)
             {
@@ -383,9 +383,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Advance
 
                 if (Count == false)
                 {                    
-                    List<LoanandAdvanceReportDTO> PayrollTransReportDtoList = (List<LoanandAdvanceReportDTO>)GenericFrameDAL.ExceuteSelectQuerySameSession<LoanandAdvanceReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult, null);
+                    List<LoanandAdvanceReportDTO> LoanandAdvanceReportDTOList = (List<LoanandAdvanceReportDTO>)GenericFrameDAL.ExceuteSelectQuerySameSession<LoanandAdvanceReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult, null);
                     GenericFrameDAL.Commit();
-                    return PayrollTransReportDtoList;
+                    return LoanandAdvanceReportDTOList;
                 }
                 else
                 {
