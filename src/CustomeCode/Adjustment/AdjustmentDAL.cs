@@ -169,7 +169,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Adjustment
         {
 
             IGenericLazyLoadingFrameDAL IGnhibernate = null;
-            IList<AdjustmentReportDTO> Object = null;
+            IList<AdjustmentReportDTO> AdjustmentReportList = null;
             ICommonFunctionFrameDAL _ICommonFunction = new CommonFunctionFrameDAL();
             try
             {
@@ -259,7 +259,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Adjustment
                     sql = _ICommonFunction.ChangedByNamedParam(sql, new string[] { "ouid" }, new object[] { LoginDTO.WorkOUId });
                     sql = ApplyAdjustmentReportCriteria(sql, CriteriaDTO, LoginDTO);
 
-                    Object = IGnhibernate.ExceuteSelectQuery<AdjustmentReportDTO>(sql, LoginDTO, FirstNumber, MaxResult, null);
+                    AdjustmentReportList = IGnhibernate.ExceuteSelectQuery<AdjustmentReportDTO>(sql, LoginDTO, FirstNumber, MaxResult, null);
                 }
                 else
                 {
@@ -296,16 +296,16 @@ namespace Evrenia.PayrollDAL.CustomeCode.Adjustment
                     sql = ApplyAdjustmentReportCriteria(sql, CriteriaDTO, LoginDTO);
                     int totalCount = IGnhibernate.TotalCountSql(sql, LoginDTO, true);
 
-                    Object = new List<AdjustmentReportDTO>();
-                    AdjustmentReportDTO sampleObject = new AdjustmentReportDTO();
-                    sampleObject.TotalCount = totalCount;
-                    Object.Add(sampleObject);
+                    AdjustmentReportList = new List<AdjustmentReportDTO>();
+                    AdjustmentReportDTO CountRow = new AdjustmentReportDTO();
+                    CountRow.TotalCount = totalCount;
+                    AdjustmentReportList.Add(CountRow);
 
                 }
 
                 IGnhibernate.Commit();
 
-                return Object;
+                return AdjustmentReportList;
             }
             catch (Exception Ex)
             {
@@ -318,7 +318,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Adjustment
             }
             finally
             {
-                Object = null;
+                AdjustmentReportList = null;
                 IGnhibernate = null;
             }
         }

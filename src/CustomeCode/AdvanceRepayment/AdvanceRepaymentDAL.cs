@@ -253,13 +253,13 @@ and b.type = 0
                 }
                 else
                 {
-                    List<AdvanceRepaymentReportDTO> TaskList = new List<AdvanceRepaymentReportDTO>();
-                    AdvanceRepaymentReportDTO Task = new AdvanceRepaymentReportDTO();
+                    List<AdvanceRepaymentReportDTO> CountList = new List<AdvanceRepaymentReportDTO>();
+                    AdvanceRepaymentReportDTO CountRow = new AdvanceRepaymentReportDTO();
 
                     int NumberOfRecords = GNFB.TotalCountSql(Sql, LoginDTO);
-                    Task.NumberOfRecords = NumberOfRecords;
-                    TaskList.Add(Task);
-                    return TaskList;
+                    CountRow.NumberOfRecords = NumberOfRecords;
+                    CountList.Add(CountRow);
+                    return CountList;
                 }
 
             }

@@ -364,16 +364,16 @@ namespace Evrenia.PayrollDAL.CustomeCode.Declaration
                 else
                 {
 
-                    List<DTO.Declaration.DeclarationReportDTO> Count1 = new List<DTO.Declaration.DeclarationReportDTO>();
+                    List<DTO.Declaration.DeclarationReportDTO> CountList = new List<DTO.Declaration.DeclarationReportDTO>();
                     DTO.Declaration.DeclarationReportDTO o_DeclarationReportDTO = new DTO.Declaration.DeclarationReportDTO();
                     // FirstNumber and MaxResult do not limit the count. The single returned row
                     // carries the total in NumberOfRecords.
                     int vcount = o_GenericNhibernateFrameDAL.TotalCountSql(strsql, LoginDTO, true);
                     o_IGenericLazyLoadingFrameDAL.Commit();
                     o_DeclarationReportDTO.NumberOfRecords = vcount;
-                    Count1.Add(o_DeclarationReportDTO);
+                    CountList.Add(o_DeclarationReportDTO);
 
-                    return Count1;
+                    return CountList;
                 }
 
 
