@@ -58,7 +58,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
 
                 Sql = ApplyMeasureKRA(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
 
-                List<MeasureDTO> MeasureKRAListt =
+                List<MeasureDTO> MeasureKRAList =
                       (List<MeasureDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<MeasureDTO>(
                       Sql, LoginDTO);
 
@@ -66,7 +66,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
                 // unlike the report methods.
                 GenericLazyLoadingFrameDAL.CloseConnection();
 
-                return MeasureKRAListt;
+                return MeasureKRAList;
 
             }
             catch (Exception Ex)

@@ -123,7 +123,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.JobProfile
                 string _particulars = "";
                 // The criterion key is spelled "objectvieid", and it filters on JBPD.ObjectiveId.
                 // Callers must send exactly this key.
-                string _objectvieid = "";
+                string _objectiveid = "";
                 string _kraid = "";
                 string _jobprofiletype = "";
 
@@ -159,7 +159,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.JobProfile
                             }
                             if (CriteriaDTO.SectionCriteriaList[a].AttributesCriteriaList[b].FieldName.ToLower() == "objectvieid")
                             {
-                                _objectvieid = Convert.ToString(CriteriaDTO.SectionCriteriaList[a].AttributesCriteriaList[b].FieldValue);
+                                _objectiveid = Convert.ToString(CriteriaDTO.SectionCriteriaList[a].AttributesCriteriaList[b].FieldValue);
                             }
                             if (CriteriaDTO.SectionCriteriaList[a].AttributesCriteriaList[b].FieldName.ToLower() == "kraid")
                             {
@@ -209,9 +209,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.JobProfile
                     // term cannot end the literal.
                     Sql = Sql + " and JBPD.PARTICULARS like '%" + _particulars.Replace("'", "''") + "%'";
                 }
-                if (_objectvieid != "")
+                if (_objectiveid != "")
                 {
-                    Sql = Sql + " and JBPD.ObjectiveId in (" + ToIdList(_objectvieid) + ")";
+                    Sql = Sql + " and JBPD.ObjectiveId in (" + ToIdList(_objectiveid) + ")";
                 }
                 if (_kraid != "")
                 {

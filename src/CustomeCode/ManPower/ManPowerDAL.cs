@@ -665,7 +665,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                 {
                     if (SubType == 0)
                     {
-                        #region Summary Status reort
+                        #region Summary Status report
                         StrQuery = @"Select 
             cont.ouid as OUId, 
             :fields
@@ -694,7 +694,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                     }
                     else
                     {
-                        #region Detail Status reort
+                        #region Detail Status report
 
                         StrQuery = @"Select 
               cont.ouid as OUId, 
@@ -728,7 +728,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                 {
                     if (SubType == 0)
                     {
-                        #region Summary Status reort count
+                        #region Summary Status report count
 
                         StrQuery = @"Select 
                COUNT(*)           

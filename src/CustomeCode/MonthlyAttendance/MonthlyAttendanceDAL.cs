@@ -322,7 +322,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
             string countQuery = "";
             string fromdateperiod = "";
             string todateperiod = "";
-            string serch = "";
+            string search = "";
             string sortby = "";
             string sort = "";
             string status = "";
@@ -357,7 +357,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                 status = null;
                 sortby = null;
                 sort = null;
-                serch = null;
+                search = null;
                 order = null;
                 clientcode = null;
                 sqlQuery3 = null;
@@ -385,7 +385,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
             string countQuery = "";
             string fromdateperiod = "";
             string todateperiod = "";
-            string serch = "";
+            string search = "";
             string sortby = "";
             string sort = "";
             string status = "";
@@ -435,7 +435,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[k].FieldName.ToLower() == "Search".ToLower())
                         {
-                            serch = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[k].FieldValue);
+                            search = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[k].FieldValue);
                         }
                     }
                 }
@@ -689,18 +689,18 @@ where 1<>1
  and h.TODATE<='" + EscapeSqlLiteral(todateperiod) + @"'
 ";
                 }
-                if (serch != "")
+                if (search != "")
                 {
                     // The listing searches e.AllocationName and the count searches e.DESCRIPTION.
                     // Keep both in mind when changing the search columns.
                     sqlQuery += @"
  and (b.EmployeeCode like '%:search%' or  b.EmployeeName like '%:search%' or e.AllocationName like '%:search%'  or f.gcmname like '%:search%') 
 ";
-                    sqlQuery = sqlQuery.Replace(":search", EscapeSqlLiteral(serch));
+                    sqlQuery = sqlQuery.Replace(":search", EscapeSqlLiteral(search));
                     countQuery += @"
  and (b.EmployeeCode like '%:search%' or  b.EmployeeName like '%:search%' or e.DESCRIPTION like '%:search%'  or f.gcmname like '%:search%') 
 ";
-                    countQuery = countQuery.Replace(":search", EscapeSqlLiteral(serch));
+                    countQuery = countQuery.Replace(":search", EscapeSqlLiteral(search));
 
                 }
                 // An empty status adds no filter. Any value other than approved, pending or
@@ -835,7 +835,7 @@ GROUP  BY A.TIMESHEETID,
                 sortby = null;
                 sort = null;
                 order = null;
-                serch = null;
+                search = null;
                 clientcode = null;
                 CrewTimesheetActivitiDTOs = null;
                 IAlfrescoFileUpload = null;
