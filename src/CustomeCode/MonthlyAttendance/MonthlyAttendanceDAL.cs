@@ -168,8 +168,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                 QueryLoad2 = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 QueryLoad3 = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 QueryLoad4 = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
-                List<MonthlyAttendanceFormulaDTO> MonthlyAttendanceFormulaDTO = new List<MonthlyAttendanceFormulaDTO>();
-                List<MonthlyAttendanceFormulaDTO> MonthlyAttendanceFormulaDTO1 = new List<MonthlyAttendanceFormulaDTO>();
+                List<MonthlyAttendanceFormulaDTO> MonthlyAttendanceFormulaDTOs = new List<MonthlyAttendanceFormulaDTO>();
+                List<MonthlyAttendanceFormulaDTO> PresentDaysFormulaDTOs = new List<MonthlyAttendanceFormulaDTO>();
                 // STUFF(...,1,2,' ') replaces the leading two-character separator from FOR XML
                 // PATH with a space. For example, leave codes CL and SL give "... - {{L_CL}}-
                 // {{L_SL}}".
@@ -181,10 +181,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
               .value('.','NVARCHAR(MAX)'),1,2,' ') as PresentDays
 ";
 
-                MonthlyAttendanceFormulaDTO1 = (List<MonthlyAttendanceFormulaDTO>)QueryLoad1.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString1, LoginDTO);
+                PresentDaysFormulaDTOs = (List<MonthlyAttendanceFormulaDTO>)QueryLoad1.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString1, LoginDTO);
                 QueryLoad1.Commit();
 
-                List<MonthlyAttendanceFormulaDTO> MonthlyAttendanceFormulaDTOx = new List<MonthlyAttendanceFormulaDTO>();
+                List<MonthlyAttendanceFormulaDTO> WorkDaysFormulaDTOs = new List<MonthlyAttendanceFormulaDTO>();
                 // WorkDays adds comp work where PresentDays subtracts it, and it leaves out leave
                 // type 0.
                 queryString2 = @"SELECT '{{PayPeriodTotalDays}}+{{MonthlyAttendanceCompWork}}-{{MonthlyAttendanceWeeklyOff}}-{{MonthlyAttendanceHolidays}}-{{MonthlyAttendanceCompOff}}-'+
@@ -195,10 +195,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                   .value('.','NVARCHAR(MAX)'),1,2,' ') as WorkDays
 ";
 
-                MonthlyAttendanceFormulaDTOx = (List<MonthlyAttendanceFormulaDTO>)QueryLoad2.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString2, LoginDTO);
+                WorkDaysFormulaDTOs = (List<MonthlyAttendanceFormulaDTO>)QueryLoad2.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString2, LoginDTO);
                 QueryLoad2.Commit();
 
-                List<MonthlyAttendanceFormulaDTO> MonthlyAttendanceFormulaDTOy = new List<MonthlyAttendanceFormulaDTO>();
+                List<MonthlyAttendanceFormulaDTO> AbsentFormulaDTOs = new List<MonthlyAttendanceFormulaDTO>();
                 // The Absent and LeaveDays lists are joined with "+". If no leave matches, STUFF
                 // returns NULL and the field stays null.
                 queryString3 = @"SELECT 
@@ -209,10 +209,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
             .value('.','NVARCHAR(MAX)'),1,2,' ') as Absent
 ";
 
-                MonthlyAttendanceFormulaDTOy = (List<MonthlyAttendanceFormulaDTO>)QueryLoad3.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString3, LoginDTO);
+                AbsentFormulaDTOs = (List<MonthlyAttendanceFormulaDTO>)QueryLoad3.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString3, LoginDTO);
                 QueryLoad3.Commit();
 
-                List<MonthlyAttendanceFormulaDTO> MonthlyAttendanceFormulaDTOz = new List<MonthlyAttendanceFormulaDTO>();
+                List<MonthlyAttendanceFormulaDTO> LeaveDaysFormulaDTOs = new List<MonthlyAttendanceFormulaDTO>();
                 queryString4 = @"SELECT 
                   STUFF((SELECT '+ ' + '{{L_'+leavecode+'}}' [text()]
                   FROM MLEAVE   where   LEAVEID <>-1    
@@ -221,33 +221,33 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                  .value('.','NVARCHAR(MAX)'),1,2,' ') as LeaveDays
 ";
 
-                MonthlyAttendanceFormulaDTOz = (List<MonthlyAttendanceFormulaDTO>)QueryLoad4.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString4, LoginDTO);
+                LeaveDaysFormulaDTOs = (List<MonthlyAttendanceFormulaDTO>)QueryLoad4.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString4, LoginDTO);
                 QueryLoad4.Commit();
 
                 // A single DTO is always returned, and any formula whose query gives no row stays
                 // unset.
                 MonthlyAttendanceFormulaDTO MonthlyFormulaDTOobj = new MonthlyAttendanceFormulaDTO();
 
-                if (MonthlyAttendanceFormulaDTO1.Count != 0)
+                if (PresentDaysFormulaDTOs.Count != 0)
                 {
-                    MonthlyFormulaDTOobj.PresentDays = MonthlyAttendanceFormulaDTO1[0].PresentDays;
+                    MonthlyFormulaDTOobj.PresentDays = PresentDaysFormulaDTOs[0].PresentDays;
                 }
-                if (MonthlyAttendanceFormulaDTOx.Count != 0)
+                if (WorkDaysFormulaDTOs.Count != 0)
                 {
-                    MonthlyFormulaDTOobj.WorkDays = MonthlyAttendanceFormulaDTOx[0].WorkDays;
+                    MonthlyFormulaDTOobj.WorkDays = WorkDaysFormulaDTOs[0].WorkDays;
                 }
-                if (MonthlyAttendanceFormulaDTOy.Count != 0)
+                if (AbsentFormulaDTOs.Count != 0)
                 {
-                    MonthlyFormulaDTOobj.Absent = MonthlyAttendanceFormulaDTOy[0].Absent;
+                    MonthlyFormulaDTOobj.Absent = AbsentFormulaDTOs[0].Absent;
                 }
-                if (MonthlyAttendanceFormulaDTOz.Count != 0)
+                if (LeaveDaysFormulaDTOs.Count != 0)
                 {
-                    MonthlyFormulaDTOobj.LeaveDays = MonthlyAttendanceFormulaDTOz[0].LeaveDays;
+                    MonthlyFormulaDTOobj.LeaveDays = LeaveDaysFormulaDTOs[0].LeaveDays;
                 }
-                MonthlyAttendanceFormulaDTO.Add(MonthlyFormulaDTOobj);
+                MonthlyAttendanceFormulaDTOs.Add(MonthlyFormulaDTOobj);
 
 
-                return MonthlyAttendanceFormulaDTO;
+                return MonthlyAttendanceFormulaDTOs;
             }
             catch (Exception exc)
             {
@@ -394,9 +394,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
             string order = "";
             IAlfrescoFileUpload IAlfrescoFileUpload = new AlfrescoFileUpload();
             List<FileDownloadDTO> FileDownloadDTO = null;
-            int count1;
-            int count2;
-            int count3;
+            int rejectedCount;
+            int approvedCount;
+            int pendingCount;
             CrewTimeSheetFullDTO CrewTimeSheetFullDTO = new CrewTimeSheetFullDTO();
             try
             {
@@ -495,8 +495,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                 }
                 if (ClientContactId != -1)
                 {
-                    User Users = QueryLoad.Get<User>(ClientContactId, LoginDTO);
-                    clientcode = Users.Code;
+                    User ClientContactUser = QueryLoad.Get<User>(ClientContactId, LoginDTO);
+                    clientcode = ClientContactUser.Code;
                     // Year 1899 marks a task with no action yet, so the time is shown as an empty
                     // string. Style 6 with spaces turned into dashes gives "dd-mon-yy", and style
                     // 108 cut to five characters adds "hh:mm".
@@ -771,18 +771,18 @@ GROUP  BY A.TIMESHEETID,
 ";
                 // The final argument and the same session are needed because the count reads
                 // #tempactiviti created earlier.
-                count2 = QueryLoad.TotalCountSqlSameSession(statusCountQuery, LoginDTO, true);
+                approvedCount = QueryLoad.TotalCountSqlSameSession(statusCountQuery, LoginDTO, true);
                 statusCountQuery = countQuery + @"
  and actobj.LEVELWISESTATUS='REJECTED'
 ";
-                count1 = QueryLoad.TotalCountSqlSameSession(statusCountQuery, LoginDTO, true);
+                rejectedCount = QueryLoad.TotalCountSqlSameSession(statusCountQuery, LoginDTO, true);
                 statusCountQuery = countQuery + @"
  and actobj.LEVELWISESTATUS='PENDING'
 ";
-                count3 = QueryLoad.TotalCountSqlSameSession(statusCountQuery, LoginDTO, true);
-                CrewTimeSheetFullDTO.PendingCount = count3;
-                CrewTimeSheetFullDTO.RejectedCount = count1;
-                CrewTimeSheetFullDTO.ApprovalCount = count2;
+                pendingCount = QueryLoad.TotalCountSqlSameSession(statusCountQuery, LoginDTO, true);
+                CrewTimeSheetFullDTO.PendingCount = pendingCount;
+                CrewTimeSheetFullDTO.RejectedCount = rejectedCount;
+                CrewTimeSheetFullDTO.ApprovalCount = approvedCount;
 
                 // The SQL status is taken from A.STATUS. Anything other than APPROVED or REJECTED
                 // is replaced by the workflow STATUS of the first matching activiti row.
@@ -889,7 +889,7 @@ GROUP  BY A.TIMESHEETID,
             AttributesCriteriaDTO AttributesCriteriaDTO = new AttributesCriteriaDTO();
             List<SectionCriteriaDTO> SectionCriteriaDTOList = new List<SectionCriteriaDTO>();
             List<AttributesCriteriaDTO> AttributesCriteriaDTOList = new List<AttributesCriteriaDTO>();
-            string queryStr1 = "";
+            string ruleCondition = "";
             Evrenia.PayrollDAL.CustomeCode.Employee.IEmployeeDAL EmployeeDAL = new Evrenia.PayrollDAL.CustomeCode.Employee.EmployeeDAL();
             List<EmployeeDailyAttendanceLoadDTO> EmployeeDailyAttendanceLoadDTOs = new List<EmployeeDailyAttendanceLoadDTO>();
             IAlfrescoFileUpload IAlfrescoFileUpload = new AlfrescoFileUpload();
@@ -1007,8 +1007,8 @@ GROUP  BY A.TIMESHEETID,
                 // The workflow rule condition is matched as exact text, for example
                 // "{PartyId}==5&{PartyBranchId}==7&{ProjectId}==9". The ordering and the "==" and
                 // "&" separators must stay as they are for the equality to hit.
-                queryStr1 = "{PartyId}==" + CrewTimesheetStatusDTO.PartyId.ToString() + "&{PartyBranchId}==" + CrewTimesheetStatusDTO.PartyBranchId.ToString() + "&{ProjectId}==" + CrewTimesheetStatusDTO.AllocationId.ToString();
-                queryStr = queryStr.Replace(":condtion", queryStr1);
+                ruleCondition = "{PartyId}==" + CrewTimesheetStatusDTO.PartyId.ToString() + "&{PartyBranchId}==" + CrewTimesheetStatusDTO.PartyBranchId.ToString() + "&{ProjectId}==" + CrewTimesheetStatusDTO.AllocationId.ToString();
+                queryStr = queryStr.Replace(":condtion", ruleCondition);
                 // The number of approvers counts the rule-detail rows of the matching rule.
                 CrewTimesheetStatusDTO.NumberofApprover = QueryLoad.TotalCountSqlNew(queryStr, LoginDTO, true);
 
@@ -1024,7 +1024,7 @@ GROUP  BY A.TIMESHEETID,
                 and c.EVALCONDITION=':condtion'
                 order by a.slno
 ";
-                queryStr = queryStr.Replace(":condtion", queryStr1);
+                queryStr = queryStr.Replace(":condtion", ruleCondition);
                 List<GcmDTO> GcmDTOs = (List<GcmDTO>)QueryLoad.ExceuteSelectQuery<GcmDTO>(queryStr, LoginDTO);
 
                 queryStr = @" select  
@@ -1038,7 +1038,7 @@ and a.slno=d.slno
 and c.EVALCONDITION=':condtion'
 order by a.slno
 ";
-                queryStr = queryStr.Replace(":condtion", queryStr1);
+                queryStr = queryStr.Replace(":condtion", ruleCondition);
                 List<CrewApprovalLabelNameDTO> CrewApprovalLabelNameDTOs = (List<CrewApprovalLabelNameDTO>)QueryLoad.ExceuteSelectQuery<CrewApprovalLabelNameDTO>(queryStr, LoginDTO);
                 CrewTimesheetStatusDTO.CrewApprovalLabelNameDTOs = CrewApprovalLabelNameDTOs;
 
@@ -1059,11 +1059,11 @@ order by a.slno
                     // The "<database>.." prefix is removed from the assignee (compared in upper
                     // case) to get the user code. An assignee with no user row aborts the whole
                     // call.
-                    string queryStr3 = CrewTimesheetActivitiDTOs[d].ASSIGNEE.ToUpper().Replace(LoginDTO.DatabaseName.ToUpper() + "..", "");
-                    IList<User> Users = QueryLoad.GetCondition<User>("Code", queryStr3, Evrenia.FrameworkDAL.Criteria.CommonCriteria.OperationType.Equal, LoginDTO);
+                    string assigneeUserCode = CrewTimesheetActivitiDTOs[d].ASSIGNEE.ToUpper().Replace(LoginDTO.DatabaseName.ToUpper() + "..", "");
+                    IList<User> Users = QueryLoad.GetCondition<User>("Code", assigneeUserCode, Evrenia.FrameworkDAL.Criteria.CommonCriteria.OperationType.Equal, LoginDTO);
                     if (Users.Count == 0)
                     {
-                        throw new Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException(queryStr3 + " is not found in user master..");
+                        throw new Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.MethodNotAllowedException(assigneeUserCode + " is not found in user master..");
                     }
                     string crewname = "";
                     string usertype = "";
@@ -1232,7 +1232,7 @@ order by a.slno
                 AttributesCriteriaDTO = null;
                 SectionCriteriaDTOList = null;
                 AttributesCriteriaDTOList = null;
-                queryStr1 = null;
+                ruleCondition = null;
                 EmployeeDAL = null;
                 EmployeeDailyAttendanceLoadDTOs = null;
                 CrewTimesheetActivitiDTOs = null;
@@ -1327,8 +1327,8 @@ order by a.slno
                             // fromuserid holds a user id, and the workflow expects that user's
                             // code.
                             int userid = Convert.ToInt32(ProcessInstanceDetailsResponseDTO.variables[k].variableValue);
-                            User Users = QueryLoad.Get<User>(userid, LoginDTO);
-                            StatusChangeOfEntityDTO.FromUserCode = Users.Code;
+                            User FromUser = QueryLoad.Get<User>(userid, LoginDTO);
+                            StatusChangeOfEntityDTO.FromUserCode = FromUser.Code;
 
                         }
                         if (ProcessInstanceDetailsResponseDTO.variables[k].variableName.ToLower() == "inchargemail")
@@ -1516,8 +1516,8 @@ GROUP  BY A.TIMESHEETID,
                 for (int d = 0; d < CrewTimesheetActivitiHistoryDTOs.Count; d++)
                 {
                     CrewTimesheetHistoryOutPutDTO CrewTimesheetHistoryOutPutDTO = new CrewTimesheetHistoryOutPutDTO();
-                    string queryStr3 = CrewTimesheetActivitiHistoryDTOs[d].ASSIGNEE.ToUpper().Replace(LoginDTO.DatabaseName.ToUpper() + "..", "");
-                    IList<User> Users = QueryLoad.GetCondition<User>("Code", queryStr3, Evrenia.FrameworkDAL.Criteria.CommonCriteria.OperationType.Equal, LoginDTO);
+                    string assigneeUserCode = CrewTimesheetActivitiHistoryDTOs[d].ASSIGNEE.ToUpper().Replace(LoginDTO.DatabaseName.ToUpper() + "..", "");
+                    IList<User> Users = QueryLoad.GetCondition<User>("Code", assigneeUserCode, Evrenia.FrameworkDAL.Criteria.CommonCriteria.OperationType.Equal, LoginDTO);
                     // History rows whose assignee has no user record are still returned, without a
                     // name or organisation.
                     if (Users.Count > 0)
