@@ -35,15 +35,15 @@ namespace Evrenia.PayrollDAL.CustomeCode.Declaration
                 {
                     // Only the first section of the criteria is scanned. When CriteriaDTO is not
                     // null, the code assumes SectionCriteriaList has at least one entry.
-                    for (int iCriteriaSectionIndex = 0; iCriteriaSectionIndex < CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList.Count; iCriteriaSectionIndex++)
+                    for (int iCriteriaAttributeIndex = 0; iCriteriaAttributeIndex < CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList.Count; iCriteriaAttributeIndex++)
                     {
                         // Field names are matched case-insensitively. The epoch value is turned
                         // into a yyyy/MM/dd string and compared as a literal against
                         // DATEOFJOINING.
-                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaSectionIndex].FieldName.ToLower() == "dateofjoining")
-                            vdateofjoining = o_ICommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaSectionIndex].FieldValue)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
-                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaSectionIndex].FieldName.ToLower() == "employeeid")
-                            vemployeeId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaSectionIndex].FieldValue);
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaAttributeIndex].FieldName.ToLower() == "dateofjoining")
+                            vdateofjoining = o_ICommonFunctionFrameDAL.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaAttributeIndex].FieldValue)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaAttributeIndex].FieldName.ToLower() == "employeeid")
+                            vemployeeId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[iCriteriaAttributeIndex].FieldValue);
 
                     }
                 }
