@@ -25,7 +25,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
 
         //-------------------------------------------------------------------------------------------------------
 
-        #region IGenericFrameDAL
+        #region IApplicantDAL
 
         /// <summary>
         /// Get SelectList Applicant List

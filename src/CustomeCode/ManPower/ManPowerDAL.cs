@@ -154,7 +154,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                 }
                 else if (Type == 1)
                 {
-                    #region Contract vs Posting Wise Report
+                    #region Contract vs Paid Days Report
 
                     StrQuery = @"Declare @ouid int
                 Declare @fromdate date
@@ -207,7 +207,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                 }
                 else
                 {
-                    #region Contract vs Posting Wise Report
+                    #region Contract vs Posting Bill Report
 
                     StrQuery = @"select
                  a.documentid as DocumentId,
