@@ -788,21 +788,21 @@ GROUP  BY A.TIMESHEETID,
                 // is replaced by the workflow STATUS of the first matching activiti row.
                 for (int i = 0; i < CrewTimesheetStatusDTOs.Count; i++)
                 {
-                    List<CrewTimesheetActivitiDTO> CrewTimesheetActivitiDTOss = CrewTimesheetActivitiDTOs.FindAll(DTO =>
+                    List<CrewTimesheetActivitiDTO> TimesheetActivitiDTOs = CrewTimesheetActivitiDTOs.FindAll(DTO =>
                     {
                         return DTO.OBJECTID == CrewTimesheetStatusDTOs[i].TimeSheetId.ToString();
                     });
-                    if (CrewTimesheetActivitiDTOss.Count > 0)
+                    if (TimesheetActivitiDTOs.Count > 0)
                     {
                         // Final states from the attendance row win over the workflow status. Only
                         // pending rows take the workflow value.
                         if (CrewTimesheetStatusDTOs[i].Status != "APPROVED" && CrewTimesheetStatusDTOs[i].Status != "REJECTED")
                         {
-                            CrewTimesheetStatusDTOs[i].Status = CrewTimesheetActivitiDTOss[0].STATUS;
+                            CrewTimesheetStatusDTOs[i].Status = TimesheetActivitiDTOs[0].STATUS;
                         }
                         // PROC_INST_ID_ must be numeric text here, or Convert.ToInt32 throws and
                         // the whole listing rolls back.
-                        CrewTimesheetStatusDTOs[i].PROC_INST_ID_ = Convert.ToInt32(CrewTimesheetActivitiDTOss[0].PROC_INST_ID_);
+                        CrewTimesheetStatusDTOs[i].PROC_INST_ID_ = Convert.ToInt32(TimesheetActivitiDTOs[0].PROC_INST_ID_);
                     }
                 }
 
@@ -1089,13 +1089,13 @@ order by a.slno
                     CrewApprovalListDTO.ApproverDateAndTime = CrewTimesheetActivitiDTOs[d].ACTIONDATEANDTIME;
                     // The level label is found by matching the user code to the approver codes. A
                     // user who appears in no rule detail gets an empty label.
-                    List<GcmDTO> GcmDTOss = GcmDTOs.FindAll(DTO =>
+                    List<GcmDTO> UserLabelGcmDTOs = GcmDTOs.FindAll(DTO =>
                     {
                         return DTO.GcmCode == Users[0].Code;
                     });
-                    if (GcmDTOss.Count > 0)
+                    if (UserLabelGcmDTOs.Count > 0)
                     {
-                        CrewApprovalListDTO.Label = GcmDTOss[0].GcmName;
+                        CrewApprovalListDTO.Label = UserLabelGcmDTOs[0].GcmName;
                     }
                     else
                     {
