@@ -17,9 +17,9 @@ namespace Evrenia.PayrollDAL.Poco
 		private string repaymentnumber;
 		private DateTime repaymentdate;
 		/// <summary>
-		/// The field is called advanceid but holds the whole Advance object, exposed as Advance.
+		/// The whole Advance object that this repayment is against, exposed as Advance.
 		/// </summary>
-		private Advance advanceid;
+		private Advance advance;
 		private double balanceinstallment;
 		private double amountrepaid;
 		private Evrenia.AccountsDAL.Poco.Instrument paymenttype;
@@ -69,8 +69,8 @@ namespace Evrenia.PayrollDAL.Poco
 		}
 		public virtual Advance Advance
 		{
-			get { return advanceid; }
-			set { advanceid = value; }
+			get { return advance; }
+			set { advance = value; }
 		}
 		public virtual double BalanceInstallment
 		{
