@@ -33,7 +33,7 @@ namespace Evrenia.PayrollDAL.Constant
         public static int DeleteEmployeeEventTypeId = -1399999969;
         #endregion Employee
 
-        #region code for AddtionDeduction
+        #region code for AdditionDeduction
 
         public static int SaveAdditionDeductionEventTypeId = -1399999966;
         public static int DeleteAdditionDeductionEventTypeId = -1399999965;
