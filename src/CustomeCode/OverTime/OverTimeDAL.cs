@@ -159,29 +159,29 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                         TimeSpan time = TimeSpan.FromMinutes(result[k].OverTimeDetailFactorHrs);
                         string str = time.ToString(@"hh\:mm");
 
-                        result[k].OverTimeCalFactorHrs = Convert.ToString(str);
+                        result[k].OverTimeCalFactorHrs = str;
 
                         TimeSpan time1 = TimeSpan.FromMinutes(result[k].OverTimeDetailDuration);
                         string str1 = time1.ToString(@"hh\:mm");
 
-                        result[k].OverTimeCalDuration = Convert.ToString(str1);
+                        result[k].OverTimeCalDuration = str1;
 
                         // FromTime and ToTime are minutes after midnight. For example, 570 becomes
                         // "09:30".
                         TimeSpan time2 = TimeSpan.FromMinutes(result[k].FromTime);
                         string str2 = time2.ToString(@"hh\:mm");
 
-                        result[k].CallFromTime = Convert.ToString(str2);
+                        result[k].CallFromTime = str2;
 
                         TimeSpan time3 = TimeSpan.FromMinutes(result[k].ToTime);
                         string str3 = time3.ToString(@"hh\:mm");
 
-                        result[k].CallToTime = Convert.ToString(str3);
+                        result[k].CallToTime = str3;
 
                         TimeSpan time4 = TimeSpan.FromMinutes(result[k].OverTimeDetailActualOTHours);
                         string str4 = time4.ToString(@"hh\:mm");
 
-                        result[k].OverTimeCalActualOTHours = Convert.ToString(str4);
+                        result[k].OverTimeCalActualOTHours = str4;
                     }
                     return result;
                 }
@@ -193,7 +193,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                     // The count path runs the same HQL through TotalCount and returns one DTO that
                     // holds only NumberOfRecords.
                     int iCount = objBPODAL.TotalCount(Hql, LoginDTO, false);
-                    objOverTimeReportDTO.NumberOfRecords = Convert.ToInt32(iCount);
+                    objOverTimeReportDTO.NumberOfRecords = iCount;
                     OverTimeReportDTO.Add(objOverTimeReportDTO);
                     return OverTimeReportDTO;
                 }
@@ -493,7 +493,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                     // The count path runs the same SQL through TotalCountSql. It returns a single
                     // DTO that carries only NumberOfRecords.
                     int iCount = objBaseDAL.TotalCountSql(Hql, LoginDTO, false);
-                    objOverTimeDailyDTO.NumberOfRecords = Convert.ToInt32(iCount);
+                    objOverTimeDailyDTO.NumberOfRecords = iCount;
                     OverTimeReportDTO.Add(objOverTimeDailyDTO);
                     if (OverTimeReportDTO.Count > 0)
                     {
@@ -504,97 +504,97 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                             // drops whole days, so 1500 minutes would show as 01:00.
                             TimeSpan t = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE1));
                             string answer = t.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime1 = Convert.ToString(answer); ;
+                            OverTimeReportDTO[i].DateTime1 = answer; ;
                             TimeSpan t1 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE2));
                             string answer1 = t1.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime2 = Convert.ToString(answer1);
+                            OverTimeReportDTO[i].DateTime2 = answer1;
                             TimeSpan t2 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE3));
                             string answer2 = t2.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime3 = Convert.ToString(answer2);
+                            OverTimeReportDTO[i].DateTime3 = answer2;
                             TimeSpan t3 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE4));
                             string answer3 = t3.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime4 = Convert.ToString(answer3);
+                            OverTimeReportDTO[i].DateTime4 = answer3;
                             TimeSpan t4 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE5));
                             string answer4 = t4.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime5 = Convert.ToString(answer4);
+                            OverTimeReportDTO[i].DateTime5 = answer4;
                             TimeSpan t5 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE6));
                             string answer5 = t5.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime6 = Convert.ToString(answer5);
+                            OverTimeReportDTO[i].DateTime6 = answer5;
                             TimeSpan t6 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE7));
                             string answer6 = t6.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime7 = Convert.ToString(answer6);
+                            OverTimeReportDTO[i].DateTime7 = answer6;
                             TimeSpan t7 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE8));
                             string answer7 = t7.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime8 = Convert.ToString(answer7);
+                            OverTimeReportDTO[i].DateTime8 = answer7;
                             TimeSpan t8 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE9));
                             string answer8 = t8.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime9 = Convert.ToString(answer8);
+                            OverTimeReportDTO[i].DateTime9 = answer8;
                             TimeSpan t9 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE10));
                             string answer9 = t9.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime10 = Convert.ToString(answer9);
+                            OverTimeReportDTO[i].DateTime10 = answer9;
                             TimeSpan t10 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE11));
                             string answer10 = t10.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime11 = Convert.ToString(answer10);
+                            OverTimeReportDTO[i].DateTime11 = answer10;
                             TimeSpan t11 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE12));
                             string answer11 = t11.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime12 = Convert.ToString(answer11);
+                            OverTimeReportDTO[i].DateTime12 = answer11;
                             TimeSpan t12 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE13));
                             string answer12 = t12.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime13 = Convert.ToString(answer12);
+                            OverTimeReportDTO[i].DateTime13 = answer12;
                             TimeSpan t13 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE14));
                             string answer13 = t13.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime14 = Convert.ToString(answer13);
+                            OverTimeReportDTO[i].DateTime14 = answer13;
                             TimeSpan t14 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE15));
                             string answer14 = t14.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime15 = Convert.ToString(answer14);
+                            OverTimeReportDTO[i].DateTime15 = answer14;
                             TimeSpan t15 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE16));
                             string answer15 = t15.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime16 = Convert.ToString(answer15);
+                            OverTimeReportDTO[i].DateTime16 = answer15;
                             TimeSpan t16 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE17));
                             string answer16 = t16.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime17 = Convert.ToString(answer16);
+                            OverTimeReportDTO[i].DateTime17 = answer16;
                             TimeSpan t17 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE18));
                             string answer17 = t17.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime18 = Convert.ToString(answer17);
+                            OverTimeReportDTO[i].DateTime18 = answer17;
                             TimeSpan t18 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE19));
                             string answer18 = t18.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime19 = Convert.ToString(answer18);
+                            OverTimeReportDTO[i].DateTime19 = answer18;
                             TimeSpan t19 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE20));
                             string answer19 = t19.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime20 = Convert.ToString(answer19);
+                            OverTimeReportDTO[i].DateTime20 = answer19;
                             TimeSpan t20 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE21));
                             string answer20 = t20.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime21 = Convert.ToString(answer20);
+                            OverTimeReportDTO[i].DateTime21 = answer20;
                             TimeSpan t21 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE22));
                             string answer21 = t21.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime22 = Convert.ToString(answer21);
+                            OverTimeReportDTO[i].DateTime22 = answer21;
                             TimeSpan t22 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE23));
                             string answer22 = t22.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime23 = Convert.ToString(answer22);
+                            OverTimeReportDTO[i].DateTime23 = answer22;
                             TimeSpan t23 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE24));
                             string answer23 = t23.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime24 = Convert.ToString(answer23);
+                            OverTimeReportDTO[i].DateTime24 = answer23;
                             TimeSpan t24 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE25));
                             string answer24 = t24.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime25 = Convert.ToString(answer24);
+                            OverTimeReportDTO[i].DateTime25 = answer24;
                             TimeSpan t25 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE26));
                             string answer25 = t25.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime26 = Convert.ToString(answer25);
+                            OverTimeReportDTO[i].DateTime26 = answer25;
                             TimeSpan t26 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE27));
                             string answer26 = t26.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime27 = Convert.ToString(answer26);
+                            OverTimeReportDTO[i].DateTime27 = answer26;
                             TimeSpan t27 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE28));
                             string answer27 = t27.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime28 = Convert.ToString(answer27);
+                            OverTimeReportDTO[i].DateTime28 = answer27;
                             TimeSpan t28 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE29));
                             string answer28 = t28.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime29 = Convert.ToString(answer28);
+                            OverTimeReportDTO[i].DateTime29 = answer28;
                             TimeSpan t29 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE3));
                             string answer29 = t29.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime30 = Convert.ToString(answer29);
+                            OverTimeReportDTO[i].DateTime30 = answer29;
                             TimeSpan t30 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE31));
                             string answer30 = t30.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime31 = Convert.ToString(answer30);
+                            OverTimeReportDTO[i].DateTime31 = answer30;
                         }
 
 
@@ -1133,7 +1133,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                     OverTimeDailyDTO objOverTimeDailyDTO = new OverTimeDailyDTO();
 
                     int iCount = objBaseDAL.TotalCountSql(Hql, LoginDTO, false);
-                    objOverTimeDailyDTO.NumberOfRecords = Convert.ToInt32(iCount);
+                    objOverTimeDailyDTO.NumberOfRecords = iCount;
                     OverTimeReportDTO.Add(objOverTimeDailyDTO);
                     if (OverTimeReportDTO.Count > 0)
                     {
@@ -1141,98 +1141,98 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                         {
                             TimeSpan t = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE1));
                             string answer = t.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime1 = Convert.ToString(answer);
+                            OverTimeReportDTO[i].DateTime1 = answer;
 
                             TimeSpan t1 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE2));
                             string answer1 = t1.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime2 = Convert.ToString(answer1);
+                            OverTimeReportDTO[i].DateTime2 = answer1;
                             TimeSpan t2 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE3));
                             string answer2 = t2.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime3 = Convert.ToString(answer2);
+                            OverTimeReportDTO[i].DateTime3 = answer2;
                             TimeSpan t3 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE4));
                             string answer3 = t3.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime4 = Convert.ToString(answer3);
+                            OverTimeReportDTO[i].DateTime4 = answer3;
                             TimeSpan t4 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE5));
                             string answer4 = t4.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime5 = Convert.ToString(answer4);
+                            OverTimeReportDTO[i].DateTime5 = answer4;
                             TimeSpan t5 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE6));
                             string answer5 = t5.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime6 = Convert.ToString(answer5);
+                            OverTimeReportDTO[i].DateTime6 = answer5;
                             TimeSpan t6 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE7));
                             string answer6 = t6.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime7 = Convert.ToString(answer6);
+                            OverTimeReportDTO[i].DateTime7 = answer6;
                             TimeSpan t7 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE8));
                             string answer7 = t7.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime8 = Convert.ToString(answer7);
+                            OverTimeReportDTO[i].DateTime8 = answer7;
                             TimeSpan t8 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE9));
                             string answer8 = t8.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime9 = Convert.ToString(answer8);
+                            OverTimeReportDTO[i].DateTime9 = answer8;
                             TimeSpan t9 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE10));
                             string answer9 = t9.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime10 = Convert.ToString(answer9);
+                            OverTimeReportDTO[i].DateTime10 = answer9;
                             TimeSpan t10 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE11));
                             string answer10 = t10.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime11 = Convert.ToString(answer10);
+                            OverTimeReportDTO[i].DateTime11 = answer10;
                             TimeSpan t11 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE12));
                             string answer11 = t11.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime12 = Convert.ToString(answer11);
+                            OverTimeReportDTO[i].DateTime12 = answer11;
                             TimeSpan t12 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE13));
                             string answer12 = t12.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime13 = Convert.ToString(answer12);
+                            OverTimeReportDTO[i].DateTime13 = answer12;
                             TimeSpan t13 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE14));
                             string answer13 = t13.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime14 = Convert.ToString(answer13);
+                            OverTimeReportDTO[i].DateTime14 = answer13;
                             TimeSpan t14 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE15));
                             string answer14 = t14.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime15 = Convert.ToString(answer14);
+                            OverTimeReportDTO[i].DateTime15 = answer14;
                             TimeSpan t15 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE16));
                             string answer15 = t15.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime16 = Convert.ToString(answer15);
+                            OverTimeReportDTO[i].DateTime16 = answer15;
                             TimeSpan t16 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE17));
                             string answer16 = t16.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime17 = Convert.ToString(answer16);
+                            OverTimeReportDTO[i].DateTime17 = answer16;
                             TimeSpan t17 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE18));
                             string answer17 = t17.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime18 = Convert.ToString(answer17);
+                            OverTimeReportDTO[i].DateTime18 = answer17;
                             TimeSpan t18 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE19));
                             string answer18 = t18.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime19 = Convert.ToString(answer18);
+                            OverTimeReportDTO[i].DateTime19 = answer18;
                             TimeSpan t19 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE20));
                             string answer19 = t19.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime20 = Convert.ToString(answer19);
+                            OverTimeReportDTO[i].DateTime20 = answer19;
                             TimeSpan t20 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE21));
                             string answer20 = t20.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime21 = Convert.ToString(answer20);
+                            OverTimeReportDTO[i].DateTime21 = answer20;
                             TimeSpan t21 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE22));
                             string answer21 = t21.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime22 = Convert.ToString(answer21);
+                            OverTimeReportDTO[i].DateTime22 = answer21;
                             TimeSpan t22 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE23));
                             string answer22 = t22.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime23 = Convert.ToString(answer22);
+                            OverTimeReportDTO[i].DateTime23 = answer22;
                             TimeSpan t23 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE24));
                             string answer23 = t23.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime24 = Convert.ToString(answer23);
+                            OverTimeReportDTO[i].DateTime24 = answer23;
                             TimeSpan t24 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE25));
                             string answer24 = t24.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime25 = Convert.ToString(answer24);
+                            OverTimeReportDTO[i].DateTime25 = answer24;
                             TimeSpan t25 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE26));
                             string answer25 = t25.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime26 = Convert.ToString(answer25);
+                            OverTimeReportDTO[i].DateTime26 = answer25;
                             TimeSpan t26 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE27));
                             string answer26 = t26.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime27 = Convert.ToString(answer26);
+                            OverTimeReportDTO[i].DateTime27 = answer26;
                             TimeSpan t27 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE28));
                             string answer27 = t27.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime28 = Convert.ToString(answer27);
+                            OverTimeReportDTO[i].DateTime28 = answer27;
                             TimeSpan t28 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE29));
                             string answer28 = t28.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime29 = Convert.ToString(answer28);
+                            OverTimeReportDTO[i].DateTime29 = answer28;
                             TimeSpan t29 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE3));
                             string answer29 = t29.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime30 = Convert.ToString(answer29);
+                            OverTimeReportDTO[i].DateTime30 = answer29;
                             TimeSpan t30 = TimeSpan.FromMinutes(Convert.ToInt16(OverTimeReportDTO[i].DATE31));
                             string answer30 = t30.ToString(@"hh\:mm");
-                            OverTimeReportDTO[i].DateTime31 = Convert.ToString(answer30);
+                            OverTimeReportDTO[i].DateTime31 = answer30;
                         }
 
                     }

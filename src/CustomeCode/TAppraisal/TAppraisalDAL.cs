@@ -217,7 +217,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                                     TAppraisalDetailDTO.MeasureName = UnqiueMeasures[l].MeasureName;
                                     TAppraisalDetailDTO.MeasureDescription = UnqiueMeasures[l].MeasureDescription;
                                     TAppraisalDetailDTO.LovId = -1;
-                                    TAppraisalDetailDTO.TAppraisalDetailParticulars = Convert.ToString("");
+                                    TAppraisalDetailDTO.TAppraisalDetailParticulars = "";
                                     TAppraisalDetailDTO.TAppraisalDetailScore = Convert.ToDouble(0);
 
 
@@ -669,7 +669,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                             TAppraisalEvalKRADTO.TAppraisalEvalKRAKRAGoalWeightedScore = Convert.ToDouble(UiqueKRADTOs[k].TAppraisalEvalKRAKRAGoalWeightedScore);
                             TAppraisalEvalKRADTO.TAppraisalEvalKRAKRAMeasureWeightedScore = Convert.ToDouble(UiqueKRADTOs[k].TAppraisalEvalKRAKRAMeasureWeightedScore);
 
-                            TAppraisalEvalKRADTO.NewKRAMeasaureWeightage = Convert.ToDecimal(UiqueKRADTOs[k].NewKRAMeasaureWeightage);
+                            TAppraisalEvalKRADTO.NewKRAMeasaureWeightage = UiqueKRADTOs[k].NewKRAMeasaureWeightage;
                             List<AppraisalEvaluatorDTO> KRAMeasures = EvaluatorKRAs.FindAll(DTO1 => DTO1.KRAId == UiqueKRADTOs[k].KRAId);
 
                             var UnqiueMeasures = KRAMeasures.
@@ -694,7 +694,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                                 TAppraisalDetailDTO.LovName = UnqiueMeasures[l].LovName;
                                 TAppraisalDetailDTO.LovTypeId = UnqiueMeasures[l].LOVTypeId;
 
-                                TAppraisalDetailDTO.TAppraisalDetailParticulars = Convert.ToString(UnqiueMeasures[l].TAppraisalDetailParticulars);
+                                TAppraisalDetailDTO.TAppraisalDetailParticulars = UnqiueMeasures[l].TAppraisalDetailParticulars;
                                 TAppraisalDetailDTO.TAppraisalDetailScore = Convert.ToDouble(UnqiueMeasures[l].TAppraisalDetailScore);
                                 TAppraisalDetailDTO.TAppraisalDetailWeightedScore = Convert.ToDouble(UnqiueMeasures[l].TAppraisalDetailWeightedScore);
                                 TAppraisalDetailDTO.NewMeasaureWeightage = UnqiueMeasures[l].NewMeasaureWeightage;

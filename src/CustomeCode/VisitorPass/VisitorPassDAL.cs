@@ -488,12 +488,12 @@ and visitorpass.visitortypeid=vt.gcmid
                         string result = "";
                         if (VisitorPassReportDTOList[i].VisitorPunchPunchOutTime != 0)
                         {
-                            TimeSpan duration = Convert.ToDateTime(VisitorPassReportDTOList[i].VisitorPunchPunchOutDate).Date.AddMinutes(Convert.ToDouble(VisitorPassReportDTOList[i].VisitorPunchPunchOutTime))
-                                - Convert.ToDateTime(VisitorPassReportDTOList[i].VisitorPunchPunchInDate).Date.AddMinutes(Convert.ToDouble(VisitorPassReportDTOList[i].VisitorPunchPunchInTime));
+                            TimeSpan duration = VisitorPassReportDTOList[i].VisitorPunchPunchOutDate.Date.AddMinutes(Convert.ToDouble(VisitorPassReportDTOList[i].VisitorPunchPunchOutTime))
+                                - VisitorPassReportDTOList[i].VisitorPunchPunchInDate.Date.AddMinutes(Convert.ToDouble(VisitorPassReportDTOList[i].VisitorPunchPunchInTime));
                             result = duration.ToString("hh\\:mm");
                         }
 
-                            VisitorPassReportDTOList[i].VisitorPassCalDuration =Convert.ToString(result);
+                            VisitorPassReportDTOList[i].VisitorPassCalDuration =result;
                     }
 
 
