@@ -379,7 +379,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             };
 
                 Query = CommonFunction.ChangedByNamedParam(Query, ParameterNames, ParameterValues);
-                TDSReturnList = (IList<TDSReturnDTO>)GenericDAO.ExceuteSelectQuery<TDSReturnDTO>(Query, LoginDTO, -1, -1);
+                TDSReturnList = GenericDAO.ExceuteSelectQuery<TDSReturnDTO>(Query, LoginDTO, -1, -1);
                 if (TDSReturnList.Count != 0)
                 {
                     TotalReturns = TDSReturnList.Count;
@@ -489,7 +489,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             };
 
                         SQL = CommonFunction.ChangedByNamedParam(SQL, ParameterNamesBatch, ParameterValuesBatch);
-                        TDSReturnBatchList = (IList<TDSReturnBatchDTO>)GenericDAO.ExceuteSelectQuery<TDSReturnBatchDTO>(SQL, LoginDTO, -1, -1);
+                        TDSReturnBatchList = GenericDAO.ExceuteSelectQuery<TDSReturnBatchDTO>(SQL, LoginDTO, -1, -1);
                         if (TDSReturnBatchList.Count != 0)
                         {
                             TotalBatches = TDSReturnBatchList.Count;
@@ -553,7 +553,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             };
 
                         SQL1 = CommonFunction.ChangedByNamedParam(SQL1, ParameterNameschallan, ParameterValueschallan);
-                        TDSReturnChallanList = (IList<TDSReturnChallanDTO>)GenericDAO.ExceuteSelectQuery<TDSReturnChallanDTO>
+                        TDSReturnChallanList = GenericDAO.ExceuteSelectQuery<TDSReturnChallanDTO>
                         (SQL1, LoginDTO, -1, -1);
                         if (TDSReturnChallanList.Count != 0)
                         {
@@ -614,7 +614,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             };
 
                         SQL2 = CommonFunction.ChangedByNamedParam(SQL2, ParameterNameschallanDetail, ParameterValueschallanDetail);
-                        TDSReturnEmployeeList = (IList<TDSReturnEmployeeDTO>)GenericDAO.ExceuteSelectQuery<TDSReturnEmployeeDTO>(SQL2, LoginDTO, -1, -1);
+                        TDSReturnEmployeeList = GenericDAO.ExceuteSelectQuery<TDSReturnEmployeeDTO>(SQL2, LoginDTO, -1, -1);
                         if (TDSReturnEmployeeList.Count != 0)
                         {
                             TotalEmployees = TDSReturnEmployeeList.Count;
@@ -726,7 +726,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             };
 
                         SQL3 = CommonFunction.ChangedByNamedParam(SQL3, ParameterNamesTDSSalaryDetail, ParameterValuesTDSSalaryDetail);
-                        TDSSalaryDetailList = (IList<TDSSalaryDetailDTO>)GenericDAO.ExceuteSelectQuery<TDSSalaryDetailDTO>(SQL3, LoginDTO, -1, -1);
+                        TDSSalaryDetailList = GenericDAO.ExceuteSelectQuery<TDSSalaryDetailDTO>(SQL3, LoginDTO, -1, -1);
                         if (TDSSalaryDetailList.Count != 0)
                         {
                             TotalSalaryDetails = TDSSalaryDetailList.Count;
@@ -764,7 +764,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             };
 
                         SQL4 = CommonFunction.ChangedByNamedParam(SQL4, ParameterNamesSection16A, ParameterValuesSection16A);
-                        TDSSection16AList = (IList<TDSSection16ADTO>)GenericDAO.ExceuteSelectQuery<TDSSection16ADTO>(SQL4, LoginDTO, -1, -1);
+                        TDSSection16AList = GenericDAO.ExceuteSelectQuery<TDSSection16ADTO>(SQL4, LoginDTO, -1, -1);
                         if (TDSSection16AList.Count != 0)
                         {
                             TotalSection16As = TDSSection16AList.Count;
@@ -802,7 +802,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             };
 
                         SQL5 = CommonFunction.ChangedByNamedParam(SQL5, ParameterNamesSection6A, ParameterValuesSection6A);
-                        TDSSection6AList = (IList<TDSSection6ADTO>)GenericDAO.ExceuteSelectQuery<TDSSection6ADTO>(SQL5, LoginDTO, -1, -1);
+                        TDSSection6AList = GenericDAO.ExceuteSelectQuery<TDSSection6ADTO>(SQL5, LoginDTO, -1, -1);
                         if (TDSSection6AList.Count != 0)
                         {
                             TotalSection6As = TDSSection6AList.Count;
@@ -1065,7 +1065,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             };
 
                                             SQL2 = CommonFunction.ChangedByNamedParam(SQL2, ParameterNameschallanDetails, ParameterValueschallanDetails);
-                                            TDSReturnEmployeeDetailsList = (IList<TDSReturnEmployeeDTO>)GenericDAO.ExceuteSelectQuery<TDSReturnEmployeeDTO>(SQL2, LoginDTO, -1, -1);
+                                            TDSReturnEmployeeDetailsList = GenericDAO.ExceuteSelectQuery<TDSReturnEmployeeDTO>(SQL2, LoginDTO, -1, -1);
 
                                             if (TDSReturnEmployeeDetailsList.Count > 0)
                                             {
@@ -1250,7 +1250,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                                     };
 
                                                     SQL3 = CommonFunction.ChangedByNamedParam(SQL3, ParameterNamesTDSSalaryDetailDetail, ParameterValuesTDSSalaryDetailDetail);
-                                                    TDSSalaryDetailDetailsList = (IList<TDSSalaryDetailDTO>)GenericDAO.ExceuteSelectQuery<TDSSalaryDetailDTO>(SQL3, LoginDTO, -1, -1);
+                                                    TDSSalaryDetailDetailsList = GenericDAO.ExceuteSelectQuery<TDSSalaryDetailDTO>(SQL3, LoginDTO, -1, -1);
 
                                                     if (TDSSalaryDetailDetailsList.Count > 0)
                                                     {
@@ -1398,7 +1398,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             };
 
                                                             SQL4 = CommonFunction.ChangedByNamedParam(SQL4, ParameterNamesTDSSection16ADetail, ParameterValuesTDSSection16ADetail);
-                                                            TDSSection16ADetailsList = (IList<TDSSection16ADTO>)GenericDAO.ExceuteSelectQuery<TDSSection16ADTO>(SQL4, LoginDTO, -1, -1);
+                                                            TDSSection16ADetailsList = GenericDAO.ExceuteSelectQuery<TDSSection16ADTO>(SQL4, LoginDTO, -1, -1);
 
                                                             // Section rows are keyed to the salary detail just
                                                             // inserted. tdssalarydetaillistid stays -1 only when
@@ -1461,7 +1461,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             };
 
                                                                 SQL5 = CommonFunction.ChangedByNamedParam(SQL5, ParameterNamesTDSSection6ADetail, ParameterValuesTDSSection6ADetail);
-                                                                TDSSection6ADetailsList = (IList<TDSSection6ADTO>)GenericDAO.ExceuteSelectQuery<TDSSection6ADTO>(SQL5, LoginDTO, -1, -1);
+                                                                TDSSection6ADetailsList = GenericDAO.ExceuteSelectQuery<TDSSection6ADTO>(SQL5, LoginDTO, -1, -1);
                                                                 if (TDSSection6ADetailsList.Count > 0)
                                                                 {
                                                                     for(int e=0;e<TDSSection6ADetailsList.Count; e++)

@@ -123,7 +123,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TimeSlip
                 List<TimeSlipReportDTO> TimeSlipReportDTOs;
                 // FirstNumber and MaxResult page the query. The totals worked out below cover only
                 // the rows on this page, not every slip the employee has.
-                TimeSlipReportDTOs = (List<TimeSlipReportDTO>)GenericDAL.GetDistinctFieldsFromEachTableQuery<TimeSlipReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                TimeSlipReportDTOs = GenericDAL.GetDistinctFieldsFromEachTableQuery<TimeSlipReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
 
                 for (int i = 0; i < TimeSlipReportDTOs.Count; i++)
                 {
@@ -326,7 +326,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TimeSlip
                    + (string.IsNullOrEmpty(TimesliptEmployeeName) ? "" : " or employee.EMPLOYEENAME like '%" + (TimesliptEmployeeName ?? "").Replace("'", "''") + "%'")
                    + ") and timeslip.TIMESLIPID<>-1  order by timeslip.TIMESLIPNUMBER desc";
 
-                IEnumerable<TimeSlipPicklistDTO> ToDoPicklistDTOs = (IEnumerable<TimeSlipPicklistDTO>)
+                IEnumerable<TimeSlipPicklistDTO> ToDoPicklistDTOs =
                 LazyGenericDAL.ExceuteSelectQueryEnum<TimeSlipPicklistDTO>(sql, LoginDTO, FirstNumber, MaxResult);
 
 
