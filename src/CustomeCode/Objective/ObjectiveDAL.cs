@@ -320,12 +320,12 @@ and a.TASKID =t.TASKID
                 else
                 {
                     List<ObjectiveListReportDTO> ObjectiveListReportDTO = new List<ObjectiveListReportDTO>();
-                    ObjectiveListReportDTO Thin = new ObjectiveListReportDTO();
+                    ObjectiveListReportDTO CountRow = new ObjectiveListReportDTO();
                     // Count mode returns a one-element list whose only content is NumberOfRecords,
                     // instead of a list of report rows.
                     Int32 TotalRecords = GenericFrameDAL.TotalCountSql(Sb.ToString(), LoginDTO, true);
-                    Thin.NumberOfRecords = TotalRecords;
-                    ObjectiveListReportDTO.Add(Thin);
+                    CountRow.NumberOfRecords = TotalRecords;
+                    ObjectiveListReportDTO.Add(CountRow);
                     StringPoolClass.StringPool.Pool.Return(Sb);                  
                     return ObjectiveListReportDTO;
                 }
@@ -596,10 +596,10 @@ and a.TASKID =t.TASKID
                 else
                 {
                     List<ObjectiveandGoalListDTO> ObjectivesandGoalListDTO = new List<ObjectiveandGoalListDTO>();
-                    ObjectiveandGoalListDTO Thin = new ObjectiveandGoalListDTO();
+                    ObjectiveandGoalListDTO CountRow = new ObjectiveandGoalListDTO();
                     Int32 TotalRecords = GenericFrameDAL.TotalCountSql(Sb.ToString(), LoginDTO, true);
-                    Thin.NumberOfRecords = TotalRecords;
-                    ObjectivesandGoalListDTO.Add(Thin);
+                    CountRow.NumberOfRecords = TotalRecords;
+                    ObjectivesandGoalListDTO.Add(CountRow);
                     StringPoolClass.StringPool.Pool.Return(Sb);
                     return ObjectivesandGoalListDTO;
                 }
@@ -854,20 +854,20 @@ and a.TASKID =t.TASKID
                 {
                     // The OKR report is not paged, and FirstNumber and MaxResult are not used in
                     // this method.
-                    List<OKRDetailReportDTO> ObjectiveGoalDTO = (List<OKRDetailReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<OKRDetailReportDTO>(Sb.ToString(), LoginDTO);
+                    List<OKRDetailReportDTO> OKRDetailReportDTOs = (List<OKRDetailReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<OKRDetailReportDTO>(Sb.ToString(), LoginDTO);
                     StringPoolClass.StringPool.Pool.Return(Sb);
                     GenericLazyLoadingFrameDAL.Commit();
-                    return ObjectiveGoalDTO;
+                    return OKRDetailReportDTOs;
                 }else
                 {
-                    List<OKRDetailReportDTO> ObjectiveGoalDTO = new List<OKRDetailReportDTO>();
-                    OKRDetailReportDTO Thin = new OKRDetailReportDTO();
+                    List<OKRDetailReportDTO> OKRDetailReportDTOs = new List<OKRDetailReportDTO>();
+                    OKRDetailReportDTO CountRow = new OKRDetailReportDTO();
                     // The third argument is false here, while the list reports pass true.
                     Int32 TotalRecords = GenericFrameDAL.TotalCountSql(Sb.ToString(), LoginDTO, false);
-                    Thin.NumberOfRecords = TotalRecords;
-                    ObjectiveGoalDTO.Add(Thin);
+                    CountRow.NumberOfRecords = TotalRecords;
+                    OKRDetailReportDTOs.Add(CountRow);
                     StringPoolClass.StringPool.Pool.Return(Sb);
-                    return ObjectiveGoalDTO;
+                    return OKRDetailReportDTOs;
                 }
             }
             catch (Exception exception)
@@ -995,10 +995,10 @@ and a.TASKID =t.TASKID
                 else
                 {
                     List<TargetVsActualReportDTO> TargetVsActualReportDTO = new List<TargetVsActualReportDTO>();
-                    TargetVsActualReportDTO Thin = new TargetVsActualReportDTO();
+                    TargetVsActualReportDTO CountRow = new TargetVsActualReportDTO();
                     Int32 TotalRecords = GenericFrameDAL.TotalCountSql(Sb.ToString(), LoginDTO, false);
-                    Thin.NumberOfRecords = TotalRecords;
-                    TargetVsActualReportDTO.Add(Thin);
+                    CountRow.NumberOfRecords = TotalRecords;
+                    TargetVsActualReportDTO.Add(CountRow);
                     StringPoolClass.StringPool.Pool.Return(Sb);
                     return TargetVsActualReportDTO;
                 }
