@@ -407,10 +407,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Policy
                     // This counts the rows already in #temp, so the total always agrees with the
                     // rows the paged select would return for the same criteria.
                     sql = "Select COUNT(*) from #temp";
-                    PolicyAmountBasedGradeDTO PolicyAmountBasedGradeDTN = new PolicyAmountBasedGradeDTO();
+                    PolicyAmountBasedGradeDTO PolicyAmountBasedGradeDTO = new PolicyAmountBasedGradeDTO();
                     int TotalCount = IGenericLazyLoadingDAL.TotalCountSql(sql, LoginDTO, true);
-                    PolicyAmountBasedGradeDTN.NumberOfRecords = TotalCount;
-                    GradeBasedPolicyDetailList.Add(PolicyAmountBasedGradeDTN);
+                    PolicyAmountBasedGradeDTO.NumberOfRecords = TotalCount;
+                    GradeBasedPolicyDetailList.Add(PolicyAmountBasedGradeDTO);
                 }
                 #endregion
 
@@ -731,18 +731,18 @@ and a.POLICYID =b.POLICYID
 
                 if (!Count)
                 {
-                    List<PolicyVersionReportPicklistDTO> PolicyVersionReportPicklistDTORList =
+                    List<PolicyVersionReportPicklistDTO> PolicyVersionReportPicklistDTOList =
                                 (List<PolicyVersionReportPicklistDTO>)IGenericLazyLoadingDAL.ExceuteSelectQuery<PolicyVersionReportPicklistDTO>
                                 (Sb.ToString(), LoginDTO, FirstNumber, MaxResult, null);
 
                     IGenericLazyLoadingDAL.Commit();
-                    return PolicyVersionReportPicklistDTORList;
+                    return PolicyVersionReportPicklistDTOList;
                 }
                 else
                 {
-                    List<PolicyVersionReportPicklistDTO> PolicyVersionReportPicklistDTORList =
+                    List<PolicyVersionReportPicklistDTO> PolicyVersionReportPicklistDTOList =
                                    new List<PolicyVersionReportPicklistDTO>();
-                    PolicyVersionReportPicklistDTO PolicyVersionReportPicklistDTOR = new PolicyVersionReportPicklistDTO();
+                    PolicyVersionReportPicklistDTO PolicyVersionReportPicklistDTO = new PolicyVersionReportPicklistDTO();
 
                     int TotalCount = IGenericLazyLoadingDAL.TotalCountSql(Sb.ToString(), LoginDTO, true);
                     // An empty result is reported as a count of 1, not 0, so callers always see at
@@ -751,11 +751,11 @@ and a.POLICYID =b.POLICYID
                     {
                         TotalCount = 1;
                     }
-                    PolicyVersionReportPicklistDTOR.NumberOfRecords = TotalCount;
-                    PolicyVersionReportPicklistDTORList.Add(PolicyVersionReportPicklistDTOR);
+                    PolicyVersionReportPicklistDTO.NumberOfRecords = TotalCount;
+                    PolicyVersionReportPicklistDTOList.Add(PolicyVersionReportPicklistDTO);
 
                     IGenericLazyLoadingDAL.Commit();
-                    return PolicyVersionReportPicklistDTORList;
+                    return PolicyVersionReportPicklistDTOList;
                 }
             }
             catch (Exception ex)
