@@ -35,12 +35,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
             ICommonFunctionFrameDAL CommonFunction = new CommonFunctionFrameDAL();
             try
             {
-                string DateForReliving = "";
-                DateForReliving = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy/M/d HH:mm:ss}", DateforReliving);
+                string DateForRelivingText = "";
+                DateForRelivingText = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy/M/d HH:mm:ss}", DateforReliving);
                 string HqlEmployee = "UPDATE Employee employee SET \r\n             employee.ESIStatus=2,\r\n             employee.ESIEndDate=':dateforreliving',\r\n             employee.PFStatus=2,\r\n             employee.PFEndDate=':dateforreliving',\r\n             employee.DateOfResignation=':dateforreliving'\r\n            where employee.Id=:employeeid \r\n";
 
                 string[] paramNames = new string[] { "employeeid", "dateforreliving" };
-                object[] paramValues = { EmployeeId, DateForReliving };
+                object[] paramValues = { EmployeeId, DateForRelivingText };
 
                 HqlEmployee = CommonFunction.ChangedByNamedParam(HqlEmployee, paramNames, paramValues);
                 GenericDal.ExceuteUpdateHqlQuery(HqlEmployee, LoginDTO);
@@ -262,8 +262,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
                 {
                     List<EmployeeClearenceReportDTO> RelievingEmployeeClearenceReportDTO = new List<EmployeeClearenceReportDTO>();
                     EmployeeClearenceReportDTO RowCountDTO = new EmployeeClearenceReportDTO();
-                    int Count1 = Generic.TotalCountSql(Hql, LoginDTO, false);
-                    RowCountDTO.NumberOfRecords = Count1;
+                    int TotalCount = Generic.TotalCountSql(Hql, LoginDTO, false);
+                    RowCountDTO.NumberOfRecords = TotalCount;
                     RelievingEmployeeClearenceReportDTO.Add(RowCountDTO);
 
                     Generic.Commit();
@@ -355,43 +355,43 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
                 }
                 if (CriteriaDTO != null)
                 {
-                    for (int SectionCounter = 0; SectionCounter < CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList.Count; SectionCounter++)
+                    for (int AttributesCounter = 0; AttributesCounter < CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList.Count; AttributesCounter++)
                     {
-                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldName.ToLower() == ("RelievingId").ToLower())
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldName.ToLower() == ("RelievingId").ToLower())
                         {
-                            RelievingId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue);
+                            RelievingId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldValue);
                         }
 
-                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldName.ToLower() == ("EmployeeId").ToLower())
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldName.ToLower() == ("EmployeeId").ToLower())
                         {
-                            EmployeeId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue);
+                            EmployeeId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldValue);
                         }
 
-                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldName.ToLower() == ("PayPeriodId").ToLower())
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldName.ToLower() == ("PayPeriodId").ToLower())
                         {
-                            PayPeriodId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue);
+                            PayPeriodId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldValue);
                         }
 
-                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldName.ToLower() == ("FromDocumentId").ToLower())
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldName.ToLower() == ("FromDocumentId").ToLower())
                         {
-                            FromDocumentId = Convert.ToString(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue));
+                            FromDocumentId = Convert.ToString(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldValue));
                         }
 
-                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldName.ToLower() == ("ToDocumentId").ToLower())
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldName.ToLower() == ("ToDocumentId").ToLower())
                         {
-                            ToDocumentId = Convert.ToString(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue));
+                            ToDocumentId = Convert.ToString(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldValue));
                         }
-                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldName.ToLower() == ("ReportType").ToLower())
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldName.ToLower() == ("ReportType").ToLower())
                         {
-                            ReportType = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue);
+                            ReportType = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldValue);
                         }
-                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldName.ToLower() == ("PeriodToDate").ToLower())
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldName.ToLower() == ("PeriodToDate").ToLower())
                         {
-                            PeriodToDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                            PeriodToDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
-                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldName.ToLower() == ("PeriodFromDate").ToLower())
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldName.ToLower() == ("PeriodFromDate").ToLower())
                         {
-                            PeriodFromDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[SectionCounter].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                            PeriodFromDate = CommonFunction.FromEpoch(Convert.ToInt64(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[AttributesCounter].FieldValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -496,9 +496,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
                 {
                     List<RelievingPrintingReportDTO> RelievingPrintingReportDTOs = new List<RelievingPrintingReportDTO>();
                     RelievingPrintingReportDTO RowCount = new RelievingPrintingReportDTO();
-                    int Count1 = Generic.TotalCountSql(Hql, LoginDTO);
+                    int TotalCount = Generic.TotalCountSql(Hql, LoginDTO);
                     Generic.Commit();
-                    string Val = Count1.ToString();
+                    string Val = TotalCount.ToString();
                     return Val;
                 }
 
