@@ -451,9 +451,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
 
 
                         //serilaize the new data
-                        String b = Common.SerializeJosn(jsonWithaddon);
+                        String ReportWithAddonJson = Common.SerializeJosn(jsonWithaddon);
                         Generic.Commit();
-                        return b;
+                        return ReportWithAddonJson;
                     }
 
                     // Type 2 merges the wage rule version addon columns, keyed on
@@ -467,17 +467,17 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
 
 
                     //Serialize the data 
-                    String c = Common.SerializeJosn(entity);
+                    String ReportJson = Common.SerializeJosn(entity);
                     Generic.Commit();
-                    return (c);
+                    return (ReportJson);
                 }
                 else
                 {
                     // The count path returns the number of rows of the same query.
-                    Int32 entity = Generic.TotalCountSql(Hql, LoginDTO);
+                    Int32 TotalCount = Generic.TotalCountSql(Hql, LoginDTO);
 
                     Generic.Commit();
-                    return (entity.ToString());
+                    return (TotalCount.ToString());
                 }
 
                 #endregion
@@ -619,11 +619,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
 
 
                 //serilaize the new data
-                String b = Common.SerializeJosn(jsonWithaddon);
+                String ReportWithAddonJson = Common.SerializeJosn(jsonWithaddon);
 
                 #endregion
 
-                return (b);
+                return (ReportWithAddonJson);
             }
             catch (Exception ex)
             {
@@ -1714,32 +1714,32 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                 //Data from Formula table
                 Evrenia.FrameworkDAL.Poco.Formula.Formula Entity = Generic.Get<Evrenia.FrameworkDAL.Poco.Formula.Formula>(FormulaId, LoginDTO);
 
-                String formulatype = "";
-                String finalformulatype = "";
+                String formulaExpression = "";
+                String billDaysExpression = "";
                 // Formula type 0 is a stored expression whose braces are turned into SQL
                 // parentheses. Type 1 calls a stored function name, with '' as the null default
                 // for data type 1 and 0 otherwise. Any other type sets BillDays to 0.
                 if (Entity.FormulaType == 0)
                 {
-                    formulatype = Entity.Expression;
-                    formulatype = formulatype.Replace("{", "(");
-                    formulatype = formulatype.Replace("}", ")");
-                    finalformulatype = "ISNULL(" + formulatype + ",0)\r\n";
+                    formulaExpression = Entity.Expression;
+                    formulaExpression = formulaExpression.Replace("{", "(");
+                    formulaExpression = formulaExpression.Replace("}", ")");
+                    billDaysExpression = "ISNULL(" + formulaExpression + ",0)\r\n";
                 }
                 else if (Entity.FormulaType == 1)
                 {
                     if (Entity.DataType == 1)
                     {
-                        finalformulatype = "ISNULL(" + Entity.FunctionName + ",'')\r\n";
+                        billDaysExpression = "ISNULL(" + Entity.FunctionName + ",'')\r\n";
                     }
                     else
                     {
-                        finalformulatype = "ISNULL(" + Entity.FunctionName + ",0)\r\n";
+                        billDaysExpression = "ISNULL(" + Entity.FunctionName + ",0)\r\n";
                     }
                 }
                 else
                 {
-                    finalformulatype = "0";
+                    billDaysExpression = "0";
                 }
 
 
@@ -1750,7 +1750,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                 // The update is limited to one OU and one pay period. With the default OUId and
                 // PayPeriodId of -1 it matches only rows that carry -1.
                 Hql = "UPDATE TMONTHLYATTENDANCE "
-                    +"SET BillDays =" + finalformulatype + " "
+                    +"SET BillDays =" + billDaysExpression + " "
                     +" FROM MEMPLOYEE,TMONTHLYATTENDANCEADDON "
                     +" WHERE 1=1 AND TMONTHLYATTENDANCE.MONTHLYATTENDANCEID=TMONTHLYATTENDANCEADDON.MONTHLYATTENDANCEID and " 
                     +" TMONTHLYATTENDANCE.EMPLOYEEID=MEMPLOYEE.EMPLOYEEID " 
@@ -2010,10 +2010,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
 
                     // The addon query reruns the same filters and the same paging, so its page has
                     // to cover the same versions as the main page for the merge to find matches.
-                    String b = GetAddonforServiceRule(PayPeriodId, entity, FirstNumber, MaxResult, CriteriaDTO, Generic, LoginDTO);
+                    String ReportWithAddonJson = GetAddonforServiceRule(PayPeriodId, entity, FirstNumber, MaxResult, CriteriaDTO, Generic, LoginDTO);
 
                     Generic.Commit();
-                    return (b);
+                    return (ReportWithAddonJson);
                 }
                 else
                 {
@@ -2193,11 +2193,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
 
 
                 //serilaize the new data
-                String b = Common.SerializeJosn(jsonWithaddon);
+                String ReportWithAddonJson = Common.SerializeJosn(jsonWithaddon);
 
                 #endregion
 
-                return (b);
+                return (ReportWithAddonJson);
             }
             catch (Exception ex)
             {
