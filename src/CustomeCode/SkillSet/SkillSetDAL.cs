@@ -52,13 +52,13 @@ namespace Evrenia.PayrollDAL.CustomeCode.SkillSet
                 }
                 else
                 {
-                    List<SkillSetPicklistDTO> oWCPicklistList = new List<SkillSetPicklistDTO>();
-                    SkillSetPicklistDTO oWCPicklistDTO = new SkillSetPicklistDTO();
+                    List<SkillSetPicklistDTO> oSkillSetPicklistList = new List<SkillSetPicklistDTO>();
+                    SkillSetPicklistDTO oSkillSetPicklistDTO = new SkillSetPicklistDTO();
                     var Number = oLazyLoadingFrameDAL.TotalCountSql(sSql, LoginDTO, true);
-                    oWCPicklistDTO.NumberOfRecords = Number;
-                    oWCPicklistList.Add(oWCPicklistDTO);
+                    oSkillSetPicklistDTO.NumberOfRecords = Number;
+                    oSkillSetPicklistList.Add(oSkillSetPicklistDTO);
                     oLazyLoadingFrameDAL.Commit();
-                    return oWCPicklistList;
+                    return oSkillSetPicklistList;
                 }
             }
             catch (Exception e)
