@@ -1008,7 +1008,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
             try
             {
                 string sql = " ";
-                string ParamValue = "0";
+                string ReportType = "0";
 
                 #region CriteriaDTO
                 // The report type is read from the first section only, and a missing section list
@@ -1028,7 +1028,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                 {
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "appraisalreporttype")
                     {
-                        ParamValue = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
+                        ReportType = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldValue);
                     }
                 }
                 #endregion
@@ -1036,7 +1036,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                 #region BigIf
 
                 #region AppraisalOverallScoreReport
-                if (ParamValue == "0")
+                if (ReportType == "0")
                 {
                     sql = @"select 
            --Appraisal
@@ -1197,7 +1197,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                 #endregion
 
                 #region AppraisalOverallListReport
-                if (ParamValue == "1")
+                if (ReportType == "1")
                 {
                     sql = @"select 
                 tapp.OVERALLMEASURESCORE as OverAllMeasureScore,
@@ -1272,7 +1272,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
 
                 #region AppraisalOverallListWithGoallReport
 
-                if (ParamValue == "2")
+                if (ReportType == "2")
                 {
                     sql = @"select 
                    tapp.OVERALLMEASURESCORE as OverAllMeasureScore,
@@ -1366,7 +1366,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                 // reflects ungrouped rows.
                 if (!Count)
                 {
-                    if (ParamValue == "0")
+                    if (ReportType == "0")
                     {
                         sql += @"order by apptype.APPRAISALTYPECODE,dept.departmentname,emp.EMPLOYEECODE,evaluator.EMPLOYEECODE
 ";
@@ -1374,7 +1374,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                     #endregion
 
                     #region AppraisalOverallListReportOrder
-                    if (ParamValue == "1")
+                    if (ReportType == "1")
                     {
                         // The grouped columns must match the non-aggregated select list of report
                         // "1" exactly, or the database rejects the query.
@@ -1388,7 +1388,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                     #endregion
 
                     #region AppraisalOverallListWithGoallReportOrder
-                    if (ParamValue == "2")
+                    if (ReportType == "2")
                     {
                         // These columns must track the non-aggregated select list of report "2",
                         // since it sums the weightage and max-score terms.
@@ -1405,8 +1405,8 @@ appplan.ENTRYFROM,appplan.ENTRYTO ,taaevalkra.KRAMEASUREWEIGHTEDSCORE,taaevalkra
                 // No query here contains :appraisalreporttype, so this substitution leaves the SQL
                 // unchanged.
                 string[] ParamName = { "appraisalreporttype" };
-                object[] ParamValue1 = { ParamValue };
-                sql = commonFunctionFrameDAL.ChangedByNamedParam(sql, ParamName, ParamValue1);
+                object[] ParamValue = { ReportType };
+                sql = commonFunctionFrameDAL.ChangedByNamedParam(sql, ParamName, ParamValue);
 
                 #region List
                 if (!Count)
