@@ -110,27 +110,27 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
 
                 // Rows are reduced to one per employee. The first row supplies the appraisal ID
                 // used below.
-                var UiqueAppraisalDTOs = AppraisalLoadDTOs.
+                var UniqueAppraisalDTOs = AppraisalLoadDTOs.
                   GroupBy(EmployeeRecords => new { EmployeeRecords.EmployeeId }).
                   Select(EmployeeRecords => EmployeeRecords.First()).
                   ToList();
 
 
-                for (int i = 0; i < UiqueAppraisalDTOs.Count; i++)
+                for (int i = 0; i < UniqueAppraisalDTOs.Count; i++)
                 {
                     // Only employees with no appraisal record under this plan (AppraisalId 0, from
                     // the ISNULL) get a new blank appraisal built.
-                    if (UiqueAppraisalDTOs[i].AppraisalId == 0)
+                    if (UniqueAppraisalDTOs[i].AppraisalId == 0)
                     {
                         TAppraisalDTO TAppraisalDTO = new TAppraisalDTO();
 
                         TAppraisalDTO.TAppraisalId = 0;
-                        TAppraisalDTO.AppraisalPlanId = UiqueAppraisalDTOs[i].AppraisalPlanId;
-                        TAppraisalDTO.AppraisalPlanDescription = UiqueAppraisalDTOs[i].AppraisalPlanDescription;
-                        TAppraisalDTO.AppraisalPlanName = UiqueAppraisalDTOs[i].AppraisalPlanName;
-                        TAppraisalDTO.EmployeeId = UiqueAppraisalDTOs[i].EmployeeId;
-                        TAppraisalDTO.EmployeeCode = UiqueAppraisalDTOs[i].EmployeeCode;
-                        TAppraisalDTO.EmployeeName = UiqueAppraisalDTOs[i].EmployeeName;
+                        TAppraisalDTO.AppraisalPlanId = UniqueAppraisalDTOs[i].AppraisalPlanId;
+                        TAppraisalDTO.AppraisalPlanDescription = UniqueAppraisalDTOs[i].AppraisalPlanDescription;
+                        TAppraisalDTO.AppraisalPlanName = UniqueAppraisalDTOs[i].AppraisalPlanName;
+                        TAppraisalDTO.EmployeeId = UniqueAppraisalDTOs[i].EmployeeId;
+                        TAppraisalDTO.EmployeeCode = UniqueAppraisalDTOs[i].EmployeeCode;
+                        TAppraisalDTO.EmployeeName = UniqueAppraisalDTOs[i].EmployeeName;
                         TAppraisalDTO.TAppraisalOverAllGoalScore = Convert.ToDouble(0);
                         TAppraisalDTO.TAppraisalOverAllMeasureScore = Convert.ToDouble(0);
                         TAppraisalDTO.TAppraisalEvalRemarks = "";
@@ -147,9 +147,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                         TAppraisalDTO.TAppraisalStatus = 1;
                         TAppraisalDTO.TAppraisalVersion = 1;
 
-                        List<AppraisalLoadDTO> EmployeEvaluators = AppraisalLoadDTOs.FindAll(DTO1 => DTO1.EmployeeId == UiqueAppraisalDTOs[i].EmployeeId);
+                        List<AppraisalLoadDTO> EmployeeEvaluators = AppraisalLoadDTOs.FindAll(DTO1 => DTO1.EmployeeId == UniqueAppraisalDTOs[i].EmployeeId);
 
-                        var UniqueEvaluator = EmployeEvaluators.
+                        var UniqueEvaluator = EmployeeEvaluators.
                               GroupBy(EmployeeRecords => new { EmployeeRecords.EvaluatorId }).
                               Select(EmployeeRecords => EmployeeRecords.First()).
                               ToList();
@@ -180,42 +180,42 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                             // of their KRAs, and measures are likewise matched only on KRAId.
                             List<AppraisalLoadDTO> EvaluatorKRAs = AppraisalLoadDTOs.FindAll(DTO1 => DTO1.EvaluatorId == UniqueEvaluator[j].EvaluatorId);
 
-                            var UiqueKRADTOs = EvaluatorKRAs.
+                            var UniqueKRADTOs = EvaluatorKRAs.
                               GroupBy(EmployeeRecords => new { EmployeeRecords.KRAId }).
                               Select(EmployeeRecords => EmployeeRecords.First()).
                               ToList();
 
                             List<TAppraisalEvalKRADTO> TAppraisalEvalKRADTOs = new List<TAppraisalEvalKRADTO>();
 
-                            for (int k = 0; k < UiqueKRADTOs.Count; k++)
+                            for (int k = 0; k < UniqueKRADTOs.Count; k++)
                             {
                                 TAppraisalEvalKRADTO TAppraisalEvalKRADTO = new TAppraisalEvalKRADTO();
                                 TAppraisalEvalKRADTO.TAppraisalEvalKRAId = 0;
                                 TAppraisalEvalKRADTO.TAppraisalEvalId = 0;
                                 TAppraisalEvalKRADTO.TAppraisalEvalKRASlno = Convert.ToInt16(k + 1);
-                                TAppraisalEvalKRADTO.KRAId = UiqueKRADTOs[k].KRAId;
+                                TAppraisalEvalKRADTO.KRAId = UniqueKRADTOs[k].KRAId;
 
-                                TAppraisalEvalKRADTO.KRAName = UiqueKRADTOs[k].KRAName;
-                                TAppraisalEvalKRADTO.KRADescription = UiqueKRADTOs[k].KRADescription;
+                                TAppraisalEvalKRADTO.KRAName = UniqueKRADTOs[k].KRAName;
+                                TAppraisalEvalKRADTO.KRADescription = UniqueKRADTOs[k].KRADescription;
                                 TAppraisalEvalKRADTO.TAppraisalEvalKRAKRAGoalWeightedScore = Convert.ToDouble(0);
                                 TAppraisalEvalKRADTO.TAppraisalEvalKRAKRAMeasureWeightedScore = Convert.ToDouble(0);
 
-                                List<AppraisalLoadDTO> KRAMeasures = AppraisalLoadDTOs.FindAll(DTO1 => DTO1.KRAId == UiqueKRADTOs[k].KRAId);
+                                List<AppraisalLoadDTO> KRAMeasures = AppraisalLoadDTOs.FindAll(DTO1 => DTO1.KRAId == UniqueKRADTOs[k].KRAId);
 
-                                var UnqiueMeasures = KRAMeasures.
+                                var UniqueMeasures = KRAMeasures.
                                 GroupBy(EmployeeRecords => new { EmployeeRecords.MeasureId }).
                                 Select(EmployeeRecords => EmployeeRecords.First()).
                                 ToList();
 
                                 List<TAppraisalDetailDTO> TAppraisalDetailDTOs = new List<TAppraisalDetailDTO>();
-                                for (int l = 0; l < UnqiueMeasures.Count; l++)
+                                for (int l = 0; l < UniqueMeasures.Count; l++)
                                 {
                                     TAppraisalDetailDTO TAppraisalDetailDTO = new TAppraisalDetailDTO();
                                     TAppraisalDetailDTO.TAppraisalDetailId = 0;
                                     TAppraisalDetailDTO.TAppraisalDetailSlno = Convert.ToInt16(l + 1);
-                                    TAppraisalDetailDTO.MeasureId = UnqiueMeasures[l].MeasureId;
-                                    TAppraisalDetailDTO.MeasureName = UnqiueMeasures[l].MeasureName;
-                                    TAppraisalDetailDTO.MeasureDescription = UnqiueMeasures[l].MeasureDescription;
+                                    TAppraisalDetailDTO.MeasureId = UniqueMeasures[l].MeasureId;
+                                    TAppraisalDetailDTO.MeasureName = UniqueMeasures[l].MeasureName;
+                                    TAppraisalDetailDTO.MeasureDescription = UniqueMeasures[l].MeasureDescription;
                                     TAppraisalDetailDTO.LovId = -1;
                                     TAppraisalDetailDTO.TAppraisalDetailParticulars = "";
                                     TAppraisalDetailDTO.TAppraisalDetailScore = Convert.ToDouble(0);
@@ -571,52 +571,52 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                 // Results are flattened one row per measure. Grouping by appraisal, then
                 // evaluator, KRA and measure, and taking the first row of each group, rebuilds the
                 // nested tree.
-                var UiqueAppraisalDTOs = AppraisalEvaluatorDTOs.
+                var UniqueAppraisalDTOs = AppraisalEvaluatorDTOs.
                   GroupBy(EmployeeRecords => new { EmployeeRecords.TAppraisalId }).
                   Select(EmployeeRecords => EmployeeRecords.First()).
                   ToList();
 
 
-                for (int i = 0; i < UiqueAppraisalDTOs.Count; i++)
+                for (int i = 0; i < UniqueAppraisalDTOs.Count; i++)
                 {
                     TAppraisalDTO TAppraisalDTO = new TAppraisalDTO();
-                    TAppraisalDTO.TAppraisalId = UiqueAppraisalDTOs[i].TAppraisalId;
-                    TAppraisalDTO.AppraisalPlanId = UiqueAppraisalDTOs[i].AppraisalPlanId;
-                    TAppraisalDTO.AppraisalPlanDescription = UiqueAppraisalDTOs[i].AppraisalPlanDescription;
-                    TAppraisalDTO.AppraisalPlanName = UiqueAppraisalDTOs[i].AppraisalPlanName;
-                    TAppraisalDTO.EmployeeId = UiqueAppraisalDTOs[i].EmployeeId;
-                    TAppraisalDTO.EmployeeCode = UiqueAppraisalDTOs[i].EmployeeCode;
-                    TAppraisalDTO.EmployeeName = UiqueAppraisalDTOs[i].EmployeeName;
-                    TAppraisalDTO.TAppraisalOverAllGoalScore = Convert.ToDouble(UiqueAppraisalDTOs[i].TAppraisalOverAllGoalScore);
-                    TAppraisalDTO.TAppraisalOverAllMeasureScore = Convert.ToDouble(UiqueAppraisalDTOs[i].TAppraisalOverAllMeasureScore);
-                    TAppraisalDTO.TAppraisalEvalRemarks = UiqueAppraisalDTOs[i].TAppraisalEvalRemarks;
-                    TAppraisalDTO.ToDesignationId = UiqueAppraisalDTOs[i].ToDesignationId;
-                    TAppraisalDTO.ToDesignationCode = UiqueAppraisalDTOs[i].ToDesignationCode;
-                    TAppraisalDTO.ToDesignationName = UiqueAppraisalDTOs[i].ToDesignationName;
-                    TAppraisalDTO.ToGradeId = UiqueAppraisalDTOs[i].ToGradeId;
-                    TAppraisalDTO.ToGradeCode = UiqueAppraisalDTOs[i].ToGradeCode;
-                    TAppraisalDTO.ToGradeName = UiqueAppraisalDTOs[i].ToGradeName;
-                    TAppraisalDTO.TAppraisalPercentIncrease = Convert.ToDouble(UiqueAppraisalDTOs[i].TAppraisalPercentIncrease);
-                    TAppraisalDTO.TAppraisalAmountIncrease = Convert.ToDouble(UiqueAppraisalDTOs[i].TAppraisalAmountIncrease);
-                    TAppraisalDTO.TAppraisalCreatedById = UiqueAppraisalDTOs[i].TAppraisalCreatedById;
-                    TAppraisalDTO.TAppraisalCreatedOn = UiqueAppraisalDTOs[i].TAppraisalCreatedOn;
-                    TAppraisalDTO.TAppraisalModifiedById = UiqueAppraisalDTOs[i].TAppraisalModifiedById;
-                    TAppraisalDTO.TAppraisalModifiedOn = UiqueAppraisalDTOs[i].TAppraisalModifiedOn;
-                    TAppraisalDTO.TAppraisalStatus = UiqueAppraisalDTOs[i].TAppraisalStatus;
-                    TAppraisalDTO.TAppraisalVersion = UiqueAppraisalDTOs[i].TAppraisalVersion;
-                    TAppraisalDTO.AppraisalTypeCode = UiqueAppraisalDTOs[i].AppraisalTypeCode;
-                    TAppraisalDTO.AppraisalTypeName = UiqueAppraisalDTOs[i].AppraisalTypeName;
+                    TAppraisalDTO.TAppraisalId = UniqueAppraisalDTOs[i].TAppraisalId;
+                    TAppraisalDTO.AppraisalPlanId = UniqueAppraisalDTOs[i].AppraisalPlanId;
+                    TAppraisalDTO.AppraisalPlanDescription = UniqueAppraisalDTOs[i].AppraisalPlanDescription;
+                    TAppraisalDTO.AppraisalPlanName = UniqueAppraisalDTOs[i].AppraisalPlanName;
+                    TAppraisalDTO.EmployeeId = UniqueAppraisalDTOs[i].EmployeeId;
+                    TAppraisalDTO.EmployeeCode = UniqueAppraisalDTOs[i].EmployeeCode;
+                    TAppraisalDTO.EmployeeName = UniqueAppraisalDTOs[i].EmployeeName;
+                    TAppraisalDTO.TAppraisalOverAllGoalScore = Convert.ToDouble(UniqueAppraisalDTOs[i].TAppraisalOverAllGoalScore);
+                    TAppraisalDTO.TAppraisalOverAllMeasureScore = Convert.ToDouble(UniqueAppraisalDTOs[i].TAppraisalOverAllMeasureScore);
+                    TAppraisalDTO.TAppraisalEvalRemarks = UniqueAppraisalDTOs[i].TAppraisalEvalRemarks;
+                    TAppraisalDTO.ToDesignationId = UniqueAppraisalDTOs[i].ToDesignationId;
+                    TAppraisalDTO.ToDesignationCode = UniqueAppraisalDTOs[i].ToDesignationCode;
+                    TAppraisalDTO.ToDesignationName = UniqueAppraisalDTOs[i].ToDesignationName;
+                    TAppraisalDTO.ToGradeId = UniqueAppraisalDTOs[i].ToGradeId;
+                    TAppraisalDTO.ToGradeCode = UniqueAppraisalDTOs[i].ToGradeCode;
+                    TAppraisalDTO.ToGradeName = UniqueAppraisalDTOs[i].ToGradeName;
+                    TAppraisalDTO.TAppraisalPercentIncrease = Convert.ToDouble(UniqueAppraisalDTOs[i].TAppraisalPercentIncrease);
+                    TAppraisalDTO.TAppraisalAmountIncrease = Convert.ToDouble(UniqueAppraisalDTOs[i].TAppraisalAmountIncrease);
+                    TAppraisalDTO.TAppraisalCreatedById = UniqueAppraisalDTOs[i].TAppraisalCreatedById;
+                    TAppraisalDTO.TAppraisalCreatedOn = UniqueAppraisalDTOs[i].TAppraisalCreatedOn;
+                    TAppraisalDTO.TAppraisalModifiedById = UniqueAppraisalDTOs[i].TAppraisalModifiedById;
+                    TAppraisalDTO.TAppraisalModifiedOn = UniqueAppraisalDTOs[i].TAppraisalModifiedOn;
+                    TAppraisalDTO.TAppraisalStatus = UniqueAppraisalDTOs[i].TAppraisalStatus;
+                    TAppraisalDTO.TAppraisalVersion = UniqueAppraisalDTOs[i].TAppraisalVersion;
+                    TAppraisalDTO.AppraisalTypeCode = UniqueAppraisalDTOs[i].AppraisalTypeCode;
+                    TAppraisalDTO.AppraisalTypeName = UniqueAppraisalDTOs[i].AppraisalTypeName;
 
-                    TAppraisalDTO.DesignationCode = UiqueAppraisalDTOs[i].DesignationCode;
-                    TAppraisalDTO.DesignationName = UiqueAppraisalDTOs[i].DesignationName;
-                    TAppraisalDTO.DepartmentCode = UiqueAppraisalDTOs[i].DepartmentCode;
-                    TAppraisalDTO.DepartmentName = UiqueAppraisalDTOs[i].DepartmentName;
-                    TAppraisalDTO.AppraisalPlanPerformanceFrom = UiqueAppraisalDTOs[i].AppraisalPlanPerformanceFrom;
-                    TAppraisalDTO.AppraisalPlanPerformanceTo = UiqueAppraisalDTOs[i].AppraisalPlanPerformanceTo;
-                    TAppraisalDTO.AppraisalPlanEntryFrom = UiqueAppraisalDTOs[i].AppraisalPlanEntryFrom;
-                    TAppraisalDTO.AppraisalPlanEntryTo = UiqueAppraisalDTOs[i].AppraisalPlanEntryTo;
+                    TAppraisalDTO.DesignationCode = UniqueAppraisalDTOs[i].DesignationCode;
+                    TAppraisalDTO.DesignationName = UniqueAppraisalDTOs[i].DesignationName;
+                    TAppraisalDTO.DepartmentCode = UniqueAppraisalDTOs[i].DepartmentCode;
+                    TAppraisalDTO.DepartmentName = UniqueAppraisalDTOs[i].DepartmentName;
+                    TAppraisalDTO.AppraisalPlanPerformanceFrom = UniqueAppraisalDTOs[i].AppraisalPlanPerformanceFrom;
+                    TAppraisalDTO.AppraisalPlanPerformanceTo = UniqueAppraisalDTOs[i].AppraisalPlanPerformanceTo;
+                    TAppraisalDTO.AppraisalPlanEntryFrom = UniqueAppraisalDTOs[i].AppraisalPlanEntryFrom;
+                    TAppraisalDTO.AppraisalPlanEntryTo = UniqueAppraisalDTOs[i].AppraisalPlanEntryTo;
 
-                    List<AppraisalEvaluatorDTO> AppraisalEvaluators = AppraisalEvaluatorDTOs.FindAll(DTO1 => DTO1.TAppraisalId == UiqueAppraisalDTOs[i].TAppraisalId);
+                    List<AppraisalEvaluatorDTO> AppraisalEvaluators = AppraisalEvaluatorDTOs.FindAll(DTO1 => DTO1.TAppraisalId == UniqueAppraisalDTOs[i].TAppraisalId);
 
                     var UniqueEvaluator = AppraisalEvaluators.
                           GroupBy(EmployeeRecords => new { EmployeeRecords.EvaluatorId }).
@@ -649,55 +649,55 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
 
                         List<AppraisalEvaluatorDTO> EvaluatorKRAs = AppraisalEvaluators.FindAll(DTO1 => DTO1.EvaluatorId == UniqueEvaluator[j].EvaluatorId);
 
-                        var UiqueKRADTOs = EvaluatorKRAs.
+                        var UniqueKRADTOs = EvaluatorKRAs.
                           GroupBy(EmployeeRecords => new { EmployeeRecords.KRAId }).
                           Select(EmployeeRecords => EmployeeRecords.First()).
                           ToList();
 
                         List<TAppraisalEvalKRADTO> TAppraisalEvalKRADTOs = new List<TAppraisalEvalKRADTO>();
 
-                        for (int k = 0; k < UiqueKRADTOs.Count; k++)
+                        for (int k = 0; k < UniqueKRADTOs.Count; k++)
                         {
                             TAppraisalEvalKRADTO TAppraisalEvalKRADTO = new TAppraisalEvalKRADTO();
-                            TAppraisalEvalKRADTO.TAppraisalEvalKRAId = UiqueKRADTOs[k].TAppraisalEvalKRAId;
-                            TAppraisalEvalKRADTO.TAppraisalEvalId = UiqueKRADTOs[k].TAppraisalEvalId;
-                            TAppraisalEvalKRADTO.TAppraisalEvalKRASlno = UiqueKRADTOs[k].TAppraisalEvalKRASlno;
-                            TAppraisalEvalKRADTO.KRAId = UiqueKRADTOs[k].KRAId;
+                            TAppraisalEvalKRADTO.TAppraisalEvalKRAId = UniqueKRADTOs[k].TAppraisalEvalKRAId;
+                            TAppraisalEvalKRADTO.TAppraisalEvalId = UniqueKRADTOs[k].TAppraisalEvalId;
+                            TAppraisalEvalKRADTO.TAppraisalEvalKRASlno = UniqueKRADTOs[k].TAppraisalEvalKRASlno;
+                            TAppraisalEvalKRADTO.KRAId = UniqueKRADTOs[k].KRAId;
 
-                            TAppraisalEvalKRADTO.KRAName = UiqueKRADTOs[k].KRAName;
-                            TAppraisalEvalKRADTO.KRADescription = UiqueKRADTOs[k].KRADescription;
-                            TAppraisalEvalKRADTO.TAppraisalEvalKRAKRAGoalWeightedScore = Convert.ToDouble(UiqueKRADTOs[k].TAppraisalEvalKRAKRAGoalWeightedScore);
-                            TAppraisalEvalKRADTO.TAppraisalEvalKRAKRAMeasureWeightedScore = Convert.ToDouble(UiqueKRADTOs[k].TAppraisalEvalKRAKRAMeasureWeightedScore);
+                            TAppraisalEvalKRADTO.KRAName = UniqueKRADTOs[k].KRAName;
+                            TAppraisalEvalKRADTO.KRADescription = UniqueKRADTOs[k].KRADescription;
+                            TAppraisalEvalKRADTO.TAppraisalEvalKRAKRAGoalWeightedScore = Convert.ToDouble(UniqueKRADTOs[k].TAppraisalEvalKRAKRAGoalWeightedScore);
+                            TAppraisalEvalKRADTO.TAppraisalEvalKRAKRAMeasureWeightedScore = Convert.ToDouble(UniqueKRADTOs[k].TAppraisalEvalKRAKRAMeasureWeightedScore);
 
-                            TAppraisalEvalKRADTO.NewKRAMeasaureWeightage = UiqueKRADTOs[k].NewKRAMeasaureWeightage;
-                            List<AppraisalEvaluatorDTO> KRAMeasures = EvaluatorKRAs.FindAll(DTO1 => DTO1.KRAId == UiqueKRADTOs[k].KRAId);
+                            TAppraisalEvalKRADTO.NewKRAMeasaureWeightage = UniqueKRADTOs[k].NewKRAMeasaureWeightage;
+                            List<AppraisalEvaluatorDTO> KRAMeasures = EvaluatorKRAs.FindAll(DTO1 => DTO1.KRAId == UniqueKRADTOs[k].KRAId);
 
-                            var UnqiueMeasures = KRAMeasures.
+                            var UniqueMeasures = KRAMeasures.
                               GroupBy(EmployeeRecords => new { EmployeeRecords.MeasureId }).
                               Select(EmployeeRecords => EmployeeRecords.First()).
                               ToList();
 
                             List<TAppraisalDetailDTO> TAppraisalDetailDTOs = new List<TAppraisalDetailDTO>();
 
-                            for (int l = 0; l < UnqiueMeasures.Count; l++)
+                            for (int l = 0; l < UniqueMeasures.Count; l++)
                             {
                                 TAppraisalDetailDTO TAppraisalDetailDTO = new TAppraisalDetailDTO();
-                                TAppraisalDetailDTO.TAppraisalDetailId = UnqiueMeasures[l].TAppraisalDetailId;
-                                TAppraisalDetailDTO.TAppraisalEvalKRAId = UnqiueMeasures[l].TAppraisalEvalKRAId;
-                                TAppraisalDetailDTO.TAppraisalDetailSlno = UnqiueMeasures[l].TAppraisalDetailSlno;
-                                TAppraisalDetailDTO.MeasureId = UnqiueMeasures[l].MeasureId;
-                                TAppraisalDetailDTO.MeasureName = UnqiueMeasures[l].MeasureName;
-                                TAppraisalDetailDTO.MeasureDescription = UnqiueMeasures[l].MeasureDescription;
-                                TAppraisalDetailDTO.LovId = UnqiueMeasures[l].LovId;
-                                TAppraisalDetailDTO.LovCode = UnqiueMeasures[l].LovCode;
+                                TAppraisalDetailDTO.TAppraisalDetailId = UniqueMeasures[l].TAppraisalDetailId;
+                                TAppraisalDetailDTO.TAppraisalEvalKRAId = UniqueMeasures[l].TAppraisalEvalKRAId;
+                                TAppraisalDetailDTO.TAppraisalDetailSlno = UniqueMeasures[l].TAppraisalDetailSlno;
+                                TAppraisalDetailDTO.MeasureId = UniqueMeasures[l].MeasureId;
+                                TAppraisalDetailDTO.MeasureName = UniqueMeasures[l].MeasureName;
+                                TAppraisalDetailDTO.MeasureDescription = UniqueMeasures[l].MeasureDescription;
+                                TAppraisalDetailDTO.LovId = UniqueMeasures[l].LovId;
+                                TAppraisalDetailDTO.LovCode = UniqueMeasures[l].LovCode;
 
-                                TAppraisalDetailDTO.LovName = UnqiueMeasures[l].LovName;
-                                TAppraisalDetailDTO.LovTypeId = UnqiueMeasures[l].LOVTypeId;
+                                TAppraisalDetailDTO.LovName = UniqueMeasures[l].LovName;
+                                TAppraisalDetailDTO.LovTypeId = UniqueMeasures[l].LOVTypeId;
 
-                                TAppraisalDetailDTO.TAppraisalDetailParticulars = UnqiueMeasures[l].TAppraisalDetailParticulars;
-                                TAppraisalDetailDTO.TAppraisalDetailScore = Convert.ToDouble(UnqiueMeasures[l].TAppraisalDetailScore);
-                                TAppraisalDetailDTO.TAppraisalDetailWeightedScore = Convert.ToDouble(UnqiueMeasures[l].TAppraisalDetailWeightedScore);
-                                TAppraisalDetailDTO.NewMeasaureWeightage = UnqiueMeasures[l].NewMeasaureWeightage;
+                                TAppraisalDetailDTO.TAppraisalDetailParticulars = UniqueMeasures[l].TAppraisalDetailParticulars;
+                                TAppraisalDetailDTO.TAppraisalDetailScore = Convert.ToDouble(UniqueMeasures[l].TAppraisalDetailScore);
+                                TAppraisalDetailDTO.TAppraisalDetailWeightedScore = Convert.ToDouble(UniqueMeasures[l].TAppraisalDetailWeightedScore);
+                                TAppraisalDetailDTO.NewMeasaureWeightage = UniqueMeasures[l].NewMeasaureWeightage;
 
                                 TAppraisalDetailDTOs.Add(TAppraisalDetailDTO);
                             }
