@@ -62,8 +62,8 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                 1=1 
 ";
 
-                hql = ApplyTDSChallanDetial(hql, CriteriaDTO,LoginDTO);
-                hql = ApplyTDSChallanDetial(hql, LoginDTO.UserCriteriaDTO,LoginDTO);
+                hql = ApplyTDSChallanDetail(hql, CriteriaDTO,LoginDTO);
+                hql = ApplyTDSChallanDetail(hql, LoginDTO.UserCriteriaDTO,LoginDTO);
                 List<TDSChallanLoadDTO> TDSChallanLoadList = (List<TDSChallanLoadDTO>)GenericDAO.ExceuteSelectQuery<TDSChallanLoadDTO>(hql, LoginDTO, -1, -1);
                
                 return TDSChallanLoadList;
@@ -78,12 +78,12 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                 CommonFunction = null;
             }
         }
-         #region ApplyTDSChallanDetial
+         #region ApplyTDSChallanDetail
         /// <summary>
         /// Maps criteria field names to SQL columns for ApplyCriteria. A null CriteriaDTO returns
         /// the query unchanged.
         /// </summary>
-        private string ApplyTDSChallanDetial(string Hql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
+        private string ApplyTDSChallanDetail(string Hql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
            ICommonFunctionFrameDAL CommonFunction = new CommonFunctionFrameDAL();
             try
