@@ -268,12 +268,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.TimeSlip
             {
                 LazyGenericDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
 
-                string TimesliptNumber = "";
-                string TimesliptEmployeeCode = "";
-                string TimesliptEmployeeName = "";
+                string TimeSlipNumber = "";
+                string TimeSlipEmployeeCode = "";
+                string TimeSlipEmployeeName = "";
                 // -1 is the default when no biztransactiontypeid is in the criteria. The query
                 // filters on equality with it.
-                int TimeSliptBIZTransactionTypeId = -1;
+                int TimeSlipBIZTransactionTypeId = -1;
                 if (!object.Equals(CriteriaDTO, null))
                 {
                     for (int i = 0; i < CriteriaDTO.SectionCriteriaList.Count; i++)
@@ -282,19 +282,19 @@ namespace Evrenia.PayrollDAL.CustomeCode.TimeSlip
                         {
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "number")
                             {
-                                TimesliptNumber = Convert.ToString(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
+                                TimeSlipNumber = Convert.ToString(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "employeecode")
                             {
-                                TimesliptEmployeeCode = Convert.ToString(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
+                                TimeSlipEmployeeCode = Convert.ToString(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "employeename")
                             {
-                                TimesliptEmployeeName = Convert.ToString(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
+                                TimeSlipEmployeeName = Convert.ToString(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
                             }
                             if (CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldName.ToLower() == "biztransactiontypeid")
                             {
-                                TimeSliptBIZTransactionTypeId = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
+                                TimeSlipBIZTransactionTypeId = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[i].AttributesCriteriaList[j].FieldValue);
                             }
                         }
                     }
@@ -313,26 +313,26 @@ namespace Evrenia.PayrollDAL.CustomeCode.TimeSlip
 		     Where timeslip.EMPLOYEEID=employee.EMPLOYEEID 
 		     and timeslip.BIZTRANSACTIONTYPEID=:biztransactiontypeid
 ";
-                sql = objCommon.ChangedByNamedParam(sql, new string[] { "biztransactiontypeid" }, new object[] { TimeSliptBIZTransactionTypeId });
+                sql = objCommon.ChangedByNamedParam(sql, new string[] { "biztransactiontypeid" }, new object[] { TimeSlipBIZTransactionTypeId });
                 sql = ApplyTimeSlipSelectList(sql, CriteriaDTO, LoginDTO);
                 // Single quotes are doubled before the search text goes into the LIKE literals.
                 // The three conditions are joined with OR, so one match is enough. An empty value
                 // is left out of the OR, and when all three are empty every row matches. Rows with
                 // TIMESLIPID -1 are excluded.
-                bool NoSearchText = string.IsNullOrEmpty(TimesliptNumber) && string.IsNullOrEmpty(TimesliptEmployeeCode) && string.IsNullOrEmpty(TimesliptEmployeeName);
+                bool NoSearchText = string.IsNullOrEmpty(TimeSlipNumber) && string.IsNullOrEmpty(TimeSlipEmployeeCode) && string.IsNullOrEmpty(TimeSlipEmployeeName);
                 sql = sql + " and (" + (NoSearchText ? "1=1" : "1=0")
-                   + (string.IsNullOrEmpty(TimesliptNumber) ? "" : " or timeslip.TIMESLIPNUMBER like'%" + (TimesliptNumber ?? "").Replace("'", "''") + "%'")
-                   + (string.IsNullOrEmpty(TimesliptEmployeeCode) ? "" : " or employee.EMPLOYEECODE like '%" + (TimesliptEmployeeCode ?? "").Replace("'", "''") + "%'")
-                   + (string.IsNullOrEmpty(TimesliptEmployeeName) ? "" : " or employee.EMPLOYEENAME like '%" + (TimesliptEmployeeName ?? "").Replace("'", "''") + "%'")
+                   + (string.IsNullOrEmpty(TimeSlipNumber) ? "" : " or timeslip.TIMESLIPNUMBER like'%" + (TimeSlipNumber ?? "").Replace("'", "''") + "%'")
+                   + (string.IsNullOrEmpty(TimeSlipEmployeeCode) ? "" : " or employee.EMPLOYEECODE like '%" + (TimeSlipEmployeeCode ?? "").Replace("'", "''") + "%'")
+                   + (string.IsNullOrEmpty(TimeSlipEmployeeName) ? "" : " or employee.EMPLOYEENAME like '%" + (TimeSlipEmployeeName ?? "").Replace("'", "''") + "%'")
                    + ") and timeslip.TIMESLIPID<>-1  order by timeslip.TIMESLIPNUMBER desc";
 
-                IEnumerable<TimeSlipPicklistDTO> ToDoPicklistDTOs =
+                IEnumerable<TimeSlipPicklistDTO> TimeSlipPicklistDTOs =
                 LazyGenericDAL.ExceuteSelectQueryEnum<TimeSlipPicklistDTO>(sql, LoginDTO, FirstNumber, MaxResult);
 
 
                 LazyGenericDAL.Commit();
 
-                return (ToDoPicklistDTOs);
+                return (TimeSlipPicklistDTOs);
             }
             catch (Exception exception)
             {
@@ -374,7 +374,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TimeSlip
             }
         }
 
-        #region GetTimeSlipSumary(CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
+        #region GetTimeSlipSummary(CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
 
         public List<global::PayrollDAL.DTO.TimeSlip.TimeSlipSummaryDTO> GetTimeSlipSummary(CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
         {
