@@ -555,7 +555,7 @@ and visitorpass.visitortypeid=vt.gcmid
             {
                 if (CriteriaDTO != null)
                 {
-                    string[,] FeildNameArray = {   
+                    string[,] FieldNameArray = {   
                     {"BizTransactionId", "biztransactiontype.BIZTransactionId"},
                       {"BizTransactionTypeId", "visitorpass.BIZTransactionTypeId"}, 
                     {"BizTransactionClassId","biztransactiontype.BIZTRANSACTIONCLASSID"},
@@ -577,7 +577,7 @@ and visitorpass.visitortypeid=vt.gcmid
 
                     };
 
-                    Hql = CommonFunctionFrameDAL.ApplyCriteria(Hql, FeildNameArray, CriteriaDTO, LoginDTO);
+                    Hql = CommonFunctionFrameDAL.ApplyCriteria(Hql, FieldNameArray, CriteriaDTO, LoginDTO);
                 }
                 return Hql;
             }
@@ -1541,7 +1541,7 @@ TPUNCH A
             {
                 if (CriteriaDTO != null)
                 {
-                    string[,] FeildNameArray = {   
+                    string[,] FieldNameArray = {   
                     {"OUId","a.OUId"},
                     {"VisitorPassId","a.VISITORPASSID"},
                     {"VisitorId","a.VisitorId"},
@@ -1554,7 +1554,7 @@ TPUNCH A
                     {"Camera","ISNULL(case when cam.VISITORPASSID<>-1 then 0 end,1) "}
                     };
 
-                    Sql = CommonFunctionFrameDAL.ApplyCriteria(Sql, FeildNameArray, CriteriaDTO, LoginDTO);
+                    Sql = CommonFunctionFrameDAL.ApplyCriteria(Sql, FieldNameArray, CriteriaDTO, LoginDTO);
                 }
                 return Sql;
             }
@@ -1583,7 +1583,7 @@ TPUNCH A
             {
                 if (CriteriaDTO != null)
                 {
-                    string[,] FeildNameArray = {   
+                    string[,] FieldNameArray = {   
                     {"OUId","a.OUId"},
                     {"VisitorPassId","a.VISITORPASSID"},
                     {"VisitorId","a.VisitorId"},
@@ -1596,7 +1596,7 @@ TPUNCH A
                     {"Camera","ISNULL(case when cam.VISITORPASSID<>-1 then 0 end,1) "}
                     };
 
-                    Sql = CommonFunctionFrameDAL.ApplyCriteria(Sql, FeildNameArray, CriteriaDTO, LoginDTO);
+                    Sql = CommonFunctionFrameDAL.ApplyCriteria(Sql, FieldNameArray, CriteriaDTO, LoginDTO);
                 }
                 return Sql;
             }
@@ -1697,7 +1697,7 @@ TPUNCH A
             {
                 if (CriteriaDTO != null)
                 {
-                    string[,] FeildNameArray = {   
+                    string[,] FieldNameArray = {   
                     {"PassNumber","a.PassNumber"},
                    {"PeriodFromDate","a.PassDate"},
                   {"PeriodToDate","a.PassDate"}, 
@@ -1709,7 +1709,7 @@ TPUNCH A
 
                     };
 
-                    Sql = CommonFunctionFrameDAL.ApplyCriteria(Sql, FeildNameArray, CriteriaDTO, LoginDTO);
+                    Sql = CommonFunctionFrameDAL.ApplyCriteria(Sql, FieldNameArray, CriteriaDTO, LoginDTO);
                 }
                 return Sql;
             }
@@ -1854,7 +1854,7 @@ TPUNCH A
             {
                 if (CriteriaDTO != null)
                 {
-                    string[,] FeildNameArray = {   
+                    string[,] FieldNameArray = {   
                     {"VisitorPassId","a.VisitorPassId"},
                     {"PeriodFromDate","a.ValidFromDate"},
                   {"PeriodToDate","a.ValidToDate"}, 
@@ -1866,7 +1866,7 @@ TPUNCH A
 
                     };
 
-                    Sql = CommonFunctionFrameDAL.ApplyCriteria(Sql, FeildNameArray, CriteriaDTO, LoginDTO);
+                    Sql = CommonFunctionFrameDAL.ApplyCriteria(Sql, FieldNameArray, CriteriaDTO, LoginDTO);
                 }
                 return Sql;
             }
@@ -1894,7 +1894,7 @@ TPUNCH A
             {
                 if (CriteriaDTO != null)
                 {
-                    string[,] FeildNameArray = {   
+                    string[,] FieldNameArray = {   
                     {"VisitorPassId","a.VisitorPassId"},
                     {"PeriodFromDate","a.PassDate"},
                   {"PeriodToDate","a.PassDate"}, 
@@ -1906,7 +1906,7 @@ TPUNCH A
 
                     };
 
-                    Sql = CommonFunctionFrameDAL.ApplyCriteria(Sql, FeildNameArray, CriteriaDTO, LoginDTO);
+                    Sql = CommonFunctionFrameDAL.ApplyCriteria(Sql, FieldNameArray, CriteriaDTO, LoginDTO);
                 }
                 return Sql;
             }
