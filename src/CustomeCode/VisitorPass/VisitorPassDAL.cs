@@ -522,8 +522,8 @@ and visitorpass.visitortypeid=vt.gcmid
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassReportDTO> CountList = new List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassReportDTO>();
                     Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassReportDTO CountRow = new Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassReportDTO();
                     // The count is taken with the same filters applied to the count query.
-                    int AppealApplicationDTOCount = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO, true);
-                    CountRow.NumberOfRecords = AppealApplicationDTOCount;
+                    int VisitorPassReportDTOCount = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO, true);
+                    CountRow.NumberOfRecords = VisitorPassReportDTOCount;
                     CountList.Add(CountRow);
                     return CountList;
                 }
@@ -975,8 +975,8 @@ from
                 {
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassSummaryDashboardDTO> VisitorPassSummaryDashboardReportDTOList = new List<DTO.VisitorPass.VisitorPassSummaryDashboardDTO>();
                     Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassSummaryDashboardDTO VisitorCount = new DTO.VisitorPass.VisitorPassSummaryDashboardDTO();
-                    int Count1 = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
-                    VisitorCount.NumberOfRecords = Count1;
+                    int TotalCount = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
+                    VisitorCount.NumberOfRecords = TotalCount;
                     VisitorPassSummaryDashboardReportDTOList.Add(VisitorCount);
                     return VisitorPassSummaryDashboardReportDTOList;
 
@@ -1503,8 +1503,8 @@ TPUNCH A
                 {
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassDetailDashboardDTO> VisitorPassDetailDashboardReportDTOList = new List<DTO.VisitorPass.VisitorPassDetailDashboardDTO>();
                     Evrenia.PayrollDAL.DTO.VisitorPass.VisitorPassDetailDashboardDTO VisitorCount = new DTO.VisitorPass.VisitorPassDetailDashboardDTO();
-                    int Count1 = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
-                    VisitorCount.NumberOfRecords = Count1;
+                    int TotalCount = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
+                    VisitorCount.NumberOfRecords = TotalCount;
                     VisitorPassDetailDashboardReportDTOList.Add(VisitorCount);
                     return VisitorPassDetailDashboardReportDTOList;
 
@@ -1662,8 +1662,8 @@ TPUNCH A
                 {
                     List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO> CountList = new List<Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO>();
                     Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO CountRow = new Evrenia.PayrollDAL.DTO.VisitorPass.VisitorRefreshmentDetailReportDTO();
-                    int AppealApplicationDTOCount = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
-                    CountRow.NumberOfRecords = AppealApplicationDTOCount;
+                    int VisitorRefreshmentDetailReportDTOCount = GenericFrameDAL.TotalCountSql(strQuery, LoginDTO);
+                    CountRow.NumberOfRecords = VisitorRefreshmentDetailReportDTOCount;
                     CountList.Add(CountRow);
                     return CountList;
                 }
