@@ -764,7 +764,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
             try
             {
                 objBaseLazyLoadDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
-                String SqlViewName = "";
+                String Sql = "";
 
                 string OverTimeNumber = "";
                 string EmployeeCode = "";
@@ -818,7 +818,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                 }
                 objBaseLazyLoadDAL.Commit();
                 objBaseLazyLoadDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, true);
-                SqlViewName = @"select overtime.OVERTIMEID as Id,
+                Sql = @"select overtime.OVERTIMEID as Id,
             overtime.OVERTIMENUMBER as OverTimeNumber,
             overtime.OVERTIMEDATE as OverTimeDate,
             overtime.FORTHEDATE as FortheDate,
@@ -831,12 +831,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
 ";
                 var Column = new[] { "biztransactiontypeid" };
                 var Value = new object[] { iBiztransactiontypeId };
-                SqlViewName = _ICommonFunctionFrameDAL.ChangedByNamedParam(SqlViewName, Column, Value);
+                Sql = _ICommonFunctionFrameDAL.ChangedByNamedParam(Sql, Column, Value);
                 // The three search texts are OR-ed together with single quotes doubled. An empty
                 // text is left out of the OR, and when all three are empty the search does not
                 // narrow the list.
                 bool NoSearchText = string.IsNullOrEmpty(OverTimeNumber) && string.IsNullOrEmpty(EmployeeCode) && string.IsNullOrEmpty(EmployeeName);
-                SqlViewName = SqlViewName + " and (" + (NoSearchText ? "1=1" : "1=0")
+                Sql = Sql + " and (" + (NoSearchText ? "1=1" : "1=0")
                     + (string.IsNullOrEmpty(OverTimeNumber) ? "" : " or overtime.OVERTIMENUMBER like'%" + (OverTimeNumber ?? "").Replace("'", "''") + "%'")
                     + (string.IsNullOrEmpty(EmployeeCode) ? "" : " or employee.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%'")
                     + (string.IsNullOrEmpty(EmployeeName) ? "" : " or employee.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%'")
@@ -845,19 +845,19 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                 // is added only together with the range.
                 if (OverTimeFromDate != "" && OverTimeToDate != "" && EmployeeId != -1)
                 {
-                    SqlViewName = SqlViewName + "and overtime.FORTHEDATE>='" + OverTimeFromDate + "'";
-                    SqlViewName = SqlViewName + "and overtime.FORTHEDATE<='" + OverTimeToDate + "'";
-                    SqlViewName = SqlViewName + "and overtimedetail.EMPLOYEEID=" + EmployeeId.ToString() + "";
+                    Sql = Sql + "and overtime.FORTHEDATE>='" + OverTimeFromDate + "'";
+                    Sql = Sql + "and overtime.FORTHEDATE<='" + OverTimeToDate + "'";
+                    Sql = Sql + "and overtimedetail.EMPLOYEEID=" + EmployeeId.ToString() + "";
                 }
                 else if (OverTimeFromDate != "" && OverTimeToDate != "" && EmployeeId == -1)
                 {
-                    SqlViewName = SqlViewName + "and overtime.FORTHEDATE>='" + OverTimeFromDate + "'";
-                    SqlViewName = SqlViewName + "and overtime.FORTHEDATE<='" + OverTimeToDate + "'";
+                    Sql = Sql + "and overtime.FORTHEDATE>='" + OverTimeFromDate + "'";
+                    Sql = Sql + "and overtime.FORTHEDATE<='" + OverTimeToDate + "'";
                 }
 
                 // Newest overtime numbers come first, ordered as text.
-                SqlViewName = SqlViewName + " order by overtime.OVERTIMENUMBER desc";
-                IEnumerable<OverTimePicklistDTO> result = (List<OverTimePicklistDTO>)objBaseLazyLoadDAL.ExceuteSelectQueryEnum<OverTimePicklistDTO>(SqlViewName, LoginDTO, FirstNumber, MaxResult);
+                Sql = Sql + " order by overtime.OVERTIMENUMBER desc";
+                IEnumerable<OverTimePicklistDTO> result = (List<OverTimePicklistDTO>)objBaseLazyLoadDAL.ExceuteSelectQueryEnum<OverTimePicklistDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
                 // The lazy-loading session is committed after the read and rolled back on any
                 // error once it exists.
                 objBaseLazyLoadDAL.Commit();
