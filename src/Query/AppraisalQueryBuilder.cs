@@ -560,7 +560,7 @@ namespace Evrenia.PayrollDAL.Query
 
         #endregion
 
-        #region ModifyApppaisalPlan
+        #region ModifyAppraisalPlan
         /// <summary>
         /// Sets each overall score to the average over all evaluators of the appraisal. AVG skips
         /// nulls. Example: measure scores 70 and 80 give 75.

@@ -5,7 +5,7 @@ namespace Evrenia.PayrollDAL.Query
     public  class PolicyQueryBuilder
     {
 
-        #region Constanst
+        #region Constants
         public const string GET_LATEST_MPOLICYVERSION = " select POLICYVERSIONID AS PolicyVersionId from MPOLICYVERSION where POLICYID = :policyid order by FROMDATE desc";
         public const string UPDATE_MPOLICYVERSION = " UPDATE MPOLICYVERSION SET  TODATE =CASE WHEN DATEADD(DAY,-1,':fromdate')<=FROMDATE THEN FROMDATE ELSE  DATEADD(DAY,-1,':fromdate') END WHERE POLICYVERSIONID=:policyversionid";
         public const string GET_LATEST_MPOLICYVERSION_BASED_ON_VERSIONID = " select POLICYVERSIONID AS PolicyVersionId from MPOLICYVERSION where POLICYID = :policyid and PolicyVersionId<>:policyversionid order by FROMDATE desc";

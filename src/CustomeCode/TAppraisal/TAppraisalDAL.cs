@@ -1270,7 +1270,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                 }
                 #endregion
 
-                #region AppraisalOverallListWithGoallReport
+                #region AppraisalOverallListWithGoalReport
 
                 if (ReportType == "2")
                 {
@@ -1387,7 +1387,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                     }
                     #endregion
 
-                    #region AppraisalOverallListWithGoallReportOrder
+                    #region AppraisalOverallListWithGoalReportOrder
                     if (ReportType == "2")
                     {
                         // These columns must track the non-aggregated select list of report "2",
