@@ -337,19 +337,19 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                         Hql = Common.ChangedByNamedParam(Hql, paramNameAddon, objParamAddon);
                         IList<DBObjectFieldsDTO> results = Generic.ExceuteSelectQuery<DBObjectFieldsDTO>(Hql, LoginDTO);
                         String Fields = "";
-                        ArrayList chl = new ArrayList();
+                        ArrayList AddonFieldNames = new ArrayList();
 
                         for (Int32 i = 0; i < results.Count; i++)
                         {
                             if (i == results.Count - 1)
                             {
                                 Fields = Fields + "emp." + results[i].DBObjectFieldsName;
-                                chl.Add(results[i].DBObjectFieldsName);
+                                AddonFieldNames.Add(results[i].DBObjectFieldsName);
                             }
                             else
                             {
                                 Fields = Fields + "emp." + results[i].DBObjectFieldsName + ",";
-                                chl.Add(results[i].DBObjectFieldsName);
+                                AddonFieldNames.Add(results[i].DBObjectFieldsName);
                             }
                         }
 
@@ -389,7 +389,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                                     object itemaddon = EntityAddon[j];
                                     // The addon row is serialized as a JSON array, its brackets
                                     // are stripped and the text is split on commas. Element 0 is
-                                    // the EmployeeId and elements 1..n follow the order of chl.
+                                    // the EmployeeId and elements 1..n follow the order of AddonFieldNames.
                                     // This only lines up when no addon value contains a comma or a
                                     // square bracket.
                                     string Addonstring = Common.SerializeJson<Object>(itemaddon);
@@ -399,8 +399,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                                     string EmployeeIdjson = AddonArr[0].ToString();
                                     if (Convert.ToInt32(EmployeeIdjson) == entity[k].EmployeeId)
                                     {
-                                        Dictionary<string, object> chlAddon = new Dictionary<string, object>();
-                                        for (int k1 = 0; k1 < chl.Count; k1++)
+                                        Dictionary<string, object> AddonFieldValues = new Dictionary<string, object>();
+                                        for (int k1 = 0; k1 < AddonFieldNames.Count; k1++)
                                         {
                                             object AddonObjectdata = AddonArr[k1 + 1];
                                             if (AddonObjectdata != null)
@@ -410,17 +410,17 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                                                 // loses its JSON quotes.
                                                 if (AddonObjectdata.ToString() == "null")
                                                 {
-                                                    chlAddon.Add(chl[k1].ToString(), "");
+                                                    AddonFieldValues.Add(AddonFieldNames[k1].ToString(), "");
                                                 }
                                                 else
                                                 {
                                                     AddonObjectdata = AddonObjectdata.ToString().Replace("\"", "");
-                                                    chlAddon.Add(chl[k1].ToString(), AddonObjectdata);
+                                                    AddonFieldValues.Add(AddonFieldNames[k1].ToString(), AddonObjectdata);
                                                 }
                                             }
                                             else
                                             {
-                                                chlAddon.Add(chl[k1].ToString(), "");
+                                                AddonFieldValues.Add(AddonFieldNames[k1].ToString(), "");
                                             }
                                         }
                                         string Registerjson = Common.SerializeJosn(entity[k]);
@@ -429,7 +429,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                                         // and {"X":"y"} become {"A":1,"X":"y"}. This requires that
                                         // neither object contains braces inside a value.
                                         Registerjson = Registerjson.Remove(Registerjson.Length - 1, 1);
-                                        string Addonjson = Common.SerializeJosn(chlAddon);
+                                        string Addonjson = Common.SerializeJosn(AddonFieldValues);
                                         Addonjson = Addonjson.Replace("{", "");
                                         Addonjson = Addonjson.Replace("}", "");
                                         string joinjson = Registerjson + "," + Addonjson + "" + "}";
@@ -511,7 +511,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
         {
             ICommonFunctionFrameDAL Common = new CommonFunctionFrameDAL();
             String Hql = "";
-            ArrayList chl = new ArrayList();
+            ArrayList AddonFieldNames = new ArrayList();
             try
             {
 
@@ -525,19 +525,19 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                 String FieldsTemp = "";
 
                 // The addon field names become a column list prefixed with the addon table alias.
-                // For example, fields X and Y give "w.X,w.Y". chl keeps the names in the same
+                // For example, fields X and Y give "w.X,w.Y". AddonFieldNames keeps the names in the same
                 // order so that split values can be paired with them.
                 for (Int32 i = 0; i < results.Count; i++)
                 {
                     if (i == results.Count - 1)
                     {
                         Fields = Fields + "w." + results[i].DBObjectFieldsName;
-                        chl.Add(results[i].DBObjectFieldsName);
+                        AddonFieldNames.Add(results[i].DBObjectFieldsName);
                     }
                     else
                     {
                         Fields = Fields + "w." + results[i].DBObjectFieldsName + ",";
-                        chl.Add(results[i].DBObjectFieldsName);
+                        AddonFieldNames.Add(results[i].DBObjectFieldsName);
                     }
                 }
                 // A leading comma is added only when fields exist, so the :addonfields placeholder
@@ -585,19 +585,19 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                             // must not contain commas or square brackets.
                             if (Convert.ToInt32(VersionIdjson) == ServiceWageRuleRegisterReportDTOs[k].WageRuleVersionId)
                             {
-                                Dictionary<string, object> chlAddon = new Dictionary<string, object>();
-                                for (int k1 = 0; k1 < chl.Count; k1++)
+                                Dictionary<string, object> AddonFieldValues = new Dictionary<string, object>();
+                                for (int k1 = 0; k1 < AddonFieldNames.Count; k1++)
                                 {
                                     // Unlike the employee addon merge above, there is no special
                                     // handling of null here. A null value keeps the text null with
                                     // its quotes stripped.
                                     object AddonObjectdata = AddonArr[k1 + 1];
                                     AddonObjectdata = AddonObjectdata.ToString().Replace("\"", "");
-                                    chlAddon.Add(chl[k1].ToString(), AddonObjectdata);
+                                    AddonFieldValues.Add(AddonFieldNames[k1].ToString(), AddonObjectdata);
                                 }
                                 string Registerjson = Common.SerializeJosn(ServiceWageRuleRegisterReportDTOs[k]);
                                 Registerjson = Registerjson.Remove(Registerjson.Length - 1, 1);
-                                string Addonjson = Common.SerializeJosn(chlAddon);
+                                string Addonjson = Common.SerializeJosn(AddonFieldValues);
                                 Addonjson = Addonjson.Replace("{", "");
                                 Addonjson = Addonjson.Replace("}", "");
                                 string joinjson = Registerjson + "," + Addonjson + "" + "}";
@@ -634,7 +634,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
             {
                 Common = null;
                 Hql = null;
-                chl = null;
+                AddonFieldNames = null;
             }
         }
 
@@ -2084,7 +2084,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
         {
             ICommonFunctionFrameDAL Common = new CommonFunctionFrameDAL();
             String Hql = "";
-            ArrayList chl = new ArrayList();
+            ArrayList AddonFieldNames = new ArrayList();
             try
             {
 
@@ -2102,12 +2102,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                     if (i == results.Count - 1)
                     {
                         Fields = Fields + "C." + results[i].DBObjectFieldsName;
-                        chl.Add(results[i].DBObjectFieldsName);
+                        AddonFieldNames.Add(results[i].DBObjectFieldsName);
                     }
                     else
                     {
                         Fields = Fields + "C." + results[i].DBObjectFieldsName + ",";
-                        chl.Add(results[i].DBObjectFieldsName);
+                        AddonFieldNames.Add(results[i].DBObjectFieldsName);
                     }
                 }
                 if (Fields != "")
@@ -2170,16 +2170,16 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                         // result.
                         if (Convert.ToInt32(VersionIdjson) == MINMAXRateReportDTOs[k].ServiceRuleVersionId)
                         {
-                            Dictionary<string, object> chlAddon = new Dictionary<string, object>();
-                            for (int k1 = 0; k1 < chl.Count; k1++)
+                            Dictionary<string, object> AddonFieldValues = new Dictionary<string, object>();
+                            for (int k1 = 0; k1 < AddonFieldNames.Count; k1++)
                             {
                                 object AddonObjectdata = AddonArr[k1 + 1];
                                 AddonObjectdata = AddonObjectdata.ToString().Replace("\"", "");
-                                chlAddon.Add(chl[k1].ToString(), AddonObjectdata);
+                                AddonFieldValues.Add(AddonFieldNames[k1].ToString(), AddonObjectdata);
                             }
                             string Registerjson = Common.SerializeJosn(MINMAXRateReportDTOs[k]);
                             Registerjson = Registerjson.Remove(Registerjson.Length - 1, 1);
-                            string Addonjson = Common.SerializeJosn(chlAddon);
+                            string Addonjson = Common.SerializeJosn(AddonFieldValues);
                             Addonjson = Addonjson.Replace("{", "");
                             Addonjson = Addonjson.Replace("}", "");
                             string joinjson = Registerjson + "," + Addonjson + "" + "}";
@@ -2208,7 +2208,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
             {
                 Common = null;
                 Hql = null;
-                chl = null;
+                AddonFieldNames = null;
             }
         }
 
