@@ -462,7 +462,7 @@ and visitorpass.visitortypeid=vt.gcmid
 
                         // The uploaded file is tagged with the pass id, and the returned reference
                         // is turned into a view link below.
-                        string VisitorPassReportImageReportUrl1 = AlfrescoFileUpload.FileUploadWebWithMetaData(pathString,
+                        string ContactImageDocumentId = AlfrescoFileUpload.FileUploadWebWithMetaData(pathString,
                             "headerimage1.png", ".png", (Int64)VisitorPassReportDTOList[i].VisitorPassId,
                             (Int64)2100000000, LoginDTO, 0);
 
@@ -476,7 +476,7 @@ and visitorpass.visitortypeid=vt.gcmid
                       
 
                             VisitorPassReportDTOList[i].ContactImageViewUrl = AlfrescoFileUpload.
-                           GetAlfrescoViewUrl(VisitorPassReportImageReportUrl1, 0,AlfrescoToken);
+                           GetAlfrescoViewUrl(ContactImageDocumentId, 0,AlfrescoToken);
 
 
                           VisitorPassReportDTOList[i].VisitorPassImageViewUrl = AlfrescoFileUpload.
