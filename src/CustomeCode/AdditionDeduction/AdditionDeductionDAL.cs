@@ -47,7 +47,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.AdditionDeduction
 
                 sql = ApplyGetAdditionDeductionFields(sql, CriteriaDTO, LoginDTO);
                 sql = ApplyGetAdditionDeductionFields(sql, LoginDTO.UserCriteriaDTO, LoginDTO);
-                var result = (List<AddOnFieldDTO>)IGnhibernate.ExceuteSelectQuery<AddOnFieldDTO>(sql, LoginDTO, -1, -1, null);
+                var result = IGnhibernate.ExceuteSelectQuery<AddOnFieldDTO>(sql, LoginDTO, -1, -1, null);
                 IGnhibernate.Commit();
                 return result;
             }

@@ -103,7 +103,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Adjustment
                 }
                 sql += " order by  a.ADJUSTMENTNUMBER desc,c.EMPLOYEENAME,b.ATTENDANCEDATE";
 
-                var result = (List<AdjustmentPicklistDTO>)IGnhibernate.ExceuteSelectQuery<AdjustmentPicklistDTO>(sql, LoginDTO, FirstNumber, MaxResult, null);
+                var result = IGnhibernate.ExceuteSelectQuery<AdjustmentPicklistDTO>(sql, LoginDTO, FirstNumber, MaxResult, null);
                 IGnhibernate.Commit();
                 return result;
             }

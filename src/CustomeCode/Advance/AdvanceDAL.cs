@@ -207,7 +207,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Advance
                 sqlQuery = ApplyAdvanceEmployee(sqlQuery, LoginDTO.UserCriteriaDTO, LoginDTO);
                 sqlQuery += " and (advance.ADVANCENUMBER like'%" + strAdvanceNumber + "%' or employee.EMPLOYEECODE like '%" + strAdvanceNumber + "%' or employee.EMPLOYEENAME like '%" + strAdvanceNumber + "%') order by advance.ADVANCEID desc";
 
-                List<TempAdvanceDTO> TempAdvanceDTOList = (List<TempAdvanceDTO>)GenericFrameDAL.ExceuteSelectQuery<TempAdvanceDTO>(sqlQuery, LoginDTO, -1, -1, null);
+                List<TempAdvanceDTO> TempAdvanceDTOList = GenericFrameDAL.ExceuteSelectQuery<TempAdvanceDTO>(sqlQuery, LoginDTO, -1, -1, null);
                 return TempAdvanceDTOList;
             }
             catch (Exception exception)
@@ -317,7 +317,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Advance
 ";
                 sqlQuery += " and (advance.ADVANCENUMBER like'%" + strAdvanceNumber + "%') order by advance.ADVANCEID ";
 
-                List<AdvanceDTO> AdvanceDTOList = (List<AdvanceDTO>)GenericFrameDAL.ExceuteSelectQuery<AdvanceDTO>(sqlQuery, LoginDTO, -1, -1, null);
+                List<AdvanceDTO> AdvanceDTOList = GenericFrameDAL.ExceuteSelectQuery<AdvanceDTO>(sqlQuery, LoginDTO, -1, -1, null);
                 return AdvanceDTOList;
             }
             catch (Exception exception)
@@ -383,7 +383,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Advance
 
                 if (Count == false)
                 {                    
-                    List<LoanandAdvanceReportDTO> LoanandAdvanceReportDTOList = (List<LoanandAdvanceReportDTO>)GenericFrameDAL.ExceuteSelectQuerySameSession<LoanandAdvanceReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult, null);
+                    List<LoanandAdvanceReportDTO> LoanandAdvanceReportDTOList = GenericFrameDAL.ExceuteSelectQuerySameSession<LoanandAdvanceReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult, null);
                     GenericFrameDAL.Commit();
                     return LoanandAdvanceReportDTOList;
                 }

@@ -249,7 +249,7 @@ and b.type = 0
 
                 if (!Count)
                 {
-                    return (List<AdvanceRepaymentReportDTO>)GNFB.ExceuteSelectQuery<AdvanceRepaymentReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
+                    return GNFB.ExceuteSelectQuery<AdvanceRepaymentReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
                 }
                 else
                 {

@@ -186,7 +186,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
                     Sql += " and ( (app.APPLICANTNAME like'%" + FirstName + "%')  OR (app.MAILID like'%" + FirstName + "%') )";
                 }
               
-               List<ApplicantPicklistDTO> ApplicantListDTO = (List<ApplicantPicklistDTO>)genericLazyLoadingFrameDAL.ExceuteSelectQuery<ApplicantPicklistDTO>(Sql, LoginDTO);
+               List<ApplicantPicklistDTO> ApplicantListDTO = genericLazyLoadingFrameDAL.ExceuteSelectQuery<ApplicantPicklistDTO>(Sql, LoginDTO);
                 return ApplicantListDTO;
             }
             catch (Exception exception)
@@ -405,7 +405,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
                 }
 
 
-                List<SelectionDTO> ApplicantSelections = (List<SelectionDTO>)genericLazyLoadingFrameDAL.ExceuteSelectQuery<SelectionDTO>(Sql, LoginDTO);
+                List<SelectionDTO> ApplicantSelections = genericLazyLoadingFrameDAL.ExceuteSelectQuery<SelectionDTO>(Sql, LoginDTO);
                 return ApplicantSelections;
             }
             catch (Exception exception)
@@ -594,7 +594,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
                 if (Count == false)
                 {
                     // Paging is passed to the query call rather than written into the SQL text.
-                    List<ApplicantReportDTO> ApplicantList = (List<ApplicantReportDTO>)genericLazyLoadingFrameDAL.ExceuteSelectQuery<ApplicantReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
+                    List<ApplicantReportDTO> ApplicantList = genericLazyLoadingFrameDAL.ExceuteSelectQuery<ApplicantReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
 
                     // The read is committed because this wrapper was opened with different flags
                     // from the picklist methods. The catch block rolls it back on failure.
@@ -848,7 +848,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Applicant
 
                 if (Count == false)
                 {
-                    List<JOBVSApplicantReportDTO> ApplicantList = (List<JOBVSApplicantReportDTO>)genericLazyLoadingFrameDAL.ExceuteSelectQuery<JOBVSApplicantReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
+                    List<JOBVSApplicantReportDTO> ApplicantList = genericLazyLoadingFrameDAL.ExceuteSelectQuery<JOBVSApplicantReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
 
                     genericLazyLoadingFrameDAL.Commit();
                     return ApplicantList;
@@ -1207,7 +1207,7 @@ else
 
                 if (Count == false)
                 {
-                    List<JobVsApplicantSelectionStatusReportDTO> ApplicantList = (List<JobVsApplicantSelectionStatusReportDTO>)genericLazyLoadingFrameDAL.ExceuteSelectQuery<JobVsApplicantSelectionStatusReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
+                    List<JobVsApplicantSelectionStatusReportDTO> ApplicantList = genericLazyLoadingFrameDAL.ExceuteSelectQuery<JobVsApplicantSelectionStatusReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
 
 
                     string Sql2 = "";

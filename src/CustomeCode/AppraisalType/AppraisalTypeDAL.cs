@@ -59,7 +59,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
                 Sql = ApplyMeasureKRA(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
 
                 List<MeasureDTO> MeasureKRAList =
-                      (List<MeasureDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<MeasureDTO>(
+                      GenericLazyLoadingFrameDAL.ExceuteSelectQuery<MeasureDTO>(
                       Sql, LoginDTO);
 
                 // This method only reads and closes the connection. No commit is issued here,
@@ -229,7 +229,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
                 if (!Count)
                 {
                     List<AppraisalReportDTO> AppraisalReportEnum =
-                        (List<AppraisalReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<AppraisalReportDTO>(
+                        GenericLazyLoadingFrameDAL.ExceuteSelectQuery<AppraisalReportDTO>(
                                 Sql, LoginDTO, FirstNumber, MaxResult);
 
                     GenericLazyLoadingFrameDAL.Commit();
@@ -375,7 +375,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
                 if (!Count)
                 {
                     List<AppraisalStatusReportDTO> AppraisalStatusReportEnum =
-                        (List<AppraisalStatusReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<AppraisalStatusReportDTO>(
+                        GenericLazyLoadingFrameDAL.ExceuteSelectQuery<AppraisalStatusReportDTO>(
                                 Sql, LoginDTO, FirstNumber, MaxResult);
 
                     GenericLazyLoadingFrameDAL.Commit();
@@ -768,7 +768,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
                 if (!Count)
                 {
                     List<AppraisalSummaryReportDTO> AppraisalSummaryReportEnum =
-                        (List<AppraisalSummaryReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<AppraisalSummaryReportDTO>(
+                        GenericLazyLoadingFrameDAL.ExceuteSelectQuery<AppraisalSummaryReportDTO>(
                                 Sql, LoginDTO, FirstNumber, MaxResult);
 
                     GenericLazyLoadingFrameDAL.Commit();

@@ -444,7 +444,7 @@ left outer join #tempworkflowtadjustment adwo on(b.ADJUSTMENTID=adwo.ObjectId an
                 string json = "";
                 if (Count == false)
                 {
-                    List<EmployeeAllInOneReportDTO> lstEmployeeAllInOneReportDTO = iGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeAllInOneReportDTO>(query, LoginDTO, FirstNumber, MaxResult) as List<EmployeeAllInOneReportDTO>;
+                    List<EmployeeAllInOneReportDTO> lstEmployeeAllInOneReportDTO = iGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeAllInOneReportDTO>(query, LoginDTO, FirstNumber, MaxResult);
 
                     json = commonfunctionFrameDAL.SerializeJson(lstEmployeeAllInOneReportDTO);
 

@@ -175,7 +175,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 
 				// The column aliases in the SELECT must match the DTO property names for the rows
 				// to map.
-				var returnDTO = FrameDAL.ExceuteSelectQuery<BreakUpEmployeesAttendanceSummaryDTO>(qryString, LoginDTO) as List<BreakUpEmployeesAttendanceSummaryDTO>;
+				var returnDTO = FrameDAL.ExceuteSelectQuery<BreakUpEmployeesAttendanceSummaryDTO>(qryString, LoginDTO);
 				return returnDTO;
 			}
 			catch (Exception ex)
@@ -331,7 +331,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 				}
 
 
-				var returnDTO = FrameDAL.ExceuteSelectQuery<BreakUpEmployeesAbsentismDTO>(qryString, LoginDTO) as List<BreakUpEmployeesAbsentismDTO>;
+				var returnDTO = FrameDAL.ExceuteSelectQuery<BreakUpEmployeesAbsentismDTO>(qryString, LoginDTO);
 				return returnDTO;
 			}
 			catch (Exception ex)
@@ -461,7 +461,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 					qryString = qryString.Replace(":replacefields", "");
 				}
 
-				var returnDTO = FrameDAL.ExceuteSelectQuery<EmployeePayCostDTO>(qryString, LoginDTO) as List<EmployeePayCostDTO>;
+				var returnDTO = FrameDAL.ExceuteSelectQuery<EmployeePayCostDTO>(qryString, LoginDTO);
 				return returnDTO;
 			}
 			catch (Exception ex)
@@ -579,7 +579,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 					qryString = qryString.Replace(":replacefields", "");
 				}
 
-				var returnDTO = FrameDAL.ExceuteSelectQuery<EmployeeYearlySalaryCostDTO>(qryString, LoginDTO) as List<EmployeeYearlySalaryCostDTO>;
+				var returnDTO = FrameDAL.ExceuteSelectQuery<EmployeeYearlySalaryCostDTO>(qryString, LoginDTO);
 				return returnDTO;
 			}
 			catch (Exception ex)

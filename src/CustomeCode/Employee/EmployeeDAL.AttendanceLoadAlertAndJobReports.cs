@@ -147,7 +147,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 _SqlText = _SqlText + " order by d.D ";
 
                 
-               List<EmployeeDailyAttendanceLoadDTO> _EmployeeDailyAttendanceLoadDTOList = (List<EmployeeDailyAttendanceLoadDTO>)_GenericDAL.ExceuteSelectQuery<EmployeeDailyAttendanceLoadDTO>(_SqlText,LoginDTO,FirstNumber,MaxResult);	
+               List<EmployeeDailyAttendanceLoadDTO> _EmployeeDailyAttendanceLoadDTOList = _GenericDAL.ExceuteSelectQuery<EmployeeDailyAttendanceLoadDTO>(_SqlText,LoginDTO,FirstNumber,MaxResult);	
 
                _GenericDAL.Commit();
                 return _EmployeeDailyAttendanceLoadDTOList;	
@@ -257,7 +257,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 if(!Count)
                 {
                     // The whole report is returned without paging, since -1 and -1 are passed.
-                    List<RandomAlertReportDTO> _RandomAlertReportDTOList = (List<RandomAlertReportDTO>)_IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<RandomAlertReportDTO>(_SqlText, LoginDTO, -1, -1);
+                    List<RandomAlertReportDTO> _RandomAlertReportDTOList = _IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<RandomAlertReportDTO>(_SqlText, LoginDTO, -1, -1);
                     foreach(var _RandomAlertReportDTO in _RandomAlertReportDTOList)
                     {
                         // VerifiedTime holds minutes and is converted here into a display time.
@@ -386,7 +386,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     _SqlText = _ICommonFunctionFrameDAL.ChangedByNamedParam(_SqlText, namedParams, paramValues);
                     if(!Count)
                     {
-                        List<JOBDetailReportDTO> _JOBDetailReportDTOList = (List<JOBDetailReportDTO>)_IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<JOBDetailReportDTO>(_SqlText, LoginDTO, FirstNumber, MaxResult);
+                        List<JOBDetailReportDTO> _JOBDetailReportDTOList = _IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<JOBDetailReportDTO>(_SqlText, LoginDTO, FirstNumber, MaxResult);
                         _IGenericLazyLoadingFrameDAL.Commit();
                         return _JOBDetailReportDTOList;
                     }

@@ -347,7 +347,7 @@ and mmhead.partybranchid=partybranch.partybranchid
                 // Ordering by date gives FirstNumber/MaxResult paging a stable order.
                 HQL += " order by d.D ";
                
-                DailyAttendanceSynchReturnSimpleDTOList =(List<DailyAttendanceSynchReturnSimpleDTO>) ObjGenericDal.ExceuteSelectQuery<DailyAttendanceSynchReturnSimpleDTO>(HQL, LoginDTO, FirstNumber, MaxResult);
+                DailyAttendanceSynchReturnSimpleDTOList =ObjGenericDal.ExceuteSelectQuery<DailyAttendanceSynchReturnSimpleDTO>(HQL, LoginDTO, FirstNumber, MaxResult);
                 // Rows with WorkTypeId or WorkSubTypeId of -1 are days with no saved attendance,
                 // and they are dropped here. This filter runs after paging, so a page can hold
                 // fewer than MaxResult rows, and it can even be empty while later pages still have
@@ -468,7 +468,7 @@ CONVERT(varchar, (b.DATEOFBIRTH ), 106) DOB,
                 List<IncrementListDTO> IncrementList;
                 if (!Count)
                 {
-                    IncrementList = (List<IncrementListDTO>)generic.ExceuteSelectQuery<IncrementListDTO>(HQL, LoginDTO, -1, -1);
+                    IncrementList = generic.ExceuteSelectQuery<IncrementListDTO>(HQL, LoginDTO, -1, -1);
                     generic.Commit();
                     return IncrementList;
                 }
@@ -620,7 +620,7 @@ INNER JOIN MDEPARTMENT DEPT ON A.DEPARTMENTID = DEPT.DEPARTMENTID
                 }
                 if (!Count)
                 {
-                    List<EmployeeVsShiftPatternDTO> EmployeeVsShiftPatternDTOList = (List<EmployeeVsShiftPatternDTO>)ObjGenericDAL.ExceuteSelectQuery<EmployeeVsShiftPatternDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
+                    List<EmployeeVsShiftPatternDTO> EmployeeVsShiftPatternDTOList = ObjGenericDAL.ExceuteSelectQuery<EmployeeVsShiftPatternDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
                     ObjGenericDAL.Commit();
                     return EmployeeVsShiftPatternDTOList;
                 }

@@ -179,7 +179,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 Sql = CommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterNames_arr, ParameterValues_arr);
                 if (!Count)
                 {
-                    List<BreakTimeReportDTO> BreakTimeReportDTOList = (List<BreakTimeReportDTO>)
+                    List<BreakTimeReportDTO> BreakTimeReportDTOList =
                         GenericLazyLoadingFrameDAL.ExceuteSelectQuery<BreakTimeReportDTO>(Sql, LoginDTO, -1, -1);
                     for (int i = 0; i < BreakTimeReportDTOList.Count; i++)
                     {
@@ -351,7 +351,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 Sql = CommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterNames_arr, ParameterValues_arr);
 
                 List<DuplicateEmployeeDTO> DuplicateEmployeeDTOList =
-                 (List<DuplicateEmployeeDTO>)GenericFrameDAL.ExceuteSelectQuery<DuplicateEmployeeDTO>(Sql, LoginDTO, -1, -1);
+                 GenericFrameDAL.ExceuteSelectQuery<DuplicateEmployeeDTO>(Sql, LoginDTO, -1, -1);
 
                 return DuplicateEmployeeDTOList;
             }
@@ -429,7 +429,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 
                 if (!Count)
                 {
-                    List<BreakTimeReportDTO> BreakTimeDetailReportDTOList = (List<BreakTimeReportDTO>)
+                    List<BreakTimeReportDTO> BreakTimeDetailReportDTOList =
                         GenericLazyLoadingFrameDAL.ExceuteSelectQuery<BreakTimeReportDTO>(Sql, LoginDTO, -1, -1);
                     for (int i = 0; i < BreakTimeDetailReportDTOList.Count; i++)
                     {
@@ -577,7 +577,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // It must therefore be a single number for the comparison to parse.
                 object[] ParameterValues_arr = new object[] { ToIdList(employeeId) };
                 Sql = CommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterNames_arr, ParameterValues_arr);
-                List<EmployeeVersionPickListDTO> EmployeeVersionPickListDTOList = (List<EmployeeVersionPickListDTO>)
+                List<EmployeeVersionPickListDTO> EmployeeVersionPickListDTOList =
                 GenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeVersionPickListDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
                 GenericLazyLoadingFrameDAL.CloseConnection();
                 return EmployeeVersionPickListDTOList;
@@ -674,7 +674,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 Sql = CommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterNames_arr, ParameterValues_arr);
 
                 List<EmployeeVersionInPayProcessDTO> EmployeeVersionInPayProcessDTOList =
-                 (List<EmployeeVersionInPayProcessDTO>)GenericFrameDAL.ExceuteSelectQuery<EmployeeVersionInPayProcessDTO>(Sql, LoginDTO, -1, -1);
+                 GenericFrameDAL.ExceuteSelectQuery<EmployeeVersionInPayProcessDTO>(Sql, LoginDTO, -1, -1);
 
                 return EmployeeVersionInPayProcessDTOList;
 

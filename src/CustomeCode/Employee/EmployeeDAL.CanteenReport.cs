@@ -145,7 +145,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 SQLSTR = CommonFunctionFrameDAL.ChangedByNamedParam(SQLSTR, paramNames, ParamValues);
                 if (Count == false)
                 {
-                    List<CanteenReportDTO> CanteenReportList = (List<CanteenReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<CanteenReportDTO>(SQLSTR, LoginDTO, FirstNumber, MaxResult, (EventLogDTO)null);
+                    List<CanteenReportDTO> CanteenReportList = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<CanteenReportDTO>(SQLSTR, LoginDTO, FirstNumber, MaxResult, (EventLogDTO)null);
                     GenericLazyLoadingFrameDAL.Commit();
                     return CanteenReportList;
                 }

@@ -173,7 +173,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // NumberOfRecords is returned instead of the rows.
                 if (!Count)
                 {
-                    List<EmployeeVsCostCenterReportDTO> DTOList = (List<EmployeeVsCostCenterReportDTO>)lazyLoadingGeneric.ExceuteSelectQuery<EmployeeVsCostCenterReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    List<EmployeeVsCostCenterReportDTO> DTOList = lazyLoadingGeneric.ExceuteSelectQuery<EmployeeVsCostCenterReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                     lazyLoadingGeneric.Commit();
                     return DTOList;
                 }
@@ -407,7 +407,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 object[] ThreeValue2 = { periodFromDate, periodToDate, employeeId };
                 Hql = commonFunction.ChangedByNamedParam(Hql, ThreeParameter2, ThreeValue2);
 
-                CrewCostDocumentDTOs = (List<CrewCostDocumentDTO>)lazyLoadingGeneric.ExceuteSelectQuery<CrewCostDocumentDTO>(Hql, LoginDTO);
+                CrewCostDocumentDTOs = lazyLoadingGeneric.ExceuteSelectQuery<CrewCostDocumentDTO>(Hql, LoginDTO);
 
 
 
@@ -452,7 +452,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 Hql = Hql.Replace(":employeeid", "" + employeeId);
                 Hql = commonFunction.ChangedByNamedParam(Hql, ThreeParameter2, ThreeValue2);
 
-                CrewClaimReportDTOs = (List<CrewClaimReportDTO>)lazyLoadingGeneric.ExceuteSelectQuery<CrewClaimReportDTO>(Hql, LoginDTO);
+                CrewClaimReportDTOs = lazyLoadingGeneric.ExceuteSelectQuery<CrewClaimReportDTO>(Hql, LoginDTO);
 
 
 
@@ -497,7 +497,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 Hql = Hql.Replace(":employeeid", "" + employeeId);
                 Hql = commonFunction.ChangedByNamedParam(Hql, ThreeParameter2, ThreeValue2);
 
-                CrewCostPayProcessReportDTOs = (List<CrewCostPayProcessReportDTO>)lazyLoadingGeneric.ExceuteSelectQuery<CrewCostPayProcessReportDTO>(Hql, LoginDTO);
+                CrewCostPayProcessReportDTOs = lazyLoadingGeneric.ExceuteSelectQuery<CrewCostPayProcessReportDTO>(Hql, LoginDTO);
 
 
                 // Totals are rebuilt per sheet row, which is one employee and reference document

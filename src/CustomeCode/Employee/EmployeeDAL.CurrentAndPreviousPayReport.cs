@@ -356,7 +356,7 @@ where 1=1
                 {
                     // The query runs in the same session because #temp is a session-scoped
                     // temporary table. A fresh session would not see it.
-                    List<CurrentAndPreviousPayDetailsDTO> currentAndPreviousPayDetailsDTOs = (List<CurrentAndPreviousPayDetailsDTO>)generaldal.ExceuteSelectQuerySameSession<CurrentAndPreviousPayDetailsDTO>(sqlstr, LoginDTO, FirstNumber, MaxResult, null);
+                    List<CurrentAndPreviousPayDetailsDTO> currentAndPreviousPayDetailsDTOs = generaldal.ExceuteSelectQuerySameSession<CurrentAndPreviousPayDetailsDTO>(sqlstr, LoginDTO, FirstNumber, MaxResult, null);
                     jsonString = commondal.SerializeJosn(currentAndPreviousPayDetailsDTOs);
                     // Commit is called on both paths, and Rollback on any exception. The session
                     // holds the temp tables built by the batch.

@@ -90,7 +90,7 @@ group by c.SHIFTID,c.SHIFTCODE,c.SHIFTDESCRIPTION
 
 
 
-                List<Evrenia.PayrollDAL.DTO.Employee.AttendanceShiftSummaryDTO> AttendanceShiftSummaryDTO = ((List<Evrenia.PayrollDAL.DTO.Employee.AttendanceShiftSummaryDTO>)genericDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.Employee.AttendanceShiftSummaryDTO>(strsql, LoginDTO));
+                List<Evrenia.PayrollDAL.DTO.Employee.AttendanceShiftSummaryDTO> AttendanceShiftSummaryDTO = (genericDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.Employee.AttendanceShiftSummaryDTO>(strsql, LoginDTO));
 
                 return AttendanceShiftSummaryDTO;
 
@@ -228,7 +228,7 @@ and datt.PREVIOUSSHIFTID<>-1
 
                     strsql = CommonFunction.ChangedByNamedParam(strsql, array, array1);
                 }
-                List<Evrenia.PayrollDAL.DTO.Employee.DailyAttedanceShiftChangedEmployeeDetailDTO> DailyShiftDTO = ((List<Evrenia.PayrollDAL.DTO.Employee.DailyAttedanceShiftChangedEmployeeDetailDTO>)genericDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.Employee.DailyAttedanceShiftChangedEmployeeDetailDTO>(strsql, LoginDTO));
+                List<Evrenia.PayrollDAL.DTO.Employee.DailyAttedanceShiftChangedEmployeeDetailDTO> DailyShiftDTO = (genericDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.Employee.DailyAttedanceShiftChangedEmployeeDetailDTO>(strsql, LoginDTO));
 
                 return DailyShiftDTO;
 
@@ -468,7 +468,7 @@ where 1=1
 ";
 
 
-                List<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO> WorkflowPendingAndEntityDetailDTO = ((List<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO>)genericSessionDAL.ExceuteSelectQuerySameSession<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO>(strsql, LoginDTO));
+                List<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO> WorkflowPendingAndEntityDetailDTO = (genericSessionDAL.ExceuteSelectQuerySameSession<Evrenia.PayrollDAL.DTO.Employee.WorkflowPendingAndEntityDetailDTO>(strsql, LoginDTO));
 
                 genericSessionDAL.Commit();
                 return WorkflowPendingAndEntityDetailDTO;

@@ -1863,11 +1863,11 @@ and EMP.WORKOUID=ouunit.OUID
                     IList<EmployeeFormArrayReportDTO> EmployeeFormArrayDTOs = null;
                     if (Type == 10)
                     {
-                        EmployeeFormArrayDTOs = (List<EmployeeFormArrayReportDTO>)objGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeFormArrayReportDTO>(query, LoginDTO, FirstNumber, MaxResult, null);
+                        EmployeeFormArrayDTOs = objGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeFormArrayReportDTO>(query, LoginDTO, FirstNumber, MaxResult, null);
                     }
                     else
                     {
-                        EmployeeFormArrayDTOs = (List<EmployeeFormArrayReportDTO>)objGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeFormArrayReportDTO>(query, LoginDTO, -1, -1, null);
+                        EmployeeFormArrayDTOs = objGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeFormArrayReportDTO>(query, LoginDTO, -1, -1, null);
                     }
                     query = @"select 
 -- EmployeeQualification 
@@ -1901,7 +1901,7 @@ where 1=1
 
                     query = objCommonNew.ChangedByNamedParam(query, parameterEduDetail, valuesEduDetail);
 
-                    List<EmployeeQualificationReportDTO> EmployeeQualificationReportDTOs = (List<EmployeeQualificationReportDTO>)objGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeQualificationReportDTO>(query, LoginDTO, -1, -1, null);
+                    List<EmployeeQualificationReportDTO> EmployeeQualificationReportDTOs = objGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeQualificationReportDTO>(query, LoginDTO, -1, -1, null);
                     for (int i = 0; i < EmployeeFormArrayDTOs.Count; i++)
                     {
                         EmployeeFormArrayDTOs[i].EmployeeQualificationReportDTOs = EmployeeQualificationReportDTOs.FindAll(DTO => DTO.EmployeeId == EmployeeFormArrayDTOs[i].EmployeeId);
@@ -1943,7 +1943,7 @@ where 1=1
 
                     query = objCommonNew.ChangedByNamedParam(query, parameterNomineee, valuesNominee);
 
-                    List<EmployeeNomineeReportDTO> EmployeeNomineeReportDTOs = (List<EmployeeNomineeReportDTO>)objGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeNomineeReportDTO>(query, LoginDTO, -1, -1, null);
+                    List<EmployeeNomineeReportDTO> EmployeeNomineeReportDTOs = objGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeNomineeReportDTO>(query, LoginDTO, -1, -1, null);
                     for (int i = 0; i < EmployeeFormArrayDTOs.Count; i++)
                     {
                         EmployeeFormArrayDTOs[i].EmployeeNomineeReportDTOs = EmployeeNomineeReportDTOs.FindAll(DTO => DTO.EmployeeId == EmployeeFormArrayDTOs[i].EmployeeId);
@@ -1982,7 +1982,7 @@ where 1=1
 
                     query = objCommonNew.ChangedByNamedParam(query, parameterExpDetail, valuesExpDetail);
 
-                    List<EmployeeExperianceReportDTO> EmployeeExperianceReportDTOs = (List<EmployeeExperianceReportDTO>)objGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeExperianceReportDTO>(query, LoginDTO, -1, -1, null);
+                    List<EmployeeExperianceReportDTO> EmployeeExperianceReportDTOs = objGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeExperianceReportDTO>(query, LoginDTO, -1, -1, null);
                     for (int i = 0; i < EmployeeFormArrayDTOs.Count; i++)
                     {
                         EmployeeFormArrayDTOs[i].EmployeeExperianceReportDTOs = EmployeeExperianceReportDTOs.FindAll(DTO => DTO.EmployeeId == EmployeeFormArrayDTOs[i].EmployeeId);

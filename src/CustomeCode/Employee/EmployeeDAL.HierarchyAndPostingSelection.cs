@@ -75,7 +75,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
         {
           Sql = Sql.Replace(":replaceemployeeid", "and a.reportingtoemployeeid = -1");
         }
-        return (List<EmployeeHierarchyDTO>) genericFrameDal.ExceuteSelectQuery<EmployeeHierarchyDTO>(Sql, LoginDTO, -1, -1, (EventLogDTO) null);
+        return genericFrameDal.ExceuteSelectQuery<EmployeeHierarchyDTO>(Sql, LoginDTO, -1, -1, (EventLogDTO) null);
       }
       catch (Exception ex)
       {
@@ -276,7 +276,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             });
           }
         }
-        List<EmployeePostingSelectListDTO> EmployeePostingSelectListDTOs = (List<EmployeePostingSelectListDTO>) lazyLoadingFrameDal.ExceuteSelectQuery<EmployeePostingSelectListDTO>(Sql, LoginDTO, FirstNumber, MaxResult, (EventLogDTO) null);
+        List<EmployeePostingSelectListDTO> EmployeePostingSelectListDTOs = lazyLoadingFrameDal.ExceuteSelectQuery<EmployeePostingSelectListDTO>(Sql, LoginDTO, FirstNumber, MaxResult, (EventLogDTO) null);
         if (Isdrilldown == 0)
         {
           string TimeSheetIds = "";
@@ -294,7 +294,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             Sql = Sql.Replace(":usercode", "NONE");
             Sql = Sql.Replace(":dbname", LoginDTO.DatabaseName);
             Sql = Sql.Replace(":objectids", TimeSheetIds);
-            activitiHistoryDtoList = (List<CrewTimesheetActivitiHistoryDTO>) lazyLoadingFrameDal.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiHistoryDTO>(Sql, LoginDTO, -1, -1, (EventLogDTO) null);
+            activitiHistoryDtoList = lazyLoadingFrameDal.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiHistoryDTO>(Sql, LoginDTO, -1, -1, (EventLogDTO) null);
             for (int i = 0; i < EmployeePostingSelectListDTOs.Count; ++i)
             {
               List<CrewTimesheetActivitiHistoryDTO> allocationHistoryDtoList = activitiHistoryDtoList.FindAll(DTO => DTO.OBJECTID == EmployeePostingSelectListDTOs[i].TimeSheetId.ToString());

@@ -203,7 +203,7 @@ from
                 if (!Count)
                 {
                     // FirstNumber and MaxResult are passed through to the framework for paging.
-                    var results = (List<LTAReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<LTAReportDTO>(sql, LoginDTO, FirstNumber, MaxResult);
+                    var results = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<LTAReportDTO>(sql, LoginDTO, FirstNumber, MaxResult);
                     GenericLazyLoadingFrameDAL.Commit(); 
                     return results;
                 }

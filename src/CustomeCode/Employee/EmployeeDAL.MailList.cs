@@ -96,7 +96,7 @@ WHERE  1 = 1
                 _Qry = _Qry.Replace(":unitid", UnitId.Replace(";", ",").Replace("'", "''"));
                 _Qry = _Qry.Replace(":locationid", LocationId.Replace(";", ",").Replace("'", "''"));
                 _Qry = _Qry.Replace(":worktypeid", WorkTypeId.Replace(";", ",").Replace("'", "''"));
-                _EmployeeList = (List<EmployeePicklistDTO>)_IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeePicklistDTO>(_Qry, LoginDTO, FirstNumber, MaxReult);
+                _EmployeeList = _IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeePicklistDTO>(_Qry, LoginDTO, FirstNumber, MaxReult);
                 _IGenericLazyLoadingFrameDAL.Commit();
                 return _EmployeeList;
 

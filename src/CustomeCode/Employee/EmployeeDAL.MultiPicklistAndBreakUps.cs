@@ -106,7 +106,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     + (string.IsNullOrEmpty(AadhaarNumber) ? "" : " or emp.ADHARNUMBER like '%" + AadhaarNumber.Replace("'", "''") + "%'")
                     + ") and uar.USERID=" + LoginDTO.UserId;
 
-                List<EmployeePicklistDTO> EmployeePicklistDTOLst = (List<EmployeePicklistDTO>)GenericClassDAL.ExceuteSelectQuery<EmployeePicklistDTO>(
+                List<EmployeePicklistDTO> EmployeePicklistDTOLst = GenericClassDAL.ExceuteSelectQuery<EmployeePicklistDTO>(
                     Sql, LoginDTO, FirstNumber, MaxResult, null);
                 // The connection is closed here on success only. The finally block just drops the
                 // references.
@@ -155,7 +155,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 ";
                 // The only criterion mapped here is OUId, which becomes a condition on a.WORKOUID.
                 Sql = ApplyHrmsDashBoardFilter(Sql, CriteriaDTO, LoginDTO);
-                List<BreakUpEmployeesDTO> BreakUpEmployeesDTOLst = (List<BreakUpEmployeesDTO>)GenericClassDAL.ExceuteSelectQuery<BreakUpEmployeesDTO>(
+                List<BreakUpEmployeesDTO> BreakUpEmployeesDTOLst = GenericClassDAL.ExceuteSelectQuery<BreakUpEmployeesDTO>(
                     Sql, LoginDTO, -1, -1, null);
 
                 return BreakUpEmployeesDTOLst;
@@ -264,7 +264,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // The same filter is applied to the total row so that it sums the same employees
                 // as the department rows.
                 Sql = ApplyHrmsDashBoardFilter(Sql, CriteriaDTO, LoginDTO);
-                List<DepartmentWiseBreakUpDTO> DepartmentWiseBreakUpDTOLst = (List<DepartmentWiseBreakUpDTO>)GenericClassDAL.ExceuteSelectQuery<DepartmentWiseBreakUpDTO>(
+                List<DepartmentWiseBreakUpDTO> DepartmentWiseBreakUpDTOLst = GenericClassDAL.ExceuteSelectQuery<DepartmentWiseBreakUpDTO>(
                     Sql, LoginDTO, -1, -1, null);
 
                 return DepartmentWiseBreakUpDTOLst;
@@ -373,7 +373,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // This replaces ":departmentid" with the id list. When no department was given,
                 // the placeholder never appears and nothing is changed.
                 Sql = CommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterName, Values);
-                List<DesignationWiseBreakUpDTO> DesignationWiseBreakUpDTOLst = (List<DesignationWiseBreakUpDTO>)GenericClassDAL.ExceuteSelectQuery<DesignationWiseBreakUpDTO>(
+                List<DesignationWiseBreakUpDTO> DesignationWiseBreakUpDTOLst = GenericClassDAL.ExceuteSelectQuery<DesignationWiseBreakUpDTO>(
                     Sql, LoginDTO, -1, -1, null);
 
                 return DesignationWiseBreakUpDTOLst;
@@ -477,7 +477,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // The ":ouid" placeholder is replaced by the comma-joined id list, so every piece
                 // has to be numeric. ToIdList or the unit lookup above makes sure of that.
                 Sql = CommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterName, Values);
-                List<BreakUpEmployeesYearDTO> BreakUpEmployeesYearDTOLst = (List<BreakUpEmployeesYearDTO>)GenericClassDAL.ExceuteSelectQuery<BreakUpEmployeesYearDTO>(
+                List<BreakUpEmployeesYearDTO> BreakUpEmployeesYearDTOLst = GenericClassDAL.ExceuteSelectQuery<BreakUpEmployeesYearDTO>(
                     Sql, LoginDTO, -1, -1, null);
 
                 return BreakUpEmployeesYearDTOLst;
@@ -555,7 +555,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // The unit filter is appended to the WHERE clause, which is the end of this query,
                 // so it narrows every period at once.
                 Sql = ApplyHrmsDashBoardFilter(Sql, CriteriaDTO, LoginDTO);
-                List < BreakUpEmployeesHeadCountDTO > BreakUpEmployeesHeadCountDTOLst = (List<BreakUpEmployeesHeadCountDTO>)GenericClassDAL.ExceuteSelectQuery<BreakUpEmployeesHeadCountDTO>(
+                List < BreakUpEmployeesHeadCountDTO > BreakUpEmployeesHeadCountDTOLst = GenericClassDAL.ExceuteSelectQuery<BreakUpEmployeesHeadCountDTO>(
                     Sql, LoginDTO, -1, -1, null);
 
                 return BreakUpEmployeesHeadCountDTOLst;

@@ -414,7 +414,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 }
                 #endregion
 
-                List<EmployeePicklistDTO> results = (List<EmployeePicklistDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeePicklistDTO>(SQLQuery, LoginDTO, FirstNumber, MaxResult);
+                List<EmployeePicklistDTO> results = GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeePicklistDTO>(SQLQuery, LoginDTO, FirstNumber, MaxResult);
 
                 GenericLazyLoadingFrameDAL.Commit();
 
@@ -640,7 +640,7 @@ and c.periodid=:periodid
 
                 if (!Count)
                 {
-                    List<EmployeeTDSCalculationReportDTO> results = (List<EmployeeTDSCalculationReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeTDSCalculationReportDTO>(SQLQuery, LoginDTO, FirstNumber, MaxResult);
+                    List<EmployeeTDSCalculationReportDTO> results = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeTDSCalculationReportDTO>(SQLQuery, LoginDTO, FirstNumber, MaxResult);
 
                     GenericLazyLoadingFrameDAL.Commit();//Commit Here While Using GenericNhibernateLazyLoadingFrameDAL
 

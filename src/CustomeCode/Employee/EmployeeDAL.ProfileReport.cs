@@ -169,7 +169,7 @@ where 1=1
 ";
 // The whole job position master is loaded without paging (-1, -1). It is matched to employees in
 // memory at the end, so no join on it is needed in the employee query.
-List<JobPositionDTO>jobpositionlist=(List<JobPositionDTO>)ProxyDAL.ExceuteSelectQuery<JobPositionDTO>(query1,LoginDTO,-1,-1,null);
+List<JobPositionDTO>jobpositionlist=ProxyDAL.ExceuteSelectQuery<JobPositionDTO>(query1,LoginDTO,-1,-1,null);
                #endregion
                   // Employee and BankBranch are joined through a where condition, which makes this
                   // an inner join. An employee whose EmployeeBankBranchId has no matching
@@ -383,7 +383,7 @@ if(EmployeeStatus !="")
 
                  // The main list is read without paging (-1, -1), and so are the child sections
                  // below, which cover all the selected employees.
-                 List<EmployeeProfileReportDTO> EmployeeProfileReportDTOs=(List<EmployeeProfileReportDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeProfileReportDTO>(query,LoginDTO,-1,-1,null);
+                 List<EmployeeProfileReportDTO> EmployeeProfileReportDTOs=ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeProfileReportDTO>(query,LoginDTO,-1,-1,null);
                 
                 
                   #region Salary
@@ -431,7 +431,7 @@ WHERE 1=1
 
               // The salary list covers every selected employee, not one employee. With no id
               // filter it covers all employees, read without paging.
-              EmployeeSalaryList=(List<EmployeeSalaryDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeSalaryDTO>(query,LoginDTO,-1,-1,null);
+              EmployeeSalaryList=ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeSalaryDTO>(query,LoginDTO,-1,-1,null);
 
                    }
                      #endregion
@@ -496,7 +496,7 @@ WHERE 1=1
                      // The working-history condition uses the same sanitised id text as the
                      // employee query, so both lists are restricted to the same ids.
                      query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"WorReportReplacement"},new object[]{worcon});
-                         EmployeeWorkingList=(List<EmployeeWorkingDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeWorkingDTO>(query,LoginDTO,-1,-1,null);
+                         EmployeeWorkingList=ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeWorkingDTO>(query,LoginDTO,-1,-1,null);
 
 
                    }
@@ -535,7 +535,7 @@ WHERE 1=1
             }
            
                      query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"ExpReportReplacement"},new object[]{expcon});
-                         EmployeeExperienceList=(List<EmployeeExperienceDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeExperienceDTO>(query,LoginDTO,-1,-1,null);
+                         EmployeeExperienceList=ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeExperienceDTO>(query,LoginDTO,-1,-1,null);
                    }
                      #endregion
                    #region Qualification
@@ -571,7 +571,7 @@ WHERE 1=1
                 
           
                      query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"QuaReportReplacement"},new object[]{quacon});
-                         EmployeeQualificationList=(List<EmployeeQualificationDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeQualificationDTO>(query,LoginDTO,-1,-1,null);
+                         EmployeeQualificationList=ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeQualificationDTO>(query,LoginDTO,-1,-1,null);
 
                    }
                      #endregion
@@ -612,7 +612,7 @@ WHERE 1=1
                  
                  
                      query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"RefReportReplacement"},new object[]{refcon});
-                       EmployeeReferenceList=(List<EmployeeReferenceDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeReferenceDTO>(query,LoginDTO,-1,-1,null);
+                       EmployeeReferenceList=ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeReferenceDTO>(query,LoginDTO,-1,-1,null);
 
 
 
@@ -652,7 +652,7 @@ WHERE 1=1
                 
 
                      query = CommonFunctionDAL.ChangedByNamedParam(query,new string[]{"SkillReportReplacement"},new object[]{skillcon});
-                       EmployeeSkillList=(List<EmployeeSkillDTO>)ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeSkillDTO>(query,LoginDTO,-1,-1,null);
+                       EmployeeSkillList=ProxyDAL.GetDistinctFieldsFromEachTableQuery<EmployeeSkillDTO>(query,LoginDTO,-1,-1,null);
 
 
 

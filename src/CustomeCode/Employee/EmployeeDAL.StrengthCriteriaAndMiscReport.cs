@@ -499,7 +499,7 @@ FROM   tpayprocess a
                     // Paging is applied by the lazy-loading DAL using FirstNumber and MaxResult.
                     // The commit follows serialisation, so the read happens inside the open
                     // session.
-                    List<GetEmployeeMISCReportDTO> EmployeeMISCReportList = (List<GetEmployeeMISCReportDTO>)GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<GetEmployeeMISCReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    List<GetEmployeeMISCReportDTO> EmployeeMISCReportList = GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<GetEmployeeMISCReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                     json = CommonFunction.SerializeJosn(EmployeeMISCReportList);
                     GenericNhibernateLazyLoadingFrameDAL.Commit();
                     return json;

@@ -2785,7 +2785,7 @@ and p.payperiodid=pay.payperiodid
                 string output = "";
                 if (!Count)
                 {
-                    List<EmployeeStrengthReportDTO> EmployeeStrengthReportDTOs = (List<EmployeeStrengthReportDTO>)LazyDAO.ExceuteSelectQuerySameSession<EmployeeStrengthReportDTO>(query, LoginDTO, -1, -1, null);
+                    List<EmployeeStrengthReportDTO> EmployeeStrengthReportDTOs = LazyDAO.ExceuteSelectQuerySameSession<EmployeeStrengthReportDTO>(query, LoginDTO, -1, -1, null);
 
                     if (GroupType == 2)
                     {

@@ -539,7 +539,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 {
                     
 
-                    List<EmployeeTransferReportDTO> employeetransferreportList = (List<EmployeeTransferReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeTransferReportDTO>(Query, LoginDTO, FirstNumber, MaxResult);
+                    List<EmployeeTransferReportDTO> employeetransferreportList = GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeTransferReportDTO>(Query, LoginDTO, FirstNumber, MaxResult);
 
                     for (int i = 0; i < employeetransferreportList.Count; i++)
                     {

@@ -116,7 +116,7 @@ where
 
                 if (!Count)
                 {
-                    List<UserVsAllowedLocationListDTO> _DTOList = (List<UserVsAllowedLocationListDTO>)
+                    List<UserVsAllowedLocationListDTO> _DTOList =
                     _IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<UserVsAllowedLocationListDTO>(Sql, LoginDTO, FirstNumber, MaxResult, null);
 
 

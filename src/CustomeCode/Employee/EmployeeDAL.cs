@@ -310,7 +310,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 Hql += " order by \r\n";
                 Hql += " dep.departmentname,mgbdetail.slno\r\n";
 
-                List<HeadCountReportDTO> HeadCountReportDTOList = (List<HeadCountReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<HeadCountReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult, (EventLogDTO)null);
+                List<HeadCountReportDTO> HeadCountReportDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<HeadCountReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult, (EventLogDTO)null);
                 // The query only reads, so the transaction is rolled back to close it without
                 // writing anything.
                 GenericLazyLoadingFrameDAL.Rollback();

@@ -91,7 +91,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.JobProfile
                 // Paging arguments of -1 return every matching row. The cast requires the executor
                 // to return a List.
                 List<JobProfilePicklistDTO> JobProfileList =
-                    (List<JobProfilePicklistDTO>)GenericFrameDAL.ExceuteSelectQuery<JobProfilePicklistDTO>(Sql, LoginDTO, -1, -1, null);
+                    GenericFrameDAL.ExceuteSelectQuery<JobProfilePicklistDTO>(Sql, LoginDTO, -1, -1, null);
 
                 return JobProfileList;
             }
@@ -225,7 +225,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.JobProfile
 
                 // Paging arguments of -1 return every matching row. The result is cast to List.
                 List<JobProfileDetailPicklistDTO> JobProfileDetailList =
-                    (List<JobProfileDetailPicklistDTO>)GenericFrameDAL.ExceuteSelectQuery<JobProfileDetailPicklistDTO>(Sql, LoginDTO, -1, -1, null);
+                    GenericFrameDAL.ExceuteSelectQuery<JobProfileDetailPicklistDTO>(Sql, LoginDTO, -1, -1, null);
 
                 return JobProfileDetailList;
             }

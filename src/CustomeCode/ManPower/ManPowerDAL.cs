@@ -270,7 +270,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                 if (Count == false)
                 {
 
-                    List<ContractvsPostingReportDTO> ContractvsPostingReportList = GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuery<ContractvsPostingReportDTO>(StrQuery, LoginDTO) as List<ContractvsPostingReportDTO>;
+                    List<ContractvsPostingReportDTO> ContractvsPostingReportList = GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuery<ContractvsPostingReportDTO>(StrQuery, LoginDTO);
 
                     GenericNhibernateLazyLoadingFrameDAL.Commit();
 
@@ -521,7 +521,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                 if (Count == false)
                 {
 
-                    List<ContractDetailRegisterDTO> ContractDetailRegister = GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuery<ContractDetailRegisterDTO>(StrQuery, LoginDTO, FirstNumber, MaxResult) as List<ContractDetailRegisterDTO>;
+                    List<ContractDetailRegisterDTO> ContractDetailRegister = GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuery<ContractDetailRegisterDTO>(StrQuery, LoginDTO, FirstNumber, MaxResult);
 
                     GenericNhibernateLazyLoadingFrameDAL.Commit();
 
@@ -840,7 +840,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
 
                 if (Count == false)
                 {
-                    List<PostingSummaryStatusReportDTO> PostingSummaryStatusReportList = GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuery<PostingSummaryStatusReportDTO>(StrQuery, LoginDTO, FirstNumber, MaxResult) as List<PostingSummaryStatusReportDTO>;
+                    List<PostingSummaryStatusReportDTO> PostingSummaryStatusReportList = GenericNhibernateLazyLoadingFrameDAL.ExceuteSelectQuery<PostingSummaryStatusReportDTO>(StrQuery, LoginDTO, FirstNumber, MaxResult);
 
                     return PostingSummaryStatusReportList;
                 }

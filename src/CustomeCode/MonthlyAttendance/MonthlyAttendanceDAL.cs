@@ -181,7 +181,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
               .value('.','NVARCHAR(MAX)'),1,2,' ') as PresentDays
 ";
 
-                PresentDaysFormulaDTOs = (List<MonthlyAttendanceFormulaDTO>)QueryLoad1.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString1, LoginDTO);
+                PresentDaysFormulaDTOs = QueryLoad1.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString1, LoginDTO);
                 QueryLoad1.Commit();
 
                 List<MonthlyAttendanceFormulaDTO> WorkDaysFormulaDTOs = new List<MonthlyAttendanceFormulaDTO>();
@@ -195,7 +195,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                   .value('.','NVARCHAR(MAX)'),1,2,' ') as WorkDays
 ";
 
-                WorkDaysFormulaDTOs = (List<MonthlyAttendanceFormulaDTO>)QueryLoad2.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString2, LoginDTO);
+                WorkDaysFormulaDTOs = QueryLoad2.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString2, LoginDTO);
                 QueryLoad2.Commit();
 
                 List<MonthlyAttendanceFormulaDTO> AbsentFormulaDTOs = new List<MonthlyAttendanceFormulaDTO>();
@@ -209,7 +209,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
             .value('.','NVARCHAR(MAX)'),1,2,' ') as Absent
 ";
 
-                AbsentFormulaDTOs = (List<MonthlyAttendanceFormulaDTO>)QueryLoad3.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString3, LoginDTO);
+                AbsentFormulaDTOs = QueryLoad3.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString3, LoginDTO);
                 QueryLoad3.Commit();
 
                 List<MonthlyAttendanceFormulaDTO> LeaveDaysFormulaDTOs = new List<MonthlyAttendanceFormulaDTO>();
@@ -221,7 +221,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                  .value('.','NVARCHAR(MAX)'),1,2,' ') as LeaveDays
 ";
 
-                LeaveDaysFormulaDTOs = (List<MonthlyAttendanceFormulaDTO>)QueryLoad4.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString4, LoginDTO);
+                LeaveDaysFormulaDTOs = QueryLoad4.ExceuteSelectQuery<MonthlyAttendanceFormulaDTO>(queryString4, LoginDTO);
                 QueryLoad4.Commit();
 
                 // A single DTO is always returned, and any formula whose query gives no row stays
@@ -512,7 +512,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.MonthlyAttendance
                     sqlQuery3 = sqlQuery3 + " where  ASSIGNEE='" + LoginDTO.DatabaseName + ".." + EscapeSqlLiteral(clientcode) + "'";
                     sqlQuery3 += @"
   order by slno";
-                    CrewTimesheetActivitiDTOs = (List<CrewTimesheetActivitiDTO>)QueryLoad.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiDTO>(sqlQuery3, LoginDTO);
+                    CrewTimesheetActivitiDTOs = QueryLoad.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiDTO>(sqlQuery3, LoginDTO);
 
                     // An empty temp table with the workflow columns is created by SELECT ... INTO
                     // with a 1<>1 predicate, so it gets the column layout and no rows; each
@@ -762,7 +762,7 @@ GROUP  BY A.TIMESHEETID,
                 }
                 // The page window (FirstNumber, MaxResult) applies only to the listing. The status
                 // counts below run over the whole filtered set.
-                CrewTimesheetStatusDTOs = (List<CrewTimesheetStatusDTO>)QueryLoad.ExceuteSelectQuerySameSession<CrewTimesheetStatusDTO>(sqlQuery, LoginDTO, FirstNumber, MaxResult);
+                CrewTimesheetStatusDTOs = QueryLoad.ExceuteSelectQuerySameSession<CrewTimesheetStatusDTO>(sqlQuery, LoginDTO, FirstNumber, MaxResult);
                 // Each count starts from the filtered countQuery and adds one level-wise status,
                 // so the three totals stay independent of the Status criterion, which is applied
                 // to sqlQuery only.
@@ -982,7 +982,7 @@ GROUP  BY A.TIMESHEETID,
 ";
 
 
-                CrewTimesheetStatusDTOs = (List<CrewTimesheetStatusDTO>)QueryLoad.ExceuteSelectQuery<CrewTimesheetStatusDTO>(queryStr, LoginDTO);
+                CrewTimesheetStatusDTOs = QueryLoad.ExceuteSelectQuery<CrewTimesheetStatusDTO>(queryStr, LoginDTO);
 
                 if (CrewTimesheetStatusDTOs.Count == 0)
                 {
@@ -1025,7 +1025,7 @@ GROUP  BY A.TIMESHEETID,
                 order by a.slno
 ";
                 queryStr = queryStr.Replace(":condtion", ruleCondition);
-                List<GcmDTO> GcmDTOs = (List<GcmDTO>)QueryLoad.ExceuteSelectQuery<GcmDTO>(queryStr, LoginDTO);
+                List<GcmDTO> GcmDTOs = QueryLoad.ExceuteSelectQuery<GcmDTO>(queryStr, LoginDTO);
 
                 queryStr = @" select  
  b.GCMNAME as LabelName 	
@@ -1039,7 +1039,7 @@ and c.EVALCONDITION=':condtion'
 order by a.slno
 ";
                 queryStr = queryStr.Replace(":condtion", ruleCondition);
-                List<CrewApprovalLabelNameDTO> CrewApprovalLabelNameDTOs = (List<CrewApprovalLabelNameDTO>)QueryLoad.ExceuteSelectQuery<CrewApprovalLabelNameDTO>(queryStr, LoginDTO);
+                List<CrewApprovalLabelNameDTO> CrewApprovalLabelNameDTOs = QueryLoad.ExceuteSelectQuery<CrewApprovalLabelNameDTO>(queryStr, LoginDTO);
                 CrewTimesheetStatusDTO.CrewApprovalLabelNameDTOs = CrewApprovalLabelNameDTOs;
 
                 //get activiti details
@@ -1050,7 +1050,7 @@ order by a.slno
                 queryStr = queryStr.Replace(":usercode", "NONE");
                 queryStr = queryStr.Replace(":dbname", LoginDTO.DatabaseName);
                 queryStr = queryStr.Replace(":objectid", TimeSheetId.ToString());
-                CrewTimesheetActivitiDTOs = (List<CrewTimesheetActivitiDTO>)QueryLoad.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiDTO>(queryStr, LoginDTO);
+                CrewTimesheetActivitiDTOs = QueryLoad.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiDTO>(queryStr, LoginDTO);
 
                 List<CrewApprovalListDTO> CrewApprovalListDTOs = new List<CrewApprovalListDTO>();
 
@@ -1481,7 +1481,7 @@ GROUP  BY A.TIMESHEETID,
                       a.STATUS,party.PartyId ,partybranch.PartyBranchId,e.AllocationId
 ";
 
-                CrewTimesheetStatusDTOs = (List<CrewTimesheetStatusDTO>)QueryLoad.ExceuteSelectQuery<CrewTimesheetStatusDTO>(queryStr, LoginDTO);
+                CrewTimesheetStatusDTOs = QueryLoad.ExceuteSelectQuery<CrewTimesheetStatusDTO>(queryStr, LoginDTO);
                 // A timesheet not yet summarised can still have history if TDAILYATTENDANCE holds
                 // rows for it. The call fails only when both are empty.
                 if (CrewTimesheetStatusDTOs.Count == 0)
@@ -1511,7 +1511,7 @@ GROUP  BY A.TIMESHEETID,
                 queryStr = queryStr.Replace(":usercode", "NONE");
                 queryStr = queryStr.Replace(":dbname", LoginDTO.DatabaseName);
                 queryStr = queryStr.Replace(":objectid", TimeSheetId.ToString());
-                CrewTimesheetActivitiHistoryDTOs = (List<CrewTimesheetActivitiHistoryDTO>)QueryLoad.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiHistoryDTO>(queryStr, LoginDTO);
+                CrewTimesheetActivitiHistoryDTOs = QueryLoad.ExceuteSelectQueryForActiviti<CrewTimesheetActivitiHistoryDTO>(queryStr, LoginDTO);
 
                 for (int d = 0; d < CrewTimesheetActivitiHistoryDTOs.Count; d++)
                 {

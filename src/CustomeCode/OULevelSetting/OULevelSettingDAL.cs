@@ -476,9 +476,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.OULevelSetting
                 // The query matches every unit when the value is -1, because of "-1=:ouid". Any
                 // other value limits it to that unit's row.
                 query = CommonFunctionDAL.ChangedByNamedParam(query,new String[] { "ouid"},new object[]{ OULevelSettingDTO.Id });
-                List<OULevelSettingDTO> OULevelSettingDTOList = (List<OULevelSettingDTO>)GenericLazyLoadingDAL.ExceuteSelectQuery<OULevelSettingDTO>(query, LoginDTO);
+                List<OULevelSettingDTO> OULevelSettingDTOList = GenericLazyLoadingDAL.ExceuteSelectQuery<OULevelSettingDTO>(query, LoginDTO);
                 if (OULevelSettingDTOList.Count == 0)
-                    OULevelSettingDTOList = (List<OULevelSettingDTO>)GenericLazyLoadingDAL.ExceuteSelectQuery<OULevelSettingDTO>(CommonFunctionDAL.ChangedByNamedParam("SELECT OUID AS Id FROM MOULEVELSETTING WHERE (OUID=:ouid or -1=:ouid)", new String[] { "ouid" }, new object[] { OULevelSettingDTO.Id }), LoginDTO);
+                    OULevelSettingDTOList = GenericLazyLoadingDAL.ExceuteSelectQuery<OULevelSettingDTO>(CommonFunctionDAL.ChangedByNamedParam("SELECT OUID AS Id FROM MOULEVELSETTING WHERE (OUID=:ouid or -1=:ouid)", new String[] { "ouid" }, new object[] { OULevelSettingDTO.Id }), LoginDTO);
                 string sqlQuery;
                 // The lookup joins every reference column with a plain inner join, so a stored row
                 // only comes back when every one of its ids resolves. If a row exists but one
@@ -1081,7 +1081,7 @@ OULevelSettingDTO.BookingBiztransactionId + @"," + OULevelSettingDTO.OULevelSett
                 query = CommonFunctionDAL.ChangedByNamedParam(query, new String[] { "ouid" }, new object[] { OUId });
                 // The list is empty when the unit has no row, or when any referenced id fails to
                 // match in its joined table.
-                List<OULevelSettingDTO> OULevelSettingDTOList = (List<OULevelSettingDTO>)GenericLazyLoadingDAL.ExceuteSelectQuery<OULevelSettingDTO>(query, LoginDTO);
+                List<OULevelSettingDTO> OULevelSettingDTOList = GenericLazyLoadingDAL.ExceuteSelectQuery<OULevelSettingDTO>(query, LoginDTO);
                 // Nothing is written here. The commit only ends the session's transaction.
                 GenericLazyLoadingDAL.Commit();
                 return OULevelSettingDTOList;

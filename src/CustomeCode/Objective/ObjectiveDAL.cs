@@ -310,7 +310,7 @@ and a.TASKID =t.TASKID
                 {
                     // Unlike the goal list report, this call does not pass FirstNumber and
                     // MaxResult, so the whole filtered result comes back.
-                    List<ObjectiveListReportDTO> ObjectiveListReportDTO = (List<ObjectiveListReportDTO>) GenericLazyLoadingFrameDAL.ExceuteSelectQuery<ObjectiveListReportDTO>(Sb.ToString(), LoginDTO);
+                    List<ObjectiveListReportDTO> ObjectiveListReportDTO = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<ObjectiveListReportDTO>(Sb.ToString(), LoginDTO);
                     StringPoolClass.StringPool.Pool.Return(Sb);                   
                     // Commit runs only after the rows are read. An exception before this point
                     // goes to the catch block, which rolls back.
@@ -588,7 +588,7 @@ and a.TASKID =t.TASKID
                 {
                     // Paging is applied here through FirstNumber and MaxResult. The count path
                     // ignores them and returns the full total.
-                    List<ObjectiveandGoalListDTO> ObjectivesandGoalListDTO = (List<ObjectiveandGoalListDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<ObjectiveandGoalListDTO>(Sb.ToString(), LoginDTO, FirstNumber, MaxResult);
+                    List<ObjectiveandGoalListDTO> ObjectivesandGoalListDTO = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<ObjectiveandGoalListDTO>(Sb.ToString(), LoginDTO, FirstNumber, MaxResult);
                     StringPoolClass.StringPool.Pool.Return(Sb);
                     GenericLazyLoadingFrameDAL.Commit();
                     return ObjectivesandGoalListDTO;
@@ -854,7 +854,7 @@ and a.TASKID =t.TASKID
                 {
                     // The OKR report is not paged, and FirstNumber and MaxResult are not used in
                     // this method.
-                    List<OKRDetailReportDTO> OKRDetailReportDTOs = (List<OKRDetailReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<OKRDetailReportDTO>(Sb.ToString(), LoginDTO);
+                    List<OKRDetailReportDTO> OKRDetailReportDTOs = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<OKRDetailReportDTO>(Sb.ToString(), LoginDTO);
                     StringPoolClass.StringPool.Pool.Return(Sb);
                     GenericLazyLoadingFrameDAL.Commit();
                     return OKRDetailReportDTOs;
@@ -987,7 +987,7 @@ and a.TASKID =t.TASKID
                 if (Count == false)
                 {
                     // The rows are read without paging.
-                    List<TargetVsActualReportDTO> TargetVsActualReportDTO = (List<TargetVsActualReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<TargetVsActualReportDTO>(Sb.ToString(), LoginDTO);
+                    List<TargetVsActualReportDTO> TargetVsActualReportDTO = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<TargetVsActualReportDTO>(Sb.ToString(), LoginDTO);
                     StringPoolClass.StringPool.Pool.Return(Sb);
                     GenericLazyLoadingFrameDAL.Commit();
                     return TargetVsActualReportDTO;

@@ -441,7 +441,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                 {
                     // The pager window FirstNumber/MaxResult applies to the grouped rows, one row
                     // per employee.
-                    List<OverTimeDailyDTO> lstOverTimeDailyDTO = (List<OverTimeDailyDTO>)objBaseDAL.ExceuteSelectQuery<OverTimeDailyDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    List<OverTimeDailyDTO> lstOverTimeDailyDTO = objBaseDAL.ExceuteSelectQuery<OverTimeDailyDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
 
                     if (lstOverTimeDailyDTO.Count > 0)
                     {
@@ -705,7 +705,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                 Hql = ApplyOvertimeRecords(Hql, LoginDTO.UserCriteriaDTO, LoginDTO);
                 Hql += "order by emp.SORTORDER asc";
                 // -1 and -1 are passed as the paging arguments, so the full list is requested.
-                List<OverTimeDTO> List = (List<OverTimeDTO>)objBaseDAL.ExceuteSelectQuery<OverTimeDTO>(Hql, LoginDTO, -1, -1);
+                List<OverTimeDTO> List = objBaseDAL.ExceuteSelectQuery<OverTimeDTO>(Hql, LoginDTO, -1, -1);
                 return List;
             }
             catch (Exception e)
@@ -1086,7 +1086,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.OverTime
                 {
 
 
-                    List<OverTimeDailyDTO> lstOverTimeDailyDTO = (List<OverTimeDailyDTO>)objBaseDAL.ExceuteSelectQuery<OverTimeDailyDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    List<OverTimeDailyDTO> lstOverTimeDailyDTO = objBaseDAL.ExceuteSelectQuery<OverTimeDailyDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                     if (lstOverTimeDailyDTO.Count > 0)
                     {
                         for (int i = 0; i < lstOverTimeDailyDTO.Count; i++)

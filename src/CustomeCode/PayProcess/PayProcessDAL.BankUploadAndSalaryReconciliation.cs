@@ -175,7 +175,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
 			    // DTO carries only NumberOfRecords.
 			    if (!Count)
 			    {
-			        var ReportRows = (List<EmployeeBankUploadingReportDTO>)CGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeBankUploadingReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
+			        var ReportRows = CGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeBankUploadingReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
 			        CGenericLazyLoadingFrameDAL.Commit();
 				    return ReportRows;
 			    }
@@ -587,7 +587,7 @@ and a.payperiodid	=  leaveinc.payperiodid
 
                 if (!Count)
                 {
-                    var ReportRows = (List<SalaryReconcillationReportDTO>)CGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<SalaryReconcillationReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
+                    var ReportRows = CGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<SalaryReconcillationReportDTO>(Sql, LoginDTO, FirstNumber, MaxResult);
                     CGenericLazyLoadingFrameDAL.Commit();
                     return ReportRows;
                 }

@@ -282,7 +282,7 @@ and mc.countryid=pa.countryid
                 if (!Count)
                 {
 
-                    ReturnListDTO = (List<CrewSalaryReconcillationReportDTO>)GenericObjILazyNHibernateFrameDAL.ExceuteSelectQuerySameSession<CrewSalaryReconcillationReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    ReturnListDTO = GenericObjILazyNHibernateFrameDAL.ExceuteSelectQuerySameSession<CrewSalaryReconcillationReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                     GenericObjILazyNHibernateFrameDAL.Commit();
 
                     return ReturnListDTO;
@@ -434,7 +434,7 @@ and a.FIELDCODE <>'NONE'
                 if (!Count)
                 {
 
-                    ReturnListDTO = (List<AdditionDeductionPicklistDTO>)GenericObjILazyNHibernateFrameDAL.ExceuteSelectQuery<AdditionDeductionPicklistDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    ReturnListDTO = GenericObjILazyNHibernateFrameDAL.ExceuteSelectQuery<AdditionDeductionPicklistDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                     GenericObjILazyNHibernateFrameDAL.Commit();
 
                     return ReturnListDTO;
@@ -646,7 +646,7 @@ and e.PAYCONFIGURATIONID=mp.PAYCONFIGURATIONID
                 if (!Count)
                 {
 
-                    ReturnListDTO = (List<TAdditionDeductionDetailReportDTO>)SqlGenericObjILazyNHibernateFrameDAL.ExceuteSelectQuerySameSession<TAdditionDeductionDetailReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    ReturnListDTO = SqlGenericObjILazyNHibernateFrameDAL.ExceuteSelectQuerySameSession<TAdditionDeductionDetailReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                     SqlGenericObjILazyNHibernateFrameDAL.Commit();
 
                     return ReturnListDTO;

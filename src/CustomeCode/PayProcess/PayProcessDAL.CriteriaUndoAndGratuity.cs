@@ -260,7 +260,7 @@ and b.FROMDATE>undopayperiod.todate";
                 // swapped as a whole. The table name is built from NewId and bracket-quoted.
                 tSql = tSql.Replace("dumpempwithparty:newid", QuoteTableName("dumpempwithparty" + NewId));
 
-                var UndoPayPeriodDTOs = (List<Evrenia.PayrollDAL.DTO.PayProcess.UndoPayPeriodDTO>)GenericDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.PayProcess.UndoPayPeriodDTO>(tSql, LoginDTO, -1, -1, null);
+                var UndoPayPeriodDTOs = GenericDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.PayProcess.UndoPayPeriodDTO>(tSql, LoginDTO, -1, -1, null);
                 // Commits even for this read-only count, so the lazy-loading session is closed
                 // out. On failure it is rolled back below instead.
                 GenericDAL.Commit();

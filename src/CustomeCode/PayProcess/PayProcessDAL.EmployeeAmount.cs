@@ -121,7 +121,7 @@ set @ssql =  @ssql + ' and ' + @fieldcode + ' <> 0'
                     // exists only in that session.
                     GenericLazyLoadingFrameDAL.ExceuteQuery(query, LoginDTO);
                     GenericLazyLoadingFrameDAL.ExceuteQuery(StrSql, LoginDTO);
-                    List<EmployeeAmountDTO> objEmployeeAmountDTOList = (List<EmployeeAmountDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeAmountDTO>(StrSql1, LoginDTO, FirstNumber, MaxResult);
+                    List<EmployeeAmountDTO> objEmployeeAmountDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<EmployeeAmountDTO>(StrSql1, LoginDTO, FirstNumber, MaxResult);
                     GenericLazyLoadingFrameDAL.Commit();
                     return objEmployeeAmountDTOList;
                 }

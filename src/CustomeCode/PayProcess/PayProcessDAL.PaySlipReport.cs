@@ -272,7 +272,7 @@ and a.userid in (:userid)
 
                 // The user id is pasted into the SQL text rather than bound as a parameter.
                 UserOUQuery = UserOUQuery.Replace(":userid", LoginDTO.UserId.ToString());
-                List<UserAccessOUReportDTO> UserAccessOUDTO = (List<UserAccessOUReportDTO>)GenericLazyFrameDAL.ExceuteSelectQuery<UserAccessOUReportDTO>(UserOUQuery, LoginDTO, -1, -1);
+                List<UserAccessOUReportDTO> UserAccessOUDTO = GenericLazyFrameDAL.ExceuteSelectQuery<UserAccessOUReportDTO>(UserOUQuery, LoginDTO, -1, -1);
                 // Builds a comma list such as "11,12,13" with no trailing comma. When the user has
                 // no access rows the list is empty, and the main query then gets "IN()".
                 for (int i = 0; i < UserAccessOUDTO.Count; i++)
@@ -536,7 +536,7 @@ else payconfigurationdetail.FIELDCODE end  end   end  end,payconfigurationdetail
 ";
                 QueryText += @"Order by employee.EmployeeCode";
 
-                List<EmployeePayConfigurationDetailReportDTO> EmployeePayConfigurationDetailReportDTO = (List<EmployeePayConfigurationDetailReportDTO>)GenericLazyFrameDAL.ExceuteSelectQuery<EmployeePayConfigurationDetailReportDTO>(QueryText, LoginDTO, -1, -1);
+                List<EmployeePayConfigurationDetailReportDTO> EmployeePayConfigurationDetailReportDTO = GenericLazyFrameDAL.ExceuteSelectQuery<EmployeePayConfigurationDetailReportDTO>(QueryText, LoginDTO, -1, -1);
                 #endregion Payconfigurationdetail
 
                 #region Leave
@@ -698,7 +698,7 @@ order  by
 
                 QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceParam1, replaceValue1);
 
-                List<EmployeeLeaveDetailReportDTO> EmployeeLeaveDetailReport = (List<EmployeeLeaveDetailReportDTO>)GenericLazyFrameDAL.ExceuteSelectQuery<EmployeeLeaveDetailReportDTO>(QueryText, LoginDTO, -1, -1);
+                List<EmployeeLeaveDetailReportDTO> EmployeeLeaveDetailReport = GenericLazyFrameDAL.ExceuteSelectQuery<EmployeeLeaveDetailReportDTO>(QueryText, LoginDTO, -1, -1);
                 //Leave End here
                 #endregion Leave
 
@@ -746,7 +746,7 @@ and payprocess.IsInternal =1
                 object[] replaceValue3 = { oufilter, payconfigid, payperiodid, };
                 QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceParam3, replaceValue3);
                 QueryText += @"Order by employee.EmployeeCode";
-                List<EmployeeAdvanceDetailReportDTO> EmployeeAdvanceDetailReport = (List<EmployeeAdvanceDetailReportDTO>)GenericLazyFrameDAL.ExceuteSelectQuery<EmployeeAdvanceDetailReportDTO>(QueryText, LoginDTO, -1, -1);
+                List<EmployeeAdvanceDetailReportDTO> EmployeeAdvanceDetailReport = GenericLazyFrameDAL.ExceuteSelectQuery<EmployeeAdvanceDetailReportDTO>(QueryText, LoginDTO, -1, -1);
                 //Advances End
 
                 #endregion Advance
@@ -787,7 +787,7 @@ and payprocess.IsInternal =1
          and address.City.Id = city.Id  
          and address.Country.Id = country.Id
 ";
-                AddressDTOs = (List<AddressDTO>)GenericLazyFrameDAL.GetDistinctFieldsFromEachTableQuery<AddressDTO>(QueryText, LoginDTO, -1, -1);
+                AddressDTOs = GenericLazyFrameDAL.GetDistinctFieldsFromEachTableQuery<AddressDTO>(QueryText, LoginDTO, -1, -1);
                 //Employee Address End here
 
                 #endregion Employee Address
@@ -1107,7 +1107,7 @@ d.DEPARTMENTNAME
                 GenericLazyFrameDAL.ExceuteQuery(QueryDelete, LoginDTO);
 
                 GenericLazyFrameDAL.ExceuteQuery(QueryDelete1, LoginDTO);
-                List<LeaveStatusDTO> LeaveStatusDTO = (List<LeaveStatusDTO>)GenericLazyFrameDAL.ExceuteSelectQuerySameSession<LeaveStatusDTO>(QueryText, LoginDTO, -1, -1);
+                List<LeaveStatusDTO> LeaveStatusDTO = GenericLazyFrameDAL.ExceuteSelectQuerySameSession<LeaveStatusDTO>(QueryText, LoginDTO, -1, -1);
                 //Business Rule add End here
                 #endregion Bussiness Logic Section: LEAVE ENDS HERE
 
@@ -1228,7 +1228,7 @@ order by   payrevision.EffectiveFrom desc";
                 // OU are considered.
                 object[] replaceValue6 = { -1, payconfigid, FromDateString, ToDateString };
                 QueryText = CommonFunction.ChangedByNamedParam(QueryText, replaceParam6, replaceValue6);
-                List<PayRevisionDTO> EmployeePayRevision = (List<PayRevisionDTO>)GenericLazyFrameDAL.GetDistinctFieldsFromEachTableQuery<PayRevisionDTO>(QueryText, LoginDTO, -1, -1);
+                List<PayRevisionDTO> EmployeePayRevision = GenericLazyFrameDAL.GetDistinctFieldsFromEachTableQuery<PayRevisionDTO>(QueryText, LoginDTO, -1, -1);
                 for (int i = 0; i < PaySlipReportDTOs.Count; i++)
                 {
                     List<PayRevisionDTO> EmployeePayRevisions = EmployeePayRevision.FindAll(DTO => DTO.EmployeeId == PaySlipReportDTOs[i].PayprocessReport.Employee.Id);

@@ -690,7 +690,7 @@ where   payprocess.PAYPROCESSID =payprocessaddonon.PAYPROCESSID
 
                 // FirstNumber and MaxResult page the result, so SlNo in the per-period query
                 // numbers rows across the whole set, not within the page.
-                List<DTO.PayProcess.PayProcessNewDTO> PayProcessDTOarray = (List<DTO.PayProcess.PayProcessNewDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<DTO.PayProcess.PayProcessNewDTO>(QueryString, LoginDTO, FirstNumber, MaxResult, null);
+                List<DTO.PayProcess.PayProcessNewDTO> PayProcessDTOarray = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<DTO.PayProcess.PayProcessNewDTO>(QueryString, LoginDTO, FirstNumber, MaxResult, null);
 
                 // Each row is stamped with the chosen field names and the bonus percent so the
                 // caller can label the value columns.

@@ -557,7 +557,7 @@ WHERE  a.SETTLEMENTAMOUNTTYPEID = b.GCMID
                     // Settlement lines are limited to relievings whose separation date falls
                     // inside the chosen pay period and whose organisation unit is in the filtered
                     // list.
-                    List<SettlementDTO> SettlementDTOs = (List<SettlementDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<SettlementDTO>(HQL, LoginDTO);
+                    List<SettlementDTO> SettlementDTOs = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<SettlementDTO>(HQL, LoginDTO);
 
                     HQL = @"SELECT
 head.RELIEVINGID      as RelievingId,
@@ -575,7 +575,7 @@ WHERE  1=1
                     // The same name and value arrays are reused, so this query has to keep using
                     // exactly the placeholders :payperiodid and :ouid.
                     HQL = CommonFunctionFrameDal.ChangedByNamedParam(HQL, paramName, paramVal);
-                    List<SettlementRelatedOtherDetailsDTO> SettlementRelatedOtherDetailsDTOs = (List<SettlementRelatedOtherDetailsDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<SettlementRelatedOtherDetailsDTO>(HQL, LoginDTO);
+                    List<SettlementRelatedOtherDetailsDTO> SettlementRelatedOtherDetailsDTOs = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<SettlementRelatedOtherDetailsDTO>(HQL, LoginDTO);
 
                     // Both settlement reads share one lazy-loading session, so it is committed
                     // only after the second query has run.

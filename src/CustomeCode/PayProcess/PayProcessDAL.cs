@@ -114,7 +114,7 @@ where 1=1
                     // whose NumberOfRecords carries the total row count.
                     if (!Count)
                     {
-                        var TResult = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<CostCenterwiseNetSalaryDTO>(Hql, LoginDTO, FirstNumber, MaxResult) as List<CostCenterwiseNetSalaryDTO>;
+                        var TResult = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<CostCenterwiseNetSalaryDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                         GenericLazyLoadingFrameDAL.Commit();
                         return TResult;
                     }
@@ -446,7 +446,7 @@ where 1=1
 
                 if (!Count)
                 {
-                    var TResult = (List<PayoutDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayoutDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    var TResult = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayoutDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                     return TResult;
                   }
                 else
@@ -542,7 +542,7 @@ and a.IsAccountPost= (0)
                 var Values = new object[] { PayPeriodId, PayConfigId, LoginDTO.WorkOUId, NewId };
                 sql = CmnFun.ChangedByNamedParam(sql, Names, Values);
 
-                var TResult = (List<UndoPayPeriodDTO>)GenericFrameDAL.ExceuteSelectQuery<UndoPayPeriodDTO>(sql, LoginDTO);
+                var TResult = GenericFrameDAL.ExceuteSelectQuery<UndoPayPeriodDTO>(sql, LoginDTO);
                 return TResult;
             }
             catch (Exception ex)
@@ -589,7 +589,7 @@ and a.PAYSLIPSTATUS<>0 and a.createdbyid<>-1--not Equal to zero (Prepared)
                 var Names = new string[] { "date", "ouid", "payconfigid", "payperiodid" };
                 var Values = new object[] { FormatedFromDate, LoginDTO.WorkOUId, PayConfigId, PayperiodId };
                 sql = CmnFun.ChangedByNamedParam(sql, Names, Values);
-                var TResult = (List<UndoPayPeriodDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<UndoPayPeriodDTO>(sql, LoginDTO);
+                var TResult = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<UndoPayPeriodDTO>(sql, LoginDTO);
                 GenericLazyLoadingFrameDAL.Commit();
                 // COUNT(*) always returns exactly one row, so reading index 0 is sound. Any
                 // non-zero count means slips past the prepared state exist for this period and
@@ -621,7 +621,7 @@ and b.FROMDATE>undopayperiod.todate";
                 Names = new string[] { "date", "ouid", "payconfigid", "newid", "payperiodid" };
                 Values = new object[] { FormatedFromDate, LoginDTO.WorkOUId, PayConfigId, NewId, PayperiodId };
                 sql = CmnFun.ChangedByNamedParam(sql, Names, Values);
-                var TResult1 = (List<UndoPayPeriodDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<UndoPayPeriodDTO>(sql, LoginDTO);
+                var TResult1 = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<UndoPayPeriodDTO>(sql, LoginDTO);
                 GenericLazyLoadingFrameDAL.Commit();
                 return TResult1;
 

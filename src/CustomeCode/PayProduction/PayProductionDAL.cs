@@ -154,7 +154,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProduction
               from #payprodtemp 
                
 ";
-                    List<PayProductionPicklistDTO> LstPayProductionPicklistDTO = (List<PayProductionPicklistDTO>)LazyDAL.ExceuteSelectQuerySameSession<PayProductionPicklistDTO>(SQLString, LoginDTO, FirstNumber, MaxResult, (EventLogDTO)null);
+                    List<PayProductionPicklistDTO> LstPayProductionPicklistDTO = LazyDAL.ExceuteSelectQuerySameSession<PayProductionPicklistDTO>(SQLString, LoginDTO, FirstNumber, MaxResult, (EventLogDTO)null);
                     // Commits only after the temporary table has been read back.
                     LazyDAL.Commit();
                     return LstPayProductionPicklistDTO;

@@ -738,7 +738,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                 (string.IsNullOrEmpty(EmployeeCode) ? "" : " or employee.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%'") +
                 (string.IsNullOrEmpty(EmployeeName) ? "" : " or employee.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%'") + ") " +
                 " order by payrevision.PAYREVISIONNUMBER";
-            List<TempPayRevisionDTO> result = (List<TempPayRevisionDTO>)genLazyLoad.ExceuteSelectQuery<TempPayRevisionDTO>(Hql, LoginDTO);
+            List<TempPayRevisionDTO> result = genLazyLoad.ExceuteSelectQuery<TempPayRevisionDTO>(Hql, LoginDTO);
             return result;
 
         }
@@ -808,7 +808,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                 (string.IsNullOrEmpty(EmployeeCode) ? "" : " or employee.EMPLOYEECODE like '%" + (EmployeeCode ?? "").Replace("'", "''") + "%'") +
                 (string.IsNullOrEmpty(EmployeeName) ? "" : " or employee.EMPLOYEENAME like '%" + (EmployeeName ?? "").Replace("'", "''") + "%'") + ") " +
                 " order by payrevision.PAYREVISIONNUMBER";
-            List<TempPayRevisionDTO> result = (List<TempPayRevisionDTO>)genLazyLoad.ExceuteSelectQuery<TempPayRevisionDTO>(Hql, LoginDTO);
+            List<TempPayRevisionDTO> result = genLazyLoad.ExceuteSelectQuery<TempPayRevisionDTO>(Hql, LoginDTO);
             return result;
 
         }

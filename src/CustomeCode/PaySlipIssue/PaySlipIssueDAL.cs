@@ -82,7 +82,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
                 {
                    // The connection is closed only after the page has been read, because the
                    // results are loaded before the method returns.
-                   List<PaySlipIssueDTO> PaySlipIssueDTOList = (List<PaySlipIssueDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PaySlipIssueDTO>(Sql, LoginDTO, FromNumber, MaxResult);
+                   List<PaySlipIssueDTO> PaySlipIssueDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PaySlipIssueDTO>(Sql, LoginDTO, FromNumber, MaxResult);
                     GenericLazyLoadingFrameDAL.CloseConnection();
                     return PaySlipIssueDTOList;
                 }
@@ -345,7 +345,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PaySlipIssue
                 Sql = ApplyCriteriaForGetPaySlipIssue(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
                 // The connection is closed after the rows have been read, and also on failure.
                 GenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO);
-                List<PaySlipIssueDTO> PaySlipIssueDTOList = (List<PaySlipIssueDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PaySlipIssueDTO>(Sql, LoginDTO, -1, -1);
+                List<PaySlipIssueDTO> PaySlipIssueDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PaySlipIssueDTO>(Sql, LoginDTO, -1, -1);
                 GenericLazyLoadingFrameDAL.CloseConnection();
                 return PaySlipIssueDTOList;
             }

@@ -73,7 +73,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxType
 ";
 
 
-                List<PayTaxTypeLoadDTO> PayTaxTypeLoadDTOList = (List<PayTaxTypeLoadDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxTypeLoadDTO>(HqlSelectQuery, LoginDTO);
+                List<PayTaxTypeLoadDTO> PayTaxTypeLoadDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxTypeLoadDTO>(HqlSelectQuery, LoginDTO);
 
                 return PayTaxTypeLoadDTOList;
             }
@@ -177,7 +177,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxType
                 HqlSelectQuery = ApplyPayTaxEmployeeDetial(HqlSelectQuery, LoginDTO.UserCriteriaDTO, LoginDTO);
 
 
-                List<PayTaxEmployeeLoadDTO> PayTaxEmployeeLoadDTOList = (List<PayTaxEmployeeLoadDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxEmployeeLoadDTO>(HqlSelectQuery, LoginDTO);
+                List<PayTaxEmployeeLoadDTO> PayTaxEmployeeLoadDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxEmployeeLoadDTO>(HqlSelectQuery, LoginDTO);
 
                 return PayTaxEmployeeLoadDTOList;
             }
@@ -282,7 +282,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxType
                 HqlSelectQuery = ApplyPayTaxEmployeePeriodicDetial(HqlSelectQuery, LoginDTO.UserCriteriaDTO, LoginDTO);
 
 
-                List<PayTaxEmployeePeriodicLoadDTO> PayTaxEmployeePeriodicLoadDTOList = (List<PayTaxEmployeePeriodicLoadDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxEmployeePeriodicLoadDTO>(HqlSelectQuery, LoginDTO);
+                List<PayTaxEmployeePeriodicLoadDTO> PayTaxEmployeePeriodicLoadDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxEmployeePeriodicLoadDTO>(HqlSelectQuery, LoginDTO);
 
                 return PayTaxEmployeePeriodicLoadDTOList;
             }
@@ -600,7 +600,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxType
                 {
 
                     // FirstNumber and MaxResult page the report rows.
-                    var ret1 = (List<PayTaxTypeReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxTypeReportDTO>(hql, LoginDTO, FirstNumber, MaxResult);
+                    var ret1 = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxTypeReportDTO>(hql, LoginDTO, FirstNumber, MaxResult);
 
                     GenericLazyLoadingFrameDAL.Commit();
 

@@ -61,7 +61,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxTypeCalculation
 
                 Sql = ICommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterName, ObjectValue);
                 // Passing -1 and -1 means no start row and no row limit.
-                List<PayTaxTypeCalculationDTO> PayTaxTypeCalculationDTOList = (List<PayTaxTypeCalculationDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxTypeCalculationDTO>(Sql, LoginDTO, -1, -1);
+                List<PayTaxTypeCalculationDTO> PayTaxTypeCalculationDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxTypeCalculationDTO>(Sql, LoginDTO, -1, -1);
                 return PayTaxTypeCalculationDTOList;
             }
             catch (Exception _exc)

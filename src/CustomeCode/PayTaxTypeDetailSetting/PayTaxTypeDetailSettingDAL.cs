@@ -57,7 +57,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxTypeDetailSetting
                 Sql = ICommonFunctionFrameDAL.ChangedByNamedParam(Sql, ParameterName, ObjectValue);
                 // Passing -1 for both the start row and the row limit asks for the whole result
                 // set.
-                List<PayTaxTypeDetailSettingDTO> PayTaxTypeDetailSettingDTOList = (List<PayTaxTypeDetailSettingDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxTypeDetailSettingDTO>(Sql, LoginDTO, -1, -1);
+                List<PayTaxTypeDetailSettingDTO> PayTaxTypeDetailSettingDTOList = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<PayTaxTypeDetailSettingDTO>(Sql, LoginDTO, -1, -1);
                 return PayTaxTypeDetailSettingDTOList;
             }
             catch (Exception _exc)

@@ -596,7 +596,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                 // clause. The OUTER APPLY keeps the first wage rule whose effective range holds
                 // either the period's FROMDATE or TODATE. Rows with no such rule are dropped by
                 // the WAGERULEVERSIONID <> -1 test. Positions with POSTINGSTATUS 3 are left out.
-                PeriodicDTOList = (List<PeriodicDTO>)IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PeriodicDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                PeriodicDTOList = IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PeriodicDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                 for (Int32 i = 0; i < PeriodicDTOList.Count; i++)
                 {
                     
@@ -836,7 +836,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                     Hql = GetPeriodicandaddonCriteriaStandard(Hql, CriteriaDTO, LoginDTO);
                     Hql = Hql.Replace(":payperiodid", PayPeriodId.ToString());
 
-                    PeriodicDTOList = (List<PeriodicDTO>)IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PeriodicDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    PeriodicDTOList = IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PeriodicDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                     for (Int32 i = 0; i < PeriodicDTOList.Count; i++)
                     {
 
@@ -969,7 +969,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                 Hql = SecondCommonFunctionFrameDAL.ChangedByNamedParam(Hql, ParameterArray, ValueArray);
                 // -1, -1 is passed for the first row and row limit, so every matching period is
                 // returned.
-                List<PeriodDTO> PeriodDTOs = (List<PeriodDTO>)IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PeriodDTO>(Hql, LoginDTO, -1, -1);
+                List<PeriodDTO> PeriodDTOs = IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<PeriodDTO>(Hql, LoginDTO, -1, -1);
                 return PeriodDTOs;
             }
             catch (Exception ex)
@@ -1040,7 +1040,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                 Object[] ValueArray = new Object[] { EmployeeId };
                 // The employee id is an int, so the value written into the text is digits only.
                 Hql = ICommonFunctionFrameDAL.ChangedByNamedParam(Hql, ParameterArray, ValueArray);
-                List<EmployeeDTO> EmployeeDTOs = (List<EmployeeDTO>)IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeDTO>(Hql, LoginDTO, -1, -1);
+                List<EmployeeDTO> EmployeeDTOs = IGenericLazyLoadingFrameDAL.ExceuteSelectQuery<EmployeeDTO>(Hql, LoginDTO, -1, -1);
                 IGenericLazyLoadingFrameDAL.Commit();
                 return EmployeeDTOs;
             }

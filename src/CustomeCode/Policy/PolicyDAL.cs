@@ -140,7 +140,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Policy
                 if (!Count)
                 {
                     List<PolicyMasterReportDTO> PolicyMasterReportDTODetailList =
-                                (List<PolicyMasterReportDTO>)IGenericLazyLoadingDAL.ExceuteSelectQuery<PolicyMasterReportDTO>
+                                IGenericLazyLoadingDAL.ExceuteSelectQuery<PolicyMasterReportDTO>
                                 (Sb.ToString(), LoginDTO, FirstNumber, MaxResult, null);
                     // The pooled builder goes back to the pool only on the success paths. It must
                     // not be used after Return, because the pool may hand it to another caller.
@@ -400,7 +400,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Policy
                 if (!Count)
                 {
                     sql = "Select * from #temp";
-                    GradeBasedPolicyDetailList = (List<PolicyAmountBasedGradeDTO>)IGenericLazyLoadingDAL.ExceuteSelectQuery<PolicyAmountBasedGradeDTO>(sql, LoginDTO, FirstNumber, MaxResult, null);
+                    GradeBasedPolicyDetailList = IGenericLazyLoadingDAL.ExceuteSelectQuery<PolicyAmountBasedGradeDTO>(sql, LoginDTO, FirstNumber, MaxResult, null);
                 }
                 else
                 {
@@ -629,7 +629,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Policy
                 // :name is replaced inside the LIKE pattern after its quotes are doubled. An empty
                 // Name gives '%%', which matches every code and name in #temp1.
                 sql = "SELECT * from #temp1 where 1=1 and (Code like '%:name%' or Name Like '%:name%')"; sql = sql.Replace(":name", SqlText(Name));
-                GcmpicklistdtoList = (List<GcmPicklistDTO>)IGenericLazyLoadingDAL.ExceuteSelectQuery<GcmPicklistDTO>(sql, LoginDTO, FirstNumber, MaxResult, null);
+                GcmpicklistdtoList = IGenericLazyLoadingDAL.ExceuteSelectQuery<GcmPicklistDTO>(sql, LoginDTO, FirstNumber, MaxResult, null);
                 IGenericLazyLoadingDAL.Commit();
 
                 return GcmpicklistdtoList;
@@ -732,7 +732,7 @@ and a.POLICYID =b.POLICYID
                 if (!Count)
                 {
                     List<PolicyVersionReportPicklistDTO> PolicyVersionReportPicklistDTOList =
-                                (List<PolicyVersionReportPicklistDTO>)IGenericLazyLoadingDAL.ExceuteSelectQuery<PolicyVersionReportPicklistDTO>
+                                IGenericLazyLoadingDAL.ExceuteSelectQuery<PolicyVersionReportPicklistDTO>
                                 (Sb.ToString(), LoginDTO, FirstNumber, MaxResult, null);
 
                     IGenericLazyLoadingDAL.Commit();

@@ -72,7 +72,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
 
                 Hql = CommonFunction.ChangedByNamedParam(Hql, paramNames, paramValues);
 
-                List<RelievingSettlementDTO> Settlement = (List<RelievingSettlementDTO>)Generic.ExceuteSelectQuery<RelievingSettlementDTO>(Hql, LoginDTO);
+                List<RelievingSettlementDTO> Settlement = Generic.ExceuteSelectQuery<RelievingSettlementDTO>(Hql, LoginDTO);
 
                 Generic.Commit();
                 return Settlement;
@@ -219,7 +219,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
 
                 if (!Count)
                 {
-                    List<EmployeeClearenceReportDTO> RelievingEmployeeClearenceReportDTO = (List<EmployeeClearenceReportDTO>)Generic.ExceuteSelectQuery<EmployeeClearenceReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    List<EmployeeClearenceReportDTO> RelievingEmployeeClearenceReportDTO = Generic.ExceuteSelectQuery<EmployeeClearenceReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
 
                     for (int RowCount = 0; RowCount < RelievingEmployeeClearenceReportDTO.Count; RowCount++)
                     {
@@ -449,7 +449,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
 
                         Hql = CommonFunction.ChangedByNamedParam(Hql, paramNames, paramValues);
 
-                        List<RelievingPrintingDetailReportDTO> RelievingPrintingDetailReportDTOs = (List<RelievingPrintingDetailReportDTO>)Generic.ExceuteSelectQuery<RelievingPrintingDetailReportDTO>(Hql, LoginDTO);
+                        List<RelievingPrintingDetailReportDTO> RelievingPrintingDetailReportDTOs = Generic.ExceuteSelectQuery<RelievingPrintingDetailReportDTO>(Hql, LoginDTO);
                         for (int i = 0; i < RelievingPrintingReportDTOs.Count; i++)
                         {
 
@@ -472,7 +472,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
                         }
 
                         Hql = CommonFunction.ChangedByNamedParam(Hql, paramNames, paramValues);
-                        List<RelievingPrintingSettlementDTO> RelievingPrintingSettlementDTOs = (List<RelievingPrintingSettlementDTO>)Generic.ExceuteSelectQuery<RelievingPrintingSettlementDTO>(Hql, LoginDTO);
+                        List<RelievingPrintingSettlementDTO> RelievingPrintingSettlementDTOs = Generic.ExceuteSelectQuery<RelievingPrintingSettlementDTO>(Hql, LoginDTO);
                         for (int i = 0; i < RelievingPrintingReportDTOs.Count; i++)
                         {
                             RelievingPrintingReportDTOs[i].RelievingPrintingSettlementArray = RelievingPrintingSettlementDTOs.FindAll(delegate (RelievingPrintingSettlementDTO DTO) { return DTO.RelievingId == RelievingPrintingReportDTOs[i].RelievingId; });
@@ -650,7 +650,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Relieving
 
                     Hql = Hql + "  group by payconfigurationdetail.slno,payconfigurationdetail.FIELDTYPE,payconfigurationdetail.OPERATIONTYPE , \r\ncase when payconfigurationdetail.FIELDTYPE=0 then addded.FIELDNAME  \r\nelse  case when payconfigurationdetail.FIELDTYPE=1 then formula.FormulaName \r\nelse case when payconfigurationdetail.FIELDTYPE=2 then payconfigurationdetail.FIELDCODE \r\nelse  case when payconfigurationdetail.FIELDTYPE=3 then adv.gcmname\r\nelse payconfigurationdetail.FIELDCODE end  end   end  end,\r\ncase when payconfigurationdetail.FIELDTYPE=0 then addded.DISPLAYNAME\r\nelse  case when payconfigurationdetail.FIELDTYPE=1 then formula.PRINTINGNAME \r\nelse case when payconfigurationdetail.FIELDTYPE=2 then payconfigurationdetail.ACTUALFIELDNAME \r\nelse  case when payconfigurationdetail.FIELDTYPE=3 then adv.gcmname\r\nelse payconfigurationdetail.FIELDCODE end  end   end  end\r\n";
 
-                    List<RelievingPrintingSalaryDetailDTO> RelievingPrintingSalaryDetailDTOs = (List<RelievingPrintingSalaryDetailDTO>)GenericExc.ExceuteSelectQuery<RelievingPrintingSalaryDetailDTO>(Hql, LoginDTO);
+                    List<RelievingPrintingSalaryDetailDTO> RelievingPrintingSalaryDetailDTOs = GenericExc.ExceuteSelectQuery<RelievingPrintingSalaryDetailDTO>(Hql, LoginDTO);
 
                     RelievingPrintingReportDTOs[i].RelievingPrintingSalaryArray = RelievingPrintingSalaryDetailDTOs;
                 }

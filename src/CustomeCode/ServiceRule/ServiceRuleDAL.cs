@@ -322,7 +322,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
 
                 if (!Count)
                 {
-                    List<ServiceWageRuleRegisterReportDTO> entity = (List<ServiceWageRuleRegisterReportDTO>)Generic.ExceuteSelectQuery<ServiceWageRuleRegisterReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    List<ServiceWageRuleRegisterReportDTO> entity = Generic.ExceuteSelectQuery<ServiceWageRuleRegisterReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
 
                     // Register types 0 and 1 rebuild every row as a JSON object with the employee
                     // addon columns merged in. Other types skip this block and return the rows
@@ -1674,7 +1674,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
 
                 if (!Count)
                 {
-                    List<InvoiceAnnexureWithServiceRuleDTO> entity = (List<InvoiceAnnexureWithServiceRuleDTO>)Generic.ExceuteSelectQuerySameSession<InvoiceAnnexureWithServiceRuleDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    List<InvoiceAnnexureWithServiceRuleDTO> entity = Generic.ExceuteSelectQuerySameSession<InvoiceAnnexureWithServiceRuleDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
                     Generic.Commit();
                     return entity;
                 }
@@ -1862,7 +1862,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                 Hql = Hql.Replace(":employeeid", EmployeeId.ToString());
                 Hql = ApplyServiceRuleEmployeePicklistSQL(Hql, CriteriaDTO, LoginDTO);
                 Hql += "        Order by c.documentdate desc \r\n";
-                entity = (List<ServiceRulePicklistDTO>)Generic.ExceuteSelectQuery<ServiceRulePicklistDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                entity = Generic.ExceuteSelectQuery<ServiceRulePicklistDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
 
                 Generic.Commit();
                 return entity;
@@ -2005,7 +2005,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                 if (!Count)
                 {
 
-                    List<MINMAXRateReportDTO> entity = (List<MINMAXRateReportDTO>)Generic.ExceuteSelectQuery<MINMAXRateReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    List<MINMAXRateReportDTO> entity = Generic.ExceuteSelectQuery<MINMAXRateReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
 
 
                     // The addon query reruns the same filters and the same paging, so its page has
@@ -2461,7 +2461,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
                 Hql = Common.ChangedByNamedParam(Hql, paramName, objParam);
                 if (!Count)
                 {
-                    List<TimeSheetVsPayBillReportDTO> entity = (List<TimeSheetVsPayBillReportDTO>)Generic.ExceuteSelectQuery<TimeSheetVsPayBillReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    List<TimeSheetVsPayBillReportDTO> entity = Generic.ExceuteSelectQuery<TimeSheetVsPayBillReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
 
                     Generic.Commit();
 

@@ -65,7 +65,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.ShiftPattern
                 string[] fieldName = new string[] { "shiftpatternid" };
                 object[] objValues = new object[] {ShiftPatternId };
                 sSql = oICommonFunctionFrameDAL.ChangedByNamedParam(sSql, fieldName, objValues);
-                List<ShiftPatternDetailDTO> oshiftpattern = (List<ShiftPatternDetailDTO>)oLazyLoadingFrameDAL.ExceuteSelectQuery<ShiftPatternDetailDTO>(sSql, LoginDTO, -1, -1, null);
+                List<ShiftPatternDetailDTO> oshiftpattern = oLazyLoadingFrameDAL.ExceuteSelectQuery<ShiftPatternDetailDTO>(sSql, LoginDTO, -1, -1, null);
                 // No Commit is called before returning, unlike the skill set lookups.
                 return oshiftpattern;
             }

@@ -46,7 +46,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.SkillSet
                 sSql = ApplyGetSelectListFromSkillSet(sSql, LoginDTO.UserCriteriaDTO, LoginDTO);
                 if (!Count)
                 {
-                    List<SkillSetPicklistDTO> oSkillSetDTOList = (List<SkillSetPicklistDTO>)oLazyLoadingFrameDAL.ExceuteSelectQuery<SkillSetPicklistDTO>(sSql, LoginDTO, FirstNumber, MaxResult, null);
+                    List<SkillSetPicklistDTO> oSkillSetDTOList = oLazyLoadingFrameDAL.ExceuteSelectQuery<SkillSetPicklistDTO>(sSql, LoginDTO, FirstNumber, MaxResult, null);
                     oLazyLoadingFrameDAL.Commit();
                     return oSkillSetDTOList;
                 }
@@ -136,7 +136,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.SkillSet
                 sSql = oICommonFunctionFrameDAL.ChangedByNamedParam(sSql, fieldName, objValues);
                 // Passing -1 for first and max result turns paging off, so every matching row is
                 // returned.
-                List<SkillSetPicklistDTO> oSkillSetDTOList = (List<SkillSetPicklistDTO>)oLazyLoadingFrameDAL.ExceuteSelectQuery<SkillSetPicklistDTO>(sSql, LoginDTO, -1, -1, null);
+                List<SkillSetPicklistDTO> oSkillSetDTOList = oLazyLoadingFrameDAL.ExceuteSelectQuery<SkillSetPicklistDTO>(sSql, LoginDTO, -1, -1, null);
 
                 oLazyLoadingFrameDAL.Commit();
 

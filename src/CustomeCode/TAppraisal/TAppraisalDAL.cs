@@ -104,7 +104,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                 sql = commonFunctionFrameDAL.ChangedByNamedParam(sql, ParamName, ParamValue);
 
                 // -1, -1 requests all rows with no paging.
-                List<AppraisalLoadDTO> AppraisalLoadDTOs = FrameDAL.ExceuteSelectQuery<AppraisalLoadDTO>(sql, LoginDTO, -1, -1) as List<AppraisalLoadDTO>;
+                List<AppraisalLoadDTO> AppraisalLoadDTOs = FrameDAL.ExceuteSelectQuery<AppraisalLoadDTO>(sql, LoginDTO, -1, -1);
 
                 List<TAppraisalDTO> TAppraisalDTOs = new List<TAppraisalDTO>();
 
@@ -359,7 +359,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                 // query runs without paging.
                 if (!Count)
                 {
-                    List<AppraisalLoadDTO> AppraisalLoadDTOs = FrameDAL.ExceuteSelectQuery<AppraisalLoadDTO>(sql, LoginDTO, FirstNumber, MaxResult) as List<AppraisalLoadDTO>;
+                    List<AppraisalLoadDTO> AppraisalLoadDTOs = FrameDAL.ExceuteSelectQuery<AppraisalLoadDTO>(sql, LoginDTO, FirstNumber, MaxResult);
                     return AppraisalLoadDTOs;
                 }
                 else
@@ -564,7 +564,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                 sql = ApplyAppraisalLoadEmployee(sql, CriteriaDTO, LoginDTO);
                 sql = ApplyAppraisalLoadEmployee(sql, LoginDTO.UserCriteriaDTO, LoginDTO);
 
-                List<AppraisalEvaluatorDTO> AppraisalEvaluatorDTOs = FrameDAL.ExceuteSelectQuery<AppraisalEvaluatorDTO>(sql, LoginDTO, -1, -1) as List<AppraisalEvaluatorDTO>;
+                List<AppraisalEvaluatorDTO> AppraisalEvaluatorDTOs = FrameDAL.ExceuteSelectQuery<AppraisalEvaluatorDTO>(sql, LoginDTO, -1, -1);
                 List<TAppraisalDTO> TAppraisalDTOs = new List<TAppraisalDTO>();
 
 
@@ -818,7 +818,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
                 // The KRA evaluation ID is an int substituted as text into :appraisalevalkraid.
                 sql = commonFunctionFrameDAL.ChangedByNamedParam(sql, ParamName, ParamValue);
 
-                List<AppraisalEvaluatorDTO> AppraisalEvaluatorDTOs = FrameDAL.ExceuteSelectQuery<AppraisalEvaluatorDTO>(sql, LoginDTO, -1, -1) as List<AppraisalEvaluatorDTO>;
+                List<AppraisalEvaluatorDTO> AppraisalEvaluatorDTOs = FrameDAL.ExceuteSelectQuery<AppraisalEvaluatorDTO>(sql, LoginDTO, -1, -1);
 
                 return AppraisalEvaluatorDTOs;
             }
@@ -917,7 +917,7 @@ b.APPRAISALEVALKRAID ,j.KRAMEASUREWEIGHTAGE,j.KRAGOALWEIGHTAGE
 group by 
 AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
 ";
-                List<AppraisalEvaluatorDTO> AppraisalEvaluatorDTOs = FrameDAL.ExceuteSelectQuery<AppraisalEvaluatorDTO>(sql, LoginDTO, -1, -1) as List<AppraisalEvaluatorDTO>;
+                List<AppraisalEvaluatorDTO> AppraisalEvaluatorDTOs = FrameDAL.ExceuteSelectQuery<AppraisalEvaluatorDTO>(sql, LoginDTO, -1, -1);
 
                 // The aggregate query built above is embedded as a derived table. Each
                 // TAPPRAISALEVALKRA row is updated with its own recalculated scores, so the same
@@ -1411,7 +1411,7 @@ appplan.ENTRYFROM,appplan.ENTRYTO ,taaevalkra.KRAMEASUREWEIGHTEDSCORE,taaevalkra
                 #region List
                 if (!Count)
                 {
-                    List<OverAllScorePerformanceAppraisalReportDTO> AppraisalLoadDTOs = FrameDAL.ExceuteSelectQuery<OverAllScorePerformanceAppraisalReportDTO>(sql, LoginDTO, FirstNumber, MaxResult) as List<OverAllScorePerformanceAppraisalReportDTO>;
+                    List<OverAllScorePerformanceAppraisalReportDTO> AppraisalLoadDTOs = FrameDAL.ExceuteSelectQuery<OverAllScorePerformanceAppraisalReportDTO>(sql, LoginDTO, FirstNumber, MaxResult);
                     return AppraisalLoadDTOs;
                 }
                 #endregion

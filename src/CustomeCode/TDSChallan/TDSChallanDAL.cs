@@ -64,7 +64,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 
                 hql = ApplyTDSChallanDetail(hql, CriteriaDTO,LoginDTO);
                 hql = ApplyTDSChallanDetail(hql, LoginDTO.UserCriteriaDTO,LoginDTO);
-                List<TDSChallanLoadDTO> TDSChallanLoadList = (List<TDSChallanLoadDTO>)GenericDAO.ExceuteSelectQuery<TDSChallanLoadDTO>(hql, LoginDTO, -1, -1);
+                List<TDSChallanLoadDTO> TDSChallanLoadList = GenericDAO.ExceuteSelectQuery<TDSChallanLoadDTO>(hql, LoginDTO, -1, -1);
                
                 return TDSChallanLoadList;
             }
@@ -245,7 +245,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                     hql += " and E.TODATE <='" +ToDate + "'\r\n";
                 }
                
-                List<TDSLoadChallanDTO> TDSChallanLoad = (List<TDSLoadChallanDTO>)GenericDAO.ExceuteSelectQuery<TDSLoadChallanDTO>(hql, LoginDTO, -1, -1);
+                List<TDSLoadChallanDTO> TDSChallanLoad = GenericDAO.ExceuteSelectQuery<TDSLoadChallanDTO>(hql, LoginDTO, -1, -1);
 
                 return TDSChallanLoad;
             }
@@ -1696,7 +1696,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                     hql += " AND tds.TDSCHALLANID  in (" + ToNumericList(ChallanIds) + ")\r\n";
                 }
 
-                List<TDSChallanReportDTO> TDSChallanReport = (List<TDSChallanReportDTO>)GenericDAO.ExceuteSelectQuery<TDSChallanReportDTO>(hql, LoginDTO, -1, -1);
+                List<TDSChallanReportDTO> TDSChallanReport = GenericDAO.ExceuteSelectQuery<TDSChallanReportDTO>(hql, LoginDTO, -1, -1);
 
                 return TDSChallanReport;
             }
@@ -2011,7 +2011,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                     hql += " AND bat.PERIOD  ='" + SqlText(Period) + "'\r\n";
                 }
 
-                List<TDSPostedDTO> TDSPostedVerificationReportList = (List<TDSPostedDTO>)GenericDAO.ExceuteSelectQuery<TDSPostedDTO>(hql, LoginDTO, -1, -1);
+                List<TDSPostedDTO> TDSPostedVerificationReportList = GenericDAO.ExceuteSelectQuery<TDSPostedDTO>(hql, LoginDTO, -1, -1);
 
                 return TDSPostedVerificationReportList;
             }

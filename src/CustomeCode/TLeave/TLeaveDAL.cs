@@ -233,7 +233,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TLeave
                 // filtered set.
                 if (!Count)
                 {
-                    List<Evrenia.PayrollDAL.DTO.Leave.LeaveRequestReportDTO> lstLeaveRequestReport = (List<Evrenia.PayrollDAL.DTO.Leave.LeaveRequestReportDTO>)GenericFrameDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.Leave.LeaveRequestReportDTO>(Query, LoginDTO, FirstNumber, MaxResult);
+                    List<Evrenia.PayrollDAL.DTO.Leave.LeaveRequestReportDTO> lstLeaveRequestReport = GenericFrameDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.Leave.LeaveRequestReportDTO>(Query, LoginDTO, FirstNumber, MaxResult);
                     Json = CommonFunctionFrameDAL.SerializeJson<List<Evrenia.PayrollDAL.DTO.Leave.LeaveRequestReportDTO>>(lstLeaveRequestReport);
                 }
                 else

@@ -115,7 +115,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.WageGroup
                 Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, strNamedParam, NamedParamValue);
                 if (!Count)
                 {
-                    List<CREWAddendumReportDTO> lstResult = (List<CREWAddendumReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<CREWAddendumReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult, null);
+                    List<CREWAddendumReportDTO> lstResult = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<CREWAddendumReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult, null);
                     // Formats the dates as text such as "05-Jan-2024". The month abbreviation
                     // follows the current culture.
                     for (int i = 0; i < lstResult.Count; i++)
@@ -248,7 +248,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.WageGroup
                 // The id is an int, so the substituted text holds only digits and an optional
                 // minus sign.
                 Hql = Hql.Replace(":employeeid", EmployeeId.ToString());
-                lstResult = (List<WageRuleHistoryDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<WageRuleHistoryDTO>(Hql, LoginDTO);
+                lstResult = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<WageRuleHistoryDTO>(Hql, LoginDTO);
 
                 GenericLazyLoadingFrameDAL.Commit();
                 return lstResult;

@@ -65,7 +65,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.WorkLoad
                 Hql = ApplyLoadWorkLoad(Hql, CriteriaDTO, LoginDTO);
 
                 // The cast requires the framework call to return a List at run time.
-                lstResult = (List<WorkLoadLoadDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<WorkLoadLoadDTO>(Hql, LoginDTO);
+                lstResult = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<WorkLoadLoadDTO>(Hql, LoginDTO);
 
                 GenericLazyLoadingFrameDAL.Commit();
                 return lstResult;

@@ -65,7 +65,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.WorkLoad
                 Hql = ApplyWorkLoadDetailReport(Hql, LoginDTO.UserCriteriaDTO,LoginDTO);
                 if (!Count)
                 {
-                    List<WorkLoadDetailReportDTO> lstResult = (List<WorkLoadDetailReportDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<WorkLoadDetailReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
+                    List<WorkLoadDetailReportDTO> lstResult = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<WorkLoadDetailReportDTO>(Hql, LoginDTO, FirstNumber, MaxResult);
 
                     GenericLazyLoadingFrameDAL.Commit();
                     return lstResult;

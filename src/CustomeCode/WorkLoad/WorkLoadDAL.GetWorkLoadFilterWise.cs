@@ -59,7 +59,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.WorkLoad
                     Hql = "select gcmid as WorkTypeId,shiftid as ShiftId,-1 as DepartmentId,'NONE' as DepartmentName, SHIFTDESCRIPTION as ShiftDescription,GCMNAME  as WorkTypeName from mshift , MGCM where gcmid<> -1  and shiftid <> -1 and GCMTYPEID =-1399999995  order by departmentid";
                 }
 
-                List<WorkLoadLoadDTO> lstResult = (List<WorkLoadLoadDTO>)GenericLazyLoadingFrameDAL.ExceuteSelectQuery<WorkLoadLoadDTO>(Hql, LoginDTO);
+                List<WorkLoadLoadDTO> lstResult = GenericLazyLoadingFrameDAL.ExceuteSelectQuery<WorkLoadLoadDTO>(Hql, LoginDTO);
 
                 GenericLazyLoadingFrameDAL.Commit();
                 return lstResult;
