@@ -475,7 +475,7 @@ and b.departmentid=m.departmentid
             }
             catch (Exception ex)
             {
-                // The session is closed only if it was created. Failures before line 74 leave
+                // The session is closed only if it was created. Failures before it is created leave
                 // nothing to close.
                 if (GenericNhibernateLazyLoadingFrameDAL != null)
                 {

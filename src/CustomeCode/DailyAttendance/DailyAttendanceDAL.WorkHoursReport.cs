@@ -227,8 +227,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
 
 
                 // Created only after every criteria check has passed, so a rejected request never
-                // reaches it. The same instance must serve both the SELECT INTO at line 1063 and
-                // the read at line 1283.
+                // reaches it. The same instance must serve both the SELECT INTO #TempWork and
+                // the read from it below.
                 qIGenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
                 strQuery = @"Select
 employee.employeeid,
@@ -1143,7 +1143,7 @@ employee.EMPLOYEECODE
             // The CalllDATEn aliases, with three l's, are new columns. They are distinct from the
             // CallDATEn columns that * already brings from #TempWork. Both names reach the result,
             // so renaming one to the other would produce a duplicate column name. Every alias in
-            // this list is a column name handed to the typed select at line 1283, so it must stay
+            // this list is a column name handed to the typed select from #TempWork, so it must stay
             // in step with DailyAttendanceWorkedHoursReportDTO.
             strQuery = strQuery + ",[dbo].MINUTESTODURATION(DATE1) CalllDATE1" + System.Environment.NewLine;	
 strQuery = strQuery + ",[dbo].MINUTESTODURATION(DATE2) CalllDATE2" + System.Environment.NewLine;	
@@ -1379,7 +1379,7 @@ strQuery = strQuery + ",[dbo].MINUTESTODURATION(InTime) CallInTime" + System.Env
 strQuery = strQuery + ",[dbo].MINUTESTODURATION(OutTime) CallOutTime" + System.Environment.NewLine;	
 
 
-                // The same temp table created at line 1063. It is visible only in that session.
+                // The same temp table that the SELECT INTO above created. It is visible only in that session.
                 strQuery = strQuery + "from " + System.Environment.NewLine;
                 strQuery = strQuery + "#TempWork " + System.Environment.NewLine;
 
@@ -1391,7 +1391,7 @@ strQuery = strQuery + ",[dbo].MINUTESTODURATION(OutTime) CallOutTime" + System.E
                 if (!Count)
                 {
                     // FirstNumber and MaxResult page the rows read from #TempWork. This must use
-                    // the same-session variant on the same DAL object that ran line 1063. A fresh
+                    // the same-session variant on the same DAL object that ran the SELECT INTO. A fresh
                     // session would not see the temp table and the statement would fail.
                     List<DailyAttendanceWorkedHoursReportDTO> DailyAttendanceWorkedHoursReportDTOList = qIGenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession<DailyAttendanceWorkedHoursReportDTO>(strQuery, LoginDTO, FirstNumber, MaxResult, null); ;
                     // Serializes the page of DTOs with SerializeJosn. An empty page still produces

@@ -398,7 +398,7 @@ where 1=1
         private static string KeepIdCharacters(string value)
         {
             // Strips every character except digits, commas and minus signs before the value is
-            // spliced into SQL text. For example "12, 15;--" becomes "12,15". Lists like "3,4" and
+            // spliced into SQL text. For example "12, 15;--" becomes "12,15--". Lists like "3,4" and
             // the -1 "all" marker pass through unchanged. A null input is returned as null, not as
             // an empty string.
             return value == null ? null : Regex.Replace(value, "[^0-9,-]", "");

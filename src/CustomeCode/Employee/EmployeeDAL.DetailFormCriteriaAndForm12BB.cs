@@ -655,7 +655,7 @@ and a.status in (0,1)    -- once a new plan is made old should be made as amende
             }
             catch (Exception Ex)
             {
-                // Rollback runs only if the session was created. Failures before line 203 skip it.
+                // Rollback runs only if the session was created. Failures before that skip it.
                 if (GenericLazyLoadingDAL != null)
                 {
                     GenericLazyLoadingDAL.Rollback();
