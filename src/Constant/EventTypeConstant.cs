@@ -104,7 +104,7 @@ namespace Evrenia.PayrollDAL.Constant
         public static int DeleteEmployeeQualificationEventTypeId = -1399999907;
         #endregion
 
-        #region code for Employee Skill Maping
+        #region code for Employee Skill Mapping
 
         public static int SaveEmployeeSkillEventTypeId = -1399999905;
         public static int DeleteEmployeeSkillEventTypeId = -1399999904;

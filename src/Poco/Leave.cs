@@ -53,7 +53,7 @@ namespace Evrenia.PayrollDAL.Poco
 
 		#endregion
 
-		#region  Virtual Properits
+		#region  Virtual Properties
 
 		public virtual int Id 
 		{

@@ -10,7 +10,7 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
     /// </summary>
     public class AdjustmentDTO
     {
-        #region Adjustment Properies
+        #region Adjustment Properties
         private int adjustmentid;
         public int AdjustmentId
         {
@@ -133,7 +133,7 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
             }
         }
         #endregion
-        #region OU Properies
+        #region OU Properties
         private int ouid;
         public int OUId
         {
@@ -174,7 +174,7 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
             }
         }
         #endregion
-        #region Period Properies
+        #region Period Properties
         private int periodid;
         public int PeriodId
         {
@@ -215,7 +215,7 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
             }
         }
         #endregion
-        #region Reason Properies
+        #region Reason Properties
         /// <summary>
         /// Starts at -1, so "no reason chosen" differs from id 0. Checks for an unset reason should
         /// compare with -1.
@@ -439,7 +439,7 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
     /// </summary>
     public struct AdjustmentPicklistDTO
     {
-        #region AdjustmentPicklist Feilds
+        #region AdjustmentPicklist Fields
         private int adjustmentid;
         public int AdjustmentId
         {

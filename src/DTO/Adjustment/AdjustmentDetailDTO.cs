@@ -196,7 +196,7 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
             }
         }
         #endregion
-        #region Employee Properies
+        #region Employee Properties
         private int employeeid;
         public int EmployeeId
         {
@@ -238,7 +238,7 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
         }
         #endregion
 
-        #region Leave Properies
+        #region Leave Properties
         private int leaveid;
         public int LeaveId
         {
@@ -279,7 +279,7 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
             }
         }
         #endregion
-        #region Shift Properies
+        #region Shift Properties
         private int shiftid;
         public int ShiftId
         {
@@ -320,7 +320,7 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
             }
         }
         #endregion
-        #region PreviousLeave Properies
+        #region PreviousLeave Properties
         private int previousleaveid;
         public int PreviousLeaveId
         {
@@ -361,7 +361,7 @@ namespace Evrenia.PayrollDAL.DTO.Adjustment
             }
         }
         #endregion
-        #region PreviousShift Properies
+        #region PreviousShift Properties
         private int previousshiftid;
         public int PreviousShiftId
         {

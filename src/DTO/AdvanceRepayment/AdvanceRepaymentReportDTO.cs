@@ -8,7 +8,7 @@ namespace Evrenia.PayrollDAL.DTO.AdvanceRepayment {
 	/// them too.
 	/// </summary>
 	public class AdvanceRepaymentReportDTO : ReportPaginationDTO {
-		#region AdvanceRepayment Properies
+		#region AdvanceRepayment Properties
 		private int advancerepaymentid;
 		public int AdvanceRepaymentId {
 			get {
@@ -188,8 +188,8 @@ namespace Evrenia.PayrollDAL.DTO.AdvanceRepayment {
 				advanceamountremaining = value;
 			}
 		}
-		#endregion AdvanceRepayment Properies
-		#region PaymentType Properies
+		#endregion AdvanceRepayment Properties
+		#region PaymentType Properties
 		private int paymenttypeid;
 		public int PaymentTypeId {
 			get {
@@ -208,8 +208,8 @@ namespace Evrenia.PayrollDAL.DTO.AdvanceRepayment {
 				paymenttypename = value;
 			}
 		}
-		#endregion PaymentType Properies
-		#region Advance Properies
+		#endregion PaymentType Properties
+		#region Advance Properties
 		private int advanceid;
 		public int AdvanceId {
 			get {
@@ -219,8 +219,8 @@ namespace Evrenia.PayrollDAL.DTO.AdvanceRepayment {
 				advanceid = value;
 			}
 		}
-		#endregion Advance Properies
-		#region Employee Properies
+		#endregion Advance Properties
+		#region Employee Properties
 		private int employeeid;
 		public int EmployeeId {
 			get {
@@ -248,7 +248,7 @@ namespace Evrenia.PayrollDAL.DTO.AdvanceRepayment {
 				employeename = value;
 			}
 		}
-		#endregion Employee Properies
+		#endregion Employee Properties
 		/// <summary>
 		/// Holds an integer id or code. The shown code gives no meaning to particular values.
 		/// </summary>

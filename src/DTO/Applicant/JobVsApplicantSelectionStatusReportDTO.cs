@@ -121,7 +121,7 @@ namespace Evrenia.PayrollDAL.DTO.Applicant
         byte willingtorelocate;
         int designationid;
         #endregion Applicant
-        #region ApplicantIteam
+        #region ApplicantItem
         /// <summary>
         /// Selection fields for the applicant against this job.
         /// </summary>
@@ -130,7 +130,7 @@ namespace Evrenia.PayrollDAL.DTO.Applicant
         int reasonid;
         string remarks;
         string selectionprocess;
-        #endregion ApplicantIteam
+        #endregion ApplicantItem
         #region StepView
         /// <summary>
         /// Step view fields. SlNo is a short, so its values must fit in -32768 to 32767.

@@ -7,12 +7,12 @@ namespace Evrenia.PayrollDAL.DTO.Declaration
     /// </summary>
     public class DeclarationReportDTO : ReportPaginationDTO
     {
-        #region Constructour
+        #region Constructor
 
         public DeclarationReportDTO()
         {
         }
-        #endregion Constructour
+        #endregion Constructor
         #region Declarations
 
         private int declarationid;
