@@ -369,8 +369,6 @@ WHERE  1 = 1
                 if (CriteriaDTO == null) throw new NotFoundException("Criteria Must be supplied");
 
 
-                // "periodfromdate" fills PeriodFromDate and "periodtodate" fills
-                // PeriodToDate, so the range runs from start to end.
                 for (int i = 0; i < CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList.Count; i++)
                 {
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "periodfromdate")
