@@ -229,11 +229,11 @@ namespace Evrenia.PayrollDAL.Constant
         public static int PRS_JOBPROFILE_SAVE = -1399992077;
         public static int PRS_JOBPROFILE_DELETE = -1399992075;
         /// <summary>
-        /// The detail save and detail delete codes hold the same value, which also lies between the
-        /// profile save and delete codes.
+        /// The detail save code lies between the profile save and delete codes, and the detail
+        /// delete code follows the profile delete code, as the job profile event types do.
         /// </summary>
         public static int PRS_JOBPROFILEDETAIL_SAVE = -1399992076;
-        public static int PRS_JOBPROFILEDETAIL_DELETE = -1399992076;
+        public static int PRS_JOBPROFILEDETAIL_DELETE = -1399992074;
 
         public static int PRS_EMPLOYEEVERSION_DELETE = -1399991832;
         public static int PRS_PAYPRODUCTION_SAVE = -1399991645;
