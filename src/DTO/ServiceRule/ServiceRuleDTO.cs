@@ -64,6 +64,7 @@ namespace Evrenia.PayrollDAL.DTO.ServiceRule
         /// version record holds effective dates as DateTime. This type fixes no format for them.
         /// </summary>
         private string documentdate;
+        private string document;
         private string referencedate = "";
         private string currencycode = "";
         private string currencyname = "";
@@ -108,11 +109,7 @@ namespace Evrenia.PayrollDAL.DTO.ServiceRule
         public string ReferenceDate { get => referencedate; set => referencedate = value; }
         public string DocumentNumber { get => documentnumber; set => documentnumber = value; }
         public string DocumentDate { get => documentdate; set => documentdate = value; }
-        /// <summary>
-        /// Document and AllocationShortName read and write the same field, so setting either one
-        /// changes both.
-        /// </summary>
-        public string Document { get => allocationshortname; set => allocationshortname = value; }
+        public string Document { get => document; set => document = value; }
         public string CurrencyCode { get => currencycode; set => currencycode = value; }
         public string CurrencyName { get => currencyname; set => currencyname = value; }
         public string EffectiveFrom { get => effectivefrom; set => effectivefrom = value; }
