@@ -376,7 +376,7 @@ namespace Evrenia.PayrollDAL.DTO.PayProcess
         public int NatioNalityId { get => nationalityid; set => nationalityid = value; }
         public int ReligionId { get => religionid; set => religionid = value; }
         /// <summary>
-        /// Setting this byte also fills EmployeeStatusName from the CostCenterTypeName enum, so the
+        /// Setting this byte also fills EmployeeStatusName from the EmployeeStatusName enum, so the
         /// name shown is that enum's member for the stored number.
         /// </summary>
         public byte EmployeeStatus {
@@ -386,7 +386,7 @@ namespace Evrenia.PayrollDAL.DTO.PayProcess
                 employeestatus = value;
                 // An undefined value yields its digits as text, so a status of 9 with no member
                 // shows "9".
-                EmployeeStatusName = ((Gb4EnumDTO.CostCenterTypeName)EmployeeStatus).ToString();
+                EmployeeStatusName = ((Gb4EnumDTO.EmployeeStatusName)EmployeeStatus).ToString();
             }
         }
         /// <summary>
