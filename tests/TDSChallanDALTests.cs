@@ -154,5 +154,15 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("192", Row.Section6AId);
             Assert.Empty(TDSChallanDAL.TDSPostedVerificationReport(Caller.Criteria(("PeriodId", 45801), ("Period", "Q1")), Caller.Login(45001)));
         }
+
+        [Fact]
+        public void TDSPostedVerificationReportKeepsASalaryDetailWithoutA6ARow()
+        {
+            Post();
+            Db.Exec("delete from TTDSSECTION6A where TDSSALARYDETAILID in (select TDSSALARYDETAILID from TTDSSALARYDETAIL where TDSRETURNID = 45900)");
+            var Row = Assert.Single(TDSChallanDAL.TDSPostedVerificationReport(Caller.Criteria(("PeriodId", 45801)), Caller.Login(45001)));
+            Assert.Equal("Ravi Kumar", Row.EName);
+            Assert.Null(Row.Section6AId);
+        }
     }
 }

@@ -1989,8 +1989,6 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                and emp.TDSRETURNEMPLOYEEID = sal.TDSRETURNEMPLOYEEID
                and sal.TDSRETURNCHALLANID =ch.TDSRETURNCHALLANID
                and sal.TDSRETURNID = ret.TDSRETURNID
-               and sal.TDSSALARYDETAILID =sec16.TDSSALARYDETAILID
-               and sal.TDSSALARYDETAILID = sec6A.TDSSALARYDETAILID 
 ";              
                 // Unlike the challan report, these filters use "=", so each must hold a single id;
                 // a list would produce invalid SQL.
