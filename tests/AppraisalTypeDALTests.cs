@@ -100,6 +100,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void ConsolidatedReportKeepsToTheUsersOwnCriteria()
+        {
+            var Login = Caller.Login();
+            Login.UserCriteriaDTO = Caller.Criteria(("EvaluatorId", 38103));
+            Assert.Empty(AppraisalTypeDAL.GetAppraisalConsolidatedReport(-1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Login));
+        }
+
+        [Fact]
         public void ConsolidatedReportAveragesTheScoresOfTwoEvaluators()
         {
             Db.Exec(@"insert into TAPPRAISALEVAL (APPRAISALEVALID, APPRAISALID, SLNO, EVALUATORID, EVALSTATUS, MEASUREWEIGHTEDSCORE, GOALWEIGHTEDSCORE, VERSION) values (38712, 38701, 2, 38103, 2, 0, 0, 1);

@@ -913,10 +913,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
 
 
 
-                // Criteria are applied only to the step that fills #temp, and only the caller's
-                // criteria are used. UserCriteriaDTO is not applied in this report. The filter
-                // aliases must match this first query.
+                // Criteria are applied only to the step that fills #temp. The filter aliases must
+                // match this first query.
                 Sql = ApplyAppraisalConsolidatedReport(Sql, CriteriaDTO, LoginDTO);
+
+                Sql = ApplyAppraisalConsolidatedReport(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
 
                 // This creates and fills #temp. It has to run before the select below, which reads
                 // from it.
