@@ -108,6 +108,12 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void ConsolidatedReportCountsItsRowsWhenCountIsAsked()
+        {
+            Assert.Equal(2, AppraisalTypeDAL.GetAppraisalConsolidatedReport(-1, -1, Caller.Criteria(("AppraisalPlanId", 38601)), Caller.Login(), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
         public void ConsolidatedReportAveragesTheScoresOfTwoEvaluators()
         {
             Db.Exec(@"insert into TAPPRAISALEVAL (APPRAISALEVALID, APPRAISALID, SLNO, EVALUATORID, EVALSTATUS, MEASUREWEIGHTEDSCORE, GOALWEIGHTEDSCORE, VERSION) values (38712, 38701, 2, 38103, 2, 0, 0, 1);

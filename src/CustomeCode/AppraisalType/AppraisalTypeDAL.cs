@@ -952,14 +952,23 @@ namespace Evrenia.PayrollDAL.CustomeCode.AppraisalType
 ";
 
                 // The select is executed here once and then again in the next call, which returns
-                // the paged rows.
+                // the paged rows, or their count when Count is true.
                 GenericLazyLoadingFrameDAL.ExceuteQuery(Sql, LoginDTO);
 
-                // The SameSession variant is needed so the select sees #temp, which was created on
-                // this session.
-                AppraisalConsolidatedReportEnum =
+                // The SameSession variants are needed so the select and the count see #temp, which
+                // was created on this session.
+                if (!Count)
+                {
+                    AppraisalConsolidatedReportEnum =
                           GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSessionEnum<AppraisalConsolidatedReportDTO>(
                           Sql, LoginDTO, FirstNumber, MaxResult);
+                }
+                else
+                {
+                    AppraisalConsolidatedReportDTO objdto = new AppraisalConsolidatedReportDTO();
+                    objdto.NumberOfRecords = GenericLazyLoadingFrameDAL.TotalCountSqlSameSession(Sql, LoginDTO, false);
+                    AppraisalConsolidatedReportEnum = new List<AppraisalConsolidatedReportDTO> { objdto };
+                }
 
 
 

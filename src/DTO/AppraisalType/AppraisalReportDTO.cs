@@ -38,6 +38,7 @@ namespace Evrenia.PayrollDAL.DTO.AppraisalType
         private string appraisalplanname;
         private decimal actualscore;
         private decimal average;
+        private long numberofrecords;
         public int EmployeeId { get => this.employeeid; set => this.employeeid = value; }
         public string EmployeeCode { get => this.employeecode; set => this.employeecode = value; }
         public string EmployeeName { get => this.employeename; set => this.employeename = value; }
@@ -61,6 +62,7 @@ namespace Evrenia.PayrollDAL.DTO.AppraisalType
         public string AppraisalPlanName { get => this.appraisalplanname; set => this.appraisalplanname = value; }
         public decimal ActualScore { get => this.actualscore; set => this.actualscore = value; }
         public decimal Average { get => this.average; set => this.average = value; }
+        public long NumberOfRecords { get => this.numberofrecords; set => this.numberofrecords = value; }
     }
     /// <summary>
     /// One appraisal row joined with its plan, type, employee, evaluator, evaluation, designation
