@@ -32,6 +32,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void LoadAppraisalEmployeeKeepsToThePlanLoadedWithoutAPlanCriterion()
+        {
+            Db.Exec(@"insert into MAPPRAISALPLAN (APPRAISALPLANID, NAME, APPRAISALTYPEID, NATURE, SELFAPPRAISAL) values (38602, 'Peer review', 38501, 0, 0)");
+            var Loaded = TAppraisalDAL.LoadAppraisalEmployee(38601, Caller.Criteria(("DepartmentId", 38001)), Caller.Login()).Single();
+            Assert.Equal((38103, 38601, 38101), (Loaded.EmployeeId, Loaded.AppraisalPlanId, Loaded.TAppraisalEvalDetailArray.Single().EvaluatorId));
+        }
+
+        [Fact]
         public void AppraisalReportListsEachEvaluationAndCountsThem()
         {
             var Plan = Caller.Criteria(("AppraisalPlanId", 38601));

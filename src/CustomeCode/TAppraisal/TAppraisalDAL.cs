@@ -79,6 +79,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.TAppraisal
               mmeasure f
             where
              a.appraisaltypeid = b.appraisaltypeid
+            and  a.appraisalplanid = :appraisalplanid      --selected plan
             and  b.AppraisalTypeId = c.AppraisalTypeId
             and  c.AppraisalTypeKRAId= d.AppraisalTypeKRAId   
             and  c.kraid = e.kraid
