@@ -185,7 +185,7 @@ namespace Evrenia.PayrollDAL.Tests
             var Day = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 4)), ("PeriodToDate", Epoch(2026, 5, 4)), ("OUId", 56001));
             var Odd = DailyAttendanceDAL.GetODDPunchReport(-1, -1, Day, Caller.Login(56001)).Single();
             Assert.Equal((56001, "09:00,13:00,13:40", "Quality", "Batch 1"), (Odd.EmployeeId, Odd.Remarks, Odd.DepartmentName, Odd.Batch));
-            Assert.Equal(3, DailyAttendanceDAL.GetODDPunchReport(-1, -1, Day, Caller.Login(56001), true).Single().NumberOfRecords);
+            Assert.Equal(1, DailyAttendanceDAL.GetODDPunchReport(-1, -1, Day, Caller.Login(56001), true).Single().NumberOfRecords);
             Assert.Throws<NotFoundException>(() => DailyAttendanceDAL.GetODDPunchReport(-1, -1, Caller.Criteria(("OUId", 56001)), Caller.Login(56001)));
         }
 

@@ -280,21 +280,23 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                            from TPUNCH
                         where 1=1  
                      )c,MEMPLOYEE e,MDEPARTMENT d,MGCM desg,mgcm w,
-                     mgcm grade ,MORGANIZATIONUNIT ou
+                     mgcm grade, mgcm batch,mgcm etype ,MORGANIZATIONUNIT ou
                where 1=1                    
                       and a.EMPLOYEEID =e.EMPLOYEEID 
                      and e.DEPARTMENTID =d.DEPARTMENTID 
                       and e.DESIGNATIONID =desg.GCMID 
                       and e.WORKTYPEID =w.GCMID 
                       and e.SALARYGRADEID =grade.GCMID 
+                      and e.EMPLOYEETYPEID= etype.gcmid
                       and e.WORKOUID=ou.OUID
+                      and e.STAFFTYPEID= batch.gcmid 
 ";
                 }
                 Hql = ApplyODDPunchReport(Hql, CriteriaDTO, LoginDTO);
                 Hql = ApplyODDPunchReport(Hql, LoginDTO.UserCriteriaDTO, LoginDTO);
+                Hql += "group by a.EMPLOYEEID, a.ATTENDANCEDATE,e.EMPLOYEECODE ,e.EMPLOYEENAME,d.DEPARTMENTCODE ,d.DEPARTMENTNAME ,desg.GCMCODE,desg.GCMNAME ,w.GCMCODE,w.GCMNAME,grade.GCMCODE,grade.GCMNAME,etype.GCMCODE,etype.GCMNAME,batch.GCMCODE,batch.GCMNAME,c.punches  \r\n";
                 if (!Count)
                 {
-                    Hql += "group by a.EMPLOYEEID, a.ATTENDANCEDATE,e.EMPLOYEECODE ,e.EMPLOYEENAME,d.DEPARTMENTCODE ,d.DEPARTMENTNAME ,desg.GCMCODE,desg.GCMNAME ,w.GCMCODE,w.GCMNAME,grade.GCMCODE,grade.GCMNAME,etype.GCMCODE,etype.GCMNAME,batch.GCMCODE,batch.GCMNAME,c.punches  \r\n";
                     Hql += "order by a.ATTENDANCEDATE,d.DEPARTMENTCODE,e.EMPLOYEECODE\r\n";
                 }
 
