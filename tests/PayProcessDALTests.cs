@@ -290,8 +290,8 @@ namespace Evrenia.PayrollDAL.Tests
         {
             var Row = PayProcessDAL.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001"), ("FieldCode", "50001")), Caller.Login(50001)).Single();
             Assert.Equal(("JQB", "STAFF", 2, 800m, 750m, 50m), (Row.DeductionCode, Row.PayConfigCode, Row.TotalEmployee, Row.InputAmount, Row.OutputAmount, Row.DifferenceValue));
-            Assert.Equal(2, PayProcessDAL.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("FieldCode", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
-            Assert.Equal(2, PayProcessDAL.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
+            Assert.Equal(1, PayProcessDAL.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("FieldCode", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
+            Assert.Equal(1, PayProcessDAL.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("PayPeriodId", "50001"), ("OUId", "50001")), Caller.Login(50001), true).Single().NumberOfRecords);
             Assert.Throws<Evrenia.FrameworkDAL.CustomCode.ErrorHandling.ExceptionTypes.NotFoundException>(() => PayProcessDAL.GetTAdditionDeductionDetailReport(-1, -1, Caller.Criteria(("OUId", "50001")), Caller.Login(50001)));
         }
 

@@ -614,13 +614,14 @@ from
 TADDITIONDEDUCTIONDETAIL a
 left outer join MADDITIONDEDUCTION b on( a.FIELDCODE = b.displaycode)
 ,MEMPLOYEE e,
-MORGANIZATIONUNIT c,mpayconfiguration mp
+MORGANIZATIONUNIT c,mpayconfiguration mp,mpayperiod pay
 where 1=1
    and a.employeeid=e.employeeid
    and e.basicon<>4
   and e.employeestatus=0
      and a.OUID  =c.OUID 
 and e.PAYCONFIGURATIONID=mp.PAYCONFIGURATIONID
+ and pay.payperiodid=a.payperiodid
      and a.PAYPERIODID in(:payperiodid)
 ";
 
@@ -634,6 +635,7 @@ and e.PAYCONFIGURATIONID=mp.PAYCONFIGURATIONID
                     {
                         Hql = Hql + " and b.fieldid  in (:fieldcode)\r\n";
                     }
+                    Hql = Hql + "group by a.PERIODTYPE,a.ouid,c.organizationunitcode,c.organizationunitname,mp.PAYCONFIGURATIONCODE,mp.PAYCONFIGURATIONname,b.DISPLAYcODE,B.DISPLAYnAME,a.PERIODTYPE,pay.payperiodid,pay.payperiodcode,pay.payperiodname \r\n";
 
 
 
