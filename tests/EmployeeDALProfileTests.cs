@@ -314,6 +314,13 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("EA1", (string)Assert.Single(JArray.Parse(Joined(2015)))["EmployeeCode"]);
             Assert.Empty(JArray.Parse(Joined(2016)));
         }
+
+        [Fact]
+        public void EmployeesDetailFormReportOfTheDefaultDateTypeTakesNoDateFieldsText()
+        {
+            var Rows = JArray.Parse(EmployeeDAL.GetEmployeesDetailFormReport(0, -1, -1, Caller.Criteria(("EmployeeId", 52001), ("DtTypeFields", "DATEOFJOINING")), Caller.Login(52001)));
+            Assert.Equal("EA1", (string)Assert.Single(Rows)["EmployeeCode"]);
+        }
     
         [Fact]
         public void NomineeFormsGiveTheNomineesOfTheirOwnKind()

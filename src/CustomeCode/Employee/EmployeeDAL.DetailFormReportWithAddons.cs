@@ -101,6 +101,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 string query1 = "";
                 if (datetype == "0")
                 {
+                    dttypefields = "";
                 }
                 else if (datetype == "1")
                 {
@@ -113,6 +114,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     dttypefields = @" and emp.DATEOFJOINING >= ':periodfromdate'
  and emp.DATEOFJOINING <= ':periodtodate'
 ";
+                }
+                else
+                {
+                    dttypefields = "";
                 }
                 if (Count != true)
                 {
