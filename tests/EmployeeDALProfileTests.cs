@@ -385,6 +385,20 @@ namespace Evrenia.PayrollDAL.Tests
             var Profile = Assert.Single(EmployeeDAL.GetEmployeeProfileReport(0, 1, Caller.Criteria(("EmployeeId", "52001"), ("SalReportType", 0)), Caller.Login(52001)));
             Assert.Equal(new[] { 2000m, 2500m }, Profile.EmployeeSalary.Select(Salary => Convert.ToDecimal(Salary.EmployeeSalaryC2C)).OrderBy(C2C => C2C));
         }
+
+        [Fact]
+        public void ProfileReportGivesEachEmployeeOnlyItsOwnHistory()
+        {
+            Db.Exec(@"update MEMPLOYEE set (WORKOUID, OUGROUPID, PAYGROUPID, DAPOINTGROUPID, ACCOUNTID, SALARYACCOUNTID, ADVANCEACCOUNTID, UNITID, EMPLOYEEBANKBRANCHID,
+                    NATIONALITYID, RELIGIONID, CASTEID, EMPLOYEECOMMONID, SEGMENTID, SALARYGRADEID, VILLAGEID, COSTCENTERID, COSTCENTERALLOCATIONID, REPORTINGTOEMPLOYEEID) =
+                    (select WORKOUID, OUGROUPID, PAYGROUPID, DAPOINTGROUPID, ACCOUNTID, SALARYACCOUNTID, ADVANCEACCOUNTID, UNITID, EMPLOYEEBANKBRANCHID,
+                    NATIONALITYID, RELIGIONID, CASTEID, EMPLOYEECOMMONID, SEGMENTID, SALARYGRADEID, VILLAGEID, COSTCENTERID, COSTCENTERALLOCATIONID, REPORTINGTOEMPLOYEEID
+                    from MEMPLOYEE where EMPLOYEEID = 52001) where EMPLOYEEID = 52002;
+                insert into MEMPLOYEESALARY (EMPLOYEESALARYID, EMPLOYEEID, SLNO, FROMDATE, MONTH, YEAR, C2C) values (52003, 52002, 1, '2025-04-01', 4, 2025, 1800)");
+            var Profiles = EmployeeDAL.GetEmployeeProfileReport(-1, -1, Caller.Criteria(("EmployeeId", "52001,52002"), ("SalReportType", 0)), Caller.Login(52001));
+            Assert.Equal(new[] { ("EA1", 2000m), ("EA2", 1800m) }, Profiles.OrderBy(Profile => Profile.EmployeeCode)
+                .Select(Profile => (Profile.EmployeeCode, Convert.ToDecimal(Assert.Single(Profile.EmployeeSalary).EmployeeSalaryC2C))));
+        }
     
         [Fact]
         public void SaveorUpdateEmployeeWritesTheStateInsuranceJoining()

@@ -677,10 +677,9 @@ WHERE 1=1
 
                          if(SalReportType == 0)
                          {
-                         // Every employee row is given the same list instance, which holds salary
-                         // rows for all selected employees. A change to it through one row is seen
-                         // through all the others.
-                         EmployeeInformation.EmployeeSalary =EmployeeSalaryList;
+                         // Each employee row is given its own salary rows out of the list of all
+                         // selected employees.
+                         EmployeeInformation.EmployeeSalary =EmployeeSalaryList.FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
                          // The flag is copied onto the row so that the report layer knows this
                          // section was requested.
                          EmployeeInformation.SalReportType=0;
@@ -688,36 +687,37 @@ WHERE 1=1
                          }
                          if(SkillReportType == 0)
                          {
-                             EmployeeInformation.EmployeeSkill =EmployeeSkillList;
+                             EmployeeInformation.EmployeeSkill =EmployeeSkillList.FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
                              EmployeeInformation.SkillReportType= 0;
                          }
                          if(WorReportType == 0)
                          {
-                         EmployeeInformation.EmployeeWorking  =EmployeeWorkingList;
+                         EmployeeInformation.EmployeeWorking  =EmployeeWorkingList.FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
                          EmployeeInformation.WorReportType =0;
                          }
 
 
                          if(ExpReportType == 0)
                          {
-                         EmployeeInformation.EmployeeExperiences =EmployeeExperienceList;
+                         EmployeeInformation.EmployeeExperiences =EmployeeExperienceList.FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
                          EmployeeInformation.ExpReportType = 0;
                           }
 
                          if(QuaReportType == 0)
                          {
-                         EmployeeInformation.EmployeeQualification = EmployeeQualificationList;
+                         EmployeeInformation.EmployeeQualification = EmployeeQualificationList.FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
                          EmployeeInformation.QuaReportType = 0;
                          }
                          if(RefReportType == 0)
                          {
-                         EmployeeInformation.EmployeeReference  = EmployeeReferenceList;
+                         EmployeeInformation.EmployeeReference  = EmployeeReferenceList.FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
                          EmployeeInformation.RefReportType= 0;
                           }
 
     // The first argument picks the kind of detail: 1 ESI, 2 PF, 3 gratuity, 4 staff appointment, 5
     // worker appointment, 6 bio-data, 7 Form 25, 8 induction program. The same criteria and paging
-    // are passed every time, so each call returns the same JSON for every employee.
+    // are passed every time, so each call returns the rows of all selected employees, and each
+    // employee row takes only its own.
     if(EsiReportType == 0)
     {
 
@@ -726,49 +726,49 @@ WHERE 1=1
     string s=GetEmployeesDetailFormReport(1,FirstNumber,MaxResult,CriteriaDTO,LoginDTO,false);
     // The JSON text is turned into the list type that matches type code 1. Type codes 1 to 3 share
     // the ESI/PF/gratuity DTO, and each later code has its own DTO.
-    EmployeeInformation.EmployeeESI =CommonFunctionDAL.JsonDeserializerString<List<EmployeeESIPFGartuityDetailReportDTO>>(s);
+    EmployeeInformation.EmployeeESI =CommonFunctionDAL.JsonDeserializerString<List<EmployeeESIPFGartuityDetailReportDTO>>(s).FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
     }
     if(PfReportType == 0)
     {
 
     string s=GetEmployeesDetailFormReport(2,FirstNumber,MaxResult,CriteriaDTO,LoginDTO,false);
-    EmployeeInformation.EmployeePF =CommonFunctionDAL.JsonDeserializerString<List<EmployeeESIPFGartuityDetailReportDTO>>(s);
+    EmployeeInformation.EmployeePF =CommonFunctionDAL.JsonDeserializerString<List<EmployeeESIPFGartuityDetailReportDTO>>(s).FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
     }
     if(GrtReportType == 0)
     {
 
     string s=GetEmployeesDetailFormReport(3,FirstNumber,MaxResult,CriteriaDTO,LoginDTO,false);
-    EmployeeInformation.EmployeeGratutity =CommonFunctionDAL.JsonDeserializerString<List<EmployeeESIPFGartuityDetailReportDTO>>(s);
+    EmployeeInformation.EmployeeGratutity =CommonFunctionDAL.JsonDeserializerString<List<EmployeeESIPFGartuityDetailReportDTO>>(s).FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
     }
     if(AppStaffReportType == 0)
     {
 
     string s=GetEmployeesDetailFormReport(4,FirstNumber,MaxResult,CriteriaDTO,LoginDTO,false);
-    EmployeeInformation.EmployeeStaffAppointment =CommonFunctionDAL.JsonDeserializerString<List<EmployeeAppointmentStaffDetailsDTO>>(s);
+    EmployeeInformation.EmployeeStaffAppointment =CommonFunctionDAL.JsonDeserializerString<List<EmployeeAppointmentStaffDetailsDTO>>(s).FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
     }
     if(AppWorkReportType == 0)
     {
 
     string s=GetEmployeesDetailFormReport(5,FirstNumber,MaxResult,CriteriaDTO,LoginDTO,false);
-    EmployeeInformation.EmployeeWorkerAppointment =CommonFunctionDAL.JsonDeserializerString<List<EmployeeAppointmentWorkDetailsDTO>>(s);
+    EmployeeInformation.EmployeeWorkerAppointment =CommonFunctionDAL.JsonDeserializerString<List<EmployeeAppointmentWorkDetailsDTO>>(s).FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
     }
     if(BioDataReportType == 0)
     {
 
     string s=GetEmployeesDetailFormReport(6,FirstNumber,MaxResult,CriteriaDTO,LoginDTO,false);
-    EmployeeInformation.EmployeeBioData =CommonFunctionDAL.JsonDeserializerString<List<EmployeeBioDataDetailsDTO>>(s);
+    EmployeeInformation.EmployeeBioData =CommonFunctionDAL.JsonDeserializerString<List<EmployeeBioDataDetailsDTO>>(s).FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
     }
     if(Form25Type == 0)
     {
 
     string s=GetEmployeesDetailFormReport(7,FirstNumber,MaxResult,CriteriaDTO,LoginDTO,false);
-    EmployeeInformation.EmployeeForm25 =CommonFunctionDAL.JsonDeserializerString<List<EmployeeForm25DetailsDTO>>(s);
+    EmployeeInformation.EmployeeForm25 =CommonFunctionDAL.JsonDeserializerString<List<EmployeeForm25DetailsDTO>>(s).FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
     }
     if(IncludePRGReportType == 0)
     {
 
     string s=GetEmployeesDetailFormReport(8,FirstNumber,MaxResult,CriteriaDTO,LoginDTO,false);
-    EmployeeInformation.EmployeeInductionProgram =CommonFunctionDAL.JsonDeserializerString<List<EmployeeInductionProgramDetailsDTO>>(s);
+    EmployeeInformation.EmployeeInductionProgram =CommonFunctionDAL.JsonDeserializerString<List<EmployeeInductionProgramDetailsDTO>>(s).FindAll(DTO => DTO.EmployeeId == EmployeeInformation.EmployeeId);
     }
 
                          FinalEmployeeProfileReportDTOs.Add(EmployeeInformation);                          
