@@ -298,6 +298,13 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(new[] { ("EA1", 3, "March", 2026, 15000m, 200m), ("EA1", 10, "October", 2025, 12000m, 150m) },
                 Rows.Select(Row => (Row.EmployeeCode, Row.Month, Row.MonthName, Row.Year, Row.PTGross, Row.PT)));
         }
+
+        [Fact]
+        public void PTaxSlabTakesSeveralUnits()
+        {
+            var March = Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", "52001,52002"), ("EmployeeId", 52001));
+            Assert.Equal(2, EmployeeDAL.GetPTaxSlabReport(-1, -1, March, Caller.Login()).Count);
+        }
     
         [Fact]
         public void EmployeesDetailFormReportGivesTheEmployeesProfile()

@@ -393,12 +393,12 @@ WHERE  1 = 1
                 // the OU has no such setting, the codes stay null and the built statement is null.
                 Sql = @"Declare @PTGROSSFORMULAcode nvarchar(20)
 Declare @PTFORMULACode nvarchar(20)
-Declare @ouid int
+Declare @ouid varchar(2000)
 Declare @ason date
 Declare @asonmonth tinyint
 Declare @asonyear   int
 Declare @ssql nvarchar(2000)
-SEt @ouid = :ouid
+SEt @ouid = ':ouid'
 Set @ason = ':periodtodate'
 set @ssql =''
 Set @asonmonth = month(@ason)
@@ -409,7 +409,7 @@ select
 from  MOULEVELSETTING  a , MFORMULA  ptg,  mformula pt
 where a.PTGROSSFORMULAID =  ptg.formulaid  
 and a.ptformulaid = pt.formulaid
-and a.ouid= @ouid
+and a.ouid in (select data from comma2row(@ouid))
 Set @ssql = 'select a.employeeid as  EmployeeId,a.employeecode as  EmployeeCode,a.employeename as  EmployeeName, '
 set @ssql = @ssql + ' mONTH(b.paydate) Month, DATENAME(mONTH,b.paydate) MonthName, year(b.paydate) year,'
 set @ssql = @ssql + ' isnull(sum(d.'+@PTGROSSFORMULAcode + '),0) as PTGross,'
