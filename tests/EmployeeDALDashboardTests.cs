@@ -103,6 +103,17 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void AttendanceWeekRowsReachAWeekBack()
+        {
+            Db.Exec("insert into TDAILYATTENDANCE (DAILYATTENDANCEID, EMPLOYEEID, ATTENDANCEDATE, DAYTYPE, PREVIOUSDAYTYPE, OTHOURS, LATEIN, EARLYOUT, OTFACTORHOURS) values (58006, 58001, @back5, 8, 0, 0, 0, 0, 0)",
+                ("back5", Today.AddDays(-5)));
+            var Week = EmployeeDAL.GetBreakUpEmployeesAttendanceSummary(Caller.Criteria(("ouid", "58001")), Caller.Login()).Single(Line => Line.Particulars == "Week");
+            Assert.Equal("4/1.5/1.5/1", $"{Week.Total:0.##}/{Week.Worked:0.##}/{Week.Absent:0.##}/{Week.Leave:0.##}");
+            var AbsenceWeek = EmployeeDAL.GetBreakUpEmployeesAbsentism(Caller.Criteria(("ouid", "58001")), Caller.Login()).Single(Line => Line.Particulars == "Week");
+            Assert.Equal("4 1.5 1", $"{AbsenceWeek.TotalPlanned:0.##} {AbsenceWeek.Absent:0.##} {AbsenceWeek.Leave:0.##}");
+        }
+
+        [Fact]
         public void PayCostScalesTheCostToTheChosenUnit()
         {
             var December = EmployeeDAL.GetEmployeesPayCost(Caller.Criteria(("ouid", "58001"), ("numberconversion", "3")), Caller.Login())

@@ -152,7 +152,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
  Where 
   da.EMPLOYEEID = a.EMPLOYEEID
   and a.EMPLOYEESTATUS in (0)
-  and da.attendancedate >= CONVERT(date, dateadd(w,-1,getdate()))
+  and da.attendancedate >= CONVERT(date, dateadd(wk,-1,getdate()))
   and da.attendancedate <= CONVERT(date, getdate())
   :replacefields
  Group By  da.attendancedate
@@ -277,7 +277,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
    case when sum(ia.totalplanned) > 0 then (convert(decimal(18, 2) ,sum (ia.Absent+ia.leave)/sum(ia.totalplanned)*100.00)) else 0 end as LeaveAbsentPercent
  from  cte  ia 
  where 1=1 
-   and  attendancedate >= CONVERT(date, dateadd(w,-1,getdate()))
+   and  attendancedate >= CONVERT(date, dateadd(wk,-1,getdate()))
  union all 
  select 
    'Month'   as Particulars,
