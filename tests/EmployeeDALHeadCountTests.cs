@@ -282,6 +282,7 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal(("PO-77", "Ocean Lines", "Rig 7", 400m, -1000m, 100m, -50m, 5000m, -3000m, 1450m),
                 ((string)Row["ReferenceNumber"], (string)Row["PartyName"], (string)Row["ProjectName"], (decimal)Row["ClaimPurchase"], (decimal)Row["NonClaimPurchase"],
                  (decimal)Row["ClaimClaimAmount"], (decimal)Row["NonClaimAmount"], (decimal)Row["BillValue"], (decimal)Row["NetSalary"], (decimal)Row["Total"]));
+            Assert.Equal(2000m, (decimal)Row["PayPeriodValue"]);
         }
     }
 }

@@ -186,8 +186,8 @@ where aa.claimid=bb.claimid
 
                 GenericNhibernateLazyLoadingFrameDAL.ExceuteQuery(Hql, LoginDTO, (EventLogDTO)null);
                 // Pass 3 of 4. Builds payroll totals into #temp2. Net salary is negated so that it
-                // adds in as a cost. PayPeriodValue is bill value minus that negated salary, so
-                // bill 5000 and salary 3000 give 5000 - (-3000) = 8000. Bill value is taken only
+                // adds in as a cost. PayPeriodValue is bill value plus that negated salary, so
+                // bill 5000 and salary 3000 give 5000 + (-3000) = 2000. Bill value is taken only
                 // from a rule version whose effective range covers the whole pay period. When
                 // there is none, BillValue is NULL and so is PayPeriodValue.
                 Hql = @" select
@@ -196,7 +196,7 @@ where aa.claimid=bb.claimid
     mmdetailid as ReferenceDocumentDetailId,
 '' as ProductDescription,
     sum(billvalue) as BillValue ,
-     sum(billvalue) -  (sum(aa.Netsalary)*-1) as PayPeriodValue
+     sum(billvalue) +  (sum(aa.Netsalary)*-1) as PayPeriodValue
 into #temp2
 from tpayprocess aa
     cross apply (select *from mpayperiod bb where 1=1 and aa.payperiodid=bb.payperiodid) bb
