@@ -163,8 +163,7 @@ namespace Evrenia.PayrollDAL.Tests
         }
     
 
-        [Fact]
-        public void TransferReportPairsThePreviousAndTheNewPlacement()
+        private static void Transfers()
         {
             Db.Exec(@"delete from TEMPLOYEETRANSFERDETAIL where EMPLOYEETRANSFERDETAILID between 58000 and 59999;
                 delete from TEMPLOYEETRANSFER where EMPLOYEETRANSFERID between 58000 and 59999;
@@ -182,6 +181,12 @@ namespace Evrenia.PayrollDAL.Tests
                     REPORTINGTOID, RESOURCETYPEID, EMPLOYEETYPEID, STAFFTYPEID, PAYGROUPID, WORKTYPEID, SEGMENTID, UNITID) values
                     (58001, 58001, 1, 58002, 58001, 58001, 58001, 58002, 58022, 58001, 58001, 58022, 58022, 58001, 58022, 58022, 58022),
                     (58002, 58001, 2, 58002, 58002, 58002, 58002, 58001, 58022, 58001, 58001, 58022, 58022, 58001, 58022, 58022, 58022);");
+        }
+
+        [Fact]
+        public void TransferReportPairsThePreviousAndTheNewPlacement()
+        {
+            Transfers();
             var Unit = Caller.Criteria(("OUId", 58001));
             var Transfer = EmployeeDAL.GetEmployeeTransferReport(-1, -1, Unit, Caller.Login()).Single();
             Assert.Equal(1, EmployeeDAL.GetEmployeeTransferReport(-1, -1, Unit, Caller.Login(), true).Single().NumberOfRecords);
@@ -189,6 +194,26 @@ namespace Evrenia.PayrollDAL.Tests
                 $"{Transfer.TransferNumber} {Transfer.Status} {Transfer.EmployeeName} {Transfer.Sex}: {Transfer.PrevOUcode} {Transfer.PrevLocationName} {Transfer.PrevDepartmentName} {Transfer.PrevDesignationName}"
                 + $" -> {Transfer.OUcode} {Transfer.LocationName} {Transfer.DepartmentName} {Transfer.DesignationName}, reporting to {Transfer.ReportingName}");
             Assert.Equal("15-Mar-2026", Transfer.EffectiveFromStringFormat);
+        }
+
+        [Fact]
+        public void TransferReportGivesTheUnitAddOnValuesOnLaterPagesToo()
+        {
+            Transfers();
+            Db.Exec(@"delete from MADDONFIELDS where ADDONFIELDSID between 58000 and 59999;
+                delete from MORGANIZATIONUNITADDON where ORGANIZATIONUNITID between 58000 and 59999;
+                insert into MADDONFIELDS (ADDONFIELDSID, ENTITYID, FIELDNAME) values (58001, -1398920702, 'BONUSPER');
+                insert into MORGANIZATIONUNITADDON (ORGANIZATIONUNITID, BONUSPER) values (58001, 8.33);
+                update MEMPLOYEE set SALARYGRADEID = 58022 where EMPLOYEEID = 58001;
+                insert into TEMPLOYEETRANSFER (EMPLOYEETRANSFERID, BIZTRANSACTIONTYPEID, OUID, TRANSFERNUMBER, TRANSFERDATE, EFFECTIVEFROM, REFERENCEDATE, TRANSFERTYPEID, STATUS) values
+                    (58002, 58001, 58001, 'TR-2', '2026-03-02', '2026-03-15', '2026-02-20', 58021, 1);
+                insert into TEMPLOYEETRANSFERDETAIL (EMPLOYEETRANSFERDETAILID, EMPLOYEETRANSFERID, SLNO, EMPLOYEEID, OUID, DEPARTMENTID, DESIGNATIONID, LOCATIONID, GRADEID,
+                    REPORTINGTOID, RESOURCETYPEID, EMPLOYEETYPEID, STAFFTYPEID, PAYGROUPID, WORKTYPEID, SEGMENTID, UNITID) values
+                    (58003, 58002, 1, 58001, 58001, 58001, 58001, 58001, 58022, 58004, 58001, 58022, 58022, 58001, 58022, 58022, 58022),
+                    (58004, 58002, 2, 58001, 58002, 58001, 58001, 58001, 58022, 58004, 58001, 58022, 58022, 58001, 58022, 58022, 58022);");
+            var Second = EmployeeDAL.GetEmployeeTransferReport(1, 1, Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
+            Db.Exec("delete from MADDONFIELDS where ADDONFIELDSID between 58000 and 59999");
+            Assert.Equal("TR-2 Asha Rao: BONUSPER 8.33", $"{Second.TransferNumber} {Second.EmployeeName}:" + string.Concat(Second.OuAddonDetailsDTO.Select(Addon => $" {Addon.FieldName} {Addon.FieldValue}")));
         }
     
 

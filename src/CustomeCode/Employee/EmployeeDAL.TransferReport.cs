@@ -591,7 +591,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 
                         Query = CommonFunctionFrameDAL.ChangedByNamedParam(Query, arrayParameterNames2, arrayValue2);
 
-                       ilempAddonFieldValueList = GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession(Query, LoginDTO, FirstNumber, MaxResult);
+                       ilempAddonFieldValueList = GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession(Query, LoginDTO, -1, -1);
                         
 
 
@@ -669,7 +669,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 
                         Query = CommonFunctionFrameDAL.ChangedByNamedParam(Query, arrayParameterNames2, arrayValue2);
 
-                        ilOUAddonFieldValueList = GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession(Query, LoginDTO, FirstNumber, MaxResult);
+                        ilOUAddonFieldValueList = GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession(Query, LoginDTO, -1, -1);
                         if (OuAddonFieldDetailList.Count > 0)
                         {
                             for (int em = 0; em < employeetransferreportList.Count; em++)
