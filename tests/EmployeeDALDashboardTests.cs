@@ -469,6 +469,9 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MADDITIONDEDUCTION where FIELDID between 58000 and 59999;
                 delete from MBANKBRANCH where BANKBRANCHID between 58000 and 59999;
                 delete from MCOSTCENTER where COSTCENTERID between 58000 and 59999;
+                delete from MEMPLOYEEVERSION where EMPLOYEEVERSIONID between 58000 and 59999;
+                insert into MEMPLOYEEVERSION (EMPLOYEEVERSIONID, EMPLOYEEID, EMPLOYEENAME, WORKOUID, DESIGNATIONID, VERSIONFROM) values
+                    (58001, 58001, 'Asha Rao', 58001, 58002, '2000-01-01'), (58002, 58001, 'Asha Rao', 58001, 58001, current_date);
                 insert into MBANKBRANCH (BANKBRANCHID, BANKID, BANKBRANCHNAME, IFSC) values (58001, 58002, 'EC Branch', 'ECB0001');
                 insert into MCOSTCENTER (COSTCENTERID, COSTCENTERCODE, COSTCENTERNAME) values (58001, 'CC1', 'EC Cost');
                 update MORGANIZATIONUNIT set BRANCHID = 58002;
@@ -489,6 +492,16 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("25", EmployeeDAL.GetCurrentandPreviousPayProcessReport(-1, -1, ReportCriteria, Caller.Login(), true));
             Assert.Equal(new[] { "6 UNIT CODE ECO ECO", "101 LOP 2 1" },
                 Rows.Where(Row => new[] { 6, 101 }.Contains((int)Row["SlNo"])).Select(Row => $"{Row["SlNo"]} {Row["Particulars"]} {Row["Details"]} {Row["PreviousDetails"]}"));
+        }
+
+
+        [Fact]
+        public void CurrentAndPreviousPayReportTakesThePreviousDetailsFromTheVersionOfThePreviousPeriod()
+        {
+            PayReportLines("-1");
+            var Rows = Newtonsoft.Json.Linq.JArray.Parse(EmployeeDAL.GetCurrentandPreviousPayProcessReport(-1, -1,
+                Caller.Criteria(("PayPeriodId", 58001), ("PayConfigId", 58001), ("OUId", 58001), ("EmployeeId", 58001)), Caller.Login()));
+            Assert.Equal("DESIGNATION EC Engineer EC Clerk", Rows.Where(Row => (int)Row["SlNo"] == 9).Select(Row => $"{Row["Particulars"]} {Row["Details"]} {Row["PreviousDetails"]}").Single());
         }
     
 

@@ -208,7 +208,7 @@ and  (a.APPLICABLEPAYCONFIGIDS like '%-1%' or  ','+a.APPLICABLEPAYCONFIGIDS+',' 
          SELECT * INTO #TEMP FROM #TEMPCOMPARE WHERE 1<>1
         SET @SQL=''
         SET @SQL = @SQL+  'select a.*,b.BRANCHID as WORKBRANCHID      into '+  @CNAME +' from memployee a, MORGANIZATIONUNIT B where a.WORKOUID=b.OUID   '
-        SET @SQL = @SQL  + 'select  a.*,b.BRANCHID as WORKBRANCHID    into '+  @PNAME +' from memployee a, MORGANIZATIONUNIT B where a.WORKOUID=b.OUID   '
+        SET @SQL = @SQL  + 'select  a.*,b.BRANCHID as WORKBRANCHID    into '+  @PNAME +' from memployeeversion a, MORGANIZATIONUNIT B where a.WORKOUID=b.OUID and a.EMPLOYEEVERSIONID = (select top 1 v.EMPLOYEEVERSIONID from MEMPLOYEEVERSION v, MPAYPERIOD p where v.EMPLOYEEID = a.EMPLOYEEID and p.PAYPERIODID = '+CONVERT(VARCHAR,@PPAYPERIODID)+' and v.VERSIONFROM <= p.TODATE order by v.VERSIONFROM desc, v.EMPLOYEEVERSIONID desc)   '
        SET @SQL =@SQL  + ' insert into #temp SELECT EMPLOYEEID,EMPLOYEECODE ,EMPLOYEENAME, SLNO,PARTICULARS ,DETAILS , PREVIOUSDETAILS'
        SET @SQL = @SQL + '   FROM  ('
        SET @SQL = @SQL + ' SELECT A.EMPLOYEEID,A.EMPLOYEECODE,A.EMPLOYEENAME,  N.N SLNO, '
@@ -340,8 +340,8 @@ where 1=1
                 // The previous period id is replaced first, by hand, because ":prevpayperiodid"
                 // starts with ":p". If ":payperiodid" were replaced before it, that text would
                 // never match and the previous id would be left unfilled. When no earlier period
-                // exists, -1 is written in. The joins then find no TPAYPROCESS rows for that id,
-                // so every previous-period column comes back NULL.
+                // exists, -1 is written in. The joins then find no TPAYPROCESS rows and no
+                // employee version for that id, so every previous-period column comes back NULL.
                 sqlstr = sqlstr.Replace(":prevpayperiodid", previousPayPeriodId.ToString());
                 sqlstr = commondal.ChangedByNamedParam(sqlstr, paramname, paramvalue);
               
