@@ -494,7 +494,6 @@ namespace Evrenia.PayrollDAL.Tests
                 Rows.Where(Row => new[] { 6, 101 }.Contains((int)Row["SlNo"])).Select(Row => $"{Row["SlNo"]} {Row["Particulars"]} {Row["Details"]} {Row["PreviousDetails"]}"));
         }
 
-
         [Fact]
         public void CurrentAndPreviousPayReportTakesThePreviousDetailsFromTheVersionOfThePreviousPeriod()
         {

@@ -99,9 +99,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 String Str = "";
                 string query = "";
                 string query1 = "";
+                // Only the date filters built below reach the SQL; the caller's text is not taken as SQL.
+                dttypefields = "";
                 if (datetype == "0")
                 {
-                    dttypefields = "";
                 }
                 else if (datetype == "1")
                 {
@@ -114,10 +115,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     dttypefields = @" and emp.DATEOFJOINING >= ':periodfromdate'
  and emp.DATEOFJOINING <= ':periodtodate'
 ";
-                }
-                else
-                {
-                    dttypefields = "";
                 }
                 if (Count != true)
                 {
