@@ -120,6 +120,21 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GetPeriodicDetailsCountsTheRowsItListsForTheConfiguration()
+        {
+            Db.Exec(@"insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, PAYCONFIGURATIONID, SORTINGEMPLOYEE) values (42032, 'J032', 'Mira Rao', 42001, 42011, 3);
+                insert into TPERIODIC (PERIODICID, PAYPERIODID, APPLICABLE, OUID, EMPLOYEEID, PAYCONFIGURATIONID) values (42043, 42020, 5, 42001, 42032, 42011);");
+            var Staff = Caller.Criteria(("PayConfiguration.Id", 42010), ("OUId", 42001));
+            Assert.Equal(2, PeriodicDAL.GetPeriodicDetails(42020, -1, -1, Staff, Caller.Login(42001)).Count);
+            Assert.Equal(2, PeriodicDAL.GetPeriodicDetails(42020, -1, -1, Staff, Caller.Login(42001), true).Single().NumberOfRecords);
+
+            // Crew (no partial processing) lists posted crew, and none is posted.
+            var Crew = Caller.Criteria(("PayConfiguration.Id", 42011), ("OUId", 42001));
+            Assert.Empty(PeriodicDAL.GetPeriodicDetails(42020, -1, -1, Crew, Caller.Login(42001)));
+            Assert.Equal(0, PeriodicDAL.GetPeriodicDetails(42020, -1, -1, Crew, Caller.Login(42001), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
         public void GetPeriodicDetailsStandardListsAndCountsEntriesWithAnOrderLine()
         {
             var Rows = PeriodicDAL.GetPeriodicDetailsStandard(42020, -1, -1, Caller.Criteria(("OUId", 42001)), Caller.Login(42001), false);

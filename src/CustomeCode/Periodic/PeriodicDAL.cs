@@ -158,8 +158,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
         /// Lists the entries of a pay period, or returns their count when Count is true. A pay
         /// configuration must be present in the criteria. When the configuration's
         /// IsPartialProcessRequired is 0 and a list is asked for, the work is handed to
-        /// GetPeriodicDetailsNew. The count path always uses the TPERIODIC count query below,
-        /// whatever that flag is.
+        /// GetPeriodicDetailsNew, and a count counts that list's rows; otherwise the count counts
+        /// the entries of the HQL below.
         /// </summary>
         public List<PeriodicDTO> GetPeriodicDetails(int PayPeriodId, int FirstNumber, int MaxResult, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO, bool Count = false)
         {
@@ -250,6 +250,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                     return  GetPeriodicDetailsNew(PayPeriodId, FirstNumber, MaxResult, CriteriaDTO, LoginDTO);
 
                 }
+                // The count of that list is the number of its rows, read whole.
+                if (Count && IsPartialProcessRequired == 0)
+                {
+                    return new List<PeriodicDTO> { new PeriodicDTO { NumberOfRecords = GetPeriodicDetailsNew(PayPeriodId, -1, -1, CriteriaDTO, LoginDTO).Count } };
+                }
 
 
                 IGenericLazyLoadingFrameDAL = new GenericNhibernateLazyLoadingFrameDAL(LoginDTO, false, false);
@@ -336,26 +341,23 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
                 }
                 else
                 {
-                    // The count query uses table and column names (TPERIODIC, PAYPERIODID) rather
-                    // than mapped entity paths. It is run as SQL by TotalCountSql with the final
+                    // The count query counts the list's HQL under the same criteria, so the
+                    // total matches the listed entries. It is run by TotalCount with the final
                     // true argument.
                     HqlCount = @"Select 
                                Count(*)
-                                  Tperiodic 
                                from 
-                                  TPeriodic periodic
+                                  Periodic periodic
                                where
-                                  periodic.PAYPERIODID = :payperiodid
+                                  periodic.PayPeriod.Id = :payperiodid
 ";
-                    // The count criteria map only OUId and Applicable. Other criteria names have
-                    // no column mapping in this query.
-                    HqlCount = GetPeriodicandaddonCriterias(HqlCount, CriteriaDTO, LoginDTO);
-                    HqlCount = GetPeriodicandaddonCriterias(HqlCount, LoginDTO.UserCriteriaDTO, LoginDTO);
+                    HqlCount = GetPeriodicandaddonCriteria(HqlCount, CriteriaDTO, LoginDTO);
+                    HqlCount = GetPeriodicandaddonCriteria(HqlCount, LoginDTO.UserCriteriaDTO, LoginDTO);
                     HqlCount = ICommonFunctionFrameDAL.ChangedByNamedParam(HqlCount, ParameterArray, ValueArray);
                     // The count is returned as a one-item list, with the total in NumberOfRecords
                     // and no other fields set.
                     PeriodicDTO periodicDTO = new PeriodicDTO();
-                    int PeriodicCount = IGenericLazyLoadingFrameDAL.TotalCountSql(HqlCount, LoginDTO, true);
+                    int PeriodicCount = IGenericLazyLoadingFrameDAL.TotalCount(HqlCount, LoginDTO, true);
                     periodicDTO.NumberOfRecords = PeriodicCount;
                     List<PeriodicDTO> CountArr = new List<PeriodicDTO>();
                     CountArr.Add(periodicDTO);
@@ -428,7 +430,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Periodic
         }
 
         /// <summary>
-        /// Column mapping for the SQL count query. The names refer to raw TPERIODIC columns through
+        /// Column mapping for SQL over TPERIODIC. The names refer to raw TPERIODIC columns through
         /// the "periodic" alias.
         /// </summary>
         public string GetPeriodicandaddonCriterias(string Hql, CriteriaDTO CriteriaDTO, LoginDTO LoginDTO)
