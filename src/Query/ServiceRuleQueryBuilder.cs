@@ -849,8 +849,8 @@ namespace Evrenia.PayrollDAL.Query
 		             and srv.SERVICERULEID=s.SERVICERULEID
 		             and emp.EMPLOYEEID=vwage.EMPLOYEEID
 		             and WorkTypeItem.itemcode = PayWorkTypeGCM.gcmcode
-		             and vwage.SERVICERULEID=psr.SERVICERULEID
-		             and psr.PARENTSERVICERULEID=vwage.SERVICERULEID
+		             and s.PARENTSERVICERULEID=psr.SERVICERULEID
+		             and psr.PARENTSERVICERULEID=psr.SERVICERULEID
 		             and vwage.SERVICERULEID=s.SERVICERULEID
 ";
 

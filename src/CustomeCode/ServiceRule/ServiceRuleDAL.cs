@@ -1322,8 +1322,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.ServiceRule
              "and srv.SERVICERULEID=s.SERVICERULEID\r\n" +
              "and emp.EMPLOYEEID=vwage.EMPLOYEEID\r\n" +
 		     "and WorkTypeItem.itemcode = PayWorkTypeGCM.gcmcode\r\n" +
-             "and vwage.SERVICERULEID=psr.SERVICERULEID\r\n" +
-             "and psr.PARENTSERVICERULEID=vwage.SERVICERULEID\r\n" +
+             "and s.PARENTSERVICERULEID=psr.SERVICERULEID\r\n" +
+             "and psr.PARENTSERVICERULEID=psr.SERVICERULEID\r\n" +
              "and vwage.SERVICERULEID=s.SERVICERULEID\r\n" +
                  ""
                  + "";
