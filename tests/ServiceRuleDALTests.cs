@@ -131,6 +131,17 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GetInvoiceAnnexureWithServiceRuleProjectsTheBillOfAChildRule()
+        {
+            Db.Exec(@"update TMMHEAD set BIZTRANSACTIONTYPEID = 45091 where DOCUMENTID = 45071;
+                update MWAGERULE set SERVICERULEID = 45042 where WAGERULEID = 45121;
+                insert into MSERVICERULEVERSION (SERVICERULEVERSIONID, SERVICERULEID, SERVICERULEVERSION, WORKSUBTYPEID, EFFECTIVEFROM, EFFECTIVETO, CURRENCYID, RATEUOM, BILLRATE,
+                    NOOFPERIODS, DUTYHOURS, STATUS) values (45055, 45042, 1, 45012, '2026-01-01', '2026-12-31', 45031, 1, 250, 0, 8, 1);");
+            var Row = Assert.Single(ServiceRuleDAL.GetInvoiceAnnexureWithServiceRule(-1, -1, Caller.Criteria(("PayPeriodId", 45151), ("ReportType", 2)), Caller.Login()));
+            Assert.Equal(("SR-WELD-2", 250m), (Row.ServiceRuleCode, Row.BillRate));
+        }
+
+        [Fact]
         public void GetSelectListServiceBasedOnEmployeeGivesTheRulesOfTheEmployeesPostings()
         {
             var Rows = ServiceRuleDAL.GetSelectListServiceBasedOnEmployee(-1, -1, Caller.Criteria(("EmployeeId", 45201)), Caller.Login());

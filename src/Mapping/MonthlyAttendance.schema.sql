@@ -4,8 +4,10 @@ alter table tmonthlyattendance add column if not exists createdbyid integer, add
     add column if not exists createdon timestamp, add column if not exists modifiedon timestamp;
 -- A crew member's code and account with the deployer (TimeSheetStatusBasedOnDeployerInput).
 alter table memployeeaddon add column if not exists depcode text, add column if not exists crewaccountid bigint;
+-- The days billed on an attendance row (the invoice annexure's bill-days formula writes it, report type 2 reads it).
+alter table tmonthlyattendance add column if not exists billdays numeric;
 -- Each wage rule with its versions: the rate of a crew member's work type and sub type in force between two dates.
 create or replace view vwageruleanddetail as
 select r.wageruleid, r.serviceruleid, r.employeeid, r.worktypeid, v.wageruleversionid, v.worksubtypeid, v.effectivefrom, v.effectiveto,
-       v.wagerate, v.wageuom, v.currencyid, v.status
+       v.wagerate, v.wageuom, v.currencyid, v.status, v.noofperiods
 from mwagerule r join mwageruleversion v on v.wageruleid = r.wageruleid;
