@@ -80,7 +80,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void HeadCountTrendAndPeriodCountsFollowJoiningAndResignation()
         {
             var Years = EmployeeDAL.GetBreakUpEmployeesByYear(Caller.Criteria(("ouid", "58001")), Caller.Login());
-            Assert.Equal(new[] { $"{Year - 2} 1 1 100.00", $"{Year - 1} 3 2 66.67", $"{Year} 4 1 25.00" },
+            Assert.Equal(new[] { $"{Year - 2} 1 1 100.00", $"{Year - 1} 3 2 200.00", $"{Year} 4 1 33.33" },
                 Years.Select(YearRow => $"{YearRow.Year} {YearRow.YearCount} {YearRow.Change} {YearRow.ChangePercent:0.00}"));
 
             var Counts = EmployeeDAL.GetBreakUpEmployeesHeadCount(Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();

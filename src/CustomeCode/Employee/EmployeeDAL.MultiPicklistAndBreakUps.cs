@@ -443,10 +443,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 // current year and n = 10 is nine years back. YearCount is the number of employees
                 // who joined in or before that year and resigned in or after it. Change is that
                 // count minus the same count for the year before. ChangePercent divides Change by
-                // the current year's count, not the previous one, and is 100 when the previous
-                // year had no one. For example, 50 this year and 40 the year before gives Change
-                // 10 and 10 / 50 * 100 = 20.00. The HAVING clause drops years with no headcount,
-                // so fewer than ten rows can come back.
+                // the previous year's count, and is 100 when the previous year had no one. For
+                // example, 50 this year and 40 the year before gives Change 10 and
+                // 10 / 40 * 100 = 25.00. The HAVING clause drops years with no headcount, so fewer
+                // than ten rows can come back.
                 Sql = @"Select 
    year(getdate()) -  n +1  Year,
    sum(case when (year(a.dateofjoining) <= (year(getdate()) -  n +1 )) and (year(a.dateofresignation) >= (year(getdate()) -  n +1 )) then 1 else 0 end) as YearCount,
@@ -455,7 +455,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
    convert(decimal(8, 2) ,case when (sum(case when (year(a.dateofjoining) <= (year(getdate()) -  n )) and (year(a.dateofresignation) >= (year(getdate()) -  n  )) then 1 else 0 end)) = 0 then 100 else
    ( (sum(case when (year(a.dateofjoining) <= (year(getdate()) -  n +1 )) and (year(a.dateofresignation) >= (year(getdate()) -  n +1 )) then 1 else 0 end) 
    - sum(case when (year(a.dateofjoining) <= (year(getdate()) -  n )) and (year(a.dateofresignation) >= (year(getdate()) -  n  )) then 1 else 0 end) )*1.0)
-   / (sum(case when (year(a.dateofjoining) <= (year(getdate()) -  n +1 )) and (year(a.dateofresignation) >= (year(getdate()) -  n +1 )) then 1 else 0 end)) *100 
+   / (sum(case when (year(a.dateofjoining) <= (year(getdate()) -  n )) and (year(a.dateofresignation) >= (year(getdate()) -  n  )) then 1 else 0 end)) *100 
    end) as ChangePercent
  From 
    numbertally b,
