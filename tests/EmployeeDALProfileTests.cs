@@ -290,6 +290,15 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void LocationWiseEmployeeListWithoutAUnitGivesAPostingOnceWithTheWorkUnitsSubType()
+        {
+            Db.Exec(@"update MWAGERULEVERSION set WORKSUBTYPEID = -1 where WAGERULEVERSIONID = 52001;
+                insert into MOULEVELSETTING (OUID, WORKSUBTYPEID) values (52002, 52013);");
+            var Posting = Assert.Single(EmployeeDAL.GETLocationWiseEmployeeListReport(-1, -1, Caller.Criteria(("PayPeriodId", 52001)), Caller.Login(52001)));
+            Assert.Equal("Loading", Posting.WorkSubTypeName);
+        }
+
+        [Fact]
         public void PTaxSlabSumsTheUnitsFormulaColumnsByMonthOfTheOctoberToMarchHalf()
         {
             var March = Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001), ("EmployeeId", 52001));

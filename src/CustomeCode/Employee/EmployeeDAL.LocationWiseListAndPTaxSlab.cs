@@ -30,6 +30,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                 string PeriodFromDate = "";
                 string PeriodToDate = "";
                 string ReplaceDate = "";
+                string OUId = "";
 
                 if (CriteriaDTO != null)
                 {
@@ -40,6 +41,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldName.ToLower() == "payperiodid".ToLower())
                         {
                             PayPeriodId = Convert.ToInt32(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue);
+                        }
+                        if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldName.ToLower() == "ouid")
+                        {
+                            OUId = Convert.ToString(CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldValue);
                         }
                         if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[j].FieldName.ToLower() == "periodtodate")
                         {
@@ -172,6 +177,12 @@ WHERE  1 = 1
                 // clause. The GROUP BY and ORDER BY must be appended after this, or the filters
                 // would land after the grouping.
                 Sql = ApplyLocationWiseEmployeeListReport(Sql, CriteriaDTO, LoginDTO);
+                // Without an OU criterion the OU settings are those of the login's work unit, so
+                // a posting whose wage rule has no sub type takes one default sub type.
+                if (string.IsNullOrWhiteSpace(OUId))
+                {
+                    Sql += " and oulevel.OUID = " + LoginDTO.WorkOUId.ToString() + "\r\n";
+                }
 
                 // Every non-aggregated select column is listed here. A column added to the select
                 // above without MAX() must also be added here, or SQL Server rejects the
