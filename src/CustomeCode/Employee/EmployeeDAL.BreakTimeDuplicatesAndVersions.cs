@@ -584,6 +584,10 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
             }
             catch (Exception Ex)
             {
+                if ((GenericLazyLoadingFrameDAL) != null)
+                {
+                    GenericLazyLoadingFrameDAL.CloseConnection();
+                }
                 throw Ex;
             }
             finally

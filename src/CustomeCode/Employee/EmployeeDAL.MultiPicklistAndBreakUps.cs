@@ -108,13 +108,17 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
 
                 List<EmployeePicklistDTO> EmployeePicklistDTOLst = GenericClassDAL.ExceuteSelectQuery<EmployeePicklistDTO>(
                     Sql, LoginDTO, FirstNumber, MaxResult, null);
-                // The connection is closed here on success only. The finally block just drops the
-                // references.
+                // The connection is closed here on success and in the catch block on failure. The
+                // finally block just drops the references.
                 GenericClassDAL.CloseConnection();
                 return EmployeePicklistDTOLst;
             }
             catch (Exception ex)
             {
+                if (GenericClassDAL != null)
+                {
+                    GenericClassDAL.CloseConnection();
+                }
                 throw ex;
             }
             finally
