@@ -136,6 +136,16 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PostingFromTDSToETDSTakesAnEmployeesTwoDetailRowsUnderOneChallan()
+        {
+            Db.Exec(@"insert into TTDSCHALLANDETAIL (TDSCHALLANDETAILID, TDSCHALLANID, SLNO, EMPLOYEEID, IT, SC, CESS, TOTALTDS, TAXDEPOSITED, AMOUNTPAID,
+                DATEPAYCREDIT, DATEDEDUCT, RATETAXDEDUCTED, TDSSECTIONID, NONDEDUCTIONCERTIFICATE, CODEFORLOWERRATE) values
+                (45513, 45501, 2, 45101, 5100, 0, 204, 5304, 5304, 51000, '2026-02-28', '2026-02-28', 10, 45604, '', '')");
+            Post();
+            Assert.Equal("1,2", Db.Scalar("select string_agg(distinct RUNSLNO::text, ',') from TTDSRETURNEMPLOYEE where TDSRETURNID = 45900"));
+        }
+
+        [Fact]
         public void PostingFromTDSToETDSThatFailsMidwayLeavesNoPartOfTheReturn()
         {
             Db.Exec("update MBANKBRANCH set IFSC = 'HDFC' where BANKBRANCHID = 45701");

@@ -1274,14 +1274,16 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                                             INSERTSQL4 += "REBATE )";
                                                             INSERTSQL4 += "values (";
                                                             // The first salary detail takes employee id + 1.
-                                                            // Later rows in the same loop reuse that same value.
+                                                            // Later rows in the same loop take the id after the
+                                                            // last one written: the previous salary detail or
+                                                            // its section 16 or 6A rows.
                                                             if (b == 0)
                                                             {
                                                                 tdssalarydetaillistid = tdsemployeeid + 1 + b;
                                                             }
                                                             else
                                                             {
-                                                                tdssalarydetaillistid = tdsemployeeid + 1;
+                                                                tdssalarydetaillistid = Math.Max(tdssalarydetaillistid, Math.Max(tdssection16id, tdssection6aid)) + 1;
                                                             }
                                                             INSERTSQL4 += tdssalarydetaillistid.ToString() + ",";
                                                             INSERTSQL4 += tdsid.ToString() + "," + tdschallanid.ToString() + ","
