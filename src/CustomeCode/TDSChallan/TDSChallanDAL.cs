@@ -1239,14 +1239,18 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                                     SQL3 += " and  chdet.EMPLOYEEID =" 
                                                             + TDSReturnEmployeeDetailsList[a].EmployeeId.ToString() + "\r\n";
                                                     SQL3 += " and ch.TDSCHALLANID =:tdschallanid\r\n";
+                                                    // Only the detail row of this employee row, so an
+                                                    // employee with several rows under the challan gets
+                                                    // one salary detail per row.
+                                                    SQL3 += " and chdet.SLNO =:slno\r\n";
                                                     string[] ParameterNamesTDSSalaryDetailDetail =
                                                      {                                            
-                                                     "ouid","periodid","formtype","periodtype","tdschallanid",
+                                                     "ouid","periodid","formtype","periodtype","tdschallanid","slno",
                                                      };
 
                                                     object[] ParameterValuesTDSSalaryDetailDetail =
                                                     {                                           
-                                                     OUId,PeriodId,FormType,PeriodType,TDSReturnEmployeeDetailsList[a].TdsChallanId,
+                                                     OUId,PeriodId,FormType,PeriodType,TDSReturnEmployeeDetailsList[a].TdsChallanId,TDSReturnEmployeeDetailsList[a].RunSlNo,
                                                     };
 
                                                     SQL3 = CommonFunction.ChangedByNamedParam(SQL3, ParameterNamesTDSSalaryDetailDetail, ParameterValuesTDSSalaryDetailDetail);
@@ -1384,19 +1388,20 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                and ch.FORMTYPE =:formtype
                and ch.PERIODTYPE =:periodtype
 ";
-                                                            // Restricts the section rows to the current employee
-                                                            // and challan, so each salary detail gets only its
-                                                            // own sections.
+                                                            // Restricts the section rows to the current employee,
+                                                            // challan and detail row, so each salary detail gets
+                                                            // only its own sections.
                                                             SQL4 += " and  chdet.EMPLOYEEID =" + TDSSalaryDetailDetailsList[b].EmployeeId.ToString() + "\r\n";
                                                             SQL4 += " and ch.TDSCHALLANID =:tdschallanid\r\n";
+                                                            SQL4 += " and chdet.SLNO =:slno\r\n";
                                                             string[] ParameterNamesTDSSection16ADetail =
                                             {                                            
-                                             "ouid","periodid","formtype","periodtype","tdschallanid",
+                                             "ouid","periodid","formtype","periodtype","tdschallanid","slno",
                                             };
 
                                                             object[] ParameterValuesTDSSection16ADetail =
                                             {                                           
-                                             OUId,PeriodId,FormType,PeriodType,TDSSalaryDetailDetailsList[b].TdsChallanId,
+                                             OUId,PeriodId,FormType,PeriodType,TDSSalaryDetailDetailsList[b].TdsChallanId,TDSSalaryDetailDetailsList[b].SlNo,
                                             };
 
                                                             SQL4 = CommonFunction.ChangedByNamedParam(SQL4, ParameterNamesTDSSection16ADetail, ParameterValuesTDSSection16ADetail);
@@ -1452,14 +1457,15 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 
                                                                 SQL5 += " and  chdet.EMPLOYEEID =" + TDSSalaryDetailDetailsList[b].EmployeeId.ToString() + "\r\n";
                                                                 SQL5 += " and ch.TDSCHALLANID =:tdschallanid\r\n";
+                                                                SQL5 += " and chdet.SLNO =:slno\r\n";
                                                                 string[] ParameterNamesTDSSection6ADetail =
                                             {                                            
-                                             "ouid","periodid","formtype","periodtype","tdschallanid",
+                                             "ouid","periodid","formtype","periodtype","tdschallanid","slno",
                                             };
 
                                                                 object[] ParameterValuesTDSSection6ADetail =
                                             {                                           
-                                             OUId,PeriodId,FormType,PeriodType,TDSSalaryDetailDetailsList[b].TdsChallanId,
+                                             OUId,PeriodId,FormType,PeriodType,TDSSalaryDetailDetailsList[b].TdsChallanId,TDSSalaryDetailDetailsList[b].SlNo,
                                             };
 
                                                                 SQL5 = CommonFunction.ChangedByNamedParam(SQL5, ParameterNamesTDSSection6ADetail, ParameterValuesTDSSection6ADetail);
