@@ -963,7 +963,8 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             }
                                             else
                                                 tdschallanid = tdsbatchid + 1 + k;
-                                            intslid3 = intslid3 + k;
+                                            // The challan's serial in the posting: 1, 2, 3 for k = 0, 1, 2.
+                                            intslid3 = 1 + k;
                                             INSERTSQL2 = @"INSERT INTO TTDSRETURNCHALLAN ( TDSRETURNCHALLANID,TDSRETURNID,TDSRETURNBATCHID,SLNO,RUNSLNO,";
                                             INSERTSQL2 += "COUNTOFDEDUCTEE,ISNILLCHALLAN,CHALLANSERIALNUMBER,LASTCHALLANNUMBER,DDOSERIALNUMBER,";
                                             INSERTSQL2 += "BANKBRANCHCODE,DATEOFBANKCHALLAN,ITAMOUNT,SCAMOUNT,CESSAMOUNT,";
