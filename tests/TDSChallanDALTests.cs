@@ -177,6 +177,19 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PostingFromTDSToETDSWritesTheEmployeesOfAChallanNumberedBeforeAnEarlierEnteredOne()
+        {
+            Db.Exec(@"insert into TTDSCHALLAN (TDSCHALLANID, OUID, PERIODID, CHALLANNUMBER, CHALLANDATE, FORMTYPE, PERIODTYPE, ASSESSMENTYEARID, FINANCIALYEARID,
+                    BANKID, BANKBRANCHID, DATEOFCHALLAN, TOTALIT, TOTALSC, TOTALCESS, TOTALINTEREST, TOTALOTHERS, FEE, TOTALTAXDEPOSITED, VOUCHERID) values
+                    (45503, 45001, 45801, 'CH-0', '2026-01-07', 0, 3, 45601, 45602, 45603, 45701, '2026-01-07', 0, 0, 0, 0, 0, 0, 0, -1);
+                insert into TTDSCHALLANDETAIL (TDSCHALLANDETAILID, TDSCHALLANID, SLNO, EMPLOYEEID, IT, SC, CESS, TOTALTDS, TAXDEPOSITED, AMOUNTPAID,
+                    DATEPAYCREDIT, DATEDEDUCT, RATETAXDEDUCTED, TDSSECTIONID, NONDEDUCTIONCERTIFICATE, CODEFORLOWERRATE) values
+                    (45513, 45503, 1, 45102, 0, 0, 0, 0, 0, 30000, '2025-12-31', '2025-12-31', 0, 45604, '', '')");
+            Post();
+            Assert.Equal("E45101,E45102", Db.Scalar("select string_agg(ECODE, ',' order by ECODE) from TTDSRETURNEMPLOYEE where TDSRETURNID = 45900"));
+        }
+
+        [Fact]
         public void PostingFromTDSToETDSThatFailsMidwayLeavesNoPartOfTheReturn()
         {
             Db.Exec("update MBANKBRANCH set IFSC = 'HDFC' where BANKBRANCHID = 45701");

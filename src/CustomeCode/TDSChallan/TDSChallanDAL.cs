@@ -498,6 +498,8 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                         /*
                          TDS Challans
                          */
+                        // In challan number order, the order in which the employee query's SlNo
+                        // numbers the challans, so the k-th challan is serial k + 1.
                         SQL1 = @"Select 
                -1500000000 + ROW_NUMBER() over (order by ch.TDSCHALLANID ) as    TdsReturnChallanId,
                ch.TDSCHALLANID  as    TdsReturnId,
@@ -541,6 +543,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                and ch.PeriodId =:periodid
                and ch.FORMTYPE =:formtype
                and ch.PERIODTYPE =:periodtype
+             order by ch.CHALLANNUMBER
 ";
                         string[] ParameterNameschallan =
                                             {                                            
