@@ -1,4 +1,5 @@
 using System.Linq;
+using Evrenia.FrameworkDAL.DTO.Criteria;
 using Evrenia.PayrollDAL.CustomeCode.PayTaxType;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -10,7 +11,7 @@ namespace Evrenia.PayrollDAL.Tests
         private readonly PayTaxTypeDAL PayTaxTypeDAL = new PayTaxTypeDAL();
 
         // Tax type 31001 with fields Basic and H.R.A (pay-period values, H.R.A read-only) and Rent (employee value);
-        // two employees with values for April and May, one of them zero.
+        // two employees of unit 1 with values for April and May, one of them zero.
         public PayTaxTypeDALTests()
         {
             Db.Exec(@"delete from TPAYTAXEMPLOYEEPERIODICDETAIL where PAYTAXEMPLOYEEPERIODICDETAILID between 31000 and 31499;
@@ -26,7 +27,7 @@ namespace Evrenia.PayrollDAL.Tests
                 delete from MEMPLOYEE where EMPLOYEEID between 31000 and 31499;
                 insert into MPERIOD (PERIODID, PERIODCODE, PERIODNAME) values (31001, 'FY26', 'Year 2026-27');
                 insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME) values (31011, 'APR26', 'April 2026'), (31012, 'MAY26', 'May 2026');
-                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME) values (31021, 'E31021', 'Asha Rao'), (31022, 'E31022', 'Bala Iyer');
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID) values (31021, 'E31021', 'Asha Rao', 1), (31022, 'E31022', 'Bala Iyer', 1);
                 insert into MPAYTAXTYPE (PAYTAXTYPEID, PAYTAXTYPECODE, PAYTAXTYPENAME, REMARKS, PERIODID) values (31031, 'IT', 'Income tax', 'Old regime', 31001);
                 insert into MPAYTAXTYPEDETAIL (PAYTAXTYPEDETAILID, PAYTAXTYPEID, SLNO, SECTION, FIELDNAME, DISPLAYNAME, DETAILTYPE, DATATYPE, DETAILSIZE,
                     ISDETAIL, ISATTACHMENT, DISPLAYORDER, DEFAULTVALUE) values
@@ -124,6 +125,22 @@ namespace Evrenia.PayrollDAL.Tests
 
             var AllRows = JArray.Parse(PayTaxTypeDAL.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login()));
             Assert.Equal(AllRows.Count.ToString(), PayTaxTypeDAL.GetPeriodWiseSalaryDetailReport(-1, -1, null, Caller.Login(), true));
+        }
+
+        [Fact]
+        public void PeriodWiseSalaryDetailReportKeepsToTheUnitAndTheEmployeeAsked()
+        {
+            Db.Exec("update MEMPLOYEE set WORKOUID = 31002 where EMPLOYEEID = 31022");
+            string Codes(CriteriaDTO Criteria, int OUId = 1)
+            {
+                return string.Join(",", JArray.Parse(PayTaxTypeDAL.GetPeriodWiseSalaryDetailReport(-1, -1, Criteria, Caller.Login(OUId)))
+                    .Select(Row => (string)Row["EmployeeCode"]).Where(Code => Code.Contains("E3102")));
+            }
+            Assert.Equal("\"E31021\",\"E31021\"", Codes(null));
+            Assert.Equal("\"E31022\"", Codes(Caller.Criteria(("OUId", 31002))));
+            Assert.Equal("\"E31022\"", Codes(null, 31002));
+            Db.Exec("update MEMPLOYEE set WORKOUID = 1 where EMPLOYEEID = 31022");
+            Assert.Equal("\"E31022\"", Codes(Caller.Criteria(("EmployeeId", 31022))));
         }
     }
 }

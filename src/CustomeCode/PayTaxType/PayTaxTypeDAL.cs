@@ -699,8 +699,9 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxType
 
                 // The login's work OU is used unless the criteria supply an OUId.
                 string StrOUId = Convert.ToString(LoginDTO.WorkOUId);
-                // The employee filter stays empty when the criteria do not supply an EmployeeId.
-                string StrEmpId = "";
+                // The employee filter takes every employee (-1) when the criteria do not supply an
+                // EmployeeId.
+                string StrEmpId = "-1";
 
                 #region Get OU ID
 
@@ -747,11 +748,20 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayTaxType
               and b.PAYTAXEMPLOYEEPERIODICID = d.PAYTAXEMPLOYEEPERIODICID
               and d.PAYTAXTYPEDETAILID = e.PAYTAXTYPEDETAILID
               and d.NUMERICVALUE <>0 
+              and a.WORKOUID = :ouid
+              and (b.EMPLOYEEID = :employeeid or -1 = :employeeid)
 ";
+                    // The OU and employee values are passed by position, so the two arrays must
+                    // stay in step.
+                    string[] ColumnArray = new string[] { "ouid", "employeeid" };
+                    object[] ValueArray = new object[] { Convert.ToInt32(StrOUId), Convert.ToInt32(StrEmpId) };
+
+                    hql = CommonFunctionFrameDAL.ChangedByNamedParam(hql, ColumnArray, ValueArray);
+
                     // This creates the session temp table #TempPaytax, which holds one row per
-                    // employee, pay period and field with a non-zero value. The later queries read
-                    // this table, so they must run on the same session, which is why the
-                    // SameSession calls are used.
+                    // employee of the OU (only the employee asked, when one is), pay period and
+                    // field with a non-zero value. The later queries read this table, so they must run on the
+                    // same session, which is why the SameSession calls are used.
                     GenericLazyLoadingFrameDAL.ExceuteQuery(hql, LoginDTO);
 
                     // Dots are removed from the display names to form the dictionary keys. The
@@ -785,13 +795,6 @@ FROM #temppaytax
 )x pivot (max(amount) for category in ('+@cols+')) p';
 select @query  as AddOnFieldFieldDescription
 ";
-
-                    // The OU and employee values are passed by position, so the two arrays must
-                    // stay in step.
-                    string[] ColumnArray = new string[] { "ouid", "employeeid" };
-                    object[] ValueArray = new object[] { StrOUId, StrEmpId };
-
-                    hql = CommonFunctionFrameDAL.ChangedByNamedParam(hql, ColumnArray, ValueArray);
 
                     IList FinalQueryList = GenericLazyLoadingFrameDAL.ExceuteSelectQuerySameSession(hql, LoginDTO); ;
                     // An empty result means no query text came back, so the report cannot
