@@ -1,6 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.CommonFunction;
+using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 using Evrenia.PayrollDAL.CustomeCode.OULevelSetting;
 using Evrenia.PayrollDAL.DTO.OULevelSetting;
+using Evrenia.PayrollDAL.Query;
 using Xunit;
 
 namespace Evrenia.PayrollDAL.Tests
@@ -49,6 +53,13 @@ namespace Evrenia.PayrollDAL.Tests
             return SettingDTO;
         }
 
+        // The single-unit read of OULevelSettingQueryBuilder, run as its caller runs it: :ouid bound, HQL through the generic DAL.
+        private static List<OULevelSettingDTO> ReadByOUId(int OUId)
+        {
+            string Hql = new CommonFunctionFrameDAL().ChangedByNamedParam(OULevelSettingQueryBuilder.GET_OULEVELSETTING_BASED_ON_OUID, new[] { "ouid" }, new object[] { OUId });
+            return new GenericNhibernateFrameDAL().GetDistinctFieldsFromEachTableQuery<OULevelSettingDTO>(Hql, Caller.Login(OUId));
+        }
+
         [Fact]
         public void SaveOULevelSettingInsertsThenReplacesTheUnitsRowAndGetReadsIt()
         {
@@ -69,6 +80,17 @@ namespace Evrenia.PayrollDAL.Tests
             SettingDTO.OULevelSettingRetirementAge = 60;
             Assert.True(OULevelSettingDAL.SaveOULevelSetting(SettingDTO, Caller.Login(38002)));
             Assert.Equal(60.0, Db.Scalar("select RETIREMENTAGE from MOULEVELSETTING where OUID = 38002"));
+        }
+
+        [Fact]
+        public void SingleUnitReadReturnsTheUnitsWeightages()
+        {
+            var SettingDTO = Setting(38001, 58);
+            SettingDTO.OULevelSettingQualityWeightage = 0.5m;
+            Assert.True(OULevelSettingDAL.SaveOULevelSetting(SettingDTO, Caller.Login(38001)));
+            var Read = ReadByOUId(38001);
+            Assert.NotEmpty(Read);
+            Assert.All(Read, Row => Assert.Equal(0.5m, Row.OULevelSettingQualityWeightage));
         }
 
         [Fact]

@@ -3,7 +3,7 @@ namespace Evrenia.PayrollDAL.Query
     /// <summary>
     /// Holds the query texts as constants, so the class keeps no state and needs no instance. The
     /// texts are written in two styles. Some use entity names and properties, such as
-    /// OULevelSetting and oulevelsetting.OU.Id. Others use the M-prefixed table and column names,
+    /// OULevelSetting and oulevelsetting.Id. Others use the M-prefixed table and column names,
     /// such as MOULEVELSETTING and OUID. Each text has to go to a query layer that accepts its own
     /// style. All parameters are named and marked with a colon, as in :ouid, and are bound by that
     /// name.
@@ -11,10 +11,10 @@ namespace Evrenia.PayrollDAL.Query
     public class OULevelSettingQueryBuilder
     {
         /// <summary>
-        /// Reads one unit's settings by :ouid, but here the parameter is compared with
-        /// oulevelsetting.Id, not with an OU column. This text uses entity and property names, such
-        /// as "oulevelsetting.OU.Id", rather than the M-prefixed table names used by the other
-        /// texts. It therefore has to run through the same query layer that understands those
+        /// Reads one unit's settings by :ouid, compared with oulevelsetting.Id, the unit's OUID,
+        /// which also links the settings to OrganizationUnit. This text uses entity and property
+        /// names, such as "oulevelsetting.Id", rather than the M-prefixed table names used by the
+        /// other texts. It therefore has to run through the same query layer that understands those
         /// names, and cannot be sent to the database as it stands. BIZTransaction, Account and
         /// Formula are listed in FROM, but only the link from the settings to OrganizationUnit is
         /// tested in WHERE. As a result, each row read is repeated once for every combination of
@@ -77,11 +77,11 @@ namespace Evrenia.PayrollDAL.Query
                  oulevelsetting.CircleAddress2 as OrganizationUnitCircleAddress2,
                  oulevelsetting.CircleAddress3 as OrganizationUnitCircleAddress3,
                  oulevelsetting.CircleAddress4 as OrganizationUnitCircleAddress4,
-                 OULevelSetting.QualityWeightage  AS OULevelSettingQualityWeightage,
-                 OULevelSetting.RateWeightage  AS OULevelSettingRateWeightage,
-                 OULevelSetting.DeliveryWeightage  AS OULevelSettingDeliveryWeightage
+                 oulevelsetting.QualityWeightage  AS OULevelSettingQualityWeightage,
+                 oulevelsetting.RateWeightage  AS OULevelSettingRateWeightage,
+                 oulevelsetting.DeliveryWeightage  AS OULevelSettingDeliveryWeightage
                  from OULevelSetting oulevelsetting,BIZTransaction biztransaction,Account account,Formula formula,OrganizationUnit organizationunit
-                 where   oulevelsetting.OU.Id=organizationunit.Id
+                 where   oulevelsetting.Id=organizationunit.Id
                  and  oulevelsetting.Id=:ouid 
 ";
 
