@@ -14,14 +14,14 @@ namespace Evrenia.PayrollDAL.Tests
         private readonly OULevelSettingDAL OULevelSettingDAL = new OULevelSettingDAL();
 
         // Two active units (38001, 38002) and one closed (38003); every formula, account, business transaction, leave,
-        // party, place and field a setting names is row 38001 of its table.
+        // party, place and field a setting names is row 38001 of its table; formula 38002 is there for one that differs.
         public OULevelSettingDALTests()
         {
             Db.Exec(@"delete from MOULEVELSETTING where OUID between 38000 and 38999;
                 delete from MORGANIZATIONUNIT where OUID between 38000 and 38999;
                 delete from MBIZTRANSACTION where BIZTRANSACTIONID = 38001;
                 delete from MACCOUNT where ACCOUNTID = 38001;
-                delete from MFORMULA where FORMULAID = 38001;
+                delete from MFORMULA where FORMULAID in (38001, 38002);
                 delete from MPARTY where PARTYID = 38001;
                 delete from MPARTYBRANCH where PARTYBRANCHID = 38001;
                 delete from MLEAVE where LEAVEID = 38001;
@@ -33,7 +33,7 @@ namespace Evrenia.PayrollDAL.Tests
                     (38001, 'PN', 'Pune', 1), (38002, 'CH', 'Chennai', 1), (38003, 'OLD', 'Closed unit', 0);
                 insert into MBIZTRANSACTION (BIZTRANSACTIONID, BIZTRANSACTIONCODE, BIZTRANSACTIONNAME) values (38001, 'PFP', 'PF posting');
                 insert into MACCOUNT (ACCOUNTID, ACCOUNTCODE, ACCOUNTNAME) values (38001, 'SALPAY', 'Salary payable');
-                insert into MFORMULA (FORMULAID, FORMULACODE, FORMULANAME) values (38001, 'BASIC', 'Basic pay');
+                insert into MFORMULA (FORMULAID, FORMULACODE, FORMULANAME) values (38001, 'BASIC', 'Basic pay'), (38002, 'GROSS', 'Gross pay');
                 insert into MPARTY (PARTYID, PARTYCODE, PARTYNAME) values (38001, 'SELF', 'Own company');
                 insert into MPARTYBRANCH (PARTYBRANCHID, PARTYID, PARTYBRANCHCODE, PARTYBRANCHNAME) values (38001, 38001, 'HQ', 'Head office');
                 insert into MLEAVE (LEAVEID, LEAVECODE, LEAVENAME) values (38001, 'LOP', 'Loss of pay');
@@ -91,6 +91,16 @@ namespace Evrenia.PayrollDAL.Tests
             var Read = ReadByOUId(38001);
             Assert.NotEmpty(Read);
             Assert.All(Read, Row => Assert.Equal(0.5m, Row.OULevelSettingQualityWeightage));
+        }
+
+        [Fact]
+        public void SingleUnitReadGivesEachFormulaFieldTheUnitsOwnFormula()
+        {
+            var SettingDTO = Setting(38001, 58);
+            SettingDTO.EPFEmployerId = 38002;
+            Assert.True(OULevelSettingDAL.SaveOULevelSetting(SettingDTO, Caller.Login(38001)));
+            var Read = ReadByOUId(38001).Single();
+            Assert.Equal((38001, 38002, 38001, 38001), (Read.EPFEmployeeId, Read.EPFEmployerId, Read.SalaryPayableAccountId, Read.PFPostingTypeId));
         }
 
         [Fact]

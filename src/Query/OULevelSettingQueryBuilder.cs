@@ -15,18 +15,16 @@ namespace Evrenia.PayrollDAL.Query
         /// which also links the settings to OrganizationUnit. This text uses entity and property
         /// names, such as "oulevelsetting.Id", rather than the M-prefixed table names used by the
         /// other texts. It therefore has to run through the same query layer that understands those
-        /// names, and cannot be sent to the database as it stands. BIZTransaction, Account and
-        /// Formula are listed in FROM, but only the link from the settings to OrganizationUnit is
-        /// tested in WHERE. As a result, each row read is repeated once for every combination of
-        /// rows in those three tables, and only DISTINCT folds the repeats that are identical in
-        /// every column. Every formula id alias, from EPFEmployeeId to TDSFormulaId, reads the same
-        /// formula.Id column. These aliases are kept so that the result has the field names the
-        /// reading side expects.
+        /// names, and cannot be sent to the database as it stands. Each account, formula and posting
+        /// type id, from SalaryPayableAccountId to TDSFormulaId, is read from the settings' own
+        /// reference for that field, such as oulevelsetting.EPFEmployee.Id, so the unit gives one
+        /// row. These aliases are kept so that the result has the field names the reading side
+        /// expects.
         /// </summary>
         public const string GET_OULEVELSETTING_BASED_ON_OUID = @"Select  distinct
                  organizationunit.Id as OUId,organizationunit.Code as OUCode,organizationunit.Name as OUName,
                  oulevelsetting.RetirementAge as OrganizationUnitRetirementAge,
-                 account.Id as SalaryPayableAccountId,
+                 oulevelsetting.SalaryPayableAccount.Id as SalaryPayableAccountId,
                  oulevelsetting.EPFEmployerPercentage as OrganizationUnitEPFEmployerPercentage,
                  oulevelsetting.EPFEmployerActualPercentage as OrganizationUnitEPFEmployerActualPercentage,
                  oulevelsetting.FPFApplicable as OrganizationUnitFPFApplicable,
@@ -43,35 +41,35 @@ namespace Evrenia.PayrollDAL.Query
                  oulevelsetting.PFBankAddress2 as OrganizationUnitPFBankAddress2,
                  oulevelsetting.PFBankAddress3 as OrganizationUnitPFBankAddress3,
                  oulevelsetting.PFBankAddress4 as OrganizationUnitPFBankAddress4,
-                 formula.Id as EPFEmployeeId,
-                 formula.Id as EPFEmployerId,
-                 formula.Id as FPFEmployerId,
-                 formula.Id as DLIWagesId,
-                 formula.Id as DLIEmployerId,
-                 formula.Id as PFWagesId,
-                 formula.Id as PensionWagedId,
+                 oulevelsetting.EPFEmployee.Id as EPFEmployeeId,
+                 oulevelsetting.EPFEmployer.Id as EPFEmployerId,
+                 oulevelsetting.FPFEmployer.Id as FPFEmployerId,
+                 oulevelsetting.DLIWages.Id as DLIWagesId,
+                 oulevelsetting.DLIEmployer.Id as DLIEmployerId,
+                 oulevelsetting.PFWages.Id as PFWagesId,
+                 oulevelsetting.PensionWaged.Id as PensionWagedId,
                  oulevelsetting.PFNumber as OrganizationUnitPFNumber,
                  oulevelsetting.PFGroup as OrganizationUnitPFBankAddress2,
                  oulevelsetting.PFBankAddress2 as OrganizationUnitPFGroup,
                  oulevelsetting.EPFCode as OrganizationUnitEPFCode,
-                 biztransaction.Id as PFPostingTypeId,
+                 oulevelsetting.PFPostingType.Id as PFPostingTypeId,
                  oulevelsetting.ESINumber as OrganizationUnitESINumber,
                  oulevelsetting.ESILocalOff as OrganizationUnitESILocalOff,
                  oulevelsetting.ESIDispensary as OrganizationUnitESIDispensary,
                  oulevelsetting.ESIWageceiling as OrganizationUnitESIWageceiling,
                  oulevelsetting.ESIEmployeePercentage as OrganizationUnitESIEmployeePercentage,
-                 formula.Id as ESIWageId,
-                 formula.Id as ESIEmployeeId,
-                 formula.Id as ESIEmployerId,
-                 formula.Id as ESILopDaysId,
-                 formula.Id as ESIVolSharpId,
-                 formula.Id as ESIEarnedBasicId,
-                 formula.Id as ESIUpToDtId,
-                 biztransaction.Id as ESIPostingTypeId,
+                 oulevelsetting.ESIWage.Id as ESIWageId,
+                 oulevelsetting.ESIEmployee.Id as ESIEmployeeId,
+                 oulevelsetting.ESIEmployer.Id as ESIEmployerId,
+                 oulevelsetting.ESILopDays.Id as ESILopDaysId,
+                 oulevelsetting.ESIVolSharp.Id as ESIVolSharpId,
+                 oulevelsetting.ESIEarnedBasic.Id as ESIEarnedBasicId,
+                 oulevelsetting.ESIUpToDt.Id as ESIUpToDtId,
+                 oulevelsetting.ESIPostingType.Id as ESIPostingTypeId,
                  oulevelsetting.TDSAccountNumber as OrganizationUnitTDSAccountNumber,
                  oulevelsetting.PangirNo as OrganizationUnitPangirNo,
                  oulevelsetting.PayNature as OrganizationUnitPayNature,
-                 formula.Id as TDSFormulaId,
+                 oulevelsetting.TDSFormula.Id as TDSFormulaId,
                  oulevelsetting.TDSPercentage as OrganizationUnitTDSPercentage,
                  oulevelsetting.CircleAddress1 as OrganizationUnitCircleAddress1,
                  oulevelsetting.CircleAddress2 as OrganizationUnitCircleAddress2,
@@ -80,7 +78,7 @@ namespace Evrenia.PayrollDAL.Query
                  oulevelsetting.QualityWeightage  AS OULevelSettingQualityWeightage,
                  oulevelsetting.RateWeightage  AS OULevelSettingRateWeightage,
                  oulevelsetting.DeliveryWeightage  AS OULevelSettingDeliveryWeightage
-                 from OULevelSetting oulevelsetting,BIZTransaction biztransaction,Account account,Formula formula,OrganizationUnit organizationunit
+                 from OULevelSetting oulevelsetting,OrganizationUnit organizationunit
                  where   oulevelsetting.Id=organizationunit.Id
                  and  oulevelsetting.Id=:ouid 
 ";
