@@ -51,6 +51,12 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void ProcessListReturnsOnlyTheRequestedPage()
+        {
+            Assert.Single(SelectionDAL.GetSelectionProcess(0, 1, Caller.Criteria(("JobId", 34000), ("ApplicantId", 34000)), Caller.Login()));
+        }
+
+        [Fact]
         public void ApplicantPickListFindsApplicantsInSelectionBySearchText()
         {
             var Pick = SelectionDAL.GetSelectlistSelectionApplicant(Caller.Criteria(("JobId", 34000), ("ToSearch", "Kiran")), Caller.Login()).Single();

@@ -183,7 +183,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Selection
                     Object[] paramvalue = {jobId, applicantId};
                     strQuery = _CommonFunctionFrameDAL.ChangedByNamedParam(strQuery, paramname, paramvalue);
 
-                                var lst_Selection = _GenericLazyLoadingFrameDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.Selection.SelectionProcessDTO>(strQuery, LoginDTO) as System.Collections.Generic.List<Evrenia.PayrollDAL.DTO.Selection.SelectionProcessDTO>;
+                                var lst_Selection = _GenericLazyLoadingFrameDAL.ExceuteSelectQuery<Evrenia.PayrollDAL.DTO.Selection.SelectionProcessDTO>(strQuery, LoginDTO, FirstNumber, MaxResult) as System.Collections.Generic.List<Evrenia.PayrollDAL.DTO.Selection.SelectionProcessDTO>;
                                 // The transaction is committed here only on the list path. The
                                 // count path uses a separate framework DAL and never opens this
                                 // transaction.
