@@ -375,5 +375,19 @@ namespace Evrenia.PayrollDAL.Tests
             var May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", "56001"));
             Assert.Equal(90, DailyAttendanceDAL.GetDailyVsMonthlyComparisonReport(-1, -1, May, Caller.Login(56001)).Single().Official);
         }
+
+        [Fact]
+        public void GetDailyVsMonthlyComparisonReportCountsAbsentDaysAndHolidaysByTheirOwnDayTypes()
+        {
+            // Asha: absent (8) on 5 and 6 May, holiday (9) on 7 May, compensated working (6) on 8 May.
+            Db.Exec(@"delete from MPAYPERIOD where PAYPERIODID not between 56000 and 57999 and FROMDATE >= '2026-05-01' and TODATE <= '2026-05-31';
+                update MEMPLOYEE set STATUS = 1, EMPLOYEESTATUS = 0 where EMPLOYEEID in (56001, 56002);
+                insert into TDAILYATTENDANCE (DAILYATTENDANCEID, OUID, EMPLOYEEID, ATTENDANCEDATE, SHIFTID, DAYTYPE, WORKEDHOURS, DEPARTMENTID) values
+                    (56003, 56001, 56001, '2026-05-05', 56001, 8, 0, 56001), (56004, 56001, 56001, '2026-05-06', 56001, 8, 0, 56001),
+                    (56005, 56001, 56001, '2026-05-07', 56001, 9, 0, 56001), (56006, 56001, 56001, '2026-05-08', 56001, 6, 480, 56001);");
+            var May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("EmployeeId", "56001"));
+            var Asha = DailyAttendanceDAL.GetDailyVsMonthlyComparisonReport(-1, -1, May, Caller.Login(56001)).Single();
+            Assert.Equal((2, 1, 1, 0), (Asha.AbsentDays, Asha.Holidays, Asha.CompWork, Asha.CompOff));
+        }
     }
 }

@@ -517,8 +517,8 @@ LEFT OUTER JOIN (SELECT employeeid,
 						  sum(case e.daytype when 4 then 1 when 5 then 0.5 else 0 end) Leavedays,
 						  sum(case when e.daytype = 6 then 1 else 0 end) compwork,
 						  sum(case when e.daytype = 7 then 1 else 0 end) compoff,
-						  sum(case when e.daytype = 6 then 1 else 0 end) absentdays,
-						  sum(case when e.daytype = 7 then 1 else 0 end) holidays
+						  sum(case when e.daytype = 8 then 1 else 0 end) absentdays,
+						  sum(case when e.daytype = 9 then 1 else 0 end) holidays
                  FROM   tdailyattendance e
                  WHERE  attendancedate BETWEEN ':periodfromdate' AND ':periodtodate'
                  :dailyattendancereplace
