@@ -103,6 +103,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void TNFormVListsTheHolidaysOfTheChosenUnitRatherThanTheLoginsUnit()
+        {
+            var ChosenUnit = Caller.Criteria(("PeriodFromDate", Epoch(2026, 1, 1)), ("OUId", "42201"));
+            Assert.Equal(new[] { "Republic Day", "Independence Day" }, ESIPFDAL.GetTNFORMVReport(-1, -1, ChosenUnit, Caller.Login(42299)).Select(Row => Row.Particulars));
+            Assert.Equal(2, ESIPFDAL.GetTNFORMVReport(-1, -1, ChosenUnit, Caller.Login(42299), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
         public void FormPListsTheAdvancesOfThePeriodByNatureAndCountsThem()
         {
             var April = Caller.Criteria(("PeriodFromDate", Epoch(2026, 4, 1)), ("PeriodToDate", Epoch(2026, 4, 30)), ("OUId", 42201));

@@ -639,9 +639,9 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
                     Hql += "order by  b.detaildate\r\n";
                 }
                 string[] arr = new string[] { "ouid" };
-                object[] nhvalues = new object[] { LoginDTO.WorkOUId };
-                // The :ouid placeholder in the query takes the login's work unit, not the "ouid"
-                // criteria value read above.
+                object[] nhvalues = new object[] { UserWorkOUId == "" ? LoginDTO.WorkOUId.ToString() : ToIdList(UserWorkOUId) };
+                // The :ouid placeholder in the query takes the "ouid" criteria value read above,
+                // or the login's work unit when no unit is chosen.
                 Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, arr, nhvalues);
                 if (!Count)
                 {
