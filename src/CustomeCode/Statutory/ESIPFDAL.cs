@@ -914,8 +914,8 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
                 // gives those rows zeros.
                 Hql = @"    Declare @employeeid  varchar(2000)
     Declare @periodid int
-    Declare @ouid  int
-    set @ouid   =( :ouid)
+    Declare @ouid  varchar(2000)
+    set @ouid   =( ':ouid')
     Set @periodid    = :periodid
     set @employeeid  = (':employeeid')
     select
@@ -968,7 +968,7 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
    and p.periodid=mp.periodid
    and  e.Employeeid= case when  @employeeid ='-1' then  e.Employeeid else emp.data end --FILTER
    and   p.periodid  = @periodid                --FILTER
-   and   p.ouid in( @ouid  )   --FILTER 
+   and   p.ouid in( select data from comma2row(@ouid) )   --FILTER 
 ";
                 // Only "1" selects type 1 rows. Any other value, including the default "0",
                 // selects type 0.
@@ -988,9 +988,9 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
                 string[] arr = new string[] { "ouid", "periodid", "employeeid", "type" };
                 // The period and employee lists go through ToIdList. An EmployeeId left at its
                 // default "-1" keeps the "@employeeid ='-1'" test true in the query, so every
-                // employee is returned. The :ouid placeholder takes the login's work unit, not the
-                // "ouid" criteria value.
-                object[] nhvalues = new object[] { LoginDTO.WorkOUId, ToIdList(PeriodId), ToIdList(EmployeeId), type };
+                // employee is returned. The :ouid placeholder takes the "ouid" criteria's unit list,
+                // which comma2row splits into rows like the employee list.
+                object[] nhvalues = new object[] { ToIdList(UserWorkOUId), ToIdList(PeriodId), ToIdList(EmployeeId), type };
                 Hql = CommonFunctionFrameDAL.ChangedByNamedParam(Hql, arr, nhvalues);
                 // The order by is added after placeholder substitution and after both criteria
                 // sets. This keeps it as the last clause. It sorts perquisite rows numerically by
