@@ -85,6 +85,15 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void OverAllScoreReportFiltersTheEvaluator()
+        {
+            var ByAsha = Caller.Criteria(("AppraisalReportType", "0"), ("AppraisalPlanId", 38601), ("EvaluatorId", 38101));
+            Assert.Equal(2, TAppraisalDAL.GetOverAllScorePerformanceAppraisalReport(-1, -1, ByAsha, Caller.Login()).Count);
+            var ByBala = Caller.Criteria(("AppraisalReportType", "0"), ("AppraisalPlanId", 38601), ("EvaluatorId", 38102));
+            Assert.Empty(TAppraisalDAL.GetOverAllScorePerformanceAppraisalReport(-1, -1, ByBala, Caller.Login()));
+        }
+
+        [Fact]
         public void UpdateAppraislEvalSetsTheStatusOfTheChosenEvaluationsAndRefusesAnythingButIdLists()
         {
             Assert.Throws<ArgumentException>(() => TAppraisalDAL.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "3"), ("AppraisalPlanId", "38601) or (1=1"), ("EvaluatorIds", "38101")), Caller.Login()));

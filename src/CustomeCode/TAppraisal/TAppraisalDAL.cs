@@ -1479,7 +1479,7 @@ appplan.ENTRYFROM,appplan.ENTRYTO ,taaevalkra.KRAMEASUREWEIGHTEDSCORE,taaevalkra
                         {"PeriodFromDate","appplan.PERFORMANCEFROM"},
                         {"PeriodToDate","appplan.PERFORMANCETo"},
                         {"EvaluatorEmployeeId","evaluator.EmployeeId"},
-                        {"EvaluatorId","eval.EvaluatorId"},
+                        {"EvaluatorId","taapeval.EvaluatorId"},
                         {"KRAId","taaevalkra.kraid"}
                     };
 
