@@ -96,5 +96,12 @@ namespace Evrenia.PayrollDAL.Tests
             var Site = ManPowerDAL.GetPostingDetailSummaryStatusReport(0, 1, -1, -1, January(), Caller.Login()).Single();
             Assert.Equal(("Acme Security", "Acme North", 1, 1, 2), (Site.Name, Site.SiteName, Site.NoofClients, Site.NoofSites, Site.NoofEmployeesPosted));
         }
+
+        [Fact]
+        public void PostingStatusCountsTheRowsItLists()
+        {
+            Assert.Equal(1, ManPowerDAL.GetPostingDetailSummaryStatusReport(1, 0, -1, -1, January(), Caller.Login(), true).Single().NumberOfRecords);
+            Assert.Equal(1, ManPowerDAL.GetPostingDetailSummaryStatusReport(0, 1, -1, -1, January(), Caller.Login(), true).Single().NumberOfRecords);
+        }
     }
 }

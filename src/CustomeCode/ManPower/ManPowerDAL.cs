@@ -776,7 +776,6 @@ namespace Evrenia.PayrollDAL.CustomeCode.ManPower
                 StrQuery = ApplyPostingSummaryStatusReport(StrQuery, CriteriaDTO, LoginDTO);
                 StrQuery = ApplyPostingSummaryStatusReport(StrQuery, LoginDTO.UserCriteriaDTO, LoginDTO);
 
-                if (Count == false)
                 {
                     if (SubType == 0)
                     {
