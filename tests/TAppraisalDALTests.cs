@@ -94,6 +94,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void OverAllScoreListWithGoalsCountsTheRowsItLists()
+        {
+            var WithGoals = Caller.Criteria(("AppraisalReportType", "2"), ("AppraisalPlanId", 38601));
+            Assert.Single(TAppraisalDAL.GetOverAllScorePerformanceAppraisalReport(-1, -1, WithGoals, Caller.Login()));
+            Assert.Equal(1, TAppraisalDAL.GetOverAllScorePerformanceAppraisalReport(-1, -1, WithGoals, Caller.Login(), true).Single().NumberOfRecords);
+        }
+
+        [Fact]
         public void UpdateAppraislEvalSetsTheStatusOfTheChosenEvaluationsAndRefusesAnythingButIdLists()
         {
             Assert.Throws<ArgumentException>(() => TAppraisalDAL.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "3"), ("AppraisalPlanId", "38601) or (1=1"), ("EvaluatorIds", "38101")), Caller.Login()));

@@ -1362,12 +1362,10 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                 sql = ApplyPerformanceAppraisalReport(sql, LoginDTO.UserCriteriaDTO, LoginDTO);
 
                 #region AppraisalOverallScoreReportOrder
-                // GROUP BY and ORDER BY are added only when listing. In count mode the aggregated
-                // report types "1" and "2" are counted without their GROUP BY, so the count
-                // reflects ungrouped rows.
-                if (!Count)
+                // ORDER BY is added only when listing. The GROUP BY of the aggregated report types
+                // "1" and "2" is added in count mode too, so the count counts the listed rows.
                 {
-                    if (ReportType == "0")
+                    if (ReportType == "0" && !Count)
                     {
                         sql += @"order by apptype.APPRAISALTYPECODE,dept.departmentname,emp.EMPLOYEECODE,evaluator.EMPLOYEECODE
 ";
@@ -1383,8 +1381,11 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
 ";
                         sql += @" designation.GCMNAME ,grade.GCMNAME ,taapeval.EVALUATORID ,evaluator.EMPLOYEECODE ,evaluator.EMPLOYEENAME ,taaevalkra.APPRAISALEVALKRAID ,taaevalkra.SLNO,dept.departmentname,appplan.PERFORMANCEFROM ,appplan.PERFORMANCETO,appplan.APPRAISALPLANID,appplan.NAME,appplan.DESCRIPTION ,taaevalkra.KRAGOALWEIGHTEDSCORE ,taaevalkra.KRAMEASUREWEIGHTEDSCORE
 ";
-                        sql += @"order by apptype.APPRAISALTYPECODE,dept.departmentname,emp.EMPLOYEECODE,evaluator.EMPLOYEECODE
+                        if (!Count)
+                        {
+                            sql += @"order by apptype.APPRAISALTYPECODE,dept.departmentname,emp.EMPLOYEECODE,evaluator.EMPLOYEECODE
 ";
+                        }
                     }
                     #endregion
 
@@ -1398,8 +1399,11 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                         sql += @" designation.GCMNAME ,grade.GCMNAME ,taapeval.EVALUATORID ,evaluator.EMPLOYEECODE ,evaluator.EMPLOYEENAME ,taaevalkra.APPRAISALEVALKRAID ,taaevalkra.SLNO,taaevalkra.KRAID,kra.KRANAME,kra.DESCRIPTION,kra.DEPARTMENTID,kra.NATURE,kra.REMARKS,appplan.PERFORMANCEFROM,appplan.PERFORMANCETO,
 appplan.ENTRYFROM,appplan.ENTRYTO ,taaevalkra.KRAMEASUREWEIGHTEDSCORE,taaevalkra.KRAGOALWEIGHTEDSCORE,appplan.APPRAISALPLANID,appplan.NAME,appplan.DESCRIPTION
 ";
-                        sql += @"order by apptype.APPRAISALTYPECODE,dept.departmentname,emp.EMPLOYEECODE,kra.KRANAME,evaluator.EMPLOYEECODE
+                        if (!Count)
+                        {
+                            sql += @"order by apptype.APPRAISALTYPECODE,dept.departmentname,emp.EMPLOYEECODE,kra.KRANAME,evaluator.EMPLOYEECODE
 ";
+                        }
                     }
                     #endregion
                 }
