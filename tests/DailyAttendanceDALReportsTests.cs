@@ -377,6 +377,16 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void GetDailyVsMonthlyComparisonReportListsTheEmployeesOfTheChosenUnit()
+        {
+            Db.Exec(@"delete from MPAYPERIOD where PAYPERIODID not between 56000 and 57999 and FROMDATE >= '2026-05-01' and TODATE <= '2026-05-31';
+                insert into MEMPLOYEE (EMPLOYEEID, EMPLOYEECODE, EMPLOYEENAME, WORKOUID, DEPARTMENTID) values (56003, 'D003', 'Chitra Nair', 56002, 56001);
+                update MEMPLOYEE set STATUS = 1, EMPLOYEESTATUS = 0 where EMPLOYEEID in (56001, 56002, 56003);");
+            var May = Caller.Criteria(("PeriodFromDate", Epoch(2026, 5, 1)), ("PeriodToDate", Epoch(2026, 5, 31)), ("OUId", "56001"), ("DepartmentId", "56001,56002"));
+            Assert.Equal(new[] { "D002", "D001" }, DailyAttendanceDAL.GetDailyVsMonthlyComparisonReport(-1, -1, May, Caller.Login(56001)).Select(Row => Row.EmployeeCode));
+        }
+
+        [Fact]
         public void GetDailyVsMonthlyComparisonReportCountsAbsentDaysAndHolidaysByTheirOwnDayTypes()
         {
             // Asha: absent (8) on 5 and 6 May, holiday (9) on 7 May, compensated working (6) on 8 May.

@@ -439,6 +439,7 @@ and  TDAILYATTENDANCE.EMPLOYEEID=MEMPLOYEE.EMPLOYEEID
                         // own table alias: ot, ttimeslip, OTD, e, and b or c in the outer query.
                         sOvertimeOuReplace = sOvertimeOuReplace + " and  ot.ouid in(" + ouid + ")";
                         sTimeslipOuReplace = sTimeslipOuReplace + " and  ttimeslip.ouid in(" + ouid + ")";
+                        sSQLWhereClause = sSQLWhereClause + " and  b.workouid in(" + ouid + ")";
                     }
                     
                     if (CriteriaDTO.SectionCriteriaList[0].AttributesCriteriaList[i].FieldName.ToLower() == "employeeid".ToLower())
