@@ -197,6 +197,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void TransferReportNamesTheStaffTypes()
+        {
+            Transfers();
+            var Transfer = EmployeeDAL.GetEmployeeTransferReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
+            Assert.Equal("EC Other -> EC Other", $"{Transfer.PrevStaffTypeName} -> {Transfer.StaffTypeName}");
+        }
+
+        [Fact]
         public void TransferReportGivesTheUnitAddOnValuesOnLaterPagesToo()
         {
             Transfers();
