@@ -205,6 +205,14 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void TransferReportNamesTheUnits()
+        {
+            Transfers();
+            var Transfer = EmployeeDAL.GetEmployeeTransferReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
+            Assert.Equal("EC Other -> EC Other", $"{Transfer.PrevUnitName} -> {Transfer.UnitName}");
+        }
+
+        [Fact]
         public void TransferReportGivesTheUnitAddOnValuesOnLaterPagesToo()
         {
             Transfers();

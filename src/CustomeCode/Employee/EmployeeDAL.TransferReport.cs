@@ -408,7 +408,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     + "   a.SegmentName as PrevSegmentName,\r\n"
                     + "   a.UnitId as PrevUnitId,\r\n"
                     + "   a.UnitCode as PrevUnitCode,\r\n"
-                    + "   a.UnitCode as PrevUnitCode,\r\n"
+                    + "   a.UnitName as PrevUnitName,\r\n"
 
 
                     + "   b.LOCATIONID AS LocationId ,\r\n"
@@ -452,7 +452,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.Employee
                     + "   b.SegmentName as SegmentName,\r\n"
                     + "   b.UnitId as UnitId,\r\n"
                     + "   b.UnitCode as UnitCode,\r\n"
-                    + "   b.UnitCode as UnitCode,\r\n"
+                    + "   b.UnitName as UnitName,\r\n"
                     + "b.LINEREMARKS as LineRemarks,\r\n"
                     + "b.Line1 as Line1,\r\n"
                     + "b.Line2 as Line2,\r\n"
