@@ -197,19 +197,12 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
-        public void TransferReportNamesTheStaffTypes()
+        public void TransferReportNamesTheStaffTypesAndTheUnits()
         {
             Transfers();
             var Transfer = EmployeeDAL.GetEmployeeTransferReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
-            Assert.Equal("EC Other -> EC Other", $"{Transfer.PrevStaffTypeName} -> {Transfer.StaffTypeName}");
-        }
-
-        [Fact]
-        public void TransferReportNamesTheUnits()
-        {
-            Transfers();
-            var Transfer = EmployeeDAL.GetEmployeeTransferReport(-1, -1, Caller.Criteria(("OUId", 58001)), Caller.Login()).Single();
-            Assert.Equal("EC Other -> EC Other", $"{Transfer.PrevUnitName} -> {Transfer.UnitName}");
+            Assert.Equal("EC Other -> EC Other, EC Other -> EC Other",
+                $"{Transfer.PrevStaffTypeName} -> {Transfer.StaffTypeName}, {Transfer.PrevUnitName} -> {Transfer.UnitName}");
         }
 
         [Fact]
