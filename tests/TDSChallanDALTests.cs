@@ -135,26 +135,12 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("E45102", Db.Scalar("select e.ECODE from TTDSRETURNEMPLOYEE e join TTDSRETURN r using (TDSRETURNID) where r.PERIODID = 45802"));
         }
 
-        // Employee 45101 has a second detail row under challan 45501.
-        private void SecondDetailRow()
+        [Fact]
+        public void PostingFromTDSToETDSGivesEachOfAnEmployeesTwoDetailRowsUnderOneChallanItsOwnSalaryDetailAndSections()
         {
             Db.Exec(@"insert into TTDSCHALLANDETAIL (TDSCHALLANDETAILID, TDSCHALLANID, SLNO, EMPLOYEEID, IT, SC, CESS, TOTALTDS, TAXDEPOSITED, AMOUNTPAID,
                 DATEPAYCREDIT, DATEDEDUCT, RATETAXDEDUCTED, TDSSECTIONID, NONDEDUCTIONCERTIFICATE, CODEFORLOWERRATE) values
                 (45513, 45501, 2, 45101, 5100, 0, 204, 5304, 5304, 51000, '2026-02-28', '2026-02-28', 10, 45604, '', '')");
-        }
-
-        [Fact]
-        public void PostingFromTDSToETDSTakesAnEmployeesTwoDetailRowsUnderOneChallan()
-        {
-            SecondDetailRow();
-            Post();
-            Assert.Equal("1,2", Db.Scalar("select string_agg(distinct RUNSLNO::text, ',') from TTDSRETURNEMPLOYEE where TDSRETURNID = 45900"));
-        }
-
-        [Fact]
-        public void PostingFromTDSToETDSGivesEachDetailRowOnlyItsOwnSalaryDetailAndSections()
-        {
-            SecondDetailRow();
             Post();
             Assert.Equal("1-1 2,2-2 2", Db.Scalar(@"select string_agg(e.RUNSLNO || '-' || d.SLNO || ' ' || (select count(*) from TTDSSECTION16 s where s.TDSSALARYDETAILID = d.TDSSALARYDETAILID)
                 + (select count(*) from TTDSSECTION6A s where s.TDSSALARYDETAILID = d.TDSSALARYDETAILID), ',' order by e.RUNSLNO, d.SLNO)
