@@ -1119,7 +1119,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
            taaevalkra.KRAMEASUREWEIGHTEDSCORE as KRAMeasureWeightScore,
            taaevalkra.KRAGOALWEIGHTEDSCORE as KRAGoalWeightedScore,
            -- MKRA
-           taaevalkra.KRAID as AppraisalEvalKRAId, 
+           taaevalkra.KRAID as KRAId, 
            kra.KRANAME as KRAName,
            kra.DESCRIPTION as KRADescription,
            kra.DEPARTMENTID as KRADepartment,
@@ -1305,7 +1305,7 @@ AppraisalEvalKRAId, KRAMEASUREWEIGHTAGE
                    taaevalkra.APPRAISALEVALKRAID as AppraisalEvalKRAId,
                    taaevalkra.SLNO as AppraisalEvalKRASlNo,      
                    -- MKRA
-                   taaevalkra.KRAID as AppraisalEvalKRAId, 
+                   taaevalkra.KRAID as KRAId, 
                    kra.KRANAME as KRAName,
                    kra.DESCRIPTION as KRADescription,
                    kra.DEPARTMENTID as KRADepartment,
