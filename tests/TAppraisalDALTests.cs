@@ -108,6 +108,9 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal((short)2, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
             Assert.True(TAppraisalDAL.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "5"), ("AppraisalPlanId", "38601"), ("EvaluatorIds", "38101"), ("EmployeeIds", "38102")), Caller.Login()));
             Assert.Equal((short)5, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
+            // Rejecting for several employees at once sets the status and reports success.
+            Assert.True(TAppraisalDAL.UpdateAppraislEval(Caller.Criteria(("EvalStatus", "4"), ("AppraisalPlanId", "38601"), ("EvaluatorIds", "38101"), ("EmployeeIds", "38102,38103")), Caller.Login()));
+            Assert.Equal((short)4, Db.Scalar("select EVALSTATUS from TAPPRAISALEVAL where APPRAISALEVALID = 38711"));
         }
     }
 }

@@ -1604,17 +1604,18 @@ appplan.ENTRYFROM,appplan.ENTRYTO ,taaevalkra.KRAMEASUREWEIGHTEDSCORE,taaevalkra
 
 
                 // Statuses 4 and 5 are the only ones that raise an alert. Only for these are the
-                // employee, plan and evaluator loaded to fill the alert payload.
-                if (evalstatus == "4" || evalstatus == "5")
+                // employee, plan and evaluator loaded to fill the alert payload. The alert names one
+                // employee, one plan and one evaluator, so it is raised only when the update named
+                // exactly one of each; a list or an absent filter ("-1") updates without an alert.
+                bool SingleEvaluation = new[] { employeeids, appraisalplanid, evaluatorids }.All(Id => int.TryParse(Id, out int SingleId) && SingleId > 0);
+                if ((evalstatus == "4" || evalstatus == "5") && SingleEvaluation)
                 {
 
                     // A fresh data-access object is opened because the previous one was committed.
                     // Its reads are committed separately from the update.
                     FrameDAL = new GenericNhibernateLazyLoadingFrameDAL(loginDTO, false, false);
 
-                    // Convert.ToInt32 accepts a single ID only. A list such as "3,7" throws here
-                    // after the status update has already been committed, so the alert path
-                    // expects exactly one employee, one plan and one evaluator.
+                    // Convert.ToInt32 accepts a single ID only, which SingleEvaluation ensures.
                     TAppraisalDTO.EmployeeId = Convert.ToInt32(employeeids);
                     PayrollDAL.Poco.Employee EmployeePoco = FrameDAL.Get<PayrollDAL.Poco.Employee>(TAppraisalDTO.EmployeeId, loginDTO);
                     TAppraisalDTO.EmployeeName = EmployeePoco.Name;
@@ -1636,12 +1637,12 @@ appplan.ENTRYFROM,appplan.ENTRYTO ,taaevalkra.KRAMEASUREWEIGHTEDSCORE,taaevalkra
                 }
                 // Status 4 posts the rejection event and 5 posts the completion event. Both use
                 // the DTO filled above, so the lookups must run first.
-                if (evalstatus == "4")
+                if (evalstatus == "4" && SingleEvaluation)
                 {
                     //Trigger the email Alert
                     commonFunctionFrameDAL.PostEventTrigger(TAppraisalDTO, (int)AppraisalEvaluation.EvaluationRejected, loginDTO);
                 }
-                if (evalstatus == "5")
+                if (evalstatus == "5" && SingleEvaluation)
                 {
                     //Trigger the email Alert
                     commonFunctionFrameDAL.PostEventTrigger(TAppraisalDTO, (int)AppraisalEvaluation.Evaluated, loginDTO);
