@@ -89,7 +89,7 @@ namespace Evrenia.PayrollDAL.Tests
         public void OKRDetailReportGivesTheObjectiveAndItsGoalsWithScores()
         {
             var Rows = ObjectiveDAL.GetOKRDetailReport(-1, -1, Caller.Criteria(("ObjectiveId", 38901), ("GoalId", 38951)), Caller.Login());
-            Assert.Equal(new[] { ("Close ten deals", 40m), ("Grow sales", 30m) }, Rows.Select(Row => (Row.ObjectiveName, Row.Score)).OrderBy(Row => Row.ObjectiveName));
+            Assert.Equal(new[] { (1, "Grow sales", 30m), (2, "Close ten deals", 40m) }, Rows.Select(Row => (Row.Type, Row.ObjectiveName, Row.Score)));
         }
 
         [Fact]

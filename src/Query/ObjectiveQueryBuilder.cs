@@ -922,14 +922,14 @@ and a.TASKID =t.TASKID
         /// <summary>
         /// The :replace... tokens are text placeholders substituted with whole filter clauses
         /// before execution, so they must be replaced, even by an empty string, for the SQL to
-        /// parse. Without a Type column, objective and goal rows within one objective come back in
-        /// no fixed order.
+        /// parse. Objective rows (type 1) are ordered before their goal rows (type 2).
         /// </summary>
         public const string GET_OKR_DETAIL_REPORT = @"select * from
             (
             select
             ownerid as OwnerId,
             objectiveid as ObjectiveId,           
+            1 as Type,
             objectiveid as Id,
             objectivename as ObjectiveName,
             WEIGHTAGE as Weightage,
@@ -953,6 +953,7 @@ and a.TASKID =t.TASKID
             select
              o.OWNERID as OwnerId,
              o.objectiveid as ObjectiveId,            
+             2 as Type,
              g.goalid as Goalid,
              g.GOALNAME as GoalName,
              g.weightage as Weightage,
@@ -985,7 +986,7 @@ and a.TASKID =t.TASKID
             :replacekraid
             :replaceforperiodid
             )  ia order by
-            ia.OWNERID , ia.OBJECTIVEID
+            ia.OWNERID , ia.OBJECTIVEID, ia.type
 ";
         public const string UPDATE_OBJECTIVE_STATUS = @" UPDATE MOBJECTIVE SET OBJECTIVESTATUS=:objectivestatus WHERE OBJECTIVEID=:objectiveid";
 

@@ -786,6 +786,7 @@ and a.TASKID =t.TASKID
             select
             ownerid as OwnerId,
             objectiveid as ObjectiveId,           
+            1 as Type,
             objectiveid as Id,
             objectivename as ObjectiveName,
             WEIGHTAGE as Weightage,
@@ -809,6 +810,7 @@ and a.TASKID =t.TASKID
             select
              o.OWNERID as OwnerId,
              o.objectiveid as ObjectiveId,            
+             2 as Type,
              g.goalid as Goalid,
              g.GOALNAME as GoalName,
              g.weightage as Weightage,
@@ -841,7 +843,7 @@ and a.TASKID =t.TASKID
             :replacekraid
             :replaceforperiodid
             )  ia order by
-            ia.OWNERID , ia.OBJECTIVEID
+            ia.OWNERID , ia.OBJECTIVEID, ia.type
 ");
                 String[] Names = new String[] { "goalid", "replacegoalid", "kraid", "replacekraid", "forperiodid", "replaceforperiodid" };
                 Object[] Values = new Object[] { goalId, replaceGoalId, kraId, replaceKraId, forPeriodId, replaceForPeriodId };
