@@ -376,6 +376,11 @@ namespace Evrenia.PayrollDAL.Tests
                 insert into MGBPERIODDETAIL (GBPERIODDETAILID, GBPERIODID, SLNO, SUBPERIODNAME, SUBPERIODFROMDATE, SUBPERIODTODATE) values (50004, 50002, 1, 'Spring', '2026-03-01', '2026-04-30');");
             var Rows = PayProcessDAL.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("GBPeriodId", 50002), ("SalaryAbstractType", 2)), Caller.Login(50001));
             Assert.Equal(new[] { ("HO", "Spring", "March 2026", 30000m), ("HO", "Spring", "April 2026", 20000m) }, Rows.Select(Row => (Row.Code, Row.SubPeriodName, Row.PayPeriodName, Row.NetSalary)));
+            foreach (var (Type, Code) in new[] { (4, "PER"), (5, "OFF"), (6, "CREW"), (7, "DECK") })
+            {
+                Rows = PayProcessDAL.SalaryAbstractSummary(-1, -1, Caller.Criteria(("PayConfigurationId", 50001), ("GBPeriodId", 50002), ("SalaryAbstractType", Type)), Caller.Login(50001));
+                Assert.Equal(new[] { (Code, "March 2026", 30000m), (Code, "April 2026", 20000m) }, Rows.Select(Row => (Row.Code, Row.PayPeriodName, Row.NetSalary)));
+            }
         }
 
         [Fact]

@@ -480,7 +480,11 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                     from
                     TPAYPROCESS payprocess ,
                     TPAYPROCESSADDON payprocessaddon,
-                    MEMPLOYEE employee,
+                    MEMPLOYEE employee
+                   left outer join MGCM worktypegcm on(employee.worktypeid=worktypegcm.gcmid)
+                   left outer join MGCM stafftypegcm on(employee.stafftypeid=stafftypegcm.gcmid)
+                   left outer join MCOSTCENTER costcenter on(employee.costcenterid=costcenter.costcenterid)
+                   left outer join MPAYGROUP paygroup on(employee.PAYGROUPID=paygroup.PAYGROUPID),
                     MPAYPERIOD payperiod,
                     MUSER users,
                     MDEPARTMENT department,
@@ -849,7 +853,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayProcess
                         Sqlquery += " group by \r\n";
                         Sqlquery += "costcenter.costcentercode,costcenter.costcentername,\r\n";
                         Sqlquery += "perioddetail.SUBPERIODNAME, payperiod.FROMDATE,payperiod.payperiodname, perioddetail.SlNo\r\n";
-                        Sqlquery += "  order by payconfigurationdetail.OPERATIONTYPE,costcenter.costcentercode, payperiod.FROMDATE\r\n";
+                        Sqlquery += "  order by costcenter.costcentercode, payperiod.FROMDATE\r\n";
                     }
                 }
                 if (int_SalaryAbstractType == 8)
