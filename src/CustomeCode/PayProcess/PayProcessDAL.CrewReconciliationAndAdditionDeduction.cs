@@ -671,6 +671,7 @@ and e.PAYCONFIGURATIONID=mp.PAYCONFIGURATIONID
 
                     ObjCountDTO.NumberOfRecords = TotalCount;
                     CountReturnListDTO.Add(ObjCountDTO);
+                    GenericObjILazyNHibernateFrameDAL.Commit();
                     SqlGenericObjILazyNHibernateFrameDAL.Commit();
 
                     return CountReturnListDTO;
