@@ -307,6 +307,10 @@ and mc.countryid=pa.countryid
             }
             catch (Exception ex)
             {
+                if (GenericObjILazyNHibernateFrameDAL != null)
+                {
+                    GenericObjILazyNHibernateFrameDAL.Rollback();
+                }
 
                 throw ex;
             }
