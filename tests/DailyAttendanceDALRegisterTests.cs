@@ -478,5 +478,19 @@ namespace Evrenia.PayrollDAL.Tests
             Assert.Equal("480:0:PP 240:1:PA", Days());
             Assert.Equal(45, Convert.ToInt32(Db.Scalar("select BREAKTIME from TDAILYATTENDANCE where DAILYATTENDANCEID = 60001")));
         }
+
+        [Fact]
+        public void GetDailyAttendanceReportOfAPayPeriodCountsOnlyThePeriodsDays()
+        {
+            ReportEmployees();
+            Db.Exec(@"delete from MPAYPERIOD where PAYPERIODID = 60001;
+                insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, FROMDATE, TODATE) values (60001, 'RG4', '2026-05-04', '2026-05-04');");
+            var Criteria = Caller.Criteria(("ReportType", "1"), ("PayPeriodId", 60001), ("PeriodFrom", Epoch(2026, 5, 1)), ("PeriodTo", Epoch(2026, 5, 31)), ("OUId", "60001"));
+            var Rows = DailyAttendanceDAL.GetDailyAttendanceReport(-1, -1, Criteria, Caller.Login(60001));
+            var Count = DailyAttendanceDAL.GetDailyAttendanceReport(-1, -1, Criteria, Caller.Login(60001), true).Single().NumberOfRecords;
+            Db.Exec("delete from MPAYPERIOD where PAYPERIODID = 60001");
+            Assert.Equal(new[] { 60001, 60003 }, Rows.Select(Row => Row.DailyAttendanceId).OrderBy(Id => Id));
+            Assert.Equal(2, Count);
+        }
     }
 }

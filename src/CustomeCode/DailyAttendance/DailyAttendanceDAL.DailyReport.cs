@@ -1003,7 +1003,7 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         ":outerreplace\r\n" +
                         ",MEMPLOYEE emp\r\n" +
                         "   ,tmmdetail detail,TMMHEAD head,  MCODEDEFINE define,   \r\n" +
-                        "   MSHIFT shift\r\n" +
+                        "   MSHIFT shift" + (ReportType == "0" ? "" : ",#temp temp") + "\r\n" +
                         " where  1 = 1\r\n" +
                         "   AND 1 = 1\r\n" +
                         "   AND datt.EMPLOYEEID = emp.EMPLOYEEID\r\n" +
@@ -1018,6 +1018,12 @@ namespace Evrenia.PayrollDAL.CustomeCode.DailyAttendance
                         // period start, are kept.
                         Sql = Sql + "and   (emp.employeestatus in (0)  or (( convert( date,emp.DATEOFRESIGNATION)>=':periodfrom' \r\n" +
                             "and  convert( date,emp.DATEOFRESIGNATION)<=':periodto') or  convert( date,emp.DATEOFRESIGNATION)>=':periodto'))\r\n";
+                        // The pay-period report type keeps, as its row query does, the days and
+                        // resignations within the periods in #temp.
+                        if (ReportType != "0")
+                        {
+                            Sql = Sql.Replace("':periodfrom'", "temp.fromdate").Replace("':periodto'", "temp.todate") + "and temp.FROMDATE <=datt.ATTENDANCEDATE \r\nand temp.TODATE  >=datt.ATTENDANCEDATE \r\n";
+                        }
                         Sql = GetDailyAttendanceAnalysisReport(Sql, CriteriaDTO, LoginDTO);
                         Sql = GetDailyAttendanceAnalysisReport(Sql, LoginDTO.UserCriteriaDTO, LoginDTO);
                         // This must also run before the date replacements below, for the same
