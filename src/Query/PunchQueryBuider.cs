@@ -697,29 +697,28 @@ where
 ";
 
         public const string GET_FINAL_QUERY_PUNCH_WITH_LEAVE_COUNT = @"SELECT 
-               count(a.employeeid) as EmployeeId
-               from #temp a
+               count(datetally.employeeid) as EmployeeId
+               from #temp2 datetally
+               left outer join #temp1 a on (datetally.D=a.PUNCHdate and  datetally.EmployeeiD=a.EmployeeiD)
                OUTER apply (SELECT Sum(DURATION) DURATION
                             FROM   TTIMESLIP
-                            WHERE  TIMESLIPDATE = a.ATTENDANCEDATE
-                                   AND EMPLOYEEID = a.employeeid)permission
+                            WHERE  TIMESLIPDATE = datetally.D
+                                   AND EMPLOYEEID = datetally.employeeid)permission
                CROSS apply (SELECT MIN(dateadd(minute,punchtime,punchdate)) INTIME,
                                     max(dateadd(minute,punchtime,punchdate)) OUTTIME,
                                     DATEDIFF(minute,MIN(dateadd(minute,punchtime,punchdate)),max(dateadd(minute,punchtime,punchdate))) as TotalHours   
                             FROM   TPUNCH
-                            WHERE  ATTENDANCEDATE = a.Attendancedate
-                                   AND EMployeeid = a.employeeid)vv
+                            WHERE  ATTENDANCEDATE = datetally.D
+                                   AND EMployeeid = datetally.employeeid)vv
                outer apply(select  levtype.LEAVECODE, levtype.LEAVENAME,dtl.LEAVEDATE,
                case  lev.STATUS when 0 then 'PENDING' WHEN 1 then 'APPROVED' when 2 then 'Rejected' else '' end as LeaveStatus
                from TLEAVE lev,TLEAVEDETAIL dtl,MLEAVE levtype,MBIZTRANSACTIONTYPE biztype where lev.LEAVEID= dtl.LEAVEID and
                                       dtl.LEAVETYPEID=  levtype.LEAVEID
-                                       and dtl.EMPLOYEEID =a.EMPLOYEEID
-                                       and dtl.LEAVEDATE =a.attendancedate
+                                       and dtl.EMPLOYEEID =datetally.EMPLOYEEID
+                                       and dtl.LEAVEDATE =datetally.D
                                        and lev.BIZTRANSACTIONTYPEID=biztype.BIZTRANSACTIONTYPEID
-                                       and biztype.BIZTRANSACTIONCLASSID=-1399999955 ) l,
-                 MEMPLOYEE c,mgcm w    
-			     where  a.employeeid = c.EMPLOYEEID
-			     and c.WORKTYPEID =w.GCMID 
+                                       and biztype.BIZTRANSACTIONCLASSID=-1399999955 ) l
+               where 1=1
 ";
         public const string GET_PUNCH_RECORD_BASED_ON_CONDITION = @"SELECT DISTINCT CAST(I.PUNCHDATE AS DATE) as LogDateTime
              FROM   TPUNCH I
