@@ -314,6 +314,13 @@ namespace Evrenia.PayrollDAL.Tests
             var March = Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", "52001,52002"), ("EmployeeId", 52001));
             Assert.Equal(2, EmployeeDAL.GetPTaxSlabReport(-1, -1, March, Caller.Login()).Count);
         }
+
+        [Fact]
+        public void PTaxSlabTakesALongListOfEmployees()
+        {
+            var March = Caller.Criteria(("PeriodToDate", Epoch(2026, 3, 31)), ("OUId", 52001), ("EmployeeId", "52001," + string.Join(",", Enumerable.Range(900000, 200))));
+            Assert.Equal(2, EmployeeDAL.GetPTaxSlabReport(-1, -1, March, Caller.Login()).Count);
+        }
     
         [Fact]
         public void EmployeesDetailFormReportGivesTheEmployeesProfile()

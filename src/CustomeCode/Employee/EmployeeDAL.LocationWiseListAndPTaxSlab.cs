@@ -408,7 +408,7 @@ Declare @ouid varchar(2000)
 Declare @ason date
 Declare @asonmonth tinyint
 Declare @asonyear   int
-Declare @ssql nvarchar(2000)
+Declare @ssql nvarchar(max)
 SEt @ouid = ':ouid'
 Set @ason = ':periodtodate'
 set @ssql =''
