@@ -136,15 +136,15 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
-        public void Form12BAListsThePerquisitesOfTheChosenUnitsRatherThanTheLoginsUnit()
+        public void Form12BAListsEveryPerquisiteNatureOfTheChosenUnitsRatherThanTheLoginsUnit()
         {
             Db.Exec(@"insert into MORGANIZATIONUNIT (OUID, ORGANIZATIONUNITCODE, ORGANIZATIONUNITNAME, DISPLAYNAME, DEFAULTADDRESSID) values (42203, 'KRS', 'KR site', 'KR Site Ltd', 42215);
                 insert into TPERQ (PERQID, OUID, PERIODID, EMPLOYEEID, TYPE, PERIODFROM, PERIODTO, INCHARGE) values (42293, 42203, 42295, 42231, 0, '2025-04-01', '2026-03-31', 'Site Head');
                 insert into TPERQDETAIL (PERQDETAILID, PERQID, PERQNATUREID, PERQVALUE, CHARGED, PERQNETVALUE) values (42294, 42293, 42297, 7000, 0, 7000);");
             var OtherUnit = ESIPFDAL.GetForm12BAReport(-1, -1, Caller.Criteria(("OUId", "42203"), ("PeriodId", "42295")), Caller.Login(42201));
-            Assert.Equal(new[] { ("E231", "Cars", 7000m) }, OtherUnit.Select(Row => (Row.EmployeeCode, Row.Particulars, Row.PerqValue)));
+            Assert.Equal(new[] { ("E231", "Accommodation", 0m), ("E231", "Cars", 7000m) }, OtherUnit.Select(Row => (Row.EmployeeCode, Row.Particulars, Row.PerqValue)));
             var BothUnits = ESIPFDAL.GetForm12BAReport(-1, -1, Caller.Criteria(("OUId", "42201,42203"), ("PeriodId", "42295")), Caller.Login(42299));
-            Assert.Equal(new[] { "E230", "E230", "E231" }, BothUnits.Select(Row => Row.EmployeeCode));
+            Assert.Equal(new[] { "E230", "E230", "E231", "E231" }, BothUnits.Select(Row => Row.EmployeeCode));
         }
     }
 }

@@ -950,9 +950,8 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
        ,mp.periodname as PeriodName
    from
        memployee e,
-      tperq p ,
       tperqdetail pd 
-      RIGHT  outer join mgcm pn on  (pn.gcmtypeid = -1399999882 AND pn.gcmid = pd.perqnatureid),
+      RIGHT  outer join (tperq p join mgcm pn on pn.gcmtypeid = -1399999882) on  (p.perqid = pd.perqid AND pn.gcmid = pd.perqnatureid),
       morganizationunit o ,
       maddress od ,
       mgcm d,
@@ -961,7 +960,6 @@ ROW_NUMBER() over( partition by  a.calendarid order by a.calendarid) as SlNo,
    where
           e.employeeid = p.employeeid
    and   e.employeeid <>-1
-   AND   p.perqid = pd.perqid
    and   P.OUID = O.OUID
    AND   o.defaultaddressid = od.addressid
    and   e.designationid  = d.gcmid
