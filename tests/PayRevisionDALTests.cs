@@ -195,5 +195,14 @@ namespace Evrenia.PayrollDAL.Tests
 
             Assert.Throws<NotFoundException>(() => PayRevisionDAL.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("OUId", 42101)), Caller.Login(42101)));
         }
+
+        [Fact]
+        public void DeductionDetailForSeveralPayPeriodsCountsEachDeductionOnce()
+        {
+            Db.Exec(@"insert into MPAYPERIOD (PAYPERIODID, PAYPERIODCODE, PAYPERIODNAME, FROMDATE, TODATE) values (42121, 'JUN25', 'Jun 2025', '2025-06-01', '2025-06-30');
+                insert into TPAYPROCESS (PAYPROCESSID, EMPLOYEEID, PAYPERIODID, OUID, PAYREVISIONID) values (42171, 42130, 42121, 42101, 42150);");
+            var Detail = PayRevisionDAL.GetDeductionDetailAndSummaryReport(0, -1, -1, Caller.Criteria(("PayPeriodId", "42120,42121"), ("OUId", 42101)), Caller.Login(42101));
+            Assert.Equal(new[] { ("J130", 500m, 300m), ("J131", 200m, 200m) }, Detail.Select(Row => (Row.EmployeeCode, Row.DeductionAmount, Row.ActualDeductionAmount)));
+        }
     }
 }

@@ -1067,8 +1067,8 @@ namespace Evrenia.PayrollDAL.CustomeCode.PayRevisionDAL
                  from 
                  TADDITIONDEDUCTIONDETAIL a
                   left outer join MADDITIONDEDUCTION b on(  a.FIELDCODE = b.displaycode)
-                 ,MEMPLOYEE e
-                 left outer join tpayprocess p on (p.employeeid=e.employeeid and p.payperiodid in (:payperiodid) )
+                 join MEMPLOYEE e on (a.EMPLOYEEID =e.EMPLOYEEID)
+                 left outer join tpayprocess p on (p.employeeid=e.employeeid and p.payperiodid = a.payperiodid )
                  left outer join tpayprocessaddon padd on (p.payprocessid=padd.payprocessid), 
                  MORGANIZATIONUNIT ou,mgcm st,mgcm wt,mgcm et,mpayconfiguration mp,mpayperiod pay
                  where 1=1
