@@ -176,6 +176,16 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PostingFromTDSToETDSOfAUnitWithTwoAddressesLeavesTheNextPostingFreeIds()
+        {
+            Db.Exec(@"insert into MADDRESS (ADDRESSID, OBJECTTYPEID, OBJECTID, ADDRESSLINE1, ZIPCODE, CITYID, COUNTRYID, STATEID, TAN, PAN) values
+                (45008, -1899999977, 45001, '2 Mount Road', '600002', 45005, 45006, 45007, 'CHEA12345B', 'AAACA1234Z')");
+            Post();
+            TDSChallanDAL.PostingFromTDSToETDS(Caller.Criteria(("OUId", 45001), ("PeriodId", 45802), ("FormType", 0), ("PeriodType", 2)), Caller.Login(45001));
+            Assert.Equal(4L, Db.Scalar("select count(*) from TTDSRETURN where TDSRETURNID between 45000 and 46999"));
+        }
+
+        [Fact]
         public void PostingFromTDSToETDSThatFailsMidwayLeavesNoPartOfTheReturn()
         {
             Db.Exec("update MBANKBRANCH set IFSC = 'HDFC' where BANKBRANCHID = 45701");

@@ -818,20 +818,9 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                         if (TDSReturnList.Count > 0)
                         {
 
-                            // The first return draws a fresh block from the "TDSRETURN" counter.
-                            // Later returns reuse the end of the previous block as their start and
-                            // extend it by TotalRecords without calling GetNumber again.
-                            if (i == 0)
-                            {
-
-                                AutoNumberDTO = GenericDAO.GetNumber(TotalRecords, "TDSRETURN", LoginDTO);
-                            }
-                            else
-                            {
-
-                                AutoNumberDTO.StartNumber = AutoNumberDTO.EndNumber;
-                                AutoNumberDTO.EndNumber = AutoNumberDTO.EndNumber + TotalRecords;
-                            }
+                            // Each return draws its own block from the "TDSRETURN" counter, so the
+                            // next return or posting starts after this return's ids.
+                            AutoNumberDTO = GenericDAO.GetNumber(TotalRecords, "TDSRETURN", LoginDTO);
                             string INSERTSQL = "";
                             string INSERTSQL1 = "";
                             string INSERTSQL2 = "";
@@ -850,10 +839,9 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                             int intslid1 = 1;
                             int intslid2 = 1;
                             int intslid3 = 1;
-                            // Each return's id is offset by its loop index from the block start.
-                            // With StartNumber 5000, the first return gets 5000 and the second
-                            // gets 5001.
-                            tdsid = AutoNumberDTO.StartNumber + i;
+                            // Each return's id is the start of its own block: with StartNumber
+                            // 5000, the return gets 5000.
+                            tdsid = AutoNumberDTO.StartNumber;
                             intslid = intslid + i;
                             /*
                              Insert TDSReturn  
@@ -862,7 +850,7 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
 
                             // The TDSRETURNID written here is the same value as tdsid, so child
                             // rows that carry tdsid point at this return.
-                            INSERTSQL += " values(" + (AutoNumberDTO.StartNumber + i).ToString() + ",'" + SqlText(TDSReturnList[i].FileType) + "','" + TDSReturnList[i].FileDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "',";
+                            INSERTSQL += " values(" + AutoNumberDTO.StartNumber.ToString() + ",'" + SqlText(TDSReturnList[i].FileType) + "','" + TDSReturnList[i].FileDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "',";
                             INSERTSQL += TDSReturnList[i].FileSequence.ToString() + "," + TDSReturnList[i].TotalBatches.ToString() + ",'" + SqlText(TDSReturnList[i].TAN) + "','" + SqlText(TDSReturnList[i].PAN) + "',";
                             INSERTSQL += TDSReturnList[i].OUId.ToString() + "," + TDSReturnList[i].PeriodId.ToString() + "," + TDSReturnList[i].Version.ToString() + "," + TDSReturnList[i].Status.ToString() + ",";
                             INSERTSQL += TDSReturnList[i].CreatedById.ToString() + ",'" + TDSReturnList[i].CreatedOn.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'," + TDSReturnList[i].ModifiedById.ToString() + ",'" + TDSReturnList[i].ModifiedOn.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "')";
