@@ -163,6 +163,27 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PostingFromTDSToETDSWritesTheEmployeesOfChallansWithoutSections()
+        {
+            Db.Exec(@"insert into TTDSCHALLAN (TDSCHALLANID, OUID, PERIODID, CHALLANNUMBER, CHALLANDATE, FORMTYPE, PERIODTYPE, ASSESSMENTYEARID, FINANCIALYEARID,
+                    BANKID, BANKBRANCHID, DATEOFCHALLAN, TOTALIT, TOTALSC, TOTALCESS, TOTALINTEREST, TOTALOTHERS, FEE, TOTALTAXDEPOSITED, VOUCHERID) values
+                    (45503, 45001, 45801, 'CH-3', '2026-03-07', 0, 3, 45601, 45602, 45603, 45701, '2026-03-07', 0, 0, 0, 0, 0, 0, 0, -1);
+                insert into TTDSCHALLANDETAIL (TDSCHALLANDETAILID, TDSCHALLANID, SLNO, EMPLOYEEID, IT, SC, CESS, TOTALTDS, TAXDEPOSITED, AMOUNTPAID,
+                    DATEPAYCREDIT, DATEDEDUCT, RATETAXDEDUCTED, NONDEDUCTIONCERTIFICATE, CODEFORLOWERRATE) values
+                    (45513, 45501, 2, 45102, 0, 0, 0, 0, 0, 30000, '2026-01-31', '2026-01-31', 0, '', ''),
+                    (45514, 45503, 1, 45103, 0, 0, 0, 0, 0, 30000, '2026-02-28', '2026-02-28', 0, '', ''),
+                    (45515, 45502, 2, 45101, 0, 0, 0, 0, 0, 30000, '2025-12-31', '2025-12-31', 0, '', ''),
+                    (45516, 45502, 3, 45103, 0, 0, 0, 0, 0, 30000, '2025-12-31', '2025-12-31', 0, '', '');
+                update TTDSCHALLANDETAIL set TDSSECTIONID = null where TDSCHALLANDETAILID = 45511");
+            Post();
+            Assert.Equal("E45101,E45102,E45103", Db.Scalar("select string_agg(ECODE, ',' order by ECODE) from TTDSRETURNEMPLOYEE where TDSRETURNID = 45900"));
+
+            // Challan 45502's first employee has a section, the next two have none.
+            TDSChallanDAL.PostingFromTDSToETDS(Caller.Criteria(("OUId", 45001), ("PeriodId", 45802), ("FormType", 0), ("PeriodType", 2)), Caller.Login(45001));
+            Assert.Equal("E45101,E45102,E45103", Db.Scalar("select string_agg(e.ECODE, ',' order by e.ECODE) from TTDSRETURNEMPLOYEE e join TTDSRETURN r using (TDSRETURNID) where r.PERIODID = 45802"));
+        }
+
+        [Fact]
         public void PostingFromTDSToETDSWritesTheEmployeesOfAChallanNumberedBeforeAnEarlierEnteredOne()
         {
             Db.Exec(@"insert into TTDSCHALLAN (TDSCHALLANID, OUID, PERIODID, CHALLANNUMBER, CHALLANDATE, FORMTYPE, PERIODTYPE, ASSESSMENTYEARID, FINANCIALYEARID,

@@ -940,20 +940,22 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                         {
                                             // Once section 16 or 6A rows have been written, the
                                             // next challan id continues after the last of those
-                                            // ids. That keeps ids increasing in the order the rows
-                                            // are inserted. Until then, challan ids follow the
-                                            // batch id offset by k.
+                                            // ids or the last salary detail id, whichever is
+                                            // later (a detail without sections writes none). That
+                                            // keeps ids increasing in the order the rows are
+                                            // inserted. Until then, challan ids follow the batch
+                                            // id offset by k, or the last salary detail id.
                                             if (tdssection16id != -1)
                                             {
                                                 if (tdssection6aid != -1)
                                                 {
-                                                    tdschallanid = tdssection6aid + 1;
+                                                    tdschallanid = Math.Max(tdssection6aid, tdssalarydetaillistid) + 1;
                                                 }
                                                 else 
-                                                    tdschallanid = tdssection16id + 1;
+                                                    tdschallanid = Math.Max(tdssection16id, tdssalarydetaillistid) + 1;
                                             }
                                             else
-                                                tdschallanid = tdsbatchid + 1 + k;
+                                                tdschallanid = Math.Max(tdsbatchid + k, tdssalarydetaillistid) + 1;
                                             // The challan's serial in the posting: 1, 2, 3 for k = 0, 1, 2.
                                             intslid3 = 1 + k;
                                             INSERTSQL2 = @"INSERT INTO TTDSRETURNCHALLAN ( TDSRETURNCHALLANID,TDSRETURNID,TDSRETURNBATCHID,SLNO,RUNSLNO,";
@@ -1066,8 +1068,8 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                                     // The first employee under a challan takes the id
                                                     // right after the challan. Later employees follow
                                                     // the last section 6A id, or failing that the last
-                                                    // section 16 id, whichever was assigned most
-                                                    // recently.
+                                                    // section 16 id, or the last salary detail id when
+                                                    // that is later.
                                                     if (a == 0)
                                                     {
                                                         tdsemployeeid = tdschallanid + 1 + a;
@@ -1078,10 +1080,10 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                                         {
                                                             if (tdssection6aid != -1)
                                                             {
-                                                                tdsemployeeid = tdssection6aid + 1;
+                                                                tdsemployeeid = Math.Max(tdssection6aid, tdssalarydetaillistid) + 1;
                                                             }
                                                             else
-                                                                tdsemployeeid = tdssection16id + 1;
+                                                                tdsemployeeid = Math.Max(tdssection16id, tdssalarydetaillistid) + 1;
                                                         }
                                                         else
                                                             tdsemployeeid = tdschallanid + 1 + a;
