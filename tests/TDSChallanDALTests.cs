@@ -207,6 +207,23 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PostingFromTDSToETDSWritesTheDatesUnderADayFirstCulture()
+        {
+            var Culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                Post();
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = Culture;
+            }
+            Assert.Equal("2026-02-07 2026-01-31", Db.Scalar(@"select c.DATEOFBANKCHALLAN::date || ' ' || e.DATEPAYCREDIT::date from TTDSRETURNCHALLAN c
+                join TTDSRETURNEMPLOYEE e using (TDSRETURNCHALLANID) where c.TDSRETURNID = 45900"));
+        }
+
+        [Fact]
         public void PostingFromTDSToETDSThatFailsMidwayLeavesNoPartOfTheReturn()
         {
             Db.Exec("update MBANKBRANCH set IFSC = 'HDFC' where BANKBRANCHID = 45701");

@@ -973,12 +973,10 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                             INSERTSQL2 +=TDSReturnChallanList[k].LastChallanNumber.ToString() + "," 
                                                 + TDSReturnChallanList[k].DDOSerialNumber.ToString() + ",'"
                                                 + SqlText(TDSReturnChallanList[k].BankBranchCode.Substring(7))+"','";
-                                            // Formats with "yyyy/MM/dd", which already yields at
-                                            // most ten characters, and parses the result back.
-                                            // That drops the time of day, and the value is then
-                                            // written using the current culture's default date
-                                            // format.
-                                            INSERTSQL2 += Convert.ToDateTime(TDSReturnChallanList[k].DateOfBankChallan.ToString("yyyy/MM/dd").Substring(0,10)).ToString() + "'," 
+                                            // Written as "dd-MMM-yyyy" in the invariant culture,
+                                            // like the other dates here, which drops the time of
+                                            // day and reads the same whatever the culture.
+                                            INSERTSQL2 += TDSReturnChallanList[k].DateOfBankChallan.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'," 
                                                 +TDSReturnChallanList[k].ITAmount.ToString()+","
                                                 +TDSReturnChallanList[k].SCAmount.ToString()+",";
                                             INSERTSQL2 +=TDSReturnChallanList[k].CessAmount.ToString() + "," 
@@ -1117,11 +1115,11 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                                                         INSERTSQL3 +=TDSReturnEmployeeDetailsList[a].Total.ToString() 
                                                             + "," + TDSReturnEmployeeDetailsList[a].TotalDeposited.ToString() 
                                                             + "," + TDSReturnEmployeeDetailsList[a].AmountPaid.ToString() + ",'";
-                                                        INSERTSQL3 +=Convert.ToDateTime(TDSReturnEmployeeDetailsList[a].DatePayCredit.ToString("yyyy/MM/dd").Substring(0,10)).ToString() 
+                                                        INSERTSQL3 +=TDSReturnEmployeeDetailsList[a].DatePayCredit.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) 
                                                             + "','" 
-                                                            +Convert.ToDateTime(TDSReturnEmployeeDetailsList[a].DateDeduct.ToString("yyyy/MM/dd").Substring(0,10)).ToString() 
+                                                            +TDSReturnEmployeeDetailsList[a].DateDeduct.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) 
                                                             + "','";
-                                                        INSERTSQL3 += Convert.ToDateTime(TDSReturnEmployeeDetailsList[a].DateDeposit.ToString("yyyy/MM/dd").Substring(0,10)).ToString() 
+                                                        INSERTSQL3 += TDSReturnEmployeeDetailsList[a].DateDeposit.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) 
                                                             + "'," 
                                                             +TDSReturnEmployeeDetailsList[a].RateTaxDeducted.ToString() 
                                                             + ",'";
