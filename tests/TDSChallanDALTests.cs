@@ -224,6 +224,22 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
+        public void PostingFromTDSToETDSOfAUnitWithTwoAddressesGivesTheChallansOfBothBatchesTheirOwnIds()
+        {
+            Db.Exec(@"insert into MADDRESS (ADDRESSID, OBJECTTYPEID, OBJECTID, ADDRESSLINE1, ZIPCODE, CITYID, COUNTRYID, STATEID, TAN, PAN) values
+                (45008, -1899999977, 45001, '2 Mount Road', '600002', 45005, 45006, 45007, 'CHEA12345B', 'AAACA1234Z');
+                insert into TTDSCHALLAN (TDSCHALLANID, OUID, PERIODID, CHALLANNUMBER, CHALLANDATE, FORMTYPE, PERIODTYPE, ASSESSMENTYEARID, FINANCIALYEARID,
+                    BANKID, BANKBRANCHID, DATEOFCHALLAN, TOTALIT, TOTALSC, TOTALCESS, TOTALINTEREST, TOTALOTHERS, FEE, TOTALTAXDEPOSITED, VOUCHERID) values
+                    (45503, 45001, 45801, 'CH-3', '2026-03-07', 0, 3, 45601, 45602, 45603, 45701, '2026-03-07', 0, 0, 0, 0, 0, 0, 0, -1);
+                insert into TTDSCHALLANDETAIL (TDSCHALLANDETAILID, TDSCHALLANID, SLNO, EMPLOYEEID, IT, SC, CESS, TOTALTDS, TAXDEPOSITED, AMOUNTPAID,
+                    DATEPAYCREDIT, DATEDEDUCT, RATETAXDEDUCTED, NONDEDUCTIONCERTIFICATE, CODEFORLOWERRATE) values
+                    (45514, 45503, 1, 45103, 0, 0, 0, 0, 0, 30000, '2026-02-28', '2026-02-28', 0, '', '');
+                update TTDSCHALLANDETAIL set TDSSECTIONID = null where TDSCHALLANDETAILID = 45511");
+            Post();
+            Assert.Equal("E45101,E45103", Db.Scalar("select string_agg(distinct ECODE, ',' order by ECODE) from TTDSRETURNEMPLOYEE where TDSRETURNID between 45000 and 46999"));
+        }
+
+        [Fact]
         public void PostingFromTDSToETDSThatFailsMidwayLeavesNoPartOfTheReturn()
         {
             Db.Exec("update MBANKBRANCH set IFSC = 'HDFC' where BANKBRANCHID = 45701");

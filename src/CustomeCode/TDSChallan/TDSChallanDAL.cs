@@ -811,10 +811,11 @@ using Evrenia.FrameworkDAL.CustomCode.GenericClass.Nhibernate;
                             TotalSection6As = TDSSection6AList.Count;
                         }
                         // Sizes the id block reserved for one return: one id for the return row
-                        // plus one per row of each child list. For example, 1 batch, 3 challans, 5
-                        // employees, 5 salary details, 2 section 16 rows and 2 section 6A rows
-                        // give 1+1+3+5+5+2+2 = 19.
-                        TotalRecords = 1 + TotalBatches + TotalChallans + TotalEmployees + TotalSalaryDetails + TotalSection16As + TotalSection6As;
+                        // plus, for each batch, one for the batch and one per row of each child
+                        // list, as the challans and their rows are written under every batch. For
+                        // example, 1 batch, 3 challans, 5 employees, 5 salary details, 2 section 16
+                        // rows and 2 section 6A rows give 1+1*(1+3+5+5+2+2) = 19.
+                        TotalRecords = 1 + TotalBatches * (1 + TotalChallans + TotalEmployees + TotalSalaryDetails + TotalSection16As + TotalSection6As);
                         if (TDSReturnList.Count > 0)
                         {
 
