@@ -197,16 +197,6 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
-        public void PostingFromTDSToETDSOfAUnitWithTwoAddressesLeavesTheNextPostingFreeIds()
-        {
-            Db.Exec(@"insert into MADDRESS (ADDRESSID, OBJECTTYPEID, OBJECTID, ADDRESSLINE1, ZIPCODE, CITYID, COUNTRYID, STATEID, TAN, PAN) values
-                (45008, -1899999977, 45001, '2 Mount Road', '600002', 45005, 45006, 45007, 'CHEA12345B', 'AAACA1234Z')");
-            Post();
-            TDSChallanDAL.PostingFromTDSToETDS(Caller.Criteria(("OUId", 45001), ("PeriodId", 45802), ("FormType", 0), ("PeriodType", 2)), Caller.Login(45001));
-            Assert.Equal(4L, Db.Scalar("select count(*) from TTDSRETURN where TDSRETURNID between 45000 and 46999"));
-        }
-
-        [Fact]
         public void PostingFromTDSToETDSWritesTheDatesUnderADayFirstCulture()
         {
             var Culture = System.Globalization.CultureInfo.CurrentCulture;
@@ -224,7 +214,7 @@ namespace Evrenia.PayrollDAL.Tests
         }
 
         [Fact]
-        public void PostingFromTDSToETDSOfAUnitWithTwoAddressesGivesTheChallansOfBothBatchesTheirOwnIds()
+        public void PostingFromTDSToETDSOfAUnitWithTwoAddressesGivesEachReturnAndBatchItsOwnIds()
         {
             Db.Exec(@"insert into MADDRESS (ADDRESSID, OBJECTTYPEID, OBJECTID, ADDRESSLINE1, ZIPCODE, CITYID, COUNTRYID, STATEID, TAN, PAN) values
                 (45008, -1899999977, 45001, '2 Mount Road', '600002', 45005, 45006, 45007, 'CHEA12345B', 'AAACA1234Z');
@@ -237,6 +227,8 @@ namespace Evrenia.PayrollDAL.Tests
                 update TTDSCHALLANDETAIL set TDSSECTIONID = null where TDSCHALLANDETAILID = 45511");
             Post();
             Assert.Equal("E45101,E45103", Db.Scalar("select string_agg(distinct ECODE, ',' order by ECODE) from TTDSRETURNEMPLOYEE where TDSRETURNID between 45000 and 46999"));
+            TDSChallanDAL.PostingFromTDSToETDS(Caller.Criteria(("OUId", 45001), ("PeriodId", 45802), ("FormType", 0), ("PeriodType", 2)), Caller.Login(45001));
+            Assert.Equal(4L, Db.Scalar("select count(*) from TTDSRETURN where TDSRETURNID between 45000 and 46999"));
         }
 
         [Fact]
